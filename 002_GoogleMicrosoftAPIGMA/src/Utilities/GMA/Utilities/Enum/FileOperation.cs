@@ -1,0 +1,15 @@
+namespace GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum
+{
+    /// <summary>
+    /// Numbered from 0; New is the default value.
+    /// </summary>
+    public enum FileOperation
+    {
+        New = 0,
+        Open = 1,
+        Save = 2,
+        SaveAs = 3,
+        CreateBackup = 4,
+        RestoreBackup = 5
+    }
+}

@@ -1,0 +1,688 @@
+using ComponentFactory.Krypton.Toolkit;
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+
+namespace EvvoZa.KontrolkiGlowne.badania.tabele
+{
+    partial class tableR10Form : parentTableForm
+    {
+        long _TREk_1_ID;
+        public tableR10Form()
+        {
+            InitializeComponent();
+            kontrolkaDatyKolejnegoBadania = tableNextTextDateControl1;
+            kontrolkaWarunkowOgolnych = tableR10WarunkiOgolne;
+            kontrolkaWarunkowOgolnych.owner = this;
+            buttonSaveChangePanelGorny.Visible = false;
+            buttonCancelChangePanelGorny.Visible = false;
+            filtrPunktowPomiarowych = EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Uziemienia;
+        }
+        /// <summary>
+        /// protocolTable must exist before PreperateControls and initialiseControl run, and the map
+        /// button follows the row count so it is disabled for an empty table.
+        /// </summary>
+        public tableR10Form(long TREk_1_ID) :this ()
+        {
+            protocolTable = new DastawcyDanych.Protocol.Table.ProtocolTableR10(TREk_1_ID);
+            
+            PreperateControls();
+            _TREk_1_ID = TREk_1_ID;
+            initialiseControl();
+            ReloadLang();
+            Button_Maps.Enabled = RowCount != 0;
+            dataGridView.RowsAdded += (s,a)=> OnRowNumberChanged();
+            dataGridView.RowsRemoved += (s,a)=> OnRowNumberChanged();
+        }
+
+        private void OnRowNumberChanged()
+        {
+            Button_Maps.Enabled = RowCount != 0;
+        }
+
+        FlowLayoutPanel _flowLayoutPanel = new FlowLayoutPanel();
+        /// <summary>
+        /// The conditions control gets a flow break so the date control and the map button go on
+        /// the next line below it.
+        /// </summary>
+        private void PreperateControls()
+        {
+            #region przygotowanie kontrolki z kontrolkami dolnymi
+            _flowLayoutPanel.AutoSize = true;
+            _flowLayoutPanel.Height = 100;
+            _flowLayoutPanel.Controls.Add(tableR10WarunkiOgolne);
+            _flowLayoutPanel.SetFlowBreak(tableR10WarunkiOgolne, true);
+            _flowLayoutPanel.Controls.Add(tableNextTextDateControl1);
+            
+            Button_Maps.Dock = tableNextTextDateControl1.Dock = DockStyle.Bottom;
+
+            _flowLayoutPanel.Controls.Add(Button_Maps);
+            _flowLayoutPanel.Dock = DockStyle.Fill;
+
+            PanelGorny.Panel.Controls.Add(_flowLayoutPanel);
+            #endregion
+        }
+
+        protected override void DodajPomiarZMiernika(Reader5.EventArgDaneZmiernika dane)
+        {
+            
+            if (dane?.miernik == "ESONEL")
+            {
+                dane.dane =TransformEsonelToOldFormat(dane.dane,protocolTable.TypProtokolu);//transform Esonel
+            }
+            // telewizja //  grupy importu
+            var rytm = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
+            if (rytm?.Count > 0 && dane.dane.Count > 0)
+            {
+                dataGridView.SuspendLayout(); //wylaczamy grafike
+                this.Cursor = Cursors.WaitCursor;
+                String undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
+                List<Dictionary<string, object>> antena = protocolTable.GenerateDefaultDataToNewRowOnEnd(dane.dane.Count, GetWarunkiOgolne());
+                StringBuilder SB_startInfo;
+               
+                    // The loop runs from the last row to the first so that RemoveAt(e) on a row
+                    // with no imported values does not shift the indices of rows still to be
+                    // visited; antena and dane.dane share indices only because antena was
+                    // generated with dane.dane.Count rows.
+                    for (int e = antena.Count - 1; e > -1; e--) //notuj dane.dane to punkty pomiarowe z miernika
+                    {
+                        bool paramDodany = false;
+                        if (dane.dane[e].ContainsKey("EvvoZa_TitleRow"))
+                        {
+                            var tvSet = antena[e];
+                            if (tvSet.ContainsKey("TAB_RowTyp"))
+                            {
+                                tvSet["TAB_RowTyp"] = (long)DastawcyDanych.Protocol.Table.ProtocolTable.RowTyp.titulRow;
+                            }
+                            else
+                            {
+                                tvSet.Add("TAB_RowTyp", (long)DastawcyDanych.Protocol.Table.ProtocolTable.RowTyp.titulRow);
+                            }
+                            tvSet[protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index] = antena[e][protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index];
+                            tvSet.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dane.dane[e]["EvvoZa_Text"]);
+                            antena[e] = tvSet;
+                            //reset licznika
+                            for (int i = e + 1; i < antena.Count; i++)
+                            {
+                                if (antena[i].ContainsKey(protocolTable.SpecyficzneKolumny.ColumnNo))
+                                {
+                                    antena[i][protocolTable.SpecyficzneKolumny.ColumnNo] = (long)antena[i][protocolTable.SpecyficzneKolumny.ColumnNo] - 1;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            // Each rytm entry maps a table column (Key) to one or more meter
+                            // fields (Value, split on ';'); for TAB_Symbol all present fields are
+                            // joined with "; ", for any other column the last present field wins.
+                            foreach (KeyValuePair<String, String> keyValue in rytm)
+                            {
+                                String keyValue2;
+                                 keyValue2 = null;
+                                    var uszy = keyValue.Value.Split(';');
+                                    for (int y = 0; y < uszy.Length; y++)
+                                    {
+                                        if (dane.dane[e].ContainsKey(uszy[y]))
+                                        {
+                                            if (keyValue.Key == "TAB_Symbol")
+                                            {
+                                                if (keyValue2 == null)
+                                                    keyValue2 = dane.dane[e][uszy[y]];
+                                                else
+                                                    keyValue2 = keyValue2 + "; " + dane.dane[e][uszy[y]];
+                                            }
+                                            else
+                                                keyValue2 = dane.dane[e][uszy[y]];
+                                        }
+                                    }
+                                // A column is only touched when the meter supplied a non-empty
+                                // value, so default values from the generated row survive for
+                                // fields the meter lacks.
+                                if (!String.IsNullOrEmpty(keyValue2))
+                                {
+                                    //wyliczamy skroty//parsujemy do jednostek systemowych
+                                    //odszukujemy bezpiecznik z katalogu o podanym przetezeniu
+
+                                    //przypisujemy bezpieczniki do pomiarow jest w funkcji UaktualnijDaneWiers//
+                                    if (antena[e].ContainsKey(keyValue.Key))
+                                    {
+                                        antena[e].Remove(keyValue.Key);
+                                    }
+
+                                    // A value that parses to the base unit is stored as a decimal;
+                                    // anything else, such as a bound with ">" or "<", stays a
+                                    // string.
+                                    if (BraroraUnit.ParseToDefaultUnit(keyValue2, out decimal wartoscLiczbowa))
+                                    {
+                                        if (keyValue2.StartsWith(">"))
+                                            keyValue2 = ">" + wartoscLiczbowa.ToString();
+                                        else if (keyValue2.StartsWith("<"))
+                                            keyValue2 = "<" + wartoscLiczbowa.ToString();
+                                        antena[e].Add(keyValue.Key, wartoscLiczbowa);
+                                    }
+                                    else
+                                    {
+                                        // For a bound like ">1,5k" the prefix is stripped, the
+                                        // rest converted, and the prefix put back, so the cell
+                                        // keeps the comparison but in base units.
+                                        keyValue2 = keyValue2.Trim();
+                                        if (keyValue2.StartsWith(">"))
+                                        {
+                                            var wart = keyValue2.Substring(1);
+                                            if (BraroraUnit.ParseToDefaultUnit(wart, out decimal parsedDecimal))
+                                                keyValue2 = ">" + parsedDecimal.ToString();
+                                        }
+                                        else if (keyValue2.StartsWith("<"))
+                                        {
+                                            var wart = keyValue2.Substring(1);
+                                            if (BraroraUnit.ParseToDefaultUnit(wart, out decimal parsedDecimal))
+                                                keyValue2 = "<" + parsedDecimal.ToString();
+                                        }
+
+                                        // Fuse registration only happens on this non-numeric
+                                        // branch; a column whose value parses as a number is never
+                                        // checked against the fuse catalogue.
+                                        antena[e].Add(keyValue.Key, keyValue2);
+                                        //Add z bazy bezpiecznikow któe wyciagam z importu o ile istnieje.
+                                        if (protocolTable.grupyFuse.Count > 0)
+                                        {
+                                            int numeruGrupy = protocolTable.GetFuseGroupNumber(keyValue.Key);
+                                            if (numeruGrupy != -1)
+                                            {
+                                                var uchwytyGrup = protocolTable.grupyFuse[numeruGrupy].Split(';');
+                                                // A fuse type from the meter gets the default fuse
+                                                // name and the Import setup so the catalogue entry
+                                                // below has a name to be stored under; Add throws if
+                                                // either key is already in the row.
+                                                if (keyValue.Key == "TAB_FuseType")
+                                                {
+                                                    antena[e].Add("TAB_FuseName", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                    antena[e].Add("TAB_FuseSetup", (long)DastawcyDanych.BazaDanych.ProtocolCharacteristicFuse.CharacteristicFuseSetup.Import);
+                                                }
+                                                // The catalogue is checked first so the same fuse
+                                                // name and value are added only once; the lookup
+                                                // reads TAB_FuseName and TAB_FuseProducer from the
+                                                // row and throws KeyNotFoundException if the row
+                                                // lacks them.
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(antena[e]["TAB_FuseName"].ToString(), antena[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(antena[e]["TAB_FuseName"].ToString(), antena[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, antena[e][keyValue.Key].ToString());
+                                            }
+                                        }
+
+                                    }
+                                    paramDodany = true;
+                                }
+                            }
+                            //dodajemy dane pomiarowe
+                            SB_startInfo = new StringBuilder(dane.miernik + ":");
+
+                            if (dane.dane[e].ContainsKey("MIE_Bank"))
+                                SB_startInfo.Append(dane.dane[e]["MIE_Bank"] + "/");
+                            else
+                                SB_startInfo.Append("ׯ");
+                            if (dane.dane[e].ContainsKey("MIE_Cell"))
+                                SB_startInfo.Append(dane.dane[e]["MIE_Cell"]);
+                            else
+                                SB_startInfo.Append("ע");
+                            if (SB_startInfo.Length > 0)
+                            {
+                                antena[e].Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
+                            }
+                            // A measurement point that filled no mapped column is dropped instead
+                            // of being added as an empty row.
+                            if (paramDodany == false)
+                                antena.RemoveAt(e);
+                        }
+
+                    }
+
+                // All rows are written to the table in one call with one undo text, then the grid
+                // gets the same number of rows and the last one becomes current and selected.
+                if (antena.Count > 0)
+                {
+                    protocolTable.AddDataRowToEnd(antena, undoText);
+                    protocolTable.ReLoadRow();
+                    dataGridView.Rows.Add(antena.Count);
+                    dataGridView.CurrentCell = dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[dataGridView.CurrentCell.ColumnIndex];//ustawiamy element !
+                    dataGridView.ClearSelection();
+                    dataGridView.CurrentRow.Selected = true;
+                }
+                
+                // Layout and cursor are restored only on this path; an exception above leaves the
+                // grid suspended and the wait cursor shown.
+                dataGridView.ResumeLayout();//wyczyszczenie grafiki
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Same import as DodajPomiarZMiernika, but rows go before the current row, or at the end
+        /// when the grid is empty or has no current cell.
+        /// </summary>
+        protected override void WstawPomiarZMiernika(Reader5.EventArgDaneZmiernika dane)
+        {
+            if (dane?.miernik == "ESONEL")
+            {
+                dane.dane = TransformEsonelToOldFormat(dane.dane, protocolTable.TypProtokolu);//transform Esonel
+            }
+            // telewizja //  grupy importu
+            var rytm = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
+            if (rytm?.Count > 0 && dane.dane.Count > 0)
+            {
+                dataGridView.SuspendLayout(); //wylaczamy grafike
+                    this.Cursor = Cursors.WaitCursor;
+
+                List<Dictionary<string, object>> antena;
+                if (dataGridView.CurrentCell == null || dataGridView.Rows.Count == 0)
+                    antena = protocolTable.GenerateDefaultDataToNewRowOnEnd(dane.dane.Count ,GetWarunkiOgolne());
+                else
+                    antena = protocolTable.GenerateDefaultDataToNewDataRowBefore(dataGridView.CurrentRow.Index,dane.dane.Count, GetWarunkiOgolne());
+
+                StringBuilder SB_startInfo;
+               
+                    for (int e = antena.Count - 1; e > -1; e--) //notuj dane.dane to punkty pomiarowe z miernika
+                    {
+                        bool paramDodany = false;
+                        if (dane.dane[e].ContainsKey("EvvoZa_TitleRow"))
+                        {
+                            // Unlike the append path, the title row is built fresh here and only
+                            // the index of the generated row is kept, so no other default values
+                            // carry over.
+                            var tvSet = protocolTable.DictionaryForTitleRowOnEnd();
+                            tvSet[protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index] = antena[e][protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index];
+                            tvSet.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dane.dane[e]["EvvoZa_Text"]);
+                            antena[e] = tvSet;
+                            //reset licznika
+                            for (int i = e + 1; i < antena.Count; i++)
+                            {
+                                if (antena[i].ContainsKey(protocolTable.SpecyficzneKolumny.ColumnNo))
+                                {
+                                    antena[i][protocolTable.SpecyficzneKolumny.ColumnNo] = (long)antena[i][protocolTable.SpecyficzneKolumny.ColumnNo] - 1;
+                                }
+                            }
+                        }
+                        
+                        else
+                        {
+                            foreach (KeyValuePair<String, String> keyValue in rytm)
+                            {
+                                String keyValue2 = null;
+                                    var uszy = keyValue.Value.Split(';');
+                                    for (int y = 0; y < uszy.Length; y++)
+                                    {
+                                        if (dane.dane[e].ContainsKey(uszy[y]))
+                                        {
+                                            if (keyValue.Key == "TAB_Symbol")
+                                            {
+                                                if (keyValue2 == null)
+                                                    keyValue2 = dane.dane[e][uszy[y]];
+                                                else
+                                                    keyValue2 = keyValue2 + "; " + dane.dane[e][uszy[y]];
+                                            }
+                                            else
+                                                keyValue2 = dane.dane[e][uszy[y]];
+                                        }
+                                    }
+                                
+                                if (!String.IsNullOrEmpty(keyValue2))
+                                {
+                                    //wyliczamy skroty
+                                    //parsujemy do jednostek systemowych
+
+                                    //parsujemy do jednostek systemowych
+                                    //odszukujemy bezpiecznik z katalogu o podanym przetezeniu
+                                    //przypisujemy bezpieczniki do pomiarow jest w funkcji UaktualnijDaneWiers//
+                                    if (antena[e].ContainsKey(keyValue.Key))
+                                    {
+                                        antena[e].Remove(keyValue.Key);
+                                    }
+
+                                    if (BraroraUnit.ParseToDefaultUnit(keyValue2, out decimal wartoscLiczbowa))
+                                    {
+                                        antena[e].Add(keyValue.Key, wartoscLiczbowa);
+                                    }
+                                    else
+                                    {
+                                        keyValue2 = keyValue2.Trim();
+                                        if (keyValue2.StartsWith(">"))
+                                        {
+                                            var wart = keyValue2.Substring(1);
+                                            if (BraroraUnit.ParseToDefaultUnit(wart, out decimal wartoscLiczbowa2))
+                                                keyValue2 = ">" + wartoscLiczbowa2.ToString();
+                                        }
+                                        else if (keyValue2.StartsWith("<"))
+                                        {
+                                            var wart = keyValue2.Substring(1);
+                                            if (BraroraUnit.ParseToDefaultUnit(wart, out decimal wartoscLiczbowa2))
+                                                keyValue2 = "<" + wartoscLiczbowa2.ToString();
+                                        }
+
+                                        antena[e].Add(keyValue.Key, keyValue2);
+                                        //Add z bazy bezpiecznikow któe wyciagam z importu o ile istnieje.
+                                        if (protocolTable.grupyFuse.Count > 0)
+                                        {
+                                            int numeruGrupy = protocolTable.GetFuseGroupNumber(keyValue.Key);
+                                            if (numeruGrupy != -1)
+                                            {
+                                                var uchwytyGrup = protocolTable.grupyFuse[numeruGrupy].Split(';');
+                                                if (keyValue.Key == "TAB_FuseType")
+                                                {
+                                                    antena[e].Add("TAB_FuseName", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                    antena[e].Add("TAB_FuseSetup", (long)DastawcyDanych.BazaDanych.ProtocolCharacteristicFuse.CharacteristicFuseSetup.Import);
+                                                }
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(antena[e]["TAB_FuseName"].ToString(), antena[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(antena[e]["TAB_FuseName"].ToString(), antena[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, antena[e][keyValue.Key].ToString());
+                                            }
+                                        }
+                                    }
+
+                                    paramDodany = true;
+                                }
+                            }
+                            //dodajemy dane pomiarowe
+                            SB_startInfo = new StringBuilder(dane.miernik + ":");
+
+                            if (dane.dane[e].ContainsKey("MIE_Bank"))
+                                SB_startInfo.Append(dane.dane[e]["MIE_Bank"] + "/");
+                            else
+                                SB_startInfo.Append("ׯ");
+                            if (dane.dane[e].ContainsKey("MIE_Cell"))
+                                SB_startInfo.Append(dane.dane[e]["MIE_Cell"]);
+                            else
+                                SB_startInfo.Append("ע");
+                            if (SB_startInfo.Length > 0)
+                            {
+                                antena[e].Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
+                            }
+                            if (paramDodany == false)
+                                antena.RemoveAt(e);
+                        }
+                    }
+                if (antena.Count > 0)
+                {
+                    // After inserting N rows before the current one, the current row index moves
+                    // down by N, so subtracting antena.Count points back at the first inserted
+                    // row; with the cursor on row 5 and 3 rows inserted, the current index becomes
+                    // 8 and the cell goes to row 5.
+                    protocolTable.InsertDataRow(null, antena, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%",dane.dane.Count.ToString()));
+                    protocolTable.ReLoadRow();
+                    if (dataGridView.Rows.Count == 0)
+                    {
+                        dataGridView.Rows.Add(antena.Count);
+                        dataGridView.CurrentCell = dataGridView.FirstDisplayedCell;//ustawiamy element !
+                    }
+                    else
+                    {
+                        dataGridView.Rows.Insert(dataGridView.CurrentRow.Index, antena.Count);
+                        dataGridView.CurrentCell = dataGridView.Rows[dataGridView.CurrentRow.Index - antena.Count].Cells[dataGridView.CurrentCell.ColumnIndex];//ustawiamy element !
+                    }
+                    dataGridView.ClearSelection();
+                    dataGridView.CurrentRow.Selected = true;
+                }
+               
+                dataGridView.ResumeLayout();//wyczyszczenie grafiki
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Overwrites rows from the current one downwards; points that do not fit before the end of
+        /// the table are appended as new rows. Any exception is logged and swallowed, leaving
+        /// layout and cursor as they were.
+        /// </summary>
+        protected override void NadpiszPomiarClick(Reader5.EventArgDaneZmiernika dane)
+        {
+            try
+            {
+                if (dane?.miernik == "ESONEL")
+                {
+                    dane.dane = TransformEsonelToOldFormat(dane.dane, protocolTable.TypProtokolu);//transform Esonel
+                }
+                // telewizja //  grupy importu
+                var rytm = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
+                if (rytm?.Count > 0 && dane.dane.Count > 0)
+                {
+                    dataGridView.SuspendLayout(); //wylaczamy grafike
+                    this.Cursor = Cursors.WaitCursor;
+
+                    //sprawdzam czy nie bedziemy dopisywac do konićca
+                    var count = dane.dane.Count;
+                    int liczbaKoniecznych = 0;
+                    // With 10 rows, cursor on row 8 and 5 points, only 2 rows can be overwritten
+                    // (count = 2) and 3 must be appended (liczbaKoniecznych = 3).
+                    if (dataGridView.Rows.Count - dataGridView.CurrentCell.RowIndex < count)
+                    {
+                        count = dataGridView.Rows.Count - dataGridView.CurrentCell.RowIndex;
+                        liczbaKoniecznych = dane.dane.Count - count;
+                    }
+
+                    // antena holds the rows to overwrite and victoria the rows to append; a point
+                    // with index e goes to antena[e] when e < antena.Count, otherwise to
+                    // victoria[e - antena.Count].
+                    List<Dictionary<string, object>> antena = protocolTable.GenerateDefaultDataToNewDataRowBefore(dataGridView.CurrentCell.RowIndex, count, GetWarunkiOgolne());
+                    //tabela nowych pomiarów na końcu
+                    List<Dictionary<string, object>> victoria = null;
+                    if (liczbaKoniecznych > 0)
+                    {
+                        victoria = protocolTable.GenerateDefaultDataToNewRowOnEnd(liczbaKoniecznych, GetWarunkiOgolne());
+                    }
+
+                    StringBuilder SB_startInfo;
+                    // There is no title-row handling here; every point is treated as measurement
+                    // data.
+                    for (int e = dane.dane.Count - 1; e > -1; e--)
+                    {
+
+                        bool paramDodany = false;
+                        foreach (KeyValuePair<String, String> keyValue in rytm)
+                        {
+                            String keyValue2 = null;
+                                var uszy = keyValue.Value.Split(';');
+                                for (int y = 0; y < uszy.Length; y++)
+                                {
+                                    if (dane.dane[e].ContainsKey(uszy[y]))
+                                    {
+                                        if (keyValue.Key == "TAB_Symbol")
+                                        {
+                                            if (keyValue2 == null)
+                                                keyValue2 = dane.dane[e][uszy[y]];
+                                            else
+                                                keyValue2 = keyValue2 + "; " + dane.dane[e][uszy[y]];
+                                        }
+                                        else
+                                            keyValue2 = dane.dane[e][uszy[y]];
+                                    }
+                                }
+                           
+                                if (!String.IsNullOrEmpty(keyValue2))
+                            {
+                                //wyliczamy skroty
+                                //parsujemy do jednostek systemowych
+                                //odszukujemy bezpiecznik z katalogu o podanym przetezeniu
+                                //przypisujemy bezpieczniki do pomiarow jest w funkcji UaktualnijDaneWiers//
+                                if (e >= antena.Count)//dopisujemy na końcu
+                                {
+                                    if (victoria[e - antena.Count].ContainsKey(keyValue.Key))
+                                    {
+                                        victoria[e - antena.Count].Remove(keyValue.Key);
+                                    }
+                                    if (BraroraUnit.ParseToDefaultUnit(keyValue2, out decimal wartoscLiczbowa))
+                                    {
+                                        victoria[e - antena.Count].Add(keyValue.Key, wartoscLiczbowa);
+                                    }
+                                    else
+                                    {
+                                        keyValue2 = keyValue2.Trim();
+                                        if (keyValue2.StartsWith(">"))
+                                        {
+                                            var wart = keyValue2.Substring(1);
+                                            if (BraroraUnit.ParseToDefaultUnit(wart, out decimal wartoscLiczbowa2))
+                                                keyValue2 = ">" + wartoscLiczbowa2.ToString();
+                                        }
+                                        else if (keyValue2.StartsWith("<"))
+                                        {
+                                            var wart = keyValue2.Substring(1);
+                                            if (BraroraUnit.ParseToDefaultUnit(wart, out decimal wartoscLiczbowa2))
+                                                keyValue2 = "<" + wartoscLiczbowa2.ToString();
+                                        }
+
+                                        victoria[e - antena.Count].Add(keyValue.Key, keyValue2);
+                                        //Add z bazy bezpiecznikow któe wyciagam z importu o ile istnieje.
+                                        if (protocolTable.grupyFuse.Count > 0)
+                                        {
+                                            int numeruGrupy = protocolTable.GetFuseGroupNumber(keyValue.Key);
+                                            if (numeruGrupy != -1)
+                                            {
+                                                var uchwytyGrup = protocolTable.grupyFuse[numeruGrupy].Split(';');
+                                                if (keyValue.Key == "TAB_FuseCharacteristic")
+                                                {
+                                                    victoria[e].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                }
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(victoria[e]["TAB_Fuse"].ToString(), victoria[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                {
+                                                    var keyValue3 = victoria[e][keyValue.Key].ToString();
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(victoria[e]["TAB_Fuse"].ToString(), victoria[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, keyValue3);
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    if (antena[e].ContainsKey(keyValue.Key))
+                                    {
+                                        antena[e].Remove(keyValue.Key);
+                                    }
+
+                                    if (BraroraUnit.ParseToDefaultUnit(keyValue2, out decimal wartoscLiczbowa))
+                                    {
+                                        antena[e].Add(keyValue.Key, wartoscLiczbowa);
+                                    }
+                                    else
+                                    {
+                                        keyValue2 = keyValue2.Trim();
+                                        if (keyValue2.StartsWith(">"))
+                                        {
+                                            var wart = keyValue2.Substring(1);
+                                            if (BraroraUnit.ParseToDefaultUnit(wart, out decimal wartoscLiczbowa2))
+                                                keyValue2 = ">" + wartoscLiczbowa2.ToString();
+                                        }
+                                        else if (keyValue2.StartsWith("<"))
+                                        {
+                                            var wart = keyValue2.Substring(1);
+                                            if (BraroraUnit.ParseToDefaultUnit(wart, out decimal wartoscLiczbowa2))
+                                                keyValue2 = "<" + wartoscLiczbowa2.ToString();
+                                        }
+
+                                        antena[e].Add(keyValue.Key, keyValue2);
+                                        //Add z bazy bezpiecznikow któe wyciagam z importu o ile istnieje.
+                                        if (protocolTable.grupyFuse.Count > 0)
+                                        {
+                                            int numeruGrupy = protocolTable.GetFuseGroupNumber(keyValue.Key);
+                                            if (numeruGrupy != -1)
+                                            {
+                                                var uchwytyGrup = protocolTable.grupyFuse[numeruGrupy].Split(';'); if (keyValue.Key == "TAB_FuseCharacteristic")
+                                                {
+                                                    antena[e].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                }
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(antena[e]["TAB_Fuse"].ToString(), antena[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(antena[e]["TAB_Fuse"].ToString(), antena[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, antena[e][keyValue.Key].ToString());
+                                            }
+                                        }
+                                    }
+                                }
+                                paramDodany = true;
+                            }
+                        }
+                        //dodajemy dane pomiarowe
+                        SB_startInfo = new StringBuilder(dane.miernik + ":");
+
+                        if (dane.dane[e].ContainsKey("MIE_Bank"))
+                            SB_startInfo.Append(dane.dane[e]["MIE_Bank"] + "/");
+                        else
+                            SB_startInfo.Append("ׯ");
+                        if (dane.dane[e].ContainsKey("MIE_Cell"))
+                            SB_startInfo.Append(dane.dane[e]["MIE_Cell"]);
+                        else
+                            SB_startInfo.Append("ע");
+                        if (SB_startInfo.Length > 0)
+                        {
+                            antena[e].Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
+                        }
+                        if (paramDodany == false)
+                            antena.RemoveAt(e);
+                    }
+
+
+                    // UpdateDataRow skips the row-info column, so overwritten rows keep their
+                    // earlier meter source text.
+                    if (antena.Count > 0)
+                    {
+                        var listaOmijanychKolumn = new List<string>();
+                        listaOmijanychKolumn.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);//ptywanie danych z miernika
+                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, antena, false, listaOmijanychKolumn ,Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
+                        if (victoria != null)
+                            protocolTable.AddDataRowToEnd(victoria);
+
+                        // ReLoadRow returns the table's new row count; the grid only grows by the
+                        // difference, since overwritten rows already exist.
+                        int noweWierszeOdHidenInternalData = protocolTable.ReLoadRow();
+                        if (noweWierszeOdHidenInternalData > dataGridView.Rows.Count)
+                        {
+                            dataGridView.Rows.Add(noweWierszeOdHidenInternalData - dataGridView.Rows.Count);
+                        }
+                        // The cursor moves to the last row written when it is still inside the
+                        // grid, otherwise it stays on the current row.
+                        if (dataGridView.CurrentRow.Index + dane.dane.Count - 1 < dataGridView.Rows.Count)
+                            dataGridView.CurrentCell = dataGridView.Rows[dataGridView.CurrentRow.Index + dane.dane.Count - 1].Cells[dataGridView.CurrentCell.ColumnIndex];
+                        else
+                            dataGridView.CurrentCell = dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[dataGridView.CurrentCell.ColumnIndex];
+
+                        dataGridView.ClearSelection();
+                        dataGridView.CurrentRow.Selected = true;
+                        dataGridView.Refresh();
+                    }
+
+
+                    dataGridView.ResumeLayout();//wyczyszczenie grafiki
+                    this.Cursor = Cursors.Default;
+                }
+            }
+            catch (Exception cx) { Logger.WriteError("ParentTableForm.NadpiszPomiarClick:"+cx.Message, true); }
+        }
+        
+        /// <summary>
+        /// Builds one marker per selected row, named from TAB_1 and taking its location text from
+        /// TAB_Symbol; a null cell value throws on ToString().
+        /// </summary>
+        private void Button_Maps_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+
+            List<GPS> gpsList = new List<GPS>();
+            // The map form reports its own loading failure through LoadMapsError; the dialog is
+            // shown only when loading succeeded.
+            for (int i = 0; i < dataGridView.Rows.Count; i++)
+            {
+                if (dataGridView.Rows[i].Selected)
+                {
+                    GPS gps = new GPS();
+                    gps.MarkerName = dataGridView["TAB_1", i].Value.ToString();
+                    gps.DataGPS = this.dataGridView["TAB_Symbol", i].Value.ToString();
+                    gpsList.Add(gps);
+                }
+            }
+
+            //tworzę okno
+            var frmMaps = new frmMaps(gpsList, _TREk_1_ID);
+
+            //Wyświetlam tylko gdy jest wszystko poprawnie
+            if (!frmMaps.LoadMapsError)
+                frmMaps.ShowDialog();
+            
+
+            this.Cursor = Cursors.Default;
+        }
+    }
+}
