@@ -3,7 +3,7 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-dotnet build EvvoZa.sln -nologo -v:q -clp:NoSummary
+dotnet build EvvoZa.sln -nologo -v:q -clp:NoSummary -p:OutputType=Library
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
 xvfb-run -a mono "$runner" tests/EvvoZa.Tests/bin/Debug/EvvoZa.Tests.dll -noappdomain -parallel none "$@" | tee /tmp/evvoza-tests.log
