@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml;
-using GoogleMicrosoftAPI.GMA.Google.GMA.Google;
+using Constants = GoogleMicrosoftAPI.GMA.Google.GMA.Google.Constants;
 using Newtonsoft.Json;
 
 #endregion

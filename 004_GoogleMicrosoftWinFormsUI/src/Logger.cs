@@ -170,6 +170,14 @@ static class Logger
         WriteLog("ERROR: " + text);
     }
 
+    /// <summary>
+    /// Logs an error; isException marks a text that comes from a caught exception.
+    /// </summary>
+    public static void WriteError(string text, bool isException)
+    {
+        WriteLog((isException ? "EXCEPTION: " : "ERROR: ") + text);
+    }
+
     public static void LogBinaryData(string prefix, string data)
     {
         FileStream fs = null;

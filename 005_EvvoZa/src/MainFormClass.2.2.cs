@@ -15,7 +15,6 @@ using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
-using EvvoZa.DastawcyDanych.Badania;
 
 namespace EvvoZa
 {
@@ -25,6 +24,11 @@ namespace EvvoZa
     public partial class MainFormClass : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
         /// <summary>
+        /// The start window, shown by Program.Main until the main window is shown.
+        /// </summary>
+        internal static frmSplash splash;
+
+        /// <summary>
         /// Przypisanie przycisku "nowy protokół" pasku narzędziowego - tworzenie nowego protokołu
         /// </summary>
         /// <param name="sender"></param>
@@ -33,126 +37,6 @@ namespace EvvoZa
         {
             // The toolbar button runs the same code as the start menu entry.
             startMenuNew_Click(startMenuNew, e);
-        }
-
-        /// <summary>
-        /// Dezaktywacja aktualnego protokołu
-        /// </summary>
-        private bool ZamknijProtokol()
-        {
-            if (Program.protokol != null)
-            {
-                // The cursor is remembered so every return path can restore it.
-                Cursor cursor = this.Cursor;
-                Cursor.Current = Cursors.WaitCursor;
-                // Asks only if the protocol has unsaved changes; Cancel is the default button, so
-                // pressing Enter keeps the protocol open.
-                if (Program.protokol.ProtokolWasModified())
-                    switch (MyKryptonMessageBox.Show(this, EvvoZa.DastawcyDanych.Log.ProtocolLog.SavedChangesQuestion, BazowePytania.question, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button3))
-                    {
-                        case DialogResult.Yes:
-                            // Yes saves first and then closes; No closes without saving.
-                            buttonSave_Click(buttonSave, null);
-                            break;
-                        case DialogResult.Cancel:
-                            Cursor.Current = cursor;
-                            // Returning false stops the close, and the form closing handler
-                            // cancels closing the window.
-                            return false;
-                        default:
-                            break;
-                    }
-                // Waits for the recovery window's start task so it does not run against a protocol
-                // being torn down.
-                var win = Program.mainForm.GetRecoverForm();
-                if (win != null)
-                    if (win.initTask != null)
-                        win.initTask.Wait();
-                // Order matters: navigation bar and table form go before the protocol is cleared.
-                DisposeNavigationBar();
-                SetFormTablica(true);
-                formaZTabela?.Dispose();
-                // The title keeps the last file name until UpdateTitle runs again.
-                this.Text = Path.GetFileNameWithoutExtension(Program.protokol.FileName);
-                Program.protokol = null;
-                //Wyczyszczenie wszystkich sekwencji grupy pomiarów
-                TaskAddTable.ClearList();
-                // Clears the shared measurement sequences and table lists so none carry over into
-                // the next protocol.
-                TableList.ClearTableLists(true);
-                // Auto save stops so the timer does not fire with no protocol.
-                autoSaveTimer.Enabled = false;
-                Cursor.Current = cursor;
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Przypisanie przycisku "Save" pasku narzędziowego - zapis aktualnego protokołu
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        void buttonSave_Click(object sender, EventArgs e)
-        {
-            // Without active registration saving is silently ignored.
-            if (!Registration2.RegisterEnabled) return;
-            if (Program.protokol == null)
-            {
-                // With no protocol loaded, Save falls back to Save As.
-                buttonSaveAs_Click(sender, e);
-                return;
-            }
-            // Saves the interface language data along with the protocol.
-            Program.bazaDanych.userProgramSetting.interfaceLang.SaveData();
-            if (Program.protokol.SaveProtocol())
-            {
-                this.UpdateTitle(Program.protokol.FileName);
-                UpdateNavigatorBarAndInfo();
-            }
-
-            // The notice appears even when SaveProtocol returns false.
-            ShowAnotation("Zapisano protokół " + Program.protokol.FileName);
-        }
-
-        /// <summary>
-        /// Przypisanie przycisku "Save as.." pasku narzędziowego - zapis aktualnego protokołu pod nową nazwą lub pod inna ścieżką
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        void buttonSaveAs_Click(object sender, EventArgs e)
-        {
-            using (KontrolkiGlowne.FrmLocationDecision locationDecision = new KontrolkiGlowne.FrmLocationDecision(FileOperation.Save))
-                locationDecision.ShowDialog();
-        }
-
-        /// <summary>
-        /// Otwarcie protokołu o podanej nazwie
-        /// </summary>
-        /// <param name="file">nazwa pliku</param>
-        /// <param name="compress">forma pliku - spakowana czy nie</param>
-        public void OtworzProtokol(string file, FileLocationType fileLocationType, LastOpenFile lastOpenFile, bool compress, bool waitToEnd)
-        {
-            // Only the non-waiting path does anything: the load is queued and the modal wait
-            // window blocks until it ends.
-            if (!waitToEnd)
-            {
-                LoadTask.InitialiseRequestOpenProtocol(file, fileLocationType, compress, lastOpenFile);
-                using (frmWaitT czek = new frmWaitT(TaskWindow.OtwierajaceProtokol)) { czek.ShowDialog(); }
-            }
-        }
-
-        void buttonUndo_Click(object sender, EventArgs e)
-        {
-            // No null check, so callers must make sure a protocol is open, as the Ctrl+Z handler
-            // does.
-            if (Program.protokol.TableLog.Undo())
-            {
-                NavigationBarUndoRefresch();
-                // After a successful undo the navigator reloads and the table form is rebuilt so
-                // it shows the restored data.
-                formaZTabela = SetFormTablica(false);
-                formaZTabela.doBeforeStart();
-            }
         }
 
         private void MainFormClass_FormClosing(object sender, FormClosingEventArgs e)

@@ -9,30 +9,14 @@ using ComponentFactory.Krypton.Navigator;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.Pomocnicze;
 using Microsoft.Win32;
-using static EvvoZa.reg.RegistrationFinish;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
-using EvvoZa.AutoUpdate;
-using static EvvoZa.SearchSystemMenu.SearchFunction;
-using EvvoZa.GoogleWorkSpace;
-using EvvoZa.MicrosoftWorkSpace;
-using CefSharp;
-using EvvoZa.Multilang;
-using EvvoZa.Pomocnicze.MainMenu;
-using EvvoZa.Pomocnicze.Tristate_and_other_controls.TristateTreeView;
-using EvvoZa.Pomocnicze.Tristate_and_other_controls.Moje_potrzebne_kontrolki;
-using EvvoZa.SearchSystemMenu;
-using EvvoZa.Pomocnicze.wersjePobierania;
-using EvvoZa.KontrolkiGlowne.kartyPomiarowe.GWKbatch;
-using EvvoZa.suppSchemat;
 using System.Drawing.Imaging;
-using NPOI.SS.UserModel;
 using EvvoZa.Import;
-using EvvoZa.DastawcyDanych.Protocol.Meters;
 using Microsoft.Graph.Models;
 using File = System.IO.File;
-using GMA.Utilities;
-using static EvvoZa.HelperFormFeat.TimeoutPerformer;
+using GoogleMicrosoftAPI.GMA.Model;
+using GMA = GoogleMicrosoftAPI.GMA.Utilities.GMA;
 
 namespace EvvoZa
 {
@@ -186,7 +170,7 @@ namespace EvvoZa
                     // locations are left out.
                     if (fileLocation == GMA.Utilities.Enum.FileLocationType.None)
                     {
-                        GMA.Model.LastOpenFile currentFile = new GMA.Model.LastOpenFile();
+                        LastOpenFile currentFile = new LastOpenFile();
                         currentFile.ProtocolNumber = Program.protokol.mainInformationData.NumerProtokoluValue;
                         currentFile.Path = plik;
                         currentFile.FileName = Path.GetFileName(plik);
@@ -303,7 +287,7 @@ namespace EvvoZa
             }
         }
 
-        internal bool OtworzProtokol(string plik, GMA.Utilities.Enum.FileLocationType fileLocationType, GMA.Model.LastOpenFile lastOpenFile = null, bool openPE5Format = false, bool createNewProtocolFromOld = false)
+        internal bool OtworzProtokol(string plik, GMA.Utilities.Enum.FileLocationType fileLocationType, LastOpenFile lastOpenFile = null, bool openPE5Format = false, bool createNewProtocolFromOld = false)
         {
             if (lastOpenFile != null)
             {
@@ -489,7 +473,7 @@ namespace EvvoZa
                         // Microsoft locations its Id becomes the protocol's drive folder id.
                         if (lastOpenFile == null)
                         {
-                            lastOpenFile = new GMA.Model.LastOpenFile();
+                            lastOpenFile = new LastOpenFile();
 
                             // The generated protocol number is preferred, with the manual number
                             // as a fallback when it is empty. loadedProtocolNumber below uses the

@@ -8,7 +8,6 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using BraroRa.Controls;
-using PopupControl;
 namespace EvvoZa
 {
     public partial class MainFormClass : KryptonForm

@@ -1,9 +1,7 @@
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
-using GMap.NET.WindowsForms.ToolTips;
 using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager;
-using GoogleMicrosoftAPI.GMA.Microsoft.GMA.Microsoft.Manager;
 using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Newtonsoft.Json.Linq;
@@ -18,9 +16,7 @@ using EvvoZa.KontrolkiGlowne.kontrolki;
 using EvvoZa.KontrolkiGlowne.statystykiFaktury;
 using EvvoZa.KontrolkiGlowne.teoriaPomiarowa;
 using EvvoZa.KontrolkiGlowne.zalaczniki;
-using EvvoZa.Pomocnicze.DesinConst;
 using EvvoZa.Pomocnicze;
-using EvvoZa.Wydruk.PrintInterfaceOption;
 using EvvoZa.Wydruk;
 using EvvoZa.Properties;
 using System;
@@ -29,31 +25,21 @@ using System.Drawing;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static EvvoZa.Pomocnicze.FileDialogZ;
 using static EvvoZa.Program;
-using static EvvoZa.Wydruk.PrintInterfaceOption.TempToPrintFiles;
 using Application = System.Windows.Forms.Application;
 using Control = System.Windows.Forms.Control;
 using File = System.IO.File;
 using Form = System.Windows.Forms.Form;
 using MessageBox = System.Windows.Forms.MessageBox;
-using AttachmentParam = GoogleMicrosoftAPI.GMA.Model.Attachment;
 using static EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Faktury;
-using static GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum.FileType;
-using EvvoZa.Imports;
 using static GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum.FileOperation;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.eMeter;
-using EvvoZa.DastawcyDanych.BazaDanych.tabele;
-using EvvoZa.Skrypty;
-using clsLanguages = EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.clsLanguages;
 
 namespace EvvoZa
 {
     public partial class MainFormClass : KryptonForm
     {
-        OwnerDrawnToolTip toolTipButtonAdd;
         #region main startup control
         /// <summary>
         /// Closes the current child view and hides the ribbon before placing the start screen over
@@ -66,14 +52,14 @@ namespace EvvoZa
             this.Refresh();
             // Painting is suspended while the start control is added so the form does not flicker
             // through partial layouts.
-            SuspendPaint();
+            this.SuspendPaint();
             startControlClass kcst = new startControlClass();
             kcst.Dock = DockStyle.Fill;
             this.Controls.Add(kcst);
             // Index 0 puts the new control in front, above other docked controls.
             this.Controls.SetChildIndex(kcst, 0);
             Application.DoEvents();
-            ResumePaint();
+            this.ResumePaint();
             Refresh();
             Cursor = Cursors.Default;
         }
@@ -122,26 +108,6 @@ namespace EvvoZa
                 Cursor = Cursors.Default;
             }
             catch (Exception) { throw; }
-        }
-        private async void buttonSave_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                // Pending edits in the open child view are committed first so the saved file holds
-                // them.
-                AcceptChangeInChildrenControl();
-                Cursor = Cursors.WaitCursor;
-                ButtonZapiszProtokol_Click(e);
-                // The assignment stores the protocol's location type in the form field before the
-                // remote upload, so later saves use the same target.
-                SaveOnRemote(fileLocationType = protokol.FileLocationType);
-                Cursor = Cursors.Default;
-            }
-            catch (Exception ex)
-            {
-                Log.WriteLineError(1, $"{Program.mainForm.Name}", 1, $"{System.Reflection.MethodBase.GetCurrentMethod().Name} ex: {ex.ToString()}", "");
-                MessageBox.Show(this, Program.Lang.ReadString("ERROR", ex.Message, ex.Message) + "\n\r" + Program.Lang.ReadString("mainForm", "readErrorOnSave", "Proszę spróbować zapisać plik do innego katalogu") + "\n\r", Resources.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
         }
         internal void SaveOnRemote(GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum.FileLocationType fileLocationType)
         {

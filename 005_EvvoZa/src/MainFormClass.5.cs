@@ -5,19 +5,14 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.ComponentModel;
-using callbackDelegates;
-using EvvoZa.KontrolkiGlowne.Convert;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Toolkit;
-using EvvoZa.KontrolkiGlowne.PrintProtocol;
 using GoogleMicrosoftAPI.GMA;
 using GoogleMicrosoftAPI.GMA.Model;
-using GoogleMicrosoftAPI.GMA.Service.GoogleService;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using EvvoZa.KontrolkiGlowne.importDanych;
 using EvvoZa.Pomocnicze;
-using EvvoZa.Menu;
 using System.Drawing.Imaging;
 using EvvoZa.KontrolkiGlowne.FirstStart;
 using EvvoZa.KontrolkiGlowne.badania.tabele;
@@ -394,18 +389,18 @@ namespace EvvoZa
 
     public partial class MainFormClass : KryptonForm
     {
-        void startMenuNew_Click(object sender, EventArgs e)
+        internal void startMenuNew_Click(object sender, EventArgs e)
         {
-            // The file location dialog doubles as the new protocol dialog; only its caption
-            // changes.
-            using (KontrolkiGlowne.FrmLocationDecision locationDecision = new KontrolkiGlowne.FrmLocationDecision(FileOperation.Save))
+            // The file location dialog doubles as the new protocol dialog, with the Create
+            // operation and its own caption.
+            using (KontrolkiGlowne.FrmLocationDecision locationDecision = new KontrolkiGlowne.FrmLocationDecision(FileOperation.Create))
             {
                 locationDecision.Text = Program.Lang.ReadString("FrmLocationDecision", "newProtocolFile", "newProtocolFile");
                 locationDecision.ShowDialog();
             }
         }
 
-        void startMenuOpen_Click(object sender, EventArgs e)
+        internal void startMenuOpen_Click(object sender, EventArgs e)
         {
             KontrolkiGlowne.FrmOpenProtocol frmOpenProtocol = new KontrolkiGlowne.FrmOpenProtocol();
             frmOpenProtocol.ShowDialog();

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Ribbon;
-using PdfSharp.Pdf;
 using GMap.NET.WindowsForms;
 using GMap.NET;
 using GMap.NET.WindowsForms.Markers;
@@ -13,7 +12,6 @@ using GMap.NET.MapProviders;
 using Newtonsoft.Json;
 using System.Collections.Concurrent;
 using System.Net.Mail;
-using CefSharp.WinForms;
 
 namespace EvvoZa
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.PomiaryKanaly.PomiaryTabele;
 using EvvoZa.Pomocnicze;
 
 namespace EvvoZa
@@ -17,6 +16,8 @@ namespace EvvoZa
         /// </summary>
         private async void buttonSave_Click(object sender, EventArgs e)
         {
+            // Without active registration saving is silently ignored.
+            if (!Registration2.RegisterEnabled) return;
             AcceptChangeInChildrenControl();
             try
             {

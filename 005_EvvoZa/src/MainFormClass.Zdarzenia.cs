@@ -1,4 +1,3 @@
-using EvvoZa.Hardver;
 using System;
 using System.Windows.Forms;
 

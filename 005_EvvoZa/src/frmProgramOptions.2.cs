@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
-using CefSharp.WinForms;
 using CefSharp;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.Pomocnicze;
 using BraroRa.Wydruki;
-using PopupControl;
 using About;
 using System.Drawing.Drawing2D;
 using System.Diagnostics;
@@ -751,7 +749,7 @@ namespace EvvoZa
             checkBoxUseUserPaletteStyle.Checked = Program.bazaDanych.userProgramSetting.GetValue(userProgramSettingClass.settingElement.UseUserPrintStyle, false);
             LoadStylSetting();
 
-            _InterfacePageModify = false;
+            _PrintStylePageModify = false;
         }
 
         private void LoadStylSetting()

@@ -73,6 +73,8 @@ namespace EvvoZa
 
         private bool mustRestart;
         public string manualPath;
+        /// <summary>The program's settings; its folder holds the file that points to a moved data folder.</summary>
+        private DastawcyDanych.BazaDanych.defaultSettingSQLite defaultSetting = Program.bazaDanych.userProgramSetting;
         #endregion
 
         #region Protokol tab
@@ -94,6 +96,7 @@ namespace EvvoZa
 
             this.LoadPageUstawieniaEtykiety();
             this.LoadInterfaceTab();
+            this.LoadPrintStylePage();
 
             // Must stay after every Load call; moved earlier, the loading itself could leave OK
             // enabled.
@@ -182,7 +185,7 @@ namespace EvvoZa
             DialogResult = DialogResult.Cancel;
         }
         /// <summary>
-        /// Saves the tabs in a fixed order: protocol, admin, label, interface. The manual data path
+        /// Saves the tabs in a fixed order: protocol, admin, label, interface, print style. The manual data path
         /// is written afterwards.
         /// </summary>
         private void buttonOk_Click(object sender, EventArgs e)
@@ -190,8 +193,9 @@ namespace EvvoZa
             this.Cursor = Cursors.WaitCursor;
             bool s1 = this.SaveProtocolTab();
             bool s2 = this.SaveAdminTab();
-            bool s3 = this.SavePageUStawieniaEtykie();
-            bool s4 = this.SaveInterfaceTab();
+            this.SavePageUStawieniaEtykie();
+            this.SaveInterfaceTab();
+            this.SavePrintStylePage();
 
             // A manual path is applied only when the box is ticked and the folder already exists;
             // otherwise it is left out without any message.

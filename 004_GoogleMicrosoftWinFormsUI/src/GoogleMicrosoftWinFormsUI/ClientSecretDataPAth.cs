@@ -1,4 +1,4 @@
-using GMA = GoogleMicrosoftAPI.GMA;
+using GMA = GoogleMicrosoftAPI.GMA.Google.GMA;
 using System.IO;
 using System.Reflection;
 

@@ -2,6 +2,7 @@ using ComponentFactory.Krypton.Toolkit;
 using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Microsoft.Graph.Models;
+using Application = System.Windows.Forms.Application;
 using Newtonsoft.Json;
 using EvvoZa.Backup;
 using EvvoZa.DastawcyDanych.BazaDanych;

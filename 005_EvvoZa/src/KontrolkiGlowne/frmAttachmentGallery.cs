@@ -259,9 +259,9 @@ namespace EvvoZa.KontrolkiGlowne
 
 		private void AddNewSS2Project(string file, bool importAsProjekt) {
 			if (importAsProjekt) {
-				Import s2;
+				Schematic2Import.Import s2;
 				try {
-					s2 = new Import(file);
+					s2 = new Schematic2Import.Import(file);
 				}
 				catch (Exception e) {
 					Logger.WriteError("Schematic2Import.Import: " + e.Message, true);
@@ -278,7 +278,7 @@ namespace EvvoZa.KontrolkiGlowne
 				undoString = null;
 			}
 			else {
-				var s2 = new Import(file);
+				var s2 = new Schematic2Import.Import(file);
 				var img = s2.DiagramPreview;
 				AddNewImage(img, file);
 			}
@@ -566,7 +566,7 @@ namespace EvvoZa.KontrolkiGlowne
 					if (prevDt != currDt) {
 						Cursor = Cursors.WaitCursor;
 						if (MyKryptonMessageBox.Show(this, Program.Lang.ReadString(Name, "confirmReloadFileAfterEdit", "confirmReloadFileAfterEdit"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
-							var s2 = new Import(tempPath);
+							var s2 = new Schematic2Import.Import(tempPath);
 							var img = s2.DiagramPreview;
 							img = BraroRaTools.ResizeProportionalImage(img, new Size(ThumbnailWidth, ThumbnailHeight));
 							// The edited temp file is stored again under the attachment's existing

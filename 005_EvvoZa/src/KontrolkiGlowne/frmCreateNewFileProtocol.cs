@@ -116,12 +116,12 @@ namespace EvvoZa.KontrolkiGlowne
         }
 
         /// <summary>
-        /// Runs on mouse down, not on click. Path.GetRandomFileName gives a random 8.3-style name,
-        /// so each press starts a separate new protocol.
+        /// Runs on mouse down, before the control's click makes and uploads the file (through
+        /// createNewFileProtocol1_CreateFileOnTemp); it only shows the wait cursor meanwhile.
         /// </summary>
         private void ButtonOK_MouseDown(object sender, MouseEventArgs e)
         {
-            Program.mainForm.CreateNew(Path.GetRandomFileName(), createNewFileProtocol1.FileLocationType);
+            Cursor.Current = Cursors.WaitCursor;
         }
 
         private void ButtonCreateFolder_MouseDown(object sender, MouseEventArgs e)

@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace EvvoZa.Models
 {
-    using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Model;
-    using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Model.Interface;
     using GoogleMicrosoftAPI.GMA.Model;
 
     /// <summary>

@@ -4,7 +4,6 @@ using EvvoZa.Properties;
 using System;
 using System.Drawing;
 using System.IO;
-using EvvoZa.ExtensionForms;
 
 namespace EvvoZa.Pomocnicze
 {
@@ -88,7 +87,7 @@ namespace EvvoZa.Pomocnicze
                     // The parent of the flag path is the language folder itself, so a folder named
                     // PL gives an item labelled PL.
                     menuItem.Text = Directory.GetParent(folders[i] + "\\flag.png").Name;
-                    menuItem.Image = Image.FromFile(folders[i] + "\\flag.png");
+                    menuItem.Image = WczytajObraz(folders[i] + "\\flag.png");
                     if (onClick != null)
                     {
                         menuItem.Click += new EventHandler(onClick);
@@ -105,9 +104,18 @@ namespace EvvoZa.Pomocnicze
         {
             if (File.Exists(katalog(typJezyka.Flag) + lang + "\\" + plik(typJezyka.Flag)) == true)
             {
-                return Image.FromFile(katalog(typJezyka.Flag) + lang + "\\" + plik(typJezyka.Flag));
+                return WczytajObraz(katalog(typJezyka.Flag) + lang + "\\" + plik(typJezyka.Flag));
             }
             return null;
+        }
+
+        /// <summary>
+        /// Reads the picture through the file API (so the program's Data\\ paths work wherever the
+        /// file functions map them) and leaves the file unlocked.
+        /// </summary>
+        private static Image WczytajObraz(string sciezka)
+        {
+            return Image.FromStream(new MemoryStream(File.ReadAllBytes(sciezka)));
         }
 
         internal static string PathToLangXML(string lang)

@@ -3,8 +3,6 @@ using System.Threading.Tasks;
 using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager;
 using EvvoZa.Abstract;
 using System.IO;
-using GoogleMicrosoftAPI.GMA.Enum;
-using GoogleMicrosoftAPI.GMA.Interfaces;
 using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Newtonsoft.Json;
@@ -36,8 +34,7 @@ namespace EvvoZa.Strategy
 
         /// <summary>
         /// async void: exceptions from the drive calls are not returned to the caller. Restores the
-        /// first listed file whose name ends in ".pe6db", after downloading it on the assumption
-        /// that it lands at the temp backup path used below.
+        /// first listed file whose name ends in ".pe6db", from the path it was downloaded to.
         /// </summary>
         public async void RestoreBackup()
         {
@@ -46,8 +43,7 @@ namespace EvvoZa.Strategy
             var backup = backups.Find(x => x.Name.EndsWith(".pe6db"));
             if (backup != null)
             {
-               await googleDriveManager.DownloadFile(new GoogleDriveFile() { Id = backup.Id });
-                string path = Path.GetTempPath() + "\\BackupEvvoZa.pe6db";
+                string path = await googleDriveManager.DownloadFile(new GoogleDriveFile() { Id = backup.Id });
                 RestoreBackup(path);
             }
             else

@@ -39,10 +39,10 @@ namespace EvvoZa.Wydruk
         {
             var border = PrintInstruction.BorderTyp.Normal;
             var ptp = printManager.CreateParagraph(Program.protokol.TableAndProtocolElements.TableAndObjectElements_Title(_typ),
-                new Font(PrintInstruction.parametry.style.Header3.font, FontStyle.Bold),
-                new StringFormat() { Alignment = StringAlignment.Near, LineAlignment = StringAlignment.Near }, PrintInstruction.parametry.style.Header3.fontColor,
+                new Font(((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header3.font, FontStyle.Bold),
+                new StringFormat() { Alignment = StringAlignment.Near, LineAlignment = StringAlignment.Near }, ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header3.fontColor,
                 PrintInstruction.obszarZadruku.Width);
-            PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, ptp, border, PrintInstruction.parametry.style.Header3.backgroundColor);
+            PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, ptp, border, ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header3.backgroundColor);
             PrintInstruction.CursorY += 10;
             // printHeader is true only until the first call, so the title repeats on every page
             // but the intro and the annex reset happen once.

@@ -2,7 +2,6 @@ using BraroRa.Wydruki;
 using reg;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.resource;
-using EvvoZa.Wynik.Print;
 using System;
 using System.Drawing;
 

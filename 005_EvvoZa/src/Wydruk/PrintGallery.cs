@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.DastawcyDanych.Protocol.ProtocolZasoby;
+using static EvvoZa.DastawcyDanych.Protocol.ProtocolZasoby;
 using EvvoZa.Helpers;
 using EvvoZa.Wydruk.Interface;
 using ParametryDrukuClass = BraroRa.Wydruki.PE5ParametryDrukuClass;
@@ -70,26 +70,26 @@ namespace EvvoZa.Wydruk
                 // bit 2 the calibration certificates and bit 1 the measurer permissions.
                 if (idElement == -1)
                 {
-                    if(((byte)PrintInstruction.parametry.zalacznikiGlobalneDoDruku & 4) > 0)
+                    if(((byte)((PE5ParametryDrukuClass)PrintInstruction.parametry).zalacznikiGlobalneDoDruku & 4) > 0)
                     {
                         // This assigns rather than appends, so it must run before the two loads
                         // below, which add to the list.
-                        attachments = Program.protokol.Zasoby.GetZalacznikiForObiekt(idElement);
+                        attachments = Program.protokol.Zasoby.GetZalacznikiForObiekt(idElement, false);
                     }
-                    if (((byte)PrintInstruction.parametry.zalacznikiGlobalneDoDruku & 2) > 0)
+                    if (((byte)((PE5ParametryDrukuClass)PrintInstruction.parametry).zalacznikiGlobalneDoDruku & 2) > 0)
                     {
                         LoadSwiadectwaWzorcowania();
                     }
-                    if (((byte)PrintInstruction.parametry.zalacznikiGlobalneDoDruku & 1) > 0)
+                    if (((byte)((PE5ParametryDrukuClass)PrintInstruction.parametry).zalacznikiGlobalneDoDruku & 1) > 0)
                     {
                         LoadMeasurementPermission();
                     }
                 }
                 else
                 {
-                    if (PrintInstruction.parametry.protokoly.printZalacznikiZZasobow)
+                    if (((PE5ParametryDrukuClass)PrintInstruction.parametry).protokoly.printZalacznikiZZasobow)
                     {
-                        attachments = Program.protokol.Zasoby.GetZalacznikiForObiekt(idElement);
+                        attachments = Program.protokol.Zasoby.GetZalacznikiForObiekt(idElement, false);
                     }
                     else
                     {
@@ -222,15 +222,15 @@ namespace EvvoZa.Wydruk
             BraroRa.Wydruki.PE5ParametryDrukuClass.PrintHeader();
             BraroRa.Wydruki.PrintInstruction.PrintTextParameter ptp = new BraroRa.Wydruki.PrintInstruction.PrintTextParameter();
             ptp.text = BraroRa.Wydruki.PrintInstruction.printLang.ReadString("Print", "zalacznikiOgolne", "zalacznikiOgolne");
-            ptp.font = BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.font;
-            ptp.color = BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.fontColor;
+            ptp.font = ((PE5ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.font;
+            ptp.color = ((PE5ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.fontColor;
             StringFormat sf = new StringFormat();
-            sf.Alignment = BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.wyrownanie;
+            sf.Alignment = ((PE5ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.wyrownanie;
             sf.LineAlignment = StringAlignment.Near;
             ptp.format = sf;
             ptp.width_pix = BraroRa.Wydruki.PrintInstruction.obszarZadruku.Width;
             BraroRa.Wydruki.PrintInstruction.BorderTyp typ = BraroRa.Wydruki.PrintInstruction.BorderTyp.Normal;
-            BraroRa.Wydruki.PrintInstruction.CursorY = BraroRa.Wydruki.PrintInstruction.PrintText(BraroRa.Wydruki.PrintInstruction.obszarZadruku.X, BraroRa.Wydruki.PrintInstruction.CursorY, ptp, typ, BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.backgroundColor);
+            BraroRa.Wydruki.PrintInstruction.CursorY = BraroRa.Wydruki.PrintInstruction.PrintText(BraroRa.Wydruki.PrintInstruction.obszarZadruku.X, BraroRa.Wydruki.PrintInstruction.CursorY, ptp, typ, ((PE5ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.backgroundColor);
             BraroRa.Wydruki.PrintInstruction.CursorY += 10;
             // If the header already fills over half the area, PrintPage would only push to the
             // next page, so the long header is logged.

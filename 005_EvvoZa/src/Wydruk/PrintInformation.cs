@@ -1,6 +1,5 @@
 using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
-using EvvoZa.Wynik;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -7,6 +7,7 @@ using System.IO;
 using static BraroRa.Wydruki.PrintInstruction;
 using System.Windows.Forms;
 
+using BraroRa.Wydruki;
 using static BraroRa.Wydruki.PE5ParametryDrukuClass;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.Helpers;
@@ -183,7 +184,7 @@ namespace EvvoZa.Wydruk
             if (pageCount > 0)
             {
                 // kopiowanie obszaru graficznego na kartkę - obsługa przerwania
-                System.Drawing.Rectangle destiny = new Rectangle(System.Convert.ToInt32(PE5ParametryDrukuClass.obszarZadruku.X), System.Convert.ToInt32(PE5ParametryDrukuClass.obszarZadruku.Y), System.Convert.ToInt32(PE5ParametryDrukuClass.obszarZadruku.Width), System.Convert.ToInt32(PE5ParametryDrukuClass.obszarZadruku.Height));
+                System.Drawing.Rectangle destiny = new Rectangle(System.Convert.ToInt32(PrintInstruction.obszarZadruku.X), System.Convert.ToInt32(PrintInstruction.obszarZadruku.Y), System.Convert.ToInt32(PrintInstruction.obszarZadruku.Width), System.Convert.ToInt32(PrintInstruction.obszarZadruku.Height));
 
 
                 // One page per call, rendered at 150 DPI; lastPage is the zero-based page to print

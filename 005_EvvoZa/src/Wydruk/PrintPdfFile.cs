@@ -58,7 +58,7 @@ namespace EvvoZa.Wydruk
 
                     try
                     {
-                        pageCount = Helpers.PdfiumWrapper.PdfRenderer.GetPageCount(pathToPdf);
+                        pageCount = PdfiumWrapper.PdfRenderer.GetPageCount(pathToPdf);
                         _lastPage = 0;
                     }
                     catch (Exception e)
@@ -73,7 +73,7 @@ namespace EvvoZa.Wydruk
                 if (pageCount > -1)
                 {
                     // Pages are rendered at 150 dpi.
-                    Bitmap image = Helpers.PdfiumWrapper.PdfRenderer.RenderPage(pathToPdf, _lastPage, 150);
+                    Bitmap image = PdfiumWrapper.PdfRenderer.RenderPage(pathToPdf, _lastPage, 150);
                     _lastPage++;
 
                     if (image != null)

@@ -73,12 +73,12 @@ namespace EvvoZa.Wydruk
         {
             var border = PrintInstruction.BorderTyp.Normal;
             PrintInstruction.PrintTextParameter p2tp = new PrintInstruction.PrintTextParameter();
-            p2tp.font = PrintInstruction.parametry.style.Header2.font;
-            p2tp.format.Alignment = PrintInstruction.parametry.style.Header2.wyrownanie;
+            p2tp.font = ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header2.font;
+            p2tp.format.Alignment = ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header2.wyrownanie;
             p2tp.format.LineAlignment = StringAlignment.Center;
-            p2tp.color = PrintInstruction.parametry.style.Header2.fontColor;
+            p2tp.color = ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header2.fontColor;
             p2tp.text = Program.protokol.ObiectTree.GetFullStringPathTo(_pomieszczenie.pomieszczenieInfo.TREk_1_ID);
-            PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, p2tp, border, PrintInstruction.parametry.style.Header2.backgroundColor);
+            PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, p2tp, border, ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header2.backgroundColor);
             // The room description and the page number for the table of contents are printed only
             // on the room's first page.
             if (headerPrint)
@@ -143,7 +143,7 @@ namespace EvvoZa.Wydruk
                             break;
                         }
                         else
-                        if (_pomieszczenie.hasZalacznikiFromZasoby && PrintInstruction.parametry.protokoly.printZalacznikiZZasobow)
+                        if (_pomieszczenie.hasZalacznikiFromZasoby && ((PE5ParametryDrukuClass)PrintInstruction.parametry).protokoly.printZalacznikiZZasobow)
                         {
                             etap = 2;
                             end = false;
@@ -162,7 +162,7 @@ namespace EvvoZa.Wydruk
                         // The next test shares the page only when page dividing is on, 100 units
                         // remain and its orientation matches the current sheet; reading Landscape
                         // here also creates that next test.
-                        if ((PrintInstruction.parametry.pageDivider > 0) && (PrintInstruction.CursorY < PrintInstruction.obszarZadruku.Bottom - 100) &&
+                        if ((((PE5ParametryDrukuClass)PrintInstruction.parametry).pageDivider > 0) && (PrintInstruction.CursorY < PrintInstruction.obszarZadruku.Bottom - 100) &&
                             (PrintInstruction.kartka.PageSettings.Landscape == Landscape))
                         {
                             PrintInstruction.CursorY += 10;
@@ -182,7 +182,7 @@ namespace EvvoZa.Wydruk
         {
             if (printZalacznikiZNormy.PrintAllZalaczniki(_pomieszczenie.pomieszczenieInfo.TREk_1_ID))
             {
-                if (_pomieszczenie.hasZalacznikiFromZasoby && PrintInstruction.parametry.protokoly.printZalacznikiZZasobow)
+                if (_pomieszczenie.hasZalacznikiFromZasoby && ((PE5ParametryDrukuClass)PrintInstruction.parametry).protokoly.printZalacznikiZZasobow)
                 {
                     etap = 2;
                     return false;

@@ -1,13 +1,11 @@
 using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.Wydruk.WzorceWykresy;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using EvvoZa.Klasy;
 using static BraroRa.Wydruki.PrintInstruction;
 using SkiaSharp;
 using EvvoZa.Wydruk.WzorceTabel;

@@ -163,7 +163,7 @@ namespace EvvoZa.Wydruk
             sf.LineAlignment = StringAlignment.Near;
             pt.format = sf;
             pt.width_pix = PrintInstruction.obszarZadruku.Width;
-            BorderTyp typ = BorderTyp.Normal;
+            PrintInstruction.BorderTyp typ = PrintInstruction.BorderTyp.Normal;
             PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, pt, typ, ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor, 0);
             PrintInstruction.CursorY += 10;
 
@@ -283,7 +283,7 @@ namespace EvvoZa.Wydruk
             sf.LineAlignment = StringAlignment.Near;
             pt.format = sf;
             pt.width_pix = PrintInstruction.obszarZadruku.Width;
-            PrintInstruction.CursorY += PrintInstruction.PrintLabel(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, pt, BorderTyp.Normal, 0.0F)+5;
+            PrintInstruction.CursorY += PrintInstruction.PrintLabel(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, pt, PrintInstruction.BorderTyp.Normal, 0.0F)+5;
             PrintInstruction.CursorY += 10;
 
             do

@@ -20,11 +20,11 @@ namespace EvvoZa.Wydruk
         {
             try
             {
-                mainColor = parametry.style.Header1.fontColor;
+                mainColor = ((BraroRa.Wydruki.PE5ParametryDrukuClass)parametry).style.Header1.fontColor;
 
                 // An unrecognised or empty style name matches no case, so nothing is printed and
                 // no error is logged.
-                if (Enum.TryParse(parametry.titlePage, out TitlePageType type))
+                if (Enum.TryParse(((BraroRa.Wydruki.PE5ParametryDrukuClass)parametry).titlePage, out TitlePageType type))
                 {
                     switch (type)
                     {
@@ -476,7 +476,7 @@ namespace EvvoZa.Wydruk
         {
             try
             {
-                Color color = parametry.style.Header1.fontColor;
+                Color color = ((BraroRa.Wydruki.PE5ParametryDrukuClass)parametry).style.Header1.fontColor;
                 // The tinted image is cached and rebuilt only when the header colour changes, or
                 // on first use.
                 if (backgroundImage == null || backgroundColorLastUsed != color)

@@ -12,9 +12,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Data.SQLite;
 using BraroRa.Wydruki;
-using PE5.print;
-using BraroRa.Sterowniki;
-using MessageBox = BraroRa.Values.MessageBox;
 using BraroRa;
 using ComponentFactory.Krypton.Toolkit;
 

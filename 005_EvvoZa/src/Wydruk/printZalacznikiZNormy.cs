@@ -381,7 +381,7 @@ namespace EvvoZa.Wydruk
 					title.font = czcionkaMiddle;
 					PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, title, BorderTyp.Empty, 0f, 0f);
 					List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
-					Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_1_A", "ControlZalacznik1");
+					Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_1_A", "ControlZalacznik1", 1);
 					tabela = Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Ogledziny, idElement, "Table_A");
 					// Adds the ordinal column as Roman numerals, so row 1 becomes "I" and row 4
 					// becomes "IV". The table is reloaded on every resumed page, so the column is
@@ -422,7 +422,7 @@ namespace EvvoZa.Wydruk
 					title.font = czcionkaMiddle;
 					PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, title, BorderTyp.Empty, 0f, 0f);
 					List<DataGridViewColumn> columns2 = new List<DataGridViewColumn>();
-					Program.bazaDanych.WczytajKolumny(columns2, "ZALACZNIK_1_B", "ControlZalacznik1");
+					Program.bazaDanych.WczytajKolumny(columns2, "ZALACZNIK_1_B", "ControlZalacznik1", 1);
 					tabela = Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Ogledziny, idElement, "Table_B");
 					tabela.Columns.Add("B_Lp");
 					for (int j = 0; j < tabela.Rows.Count; j++)
@@ -457,7 +457,7 @@ namespace EvvoZa.Wydruk
 					title.font = czcionkaMiddle;
 					PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, title, BorderTyp.Empty, 0f, 0f);
 					List<DataGridViewColumn> columns3 = new List<DataGridViewColumn>();
-					Program.bazaDanych.WczytajKolumny(columns3, "ZALACZNIK_1_C", "ControlZalacznik1");
+					Program.bazaDanych.WczytajKolumny(columns3, "ZALACZNIK_1_C", "ControlZalacznik1", 1);
 					tabela = Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Ogledziny, idElement, "Table_C");
 					tabela.Columns.Add("C_Lp");
 					for (int k = 0; k < tabela.Rows.Count; k++)
@@ -1292,7 +1292,7 @@ namespace EvvoZa.Wydruk
 				dane.Clear();
 			}
 			List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
-			Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_6_Table1", "ControlZalacznik6");
+			Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_6_Table1", "ControlZalacznik6", 1);
 			Dictionary<string, string[]> comboboxes = new Dictionary<string, string[]>();
 			comboboxes.Add("COL_State", Program.interfaceLang.ReadStringFromValue("ControlZalacznik6", "COL_State", "ComboBox", "").Split(new char[1] { ';' }));
 			comboboxes.Add("COL_Evaluate", Program.interfaceLang.ReadStringFromValue("ControlZalacznik6", "COL_Evaluate", "ComboBox", "").Split(new char[1] { ';' }));
@@ -1399,7 +1399,7 @@ namespace EvvoZa.Wydruk
 					return false;
 				}
 				List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
-				Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_1_A", "ControlZalacznik7");
+				Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_1_A", "ControlZalacznik7", 1);
 				tabela = Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Zalacznik7, idElement, "Table_A");
 				tabela.Columns.Add("A_Lp");
 				for (int i = 0; i < tabela.Rows.Count; i++)
@@ -1466,7 +1466,7 @@ namespace EvvoZa.Wydruk
 					return false;
 				}
 				List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
-				Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_1_A", "ControlZalacznik8");
+				Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_1_A", "ControlZalacznik8", 1);
 				tabela = Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Zalacznik8, idElement, "Table_A");
 				tabela.Columns.Add("A_Lp");
 				for (int i = 0; i < tabela.Rows.Count; i++)
@@ -1788,7 +1788,7 @@ namespace EvvoZa.Wydruk
 				{
 					PrintInstruction.CursorY += 10f;
 					List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
-					Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_1_A", "ControlZalacznikelv");
+					Program.bazaDanych.WczytajKolumny(columns, "ZALACZNIK_1_A", "ControlZalacznikelv", 1);
 					tabela.Columns.Add("A_Lp");
 					for (int i = 0; i < tabela.Rows.Count; i++)
 					{

@@ -1,5 +1,5 @@
 using System;
-using GMA = GoogleMicrosoftAPI.GMA;
+using GMA = GoogleMicrosoftAPI.GMA.Utilities.GMA;
 using ComponentFactory.Krypton.Toolkit;
 using GoogleMicrosoftWinFormsUI.Properties;
 

@@ -26,7 +26,7 @@ namespace GoogleMicrosoftWinFormsUI.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("GoogleMicrosoftWinFormsUI.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new BlankImageResourceManager();
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -1,6 +1,7 @@
 namespace BraroRa.Wydruki
 {
     using Microsoft.SqlServer.Server;
+    using EvvoZa;
     using EvvoZa.DastawcyDanych.BazaDanych;
     using EvvoZa.DastawcyDanych.Protocol;
     using System;

@@ -1,17 +1,13 @@
 using BraroRa;
 using BraroRa.Wydruki;
-using BraroRa.Wydruki.PE4Compatibility;
+using EvvoZa;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.schema.ListaStandardow;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using static EvvoZa.DastawcyDanych.Protocol.TableAndElements;
-using static EvvoZa.SoftObject;
-using static EvvoZa.Wydruk.ProtocolPE6PrintClass;
-using static EvvoZa.Wydruk.PropertiesPE6Print;
 
 
 
@@ -255,6 +251,8 @@ namespace BraroRa.Wydruki
             }
         }
         internal string CopyOryginalText;
+        /// <summary>Name of the title page style (a TitlePageType name).</summary>
+        internal string titlePage;
         internal enum staleElementy
         {
             Information,

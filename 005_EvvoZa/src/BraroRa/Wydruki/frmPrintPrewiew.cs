@@ -351,6 +351,8 @@ namespace BraroRa.Wydruki
                     printPreviewControl1 = null;
                 }
                 GC.Collect();
+                // Without a printer the pages go to files.
+                if (PlikPrintController.BrakDrukarki) printDialog1.Document.PrintController = new PlikPrintController();
                 printDialog1.Document.Print();
 
                 // The preview control is already gone here, so the form is closed with OK.

@@ -1,5 +1,5 @@
 using BraroRa.Controls;
-using BraroRa.Drukowanie;
+using EvvoZa;
 using EvvoZa.Wydruk;
 using System;
 using System.Drawing.Printing;

@@ -1,4 +1,3 @@
-using EvvoZa.BazaDanych;
 
 namespace EvvoZa.DastawcyDanych.BazaDanych
 {

@@ -1,6 +1,5 @@
 using EvvoZa.DastawcyDanych.BazaDanych.Fuses;
 using EvvoZa.Models;
-using EvvoZa.Ribbon.Ustawienia;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ namespace EvvoZa.DastawcyDanych.Protocol
 	using System.Collections.Generic;
 	using System.Data;
 	using System.Data.SQLite;
-	using Ini_File;
 	using System.Windows.Forms;
 	using System.Security.Cryptography;
 

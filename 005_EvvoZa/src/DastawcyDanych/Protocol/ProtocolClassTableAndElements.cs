@@ -1347,7 +1347,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
             if (((ColumnSetup)kolumna.Tag).unit != EnumUnit.NaN)
             {
                 jednostki += " [";
-                if (((ColumnSetup)kolumna.Tag).prefix != default(BraroraUnit.Prefix))
+                if (((ColumnSetup)kolumna.Tag).prefix != default(EnumPrefix))
                 {
                     jednostki += ((ColumnSetup)kolumna.Tag).prefix.ToString();
                 }
@@ -1371,7 +1371,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
             if (kolumna.unit != EnumUnit.NaN)
             {
                 jednostki += " [";
-                if (kolumna.prefix != default(BraroraUnit.Prefix))
+                if (kolumna.prefix != default(EnumPrefix))
                 {
                     jednostki += kolumna.prefix.ToString();
                 }
@@ -1717,7 +1717,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
         /// <param name="typ">The protocol table.</param>
         /// <param name="TABk_1_ID">Unique row ID of the TABk.</param>
         /// <param name="dane">The data to be updated.</param>
-        internal void UpdateRow(long TREk_1_ID, TableAndElements typ, int TABk_1_ID, Dictionary<string, object> dane, string undoText)
+        internal void UpdateRow(long TREk_1_ID, TableAndElements typ, int TABk_1_ID, Dictionary<string, object> dane, string undoText = null)
         {
             if (!string.IsNullOrEmpty(undoText)) { owner.UNDOSetNewPoint(undoText); }
             SQLiteCommand sqlite_cmd;
@@ -1901,7 +1901,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
         }
 
 
-        internal void DeleteElement(long TREk_1_ID, TableAndElements typ, string UndoString)
+        internal void DeleteElement(long TREk_1_ID, TableAndElements typ, string UndoString = null)
         {
             // The table's next test date for this element is cleared before its rows are deleted.
             Program.protokol.ustawienia.SetNextDataTestForTable(TREk_1_ID, typ, null);

@@ -761,7 +761,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
             return InsertFile(key, options, name, description, obraz, undoString);
         }
 
-        internal void DeleteAllObjectAttachments(long TREk_1_ID, string UndoString)
+        internal void DeleteAllObjectAttachments(long TREk_1_ID, string UndoString = null)
         {
             SQLiteCommand cmd = new SQLiteCommand();
             // The id is a long, so concatenating it into the SQL text gives only digits plus the

@@ -67,6 +67,9 @@ namespace EvvoZa.DastawcyDanych.Protocol
         TableR41,
         TableR42,
         TableR43,
-        TableR44
+        TableR44,
+        Pomiar,
+        Analiza,
+        ZalacznikJ
     }
 }

@@ -28,9 +28,9 @@ namespace EvvoZa.DastawcyDanych.Protocol
         }        
 
 
-        public void Close(bool commit)
+        public void Close(bool saveChange)
         {
-            if (commit)
+            if (saveChange)
             {
                 CommitAll();
             }

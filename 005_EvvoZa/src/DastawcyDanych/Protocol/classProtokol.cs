@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Microsoft.Graph.Models;
+using Application = System.Windows.Forms.Application;
 using Reader5.ReaderSettings;
 using EvvoZa.DastawcyDanych.BazaDanych.LangData;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
@@ -84,6 +85,9 @@ namespace EvvoZa.DastawcyDanych.Protocol
 		public LastOpenFile LastOpenFile { get; set; }
 
 		public DriveItem Folder { get; set; }
+
+		/// <summary>Where the open protocol lives (set with it in Program.fileLocationType).</summary>
+		internal FileLocationType FileLocationType => Program.fileLocationType;
 
 		public classProtokol(string _plik)
 		{
@@ -381,7 +385,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
 		/// With fastOpen the real file is opened directly and only the main settings part is built,
 		/// so the other parts stay null.
 		/// </summary>
-		public OpenResult Open(bool openCopyIfExist, bool asNew, bool fastOpen)
+		public OpenResult Open(bool openCopyIfExist, bool asNew = false, bool fastOpen = false)
 		{
 			bool flag = false;
 			OpenResult openResult = OpenResult.NaN;
@@ -447,12 +451,12 @@ namespace EvvoZa.DastawcyDanych.Protocol
 				{
 					// TryCreate returning null ends the open with OpenAbort while the connection
 					// and undo engine stay open.
-					ustawienia = protocolOptions.TryCreate(this, createNewSettings: false, 2);
+					ustawienia = protocolOptions.TryCreate(this, createNew: false, 2);
 					if (ustawienia == null)
 					{
 						return OpenResult.OpenAbort;
 					}
-					ObiectTree = new ProtocolClassTree(this, createNewSettings: false);
+					ObiectTree = new ProtocolClassTree(this, createDefaultStructure: false);
 					linkedTable = new ProtocolClassLinkedTable(this);
 					Zasoby = new ProtocolZasoby(this);
 					Zalaczniki = new ProtocolZalaczniki(this);
@@ -665,7 +669,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
 		/// real file; without it the changes in the working copy are thrown away along with the
 		/// copy.
 		/// </summary>
-		public void Close(bool saveChange)
+		public void Close(bool saveChange = false)
 		{
 			if (_Connection?.State == ConnectionState.Open)
 			{

@@ -1,5 +1,5 @@
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.DastawcyDanych.Protocol.ProtocolClassTree;
+using static EvvoZa.DastawcyDanych.Protocol.ProtocolClassTree;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

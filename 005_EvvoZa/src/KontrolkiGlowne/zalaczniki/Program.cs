@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using BraroRa.Controls;
-using BraroRa.WC;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.Pomocnicze;
 

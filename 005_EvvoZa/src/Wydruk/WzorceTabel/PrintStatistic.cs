@@ -108,7 +108,7 @@ namespace EvvoZa.Wydruk.WzorceTabel
         {
             if (styleTabeli == null)
             {
-                styleTabeli = PrintInstruction.parametry.style.getStylTabel(TableAndElements.NoTableTyp);
+                styleTabeli = ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.getStylTabel(TableAndElements.NoTableTyp);
                 czcionkaTitlerow = new
                 Font(styleTabeli.CzcionkaTytul, FontStyle.Bold);
             }
@@ -134,16 +134,16 @@ namespace EvvoZa.Wydruk.WzorceTabel
 
             PrintInstruction.PrintTextParameter parametry = new PrintInstruction.PrintTextParameter();
             parametry.text = PrintInstruction.printLang.ReadString("Print", "statistick", "statistick");
-            parametry.font = PrintInstruction.parametry.style.Header1.font;
-            parametry.color = PrintInstruction.parametry.style.Header1.fontColor;
+            parametry.font = ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header1.font;
+            parametry.color = ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header1.fontColor;
             StringFormat format = new StringFormat();
-            format.Alignment = PrintInstruction.parametry.style.Header1.wyrownanie;
+            format.Alignment = ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header1.wyrownanie;
             format.LineAlignment = StringAlignment.Near;
             parametry.format = format;
             parametry.width_pix = PrintInstruction.obszarZadruku.Width;
 
             PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, parametry,
-                brTyp, PrintInstruction.parametry.style.Header1.backgroundColor);
+                brTyp, ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor);
             PrintInstruction.CursorY += 10;
         }
 

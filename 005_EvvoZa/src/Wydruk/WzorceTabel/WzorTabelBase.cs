@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using BraroraWydruki;
 using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.KontrolkiGlowne.badania.tabele;
-using TCD.PomiarDane;
 
 namespace EvvoZa.Wydruk.WzorceTabel
 {

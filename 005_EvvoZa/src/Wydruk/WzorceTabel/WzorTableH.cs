@@ -1,8 +1,5 @@
 using BraroRa.Wydruki;
-using EvvoZa.DastawcyDanych.BazyProtokolu;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.Tabele.Typy;
-using EvvoZa.Wydruk.Layout;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;

@@ -49,7 +49,7 @@ namespace EvvoZa.Wydruk.WzorceTabel
                 tabelaUwag = Program.protokol.TableAndProtocolElements.GetUwagiFromTestRow(frmPrintOptions.listaWybranychTabelDoDruku);
             }
             LoadColumnsSetup();
-            styleTabeli = parametry.style.getStylTabel(TableAndElements.NoTableTyp);
+            styleTabeli = ((PE5ParametryDrukuClass)parametry).style.getStylTabel(TableAndElements.NoTableTyp);
         }
 
         /// <summary>
@@ -93,12 +93,12 @@ namespace EvvoZa.Wydruk.WzorceTabel
             PrintTextParameter text = new PrintTextParameter
             {
                 text = printLang.ReadString("Print", "wszystkieUwagi", "wszystkieUwagi"),
-                font = parametry.style.Header1.font,
-                color = parametry.style.Header1.fontColor,
-                format = new StringFormat { Alignment = parametry.style.Header1.wyrownanie, LineAlignment = StringAlignment.Near },
+                font = ((PE5ParametryDrukuClass)parametry).style.Header1.font,
+                color = ((PE5ParametryDrukuClass)parametry).style.Header1.fontColor,
+                format = new StringFormat { Alignment = ((PE5ParametryDrukuClass)parametry).style.Header1.wyrownanie, LineAlignment = StringAlignment.Near },
                 width_pix = obszarZadruku.Width
             };
-            CursorY = PrintText(obszarZadruku.X, CursorY + 10, text, BorderTyp.Normal, parametry.style.Header1.backgroundColor);
+            CursorY = PrintText(obszarZadruku.X, CursorY + 10, text, BorderTyp.Normal, ((PE5ParametryDrukuClass)parametry).style.Header1.backgroundColor);
             CursorY += 10;
         }
 

@@ -1,4 +1,3 @@
-using EvvoZa.Code;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,5 @@
 using CefSharp;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.PageLang;
 using EvvoZa.resource;
 using System;
 using System.Data;

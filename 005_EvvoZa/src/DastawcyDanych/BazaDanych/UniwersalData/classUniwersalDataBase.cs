@@ -1,20 +1,16 @@
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
 
-using PdfSharp.Pdf.IO;
 
 using EvvoZa.Enums;
-using EvvoZa.Pomiary;
 using EvvoZa.Pomocnicze;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.MiernikData;
 using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using System.Data.Entity.Core.Mapping;
 
 namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
 {

@@ -1,5 +1,5 @@
 using GoogleMicrosoftAPI.GMA.Model;
-using BraroRa.Wydruki.ClassPrintControlkiTools;
+using static BraroRa.Wydruki.ClassPrintControlkiTools;
 using Newtonsoft.Json;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.Pomocnicze;

@@ -21,6 +21,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
         {
                 NaN=0,
                 DataRow = 1,
+                TestRow = DataRow,
                 TitleRow = 2,
             
         }

@@ -1,4 +1,3 @@
-using NPOI.OpenXmlFormats.Dml.Diagram;
 using System;
 using System.Data.SQLite;
 using System.Windows.Forms;

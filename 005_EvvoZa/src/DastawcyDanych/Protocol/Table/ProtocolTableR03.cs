@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
+using static EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
 
 namespace EvvoZa.DastawcyDanych.Protocol.Table {
     internal class ProtocolTableR03 : ProtocolTableBase {

@@ -1,6 +1,4 @@
-using TelbetorCommunication;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.Protocol.Rcard.Convert;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -203,7 +203,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             // filled. For example, only TAB_RL1PEN filled counts here, while all three PEN filled,
             // or none, does not.
             sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() +
-                                                "` WHERE `TAB_RowTyp` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
+                                                "` WHERE `TAB_RowTyp` = " + ((int)TableRowType.TableRowType_Data).ToString() +
                                                 " AND (`TAB_Name`<>'' AND `TAB_Name` IS NOT NULL) AND " +
                                                 " NOT ((`TAB_RL1PEN`<>'' AND `TAB_RL1PEN`IS NOT NULL) AND (`TAB_RL2PEN`<>'' AND `TAB_RL2PEN`IS NOT NULL) AND (`TAB_RL3PEN`<>'' AND `TAB_RL3PEN`IS NOT NULL) ) " +
                                                 "AND NOT((`TAB_RL1PEN`='' OR `TAB_RL1PEN` IS NULL) AND (`TAB_RL2PEN`='' OR `TAB_RL2PEN` IS NULL) AND (`TAB_RL3PEN`='' OR `TAB_RL3PEN` IS NULL))";
@@ -212,7 +212,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             // Counts named data rows with a full set of three readings, either all three
             // line-to-line or all three line-to-PEN. A row with both sets is counted once.
             sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "` " +
-                                                " WHERE `TAB_RowTyp` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
+                                                " WHERE `TAB_RowTyp` = " + ((int)TableRowType.TableRowType_Data).ToString() +
                                                 " AND (`TAB_Name`<>'' AND `TAB_Name` IS NOT NULL) AND (((`TAB_RL1L2` <> '' AND `TAB_RL1L2`IS NOT NULL) AND (`TAB_RL2L3` <> '' AND `TAB_RL2L3`IS NOT NULL) AND (`TAB_RL3L1` <> '' AND `TAB_RL3L1` IS NOT NULL)) OR" +
                                                 " ((`TAB_RL1PEN` <> '' AND `TAB_RL1PEN`IS NOT NULL) AND (`TAB_RL2PEN` <> '' AND `TAB_RL2PEN`IS NOT NULL) AND (`TAB_RL3PEN` <> '' AND `TAB_RL3PEN` IS NOT NULL)))";
             object iloscPomiaritrojnych = Program.protokol.ExecuteScalar(sqlite_command);
@@ -238,7 +238,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 }
                 System.Data.DataRow nr = tabela.NewRow();
                 // A title row for the table comes before the count rows.
-                nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_DataFactura;
+                nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_DataFactura;
                 nr["TAB_Name"] = Program.protokol.TableAndProtocolElements.TableAndObjectElements_Title(typ);
                 tabela.Rows.Add(nr);
                 // Once one count is positive, a row is written for each count that came back, even
@@ -246,7 +246,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 if (iloscPomiarow is long)
                 {
                     nr = tabela.NewRow();
-                    nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                    nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                     // The suffixes ".1" and ".2" tell the partial-PEN count apart from the
                     // full-set count within the same table type.
                     nr["TAB_TableTyp"] = ((int)typ).ToString() + ".1";
@@ -257,7 +257,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 if (iloscPomiaritrojnych is long)
                 {
                     nr = tabela.NewRow();
-                    nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                    nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                     nr["TAB_TableTyp"] = ((int)typ).ToString() + ".2";
                     nr["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "pomiar3f", "pomiar3f");
                     nr["TAB_1"] = iloscPomiaritrojnych;
@@ -288,14 +288,14 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             }
 
             sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() +
-                                                "` WHERE `TAB_RowTyp` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
+                                                "` WHERE `TAB_RowTyp` = " + ((int)TableRowType.TableRowType_Data).ToString() +
                                                 " AND (`TAB_Name`<>'' AND `TAB_Name` IS NOT NULL) AND " +
                                                 " NOT ((`TAB_RL1PEN`<>'' AND `TAB_RL1PEN`IS NOT NULL) AND (`TAB_RL2PEN`<>'' AND `TAB_RL2PEN`IS NOT NULL) AND (`TAB_RL3PEN`<>'' AND `TAB_RL3PEN`IS NOT NULL) ) " +
                                                 "AND NOT((`TAB_RL1PEN`='' OR `TAB_RL1PEN` IS NULL) AND (`TAB_RL2PEN`='' OR `TAB_RL2PEN` IS NULL) AND (`TAB_RL3PEN`='' OR `TAB_RL3PEN` IS NULL))";
             object iloscPomiarow = Program.protokol.ExecuteScalar(sqlite_command);
 
             sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "` " +
-                                                " WHERE `TAB_RowTyp` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
+                                                " WHERE `TAB_RowTyp` = " + ((int)TableRowType.TableRowType_Data).ToString() +
                                                 " AND (`TAB_Name`<>'' AND `TAB_Name` IS NOT NULL) AND (((`TAB_RL1L2` <> '' AND `TAB_RL1L2`IS NOT NULL) AND (`TAB_RL2L3` <> '' AND `TAB_RL2L3`IS NOT NULL) AND (`TAB_RL3L1` <> '' AND `TAB_RL3L1` IS NOT NULL)) OR" +
                                                 " ((`TAB_RL1PEN` <> '' AND `TAB_RL1PEN`IS NOT NULL) AND (`TAB_RL2PEN` <> '' AND `TAB_RL2PEN`IS NOT NULL) AND (`TAB_RL3PEN` <> '' AND `TAB_RL3PEN` IS NOT NULL)))";
             object iloscPomiaritrojnych = Program.protokol.ExecuteScalar(sqlite_command);
@@ -306,7 +306,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 if ((iloscPomiarow is long && (long)iloscPomiarow > 0) || (iloscPomiaritrojnych is long && (long)iloscPomiaritrojnych > 0))
                 {
                     System.Data.DataRow nr = tabela.NewRow();
-                    nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_DataProtocol;
+                    nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_DataProtocol;
                     nr["TAB_Name"] = Program.protokol.TableAndProtocolElements.TableAndObjectElements_Title(typ);
                     tabela.Rows.Add(nr);
                 }
@@ -316,9 +316,9 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 if (iloscPomiarow is long && (long)iloscPomiarow > 0)
                 {
                     System.Data.DataRow nr = tabela.NewRow();
-                    nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                    nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                     nr["TAB_TableTyp"] = ((int)typ).ToString();
-                    nr["TAB_InfoTyp"] = (int)TableAndElements.Statystyki_RowType.Statystyki_RowType_Table_Measurement1f;
+                    nr["TAB_InfoTyp"] = (int)Statystyki_RowType.Statystyki_RowType_Table_Measurement1f;
                     nr["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "pomiar1f", "pomiar1f");
                     nr["TAB_1"] = iloscPomiarow;
                     tabela.Rows.Add(nr);
@@ -326,9 +326,9 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 if (iloscPomiaritrojnych is long && (long)iloscPomiaritrojnych > 0)
                 {
                     System.Data.DataRow nr = tabela.NewRow();
-                    nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                    nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                     nr["TAB_TableTyp"] = ((int)typ).ToString();
-                    nr["TAB_InfoTyp"] = (int)TableAndElements.Statystyki_RowType.Statystyki_RowType_Table_Measurement3f;
+                    nr["TAB_InfoTyp"] = (int)Statystyki_RowType.Statystyki_RowType_Table_Measurement3f;
                     nr["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "pomiar3f", "pomiar3f");
                     nr["TAB_1"] = iloscPomiaritrojnych;
                     tabela.Rows.Add(nr);
@@ -344,17 +344,17 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             if (scnE.ColumnOcena != null)
             {
                 sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "` " +
-                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
-                    " AND `" + scnE.ColumnTitleText + "`<>'' AND `" + scnE.ColumnTitleText + "` IS NOT NULL AND `" + scnE.ColumnOcena + "`=" + ((int)TableAndElements.OcenaWyniku.ocenaWyniku_OK).ToString() + " ";
+                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableRowType.TableRowType_Data).ToString() +
+                    " AND `" + scnE.ColumnTitleText + "`<>'' AND `" + scnE.ColumnTitleText + "` IS NOT NULL AND `" + scnE.ColumnOcena + "`=" + ((int)OcenaWyniku.ocenaWyniku_OK).ToString() + " ";
 
                 iloscPomiarow = Program.protokol.ExecuteScalar(sqlite_command);
                 if (iloscPomiarow is long && (long)iloscPomiarow > 0)
                 {
                     System.Data.DataRow nr = tabela.NewRow();
                     nr = tabela.NewRow();
-                    nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                    nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                     nr["TAB_TableTyp"] = (int)typ;
-                    nr["TAB_InfoTyp"] = (int)TableAndElements.Statystyki_RowType.Statystyki_RowType_Table_EvaluateOK;
+                    nr["TAB_InfoTyp"] = (int)Statystyki_RowType.Statystyki_RowType_Table_EvaluateOK;
                     nr["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "evaluateOK", "evaluateOK");
                     nr["TAB_1"] = iloscPomiarow;
                     tabela.Rows.Add(nr);
@@ -362,17 +362,17 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
 
                 // Warning and required-action results are counted together as not OK.
                 sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "` " +
-                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
-                    " AND `" + scnE.ColumnTitleText + "`<>'' AND `" + scnE.ColumnTitleText + "` IS NOT NULL AND (`" + scnE.ColumnOcena + "`=" + ((int)TableAndElements.OcenaWyniku.ocenaWyniku_Warning).ToString() + " OR " +
-                    "`" + scnE.ColumnOcena + "`=" + ((int)TableAndElements.OcenaWyniku.ocenaWyniku_ReguredAction).ToString() + ")";
+                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableRowType.TableRowType_Data).ToString() +
+                    " AND `" + scnE.ColumnTitleText + "`<>'' AND `" + scnE.ColumnTitleText + "` IS NOT NULL AND (`" + scnE.ColumnOcena + "`=" + ((int)OcenaWyniku.ocenaWyniku_Warning).ToString() + " OR " +
+                    "`" + scnE.ColumnOcena + "`=" + ((int)OcenaWyniku.ocenaWyniku_ReguredAction).ToString() + ")";
                 iloscPomiarow = Program.protokol.ExecuteScalar(sqlite_command);
                 if (iloscPomiarow is long && (long)iloscPomiarow > 0)
                 {
                     System.Data.DataRow nr = tabela.NewRow();
                     nr = tabela.NewRow();
-                    nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                    nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                     nr["TAB_TableTyp"] = (int)typ;
-                    nr["TAB_InfoTyp"] = (int)TableAndElements.Statystyki_RowType.Statystyki_RowType_Table_EvaluateNOK;
+                    nr["TAB_InfoTyp"] = (int)Statystyki_RowType.Statystyki_RowType_Table_EvaluateNOK;
                     nr["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "evaluateNOK", "evaluateNOK");
                     nr["TAB_1"] = iloscPomiarow;
                     tabela.Rows.Add(nr);
@@ -381,17 +381,17 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
 
                 // An empty or NULL evaluation counts the same as an explicit not-set value.
                 sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "` " +
-                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
-                    " AND `" + scnE.ColumnTitleText + "`<>'' AND `" + scnE.ColumnTitleText + "` IS NOT NULL AND (`" + scnE.ColumnOcena + "`=" + ((int)TableAndElements.OcenaWyniku.ocenaWyniku_NotSet).ToString() + " " +
+                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableRowType.TableRowType_Data).ToString() +
+                    " AND `" + scnE.ColumnTitleText + "`<>'' AND `" + scnE.ColumnTitleText + "` IS NOT NULL AND (`" + scnE.ColumnOcena + "`=" + ((int)OcenaWyniku.ocenaWyniku_NotSet).ToString() + " " +
                     "OR `" + scnE.ColumnOcena + "`=''OR `" + scnE.ColumnOcena + "` IS NULL)";
                 iloscPomiarow = Program.protokol.ExecuteScalar(sqlite_command);
                 if (iloscPomiarow is long && (long)iloscPomiarow > 0)
                 {
                     System.Data.DataRow nr = tabela.NewRow();
                     nr = tabela.NewRow();
-                    nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                    nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                     nr["TAB_TableTyp"] = (int)typ;
-                    nr["TAB_InfoTyp"] = (int)TableAndElements.Statystyki_RowType.Statystyki_RowType_Table_EvaluateNotSet;
+                    nr["TAB_InfoTyp"] = (int)Statystyki_RowType.Statystyki_RowType_Table_EvaluateNotSet;
                     nr["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "evaluateNotSet", "evaluateNotSet");
                     nr["TAB_1"] = iloscPomiarow;
                     tabela.Rows.Add(nr);
@@ -400,16 +400,16 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             #endregion
             // Counts named data rows that have a non-empty remark.
             sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "` " +
-                "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
+                "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableRowType.TableRowType_Data).ToString() +
                 " AND `" + scnE.ColumnTitleText + "`<>'' AND `" + scnE.ColumnTitleText + "` IS NOT NULL AND `" + scnE.ColumnUwagi + "`<>'' AND `" + scnE.ColumnUwagi + "` IS NOT NULL";
             iloscPomiarow = Program.protokol.ExecuteScalar(sqlite_command);
             if (iloscPomiarow is long && (long)iloscPomiarow > 0)
             {
                 System.Data.DataRow nr = tabela.NewRow();
                 nr = tabela.NewRow();
-                nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                 nr["TAB_TableTyp"] = (int)typ;
-                nr["TAB_InfoTyp"] = (int)TableAndElements.Statystyki_RowType.Statystyki_RowType_Table_EvaluateWorning;
+                nr["TAB_InfoTyp"] = (int)Statystyki_RowType.Statystyki_RowType_Table_EvaluateWorning;
                 nr["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "evaluateWorning", "evaluateWorning");
                 nr["TAB_1"] = iloscPomiarow;
                 tabela.Rows.Add(nr);
@@ -439,7 +439,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 // Counts the distinct tree IDs that hold at least one named data row, so that
                 // several rows under one element count as one object.
                 sqlite_command.CommandText = "SELECT COUNT(DISTINCT `" + scnE.ColumnTreeID + "`) FROM `" + typ.ToString() + "` " +
-                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableAndElements.TableRowType.TableRowType_Data).ToString() +
+                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableRowType.TableRowType_Data).ToString() +
                     " AND (`" + scnE.ColumnTitleText + "`<>''  AND `" + scnE.ColumnTitleText + "` IS NOT NULL)";
                 iloscPomiarow = Program.protokol.ExecuteScalar(sqlite_command);
                 if (iloscPomiarow is long && (long)iloscPomiarow > 0)
@@ -448,7 +448,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             if (pomiaryglowne)
             {
                 sqlite_command.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "` " +
-                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableAndElements.TableRowType.TableRowType_TableObiect).ToString();
+                    "WHERE `" + scnE.ColumnNameRowTyp + "` = " + ((int)TableRowType.TableRowType_TableObiect).ToString();
                 iloscPomiarow = Program.protokol.ExecuteScalar(sqlite_command);
                 if (iloscPomiarow is long && (long)iloscPomiarow > 0)
                     liczobiektow += (long)iloscPomiarow;
@@ -457,9 +457,9 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             {
                 System.Data.DataRow nr = tabela.NewRow();
                 nr = tabela.NewRow();
-                nr["TAB_RowTyp"] = (int)TableAndElements.TableRowType.TableRowType_Data;
+                nr["TAB_RowTyp"] = (int)TableRowType.TableRowType_Data;
                 nr["TAB_TableTyp"] = (int)typ;
-                nr["TAB_InfoTyp"] = (int)TableAndElements.Statystyki_RowType.Statystyki_RowType_Table_Obiect;
+                nr["TAB_InfoTyp"] = (int)Statystyki_RowType.Statystyki_RowType_Table_Obiect;
                 nr["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "evaluateObiects", "evaluateObiects");
                 nr["TAB_1"] = liczobiektow;
                 tabela.Rows.Add(nr);

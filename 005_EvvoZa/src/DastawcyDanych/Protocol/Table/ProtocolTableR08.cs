@@ -5,8 +5,9 @@ using System.Data.SQLite;
 using System.Linq;
 
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
+using static EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
 using EvvoZa.DastawcyDanych.Config.Esonel;
+using static EvvoZa.DastawcyDanych.Protocol.Table.ProtocolTable;
 
 namespace EvvoZa.DastawcyDanych.Protocol.Table
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
+using static EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
 
 namespace EvvoZa.DastawcyDanych.Protocol.Table
 {

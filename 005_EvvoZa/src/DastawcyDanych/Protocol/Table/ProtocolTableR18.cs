@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
+using static EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
 
 namespace EvvoZa.DastawcyDanych.Protocol.Table
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using EvvoZa.TabSheets;
-using EvvoZa.TabSheets.Dialogs;
 
 namespace EvvoZa.DastawcyDanych.Protocol.Table
 {

@@ -7,13 +7,8 @@ using System.Windows.Forms;
 
 using ComponentFactory.Krypton.Toolkit;
 
-using EntityFramework.BazyDanych;
-using EntityFramework.MyExtensions;
 
-using SKDosymetriaIP4;
 
-using EvvoZa.TabSheets;
-using EvvoZa.TabSheets.Dialogs;
 
 namespace EvvoZa.DastawcyDanych.Protocol.Table
 {

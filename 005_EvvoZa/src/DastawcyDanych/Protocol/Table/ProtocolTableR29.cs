@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using static EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
+using static EvvoZa.DastawcyDanych.Protocol.Table.ProtocolTable;
 
 
 namespace EvvoZa.DastawcyDanych.Protocol.Table

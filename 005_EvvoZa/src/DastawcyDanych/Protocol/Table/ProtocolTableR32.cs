@@ -1,6 +1,6 @@
 using MathNet.Numerics;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
+using static EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
 using System;
 using System.Collections.Generic;
 using System.Data;

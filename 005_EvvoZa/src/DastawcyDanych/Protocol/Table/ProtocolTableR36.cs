@@ -1,4 +1,3 @@
-using EvvoZa.Helps;
 using EvvoZa.Properties;
 using System;
 using System.Collections.Generic;

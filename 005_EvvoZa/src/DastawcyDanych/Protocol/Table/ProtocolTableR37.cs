@@ -434,11 +434,11 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 return;
 
             // ocena
-            if (dane.TryGetValue(TableAndElements.TableDataProcessingColumnCaptions.TAB_Rate.ToString(), out object oRate))
+            if (dane.TryGetValue(TableDataProcessingColumnCaptions.TAB_Rate.ToString(), out object oRate))
             {
-                if (dane.ContainsKey(TableAndElements.TableDataProcessingColumnCaptions.TAB_Evaluate.ToString()))
+                if (dane.ContainsKey(TableDataProcessingColumnCaptions.TAB_Evaluate.ToString()))
                 {
-                    dane.Remove(TableAndElements.TableDataProcessingColumnCaptions.TAB_Evaluate.ToString());
+                    dane.Remove(TableDataProcessingColumnCaptions.TAB_Evaluate.ToString());
                 }
 
                 // The rate cell holds one line per measurement. Trailing newlines are trimmed
@@ -1072,7 +1072,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             base.SetGroupField();
             // This is the first group entry: fuse name, type and Idn joined by ';'. The methods
             // below test column membership against this string.
-            groupFuseField.Add($@"{TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseName};{TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseType};{TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseIdn}");
+            groupFuseField.Add($@"{TableDataProcessingColumnCaptions.TAB_FuseName};{TableDataProcessingColumnCaptions.TAB_FuseType};{TableDataProcessingColumnCaptions.TAB_FuseIdn}");
         }
 
         internal override EvvoZa.DastawcyDanych.BazaDanych.bazaFuses.taValueEnum GetTaForFuseGroup(ColumnSetup column, int rowIndex)
@@ -1080,7 +1080,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             EvvoZa.DastawcyDanych.BazaDanych.bazaFuses.taValueEnum val = DastawcyDanych.BazaDanych.bazaFuses.taValueEnum.taValue_NaN;
             if (groupFuseField[0].Contains(column.columnName + ";"))
             {
-                var taValue = ValueNeed(rowIndex, TableAndElements.TableDataProcessingColumnCaptions.TAB_Ta.ToString());
+                var taValue = ValueNeed(rowIndex, TableDataProcessingColumnCaptions.TAB_Ta.ToString());
                 if (taValue == null)
                 {
                     return val;
@@ -1113,12 +1113,12 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             if (groupFuseField[0].Contains(columnName + ";"))
             {
                 // Remove then Add overwrites existing keys without the duplicate-key exception.
-                dane.Remove(TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseName.ToString());
-                dane.Add(TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseName.ToString(), bezpiecznik.Name);
-                dane.Remove(TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseType.ToString());
-                dane.Add(TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseType.ToString(), bezpiecznik.Characteristic);
-                dane.Remove(TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseIdn.ToString());
-                dane.Add(TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseIdn.ToString(), bezpiecznik.Idn);
+                dane.Remove(TableDataProcessingColumnCaptions.TAB_FuseName.ToString());
+                dane.Add(TableDataProcessingColumnCaptions.TAB_FuseName.ToString(), bezpiecznik.Name);
+                dane.Remove(TableDataProcessingColumnCaptions.TAB_FuseType.ToString());
+                dane.Add(TableDataProcessingColumnCaptions.TAB_FuseType.ToString(), bezpiecznik.Characteristic);
+                dane.Remove(TableDataProcessingColumnCaptions.TAB_FuseIdn.ToString());
+                dane.Add(TableDataProcessingColumnCaptions.TAB_FuseIdn.ToString(), bezpiecznik.Idn);
                 return true;
             }
             else
@@ -1131,10 +1131,10 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             if (groupFuseField[0].Contains(columnName))
             {
                 f = new DastawcyDanych.BazaDanych.Fuse();
-                f.Name = ValueNeed(rowIndex, TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseName.ToString()).ToString();
-                f.Characteristic = ValueNeed(rowIndex, TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseType.ToString()).ToString();
+                f.Name = ValueNeed(rowIndex, TableDataProcessingColumnCaptions.TAB_FuseName.ToString()).ToString();
+                f.Characteristic = ValueNeed(rowIndex, TableDataProcessingColumnCaptions.TAB_FuseType.ToString()).ToString();
                 // An unparsable Idn leaves it at 0. The nominal current is set equal to Idn.
-                decimal.TryParse(ValueNeed(rowIndex, TableAndElements.TableDataProcessingColumnCaptions.TAB_FuseIdn.ToString()).ToString(), out f.Idn);
+                decimal.TryParse(ValueNeed(rowIndex, TableDataProcessingColumnCaptions.TAB_FuseIdn.ToString()).ToString(), out f.Idn);
                 f.In = f.Idn;
                 f.ta = newTa;
                 // A fuse with neither a name nor a characteristic is marked NaN; otherwise it is

@@ -6,6 +6,13 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
     /// </summary>
     class SpecificColumnNameClass
     {
+        /// <summary>The values of the row-type column: 1 a data row, 2 a title (object) row.</summary>
+        internal enum typeProtocolRow
+        {
+            Row = 1,
+            TitleObject = 2
+        }
+
         protected string columnNameTABk_1_ID = "TABk_1_ID";
         protected string columnRowInfo = "TAB_ImportFrom";
         protected string columnNameTAB_Index = "TAB_Index";

@@ -273,9 +273,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                             // that pair yet. The row must already contain
                                             // TAB_FuseName and TAB_FuseProducer, otherwise the
                                             // indexer throws.
-                                            if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(kolumny[i]["TAB_FuseName"].ToString(), kolumny[i][pair.Key].ToString(), BazaDanych.FuseType.Przetezeniowy))
+                                            if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(kolumny[i]["TAB_FuseName"].ToString(), kolumny[i][pair.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
                                             {
-                                                Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(kolumny[i]["TAB_FuseName"].ToString(), kolumny[i]["TAB_FuseProducer"].ToString(), BazaDanych.FuseType.Przetezeniowy, kolumny[i][pair.Key].ToString());
+                                                Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(kolumny[i]["TAB_FuseName"].ToString(), kolumny[i]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, kolumny[i][pair.Key].ToString());
                                             }
 
                                         }
@@ -460,9 +460,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
 
                                             }
-                                            if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(kolumny[i]["TAB_FuseName"].ToString(), kolumny[i][pair.Key].ToString(), BazaDanych.FuseType.Przetezeniowy))
+                                            if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(kolumny[i]["TAB_FuseName"].ToString(), kolumny[i][pair.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
                                             {
-                                                Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(kolumny[i]["TAB_FuseName"].ToString(), kolumny[i]["TAB_FuseProducer"].ToString(), BazaDanych.FuseType.Przetezeniowy, kolumny[i][pair.Key].ToString());
+                                                Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(kolumny[i]["TAB_FuseName"].ToString(), kolumny[i]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, kolumny[i][pair.Key].ToString());
                                             }
 
                                         }
@@ -636,9 +636,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 // Needs TAB_Fuse and TAB_FuseProducer in the row;
                                                 // they come from the defaults or from the line
                                                 // above.
-                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(pomiaryNaKoniec[k]["TAB_Fuse"].ToString(), pomiaryNaKoniec[k][pair.Key].ToString(), BazaDanych.FuseType.Przetezeniowy))
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(pomiaryNaKoniec[k]["TAB_Fuse"].ToString(), pomiaryNaKoniec[k][pair.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
                                                 {
-                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(pomiaryNaKoniec[k]["TAB_Fuse"].ToString(), pomiaryNaKoniec[k]["TAB_FuseProducer"].ToString(), BazaDanych.FuseType.Przetezeniowy, pomiaryNaKoniec[k][pair.Key].ToString());
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(pomiaryNaKoniec[k]["TAB_Fuse"].ToString(), pomiaryNaKoniec[k]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, pomiaryNaKoniec[k][pair.Key].ToString());
                                                 }
 
                                             }
@@ -697,9 +697,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 {
                                                     pomiaryDoKoncaObecnego[i].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
                                                 }
-                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(pomiaryDoKoncaObecnego[i]["TAB_Fuse"].ToString(), pomiaryDoKoncaObecnego[i][pair.Key].ToString(), BazaDanych.FuseType.Przetezeniowy))
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(pomiaryDoKoncaObecnego[i]["TAB_Fuse"].ToString(), pomiaryDoKoncaObecnego[i][pair.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
                                                 {
-                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(pomiaryDoKoncaObecnego[i]["TAB_Fuse"].ToString(), pomiaryDoKoncaObecnego[i]["TAB_FuseProducer"].ToString(), BazaDanych.FuseType.Przetezeniowy, pomiaryDoKoncaObecnego[i][pair.Key].ToString());
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(pomiaryDoKoncaObecnego[i]["TAB_Fuse"].ToString(), pomiaryDoKoncaObecnego[i]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, pomiaryDoKoncaObecnego[i][pair.Key].ToString());
                                                 }
 
                                             }

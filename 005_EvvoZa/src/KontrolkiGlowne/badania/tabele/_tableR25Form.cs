@@ -1,5 +1,4 @@
 using ComponentFactory.Krypton.Toolkit;
-using EvvoZa.CS;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol.Table;

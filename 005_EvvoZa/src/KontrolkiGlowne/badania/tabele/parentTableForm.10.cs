@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using EvvoZa.DastawcyDanych.Helpers;
-using EvvoZa.DastawcyDanych.Progresja.Dane;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 
 namespace EvvoZa.KontrolkiGlowne.badania.tabele
@@ -65,7 +63,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 // Layout is resumed here too, because an exception can be thrown after
                 // SuspendLayout.
                 ResumeLayout();
-                DastawcyDanych.Progresja.Dane.Logger.WriteError("parentTableForm.SearchTimer_Tick: "+ ex.Message, true);
+                Logger.WriteError("parentTableForm.SearchTimer_Tick: "+ ex.Message, true);
             }
         }
 

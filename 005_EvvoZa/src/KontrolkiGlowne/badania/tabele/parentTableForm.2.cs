@@ -9,7 +9,6 @@ using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa;
-using EvvoZa.KontrolkiGlowne.img;
 using EvvoZa.KontrolkiGlowne.badania.tabele;
 using System.Drawing.Drawing2D;
 

@@ -1,12 +1,8 @@
 using SkiaSharp;
 using EvvoZa.DastawcyDanych;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.Template;
-using EvvoZa.DastawcyDanych.CCT;
-using EvvoZa.DastawcyDanych.KodyBledow;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.KontrolkiGlowne.badania.obiekty;
 using EvvoZa.Pomocnicze;
 using System;
 using System.Data;
@@ -16,10 +12,9 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using static EvvoZa.DastawcyDanych.Protocol.ProtocolClassTableAndElements;
 using static EvvoZa.DastawcyDanych.Protocol.Table.ProtocolTableBase;
+using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using static EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe;
 using static EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe.frmPunktyPomiarowe;
-using static EvvoZa.KontrolkiGlowne.badania.warunkiOgolne;
-using static EvvoZa.KontrolkiGlowne.badania.zalacznikForms.frmKartaPomiarowa;
 using ComponentFactory.Krypton.Toolkit;
 using System.Collections.Generic;
 
@@ -392,7 +387,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             Fuse fuse = protocolTable.GetFuseFromGroup(opcjekolumny.columnName, dataGridView.CurrentCell.RowIndex);
             // A field explicitly set to no device offers the last chosen fuse as the starting
             // point instead.
-            if (fuse != null && fuse.Typ == FuseType.Brak)
+            if (fuse != null && fuse.Typ == FuseType.NaN)
             {
                 fuse = lastFuse;
             }

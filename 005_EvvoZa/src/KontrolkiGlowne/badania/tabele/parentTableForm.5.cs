@@ -10,7 +10,6 @@ using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using System.Data.SQLite;
 using EvvoZa.Pomocnicze;
-using EvvoZa.KontrolkiGlowne.netTool;
 
 namespace EvvoZa.KontrolkiGlowne.badania.tabele
 {

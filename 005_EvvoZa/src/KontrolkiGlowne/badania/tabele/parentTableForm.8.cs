@@ -1,7 +1,5 @@
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.Eksport;
-using EvvoZa.Glowne;
 using EvvoZa.Pomocnicze;
 using EvvoZa.Properties;
 using System;

@@ -2,8 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.Dialogi;
-using EvvoZa.KontrolkiGlowne.kalendarz;
 using EvvoZa.Pomocnicze;
 using System;
 using System.Collections.Generic;

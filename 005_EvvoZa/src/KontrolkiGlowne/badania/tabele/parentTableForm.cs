@@ -49,7 +49,6 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
         protected bool isTableR37;
 
         private System.Windows.Forms.Timer searchTimer;
-        private IContainer components;
         private ButtonSpecHeaderGroup buttonSpecHeaderGroup1;
         private System.Windows.Forms.Timer opuzniacz;
         internal DataGridViewPE5 dataGridView;

@@ -1,8 +1,6 @@
 using BraroRa;
-using S_PE_Symbols;
 using EvvoZa.DastawcyDanych.BazaDanych;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.KontrolkiGlowne.Dodatkowe;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -25,7 +23,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             if (!this.DesignMode) {
                 protocolTable = new ProtocolTable2016(TREk_1_ID);
                 this.initialiseControl();
-                this.filtrPunktowPomiarowych = PunktyPomiarowe.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody;
+                this.filtrPunktowPomiarowych = DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody;
                 ReloadLang();
                 LoadPanelGorny2016();
                 Program.mainForm.ShowHideBtnPrintTable(true);

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.ZmienneGlobalne;
 using EvvoZa.KontrolkiGlowne.badania.tabele.TableManager;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol.Table;

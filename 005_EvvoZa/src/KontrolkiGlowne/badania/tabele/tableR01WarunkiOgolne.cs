@@ -2,7 +2,7 @@ using ComponentFactory.Krypton.Toolkit;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
 
 

@@ -198,7 +198,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 if (keyValue.Key == "TAB_FuseType")
                                                 {
                                                     antena[e].Add("TAB_FuseName", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
-                                                    antena[e].Add("TAB_FuseSetup", (long)DastawcyDanych.BazaDanych.ProtocolCharacteristicFuse.CharacteristicFuseSetup.Import);
+                                                    antena[e].Add("TAB_FuseSetup", (long)Program.BazaDanychSQLite.FuseSqlConfig.Integration.Individual);
                                                 }
                                                 // The catalogue is checked first so the same fuse
                                                 // name and value are added only once; the lookup
@@ -289,7 +289,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             // Unlike the append path, the title row is built fresh here and only
                             // the index of the generated row is kept, so no other default values
                             // carry over.
-                            var tvSet = protocolTable.DictionaryForTitleRowOnEnd();
+                            var tvSet = protocolTable.DictionaryForTitleRowOnEnd(null);
                             tvSet[protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index] = antena[e][protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index];
                             tvSet.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dane.dane[e]["EvvoZa_Text"]);
                             antena[e] = tvSet;
@@ -369,7 +369,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 if (keyValue.Key == "TAB_FuseType")
                                                 {
                                                     antena[e].Add("TAB_FuseName", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
-                                                    antena[e].Add("TAB_FuseSetup", (long)DastawcyDanych.BazaDanych.ProtocolCharacteristicFuse.CharacteristicFuseSetup.Import);
+                                                    antena[e].Add("TAB_FuseSetup", (long)Program.BazaDanychSQLite.FuseSqlConfig.Integration.Individual);
                                                 }
                                                 if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(antena[e]["TAB_FuseName"].ToString(), antena[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
                                                     Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(antena[e]["TAB_FuseName"].ToString(), antena[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, antena[e][keyValue.Key].ToString());
@@ -623,7 +623,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         listaOmijanychKolumn.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);//ptywanie danych z miernika
                         protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, antena, false, listaOmijanychKolumn ,Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
                         if (victoria != null)
-                            protocolTable.AddDataRowToEnd(victoria);
+                            protocolTable.AddDataRowToEnd(victoria, null);
 
                         // ReLoadRow returns the table's new row count; the grid only grows by the
                         // difference, since overwritten rows already exist.

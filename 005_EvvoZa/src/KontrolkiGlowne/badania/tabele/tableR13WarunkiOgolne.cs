@@ -1,5 +1,4 @@
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.KontrolkiGlowne.KontrolkiProtokolu;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using EvvoZa.KontrolkiGlowne.badania.tabele;
-using EvvoZa.DastawcyDanych.BazaDanych.ProgramData;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.Properties;

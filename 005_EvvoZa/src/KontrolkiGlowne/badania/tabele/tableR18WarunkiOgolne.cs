@@ -6,7 +6,6 @@ using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.DastawcyDanych.Android.AndroidData;
 using System.Security.Cryptography;
 using EvvoZa.Properties;
 using static EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass;

@@ -24,7 +24,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             this.buttonSaveChangePanelGorny.Visible = false;
             this.buttonCancelChangePanelGorny.Visible = false;
 
-            filtrPunktowPomiarowych = classPunktyPomiarowe.classEnumPunktyPomiarowe.enumFiltryPunktowPomirowych.PunktyOdbiorcze;
+            filtrPunktowPomiarowych = classPunktyPomiarowe.enumFiltryPunktowPomirowych.PunktyOdbiorcze;
         }
         /// <summary>
         /// initialiseControl runs only after protocolTable exists, and the language reload comes

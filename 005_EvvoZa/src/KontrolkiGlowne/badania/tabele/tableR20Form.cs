@@ -1,15 +1,10 @@
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.Naglowek;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
-using EvvoZa.DastawcyDanych.BazaDanych.WszystkieProtokoly;
-using EvvoZa.DastawcyDanych.BazaDanych.WszystkieProtokoly.Protokoly.Table.Pomiary;
-using EvvoZa.DastawcyDanych.KonfiguratorMiernika;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using BraroraKontrolki.Dataterminal;
 using EvvoZa.Pomocnicze;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using EvvoZa.DastawcyDanych.BazaDanych;
 using EvvoZa.DastawcyDanych.BazaDanych.Fuses;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.StaticClass;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -2,8 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using GMap.NET;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.FormatkiFormularzy;
-using EvvoZa.FormatkiFormularzy.RaportWordPunktyPomiarowe;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms;

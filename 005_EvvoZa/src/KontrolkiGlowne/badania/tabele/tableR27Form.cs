@@ -3,7 +3,6 @@ using EvvoZa.DastawcyDanych.BazaDanych;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.DastawcyDanych.Protocol.Table.OtherInformation;
-using EvvoZa.DastawcyDanych.Protocol.Warunki;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -2,7 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using static EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe;
-using EvvoZa.KontrolkiGlowne.badania.tabele.zestawyPrzyciskow;
 using System.Windows.Forms;
 
 namespace EvvoZa.KontrolkiGlowne.badania.tabele

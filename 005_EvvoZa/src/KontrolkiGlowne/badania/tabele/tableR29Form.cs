@@ -10,7 +10,6 @@ using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.FormatyGolne.wyciagPomiaroweZBazy.badania.Menu;
 using EvvoZa.Pomocnicze;
 
 namespace EvvoZa.KontrolkiGlowne.badania.tabele

@@ -5,7 +5,6 @@ using EvvoZa.DastawcyDanych.BazaDanych;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.Properties;
-using EvvoZa.tableControles;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -761,21 +760,21 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 // Any failure is logged and swallowed. Because the cursor and layout reset are
                 // inside the try block, they do not run after an exception.
-                EvvoZa.DastawcyDanych.Logger.WriteError("ParentTableForm.NadpiszPomiarClick:" + ex.Message, true);
+                Logger.WriteError("ParentTableForm.NadpiszPomiarClick:" + ex.Message, true);
             }
         }
 
         private void Button_Maps_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            List<EvvoZa.DastawcyDanych.GPS> gps = new List<DastawcyDanych.GPS>();
+            List<GPS> gps = new List<GPS>();
             // Only selected rows are sent to the map, with TAB_1 as the marker name and TAB_Symbol
             // as the GPS text. A null cell value throws in ToString().
             for (int i = 0; i < dataGridView.Rows.Count; i++)
             {
                 if (dataGridView.Rows[i].Selected)
                 {
-                    EvvoZa.DastawcyDanych.GPS gPS1 = new DastawcyDanych.GPS();
+                    GPS gPS1 = new GPS();
                     gPS1.MarkerName = dataGridView["TAB_1", i].Value.ToString();
                     gPS1.DataGPS = dataGridView["TAB_Symbol", i].Value.ToString();
                     gps.Add(gPS1);
@@ -812,7 +811,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         private void InitializeComponent()
         {
             this.tableR30WarunkiOgolne = new EvvoZa.KontrolkiGlowne.badania.tabele.tableR30WarunkiOgolne();
-            this.tableNextTextDateControl1 = new tableControles.tableNextTextDateControl();
+            this.tableNextTextDateControl1 = new tableNextTextDateControl();
             this.Button_Maps = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.SuspendLayout();
             // 

@@ -14,15 +14,10 @@ using System.IO.Ports;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.Okna.Dodatkowe;
 using Reader5;
-using RibbonAbout;
 using Reader5.WydarzeniaOdCzytnika;
 using EvvoZa.KontrolkiGlowne.badania.tabele;
 using EvvoZa.Pomocnicze;
-using EvvoZa.Wewnetrzne;
-using EvvoZa.Interface;
-using EvvoZa.Wewnetrzne.EventParams;
 using static EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe;
 using static EvvoZa.DastawcyDanych.Protocol.Table.ProtocolTableBase;
 
@@ -64,7 +59,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // LoadSetting selects stored indexes and bounds them by Items.Count, so the items must
             // already exist.
             PrepareAutoFillValue();
-            this.filtrPunktowPomiarowych = PunktyPomiarowe.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody;
+            this.filtrPunktowPomiarowych = DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody;
             this.PanelGorny.SizeChanged += PanelGorny_SizeChanged;
         }
 
@@ -1672,7 +1667,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         }
                         if (list1 != null)
                         {
-                            protocolTable.AddDataRowToEnd(list1);
+                            protocolTable.AddDataRowToEnd(list1, null);
                         }
                         int row = protocolTable.ReLoadRow();
                         dataGridView.Rows.Clear();

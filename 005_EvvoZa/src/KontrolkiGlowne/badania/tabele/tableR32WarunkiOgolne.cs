@@ -1,7 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.DastawcyDanych.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -39,7 +38,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // disabled until a value is typed or set.
             if (!designTime)
             {
-                interfaceLang klasa = Program.interfaceLang;
+                var klasa = Program.interfaceLang;
                 tableLayoutPanel1.BackColor = this.BackColor;
                 klasa.WczytajAutoDlaKontenera(this.Controls, false, this.Name);
                 this.acceptButton = buttonOk;

@@ -1,10 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
-using EvvoZa.DastawcyDanych.BazaDanych.Tables;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.DastawcyDanych.Tools;
-using EvvoZa.KontrolkiGlowne.warunkiBadania;
-using TelbetorWindowsForm6.Database.Uniwersal;
 using System.ComponentModel;
 using System.Data.SQLite;
 using System.Drawing;

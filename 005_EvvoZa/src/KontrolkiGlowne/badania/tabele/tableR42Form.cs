@@ -1,13 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
-using EvvoZa.com.telbetor.measurments.OrdersWithResults;
-using EvvoZa.DastawcyDanych.Protocol.Photos;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.KontrolkiGlowne.badania.zdjecia;
-using EvvoZa.KontrolkiOpcji.Protokoly.zdjecia;
-using EvvoZa.ToolsSSQL;
 using System.Windows.Forms;
-using static global::EvvoZa.DastawcyDanych.Protocol.Load.LoadProtocol;
-using static global::EvvoZa.DastawcyDanych.Protocol.Photos.LogicPhotos;
 
 namespace EvvoZa.KontrolkiGlowne.badania.tabele
 {

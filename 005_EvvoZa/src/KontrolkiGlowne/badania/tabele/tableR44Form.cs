@@ -2,8 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.BazaDanych;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using EvvoZa.DastawcyDanych.Protocol.Table;
-using EvvoZa.KontrolkiGlowne.badania.checkBoxy;
-using EvvoZa.KontrolkiGlowne.badania.controls;
 using System;
 using System.CodeDom;
 using System.Windows.Forms;

@@ -110,12 +110,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     del = BraroraUnit.ConvertFromTo(del,columnsProperties.prefix,EnumPrefix.NaN );
                     
                     
-                    ((ProtocolTableVirtual)protocolTable).ValuePush(e.RowIndex, dataGridView.Columns[e.ColumnIndex].Name, del);
+                    ((ProtocolTableVirtual)protocolTable).ValuePush(e.RowIndex, dataGridView.Columns[e.ColumnIndex].Name, del, null);
                 }
                 else
                 {
                     ((ProtocolTableVirtual)protocolTable).ValuePush(e.RowIndex,
-                        dataGridView.Columns[e.ColumnIndex].Name, e.Value.ToString());
+                        dataGridView.Columns[e.ColumnIndex].Name, e.Value.ToString(), null);
                 }
 
                 // Index -1 makes the parent recalculate from this helper row rather than from one

@@ -1,6 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.BazaDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
+using static EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
 using EvvoZa.DastawcyDanych.Protocol;
 using System;
 using System.Collections.Generic;
@@ -147,7 +147,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         /// Do przepisywania stringów z datagrida
         /// który zawiera w sobie inf o prefiksie
         /// </summary>
-        protected string getValueStringToTextBox(DataGridViewRow wiersz, String valueName, KryptonTextBox textBox, ColumnSetup colSetup)
+        private protected string getValueStringToTextBox(DataGridViewRow wiersz, String valueName, KryptonTextBox textBox, ColumnSetup colSetup)
         {
             // Decimal cells are used as they are and string cells are parsed. Any other cell
             // value, including null, falls back to the text box text. Text that does not parse
@@ -176,7 +176,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             return BraroraUnit.ConvertFromTo(num, EnumPrefix.NaN, colSetup.prefix, colSetup.round);
         }
 
-        protected taValueEnum getValueStringToTa(DataGridViewRow wiersz, String valueName, KryptonComboBox textBox, ColumnSetup colSetup)
+        private protected taValueEnum getValueStringToTa(DataGridViewRow wiersz, String valueName, KryptonComboBox textBox, ColumnSetup colSetup)
         {
             // Reads the cell by the same rules as getValueStringToTextBox.
             decimal num;

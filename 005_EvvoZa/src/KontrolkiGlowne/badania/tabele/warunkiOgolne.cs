@@ -2,7 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.KontrolkiGlowne.badania.tabele;
-using EvvoZa.KontrolkiGlowne.badania.wartosci;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

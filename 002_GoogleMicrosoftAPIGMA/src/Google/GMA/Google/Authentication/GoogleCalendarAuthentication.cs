@@ -30,7 +30,8 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Authentication
             return new CalendarService(new BaseClientService.Initializer
             {
                 HttpClientInitializer = credential,
-                ApplicationName = "GoogleMicrosoftAPI"
+                ApplicationName = "GoogleMicrosoftAPI",
+                BaseUri = ServiceUri("calendar/v3/")
             });
         }
     }

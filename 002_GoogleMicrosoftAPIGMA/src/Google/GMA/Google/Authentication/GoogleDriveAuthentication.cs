@@ -34,7 +34,8 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Authentication
             return new DriveService(new BaseClientService.Initializer
             {
                 HttpClientInitializer = credential,
-                ApplicationName = "GoogleMicrosoftAPI"
+                ApplicationName = "GoogleMicrosoftAPI",
+                BaseUri = ServiceUri("drive/v3/")
             });
         }
 

@@ -22,6 +22,12 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Constants
         public const string CalendarId = "primary";
 
         public static string DataPath { get; set; }
+
+        /// <summary>
+        /// Root address of the server of the Drive and Calendar services (the setting
+        /// "GoogleServerBaseUri" of the program's .config); empty means no server, so no sign-in.
+        /// </summary>
+        public static string ServerBaseUri { get; set; } = System.Configuration.ConfigurationManager.AppSettings["GoogleServerBaseUri"];
     }
 
     public static class OAuthClientSecret

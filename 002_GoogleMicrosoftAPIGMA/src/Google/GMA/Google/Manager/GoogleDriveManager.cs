@@ -125,7 +125,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                 {
                     return;
                 }
-                ResumableUpload<File, File> requestUpload = null;
+                FilesResource.CreateMediaUpload requestUpload = null;
                 var fileMetadata = new File
                 {
                     Name = Path.GetFileName(file.Name),
@@ -183,12 +183,10 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
             var fileName = Path.GetFileName(path);
             var driveFiles = await GetAllFiles();
             GoogleDriveFile file = null;
-            // The id is only checked for existence; the file actually updated is the first one
-            // with the same name, which may not be that id. With no name match, file is null and
-            // nothing is uploaded.
+            // The drive file with that id gets the new content; an unknown id makes a new file.
             if (driveFiles.Any(x => x.Id == id))
             {
-                file = driveFiles.FirstOrDefault(x => x.Name == fileName);
+                file = driveFiles.FirstOrDefault(x => x.Id == id);
                 if (file != null) file.CreatedTime = DateTime.Now;
             }
             else
@@ -221,7 +219,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                         MimeType = MimeMapping.GetMimeMapping(path),
                         Parents = new List<string>{folderId}
                     };
-                     ResumableUpload<File, File> requestCreate = null;
+                     FilesResource.CreateMediaUpload requestCreate = null;
                     // FileShare.ReadWrite lets the file be read while another process still has it
                     // open for writing.
                     using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))

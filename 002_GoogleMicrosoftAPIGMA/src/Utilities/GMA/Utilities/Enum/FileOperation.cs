@@ -1,7 +1,8 @@
 namespace GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum
 {
     /// <summary>
-    /// Numbered from 0; New is the default value.
+    /// Numbered from 0; New is the default value. The upper-case and folder names are other names
+    /// of the same operations.
     /// </summary>
     public enum FileOperation
     {
@@ -10,6 +11,12 @@ namespace GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum
         Save = 2,
         SaveAs = 3,
         CreateBackup = 4,
-        RestoreBackup = 5
+        RestoreBackup = 5,
+        Create = New,
+        CREATE = New,
+        SAVE_AS = SaveAs,
+        Backup = CreateBackup,
+        CreateFolder = CreateBackup,
+        RestorFolder = RestoreBackup
     }
 }

@@ -1,0 +1,97 @@
+// Stand-in for Krypton Toolkit 4.x (ComponentFactory.Krypton.Toolkit): shared helpers (values objects, applying
+// a style to a Windows Forms control), written from the project's callers.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ComponentFactory.Krypton.Toolkit
+{
+    /// <summary>Palette source a control may be given (Palette property).</summary>
+    public interface IPalette
+    {
+        Color GetBackColor1(PaletteBackStyle style, PaletteState state);
+        Color GetBackColor2(PaletteBackStyle style, PaletteState state);
+        Color GetBorderColor1(PaletteBorderStyle style, PaletteState state);
+        Color GetContentShortTextColor1(PaletteContentStyle style, PaletteState state);
+        Color GetContentShortTextColor2(PaletteContentStyle style, PaletteState state);
+        Font GetContentShortTextFont(PaletteContentStyle style, PaletteState state);
+    }
+
+    /// <summary>Text/heading/image values of a Krypton control; Text, Heading and Image go to the control.</summary>
+    public class KryptonValues
+    {
+        private readonly Control _owner;
+        private string _text = string.Empty, _heading = string.Empty;
+        private Image _image;
+        internal Action<string> HeadingChanged;
+        internal Action<Image> ImageChanged;
+        public KryptonValues() { }
+        public KryptonValues(Control owner) { _owner = owner; }
+        public string Text
+        {
+            get => _owner != null ? _owner.Text : _text;
+            set { if (_owner != null) _owner.Text = value; else _text = value; }
+        }
+        public string ExtraText { get; set; } = string.Empty;
+        public string Description { get; set; } = string.Empty;
+        public string Heading
+        {
+            get => _heading;
+            set { _heading = value ?? string.Empty; HeadingChanged?.Invoke(_heading); }
+        }
+        public Image Image
+        {
+            get => _image;
+            set
+            {
+                _image = value;
+                if (_owner is ButtonBase b) { b.Image = value; b.TextImageRelation = value != null ? TextImageRelation.ImageBeforeText : TextImageRelation.Overlay; }
+                else if (_owner is Label l) { l.Image = value; l.ImageAlign = ContentAlignment.MiddleLeft; }
+                ImageChanged?.Invoke(value);
+            }
+        }
+        public Color ImageTransparentColor { get; set; } = Color.Empty;
+        public KryptonImageStates ImageStates { get; } = new KryptonImageStates();
+        public void Reset() { Text = string.Empty; ExtraText = string.Empty; Image = null; }
+    }
+
+    public class KryptonImageStates
+    {
+        public Image ImageNormal { get; set; }
+        public Image ImageDisabled { get; set; }
+        public Image ImagePressed { get; set; }
+        public Image ImageTracking { get; set; }
+        public Image ImageCheckedNormal { get; set; }
+        public Image ImageCheckedPressed { get; set; }
+        public Image ImageCheckedTracking { get; set; }
+    }
+
+    internal static class StyleApply
+    {
+        /// <summary>Hooks a state set to a control so that the visible values (back colour, font, text colour) take effect.</summary>
+        internal static PaletteStates Hook(Control c)
+        {
+            var s = new PaletteStates();
+            s.Changed = () => Apply(c, s);
+            return s;
+        }
+
+        internal static void Apply(Control c, PaletteStates s)
+        {
+            PaletteStyle st = s.StateCommon, nm = s.StateNormal;
+            Color back = First(nm.Back.Color1, st.Back.Color1, nm.Color1, st.Color1);
+            if (!back.IsEmpty && back.A == 255) c.BackColor = back;
+            Font f = nm.Content.ShortText.Font ?? st.Content.ShortText.Font ?? nm.ShortText.Font ?? st.ShortText.Font ?? st.Content.Font ?? st.Font;
+            if (f != null) c.Font = f;
+            Color fore = First(nm.Content.ShortText.Color1, st.Content.ShortText.Color1, nm.ShortText.Color1, st.ShortText.Color1, st.Content.Color1);
+            if (!fore.IsEmpty) c.ForeColor = fore;
+        }
+
+        private static Color First(params Color[] cs)
+        {
+            foreach (var x in cs) if (!x.IsEmpty) return x;
+            return Color.Empty;
+        }
+    }
+}

@@ -1,0 +1,308 @@
+// Stand-in for Krypton Toolkit 4.x (ComponentFactory.Krypton.Toolkit): form, group, header group, split container,
+// colour/drop buttons, border edge, bread crumb and check set, written from the project's callers.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ComponentFactory.Krypton.Toolkit
+{
+    public partial class KryptonForm : Form
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
+        public bool AllowFormChrome { get; set; } = true;
+        public bool AllowStatusStripMerge { get; set; }
+        public bool AllowButtonSpecToolTips { get; set; }
+        public bool UseDropShadow { get; set; }
+        public string TextExtra { get; set; } = string.Empty;
+        public PaletteBackStyle GroupBackStyle { get; set; }
+        public PaletteBorderStyle GroupBorderStyle { get; set; }
+        public HeaderStyle HeaderStyle { get; set; }
+    }
+
+    /// <summary>The client panel of groups, header groups and split containers.</summary>
+    public class KryptonGroupPanel : KryptonPanel
+    {
+        public KryptonGroupPanel() { Dock = DockStyle.Fill; }
+    }
+
+    public partial class KryptonGroup : Control, ISupportInitialize
+    {
+        public KryptonGroup() { Panel = new KryptonGroupPanel(); Controls.Add(Panel); Size = new Size(150, 150); }
+        public KryptonGroupPanel Panel { get; }
+        public PaletteBackStyle GroupBackStyle { get; set; }
+        public PaletteBorderStyle GroupBorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public partial class KryptonGroupBox : GroupBox, ISupportInitialize
+    {
+        public KryptonGroupBox()
+        {
+            Panel = new KryptonGroupPanel(); Controls.Add(Panel);
+            Values = new KryptonValues { HeadingChanged = h => Text = h };
+        }
+        public KryptonGroupPanel Panel { get; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
+        public LabelStyle CaptionStyle { get; set; }
+        public PaletteBackStyle GroupBackStyle { get; set; }
+        public PaletteBorderStyle GroupBorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>Header group: a heading strip above (primary) and below (secondary) a client panel.</summary>
+    public partial class KryptonHeaderGroup : Control, ISupportInitialize
+    {
+        private readonly Label _primary = new Label { Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold) };
+        private readonly Label _secondary = new Label { Dock = DockStyle.Bottom, Height = 20, TextAlign = ContentAlignment.MiddleLeft, Visible = false };
+        private readonly FlowLayoutPanel _buttons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, FlowDirection = FlowDirection.RightToLeft, WrapContents = false };
+
+        public KryptonHeaderGroup()
+        {
+            Panel = new KryptonGroupPanel();
+            Controls.Add(Panel); Controls.Add(_secondary); Controls.Add(_primary);
+            _primary.Controls.Add(_buttons);
+            ValuesPrimary = new KryptonValues { HeadingChanged = h => _primary.Text = h, ImageChanged = i => { _primary.Image = i; _primary.Padding = new Padding(i != null ? i.Width + 2 : 0, 0, 0, 0); } };
+            ValuesSecondary = new KryptonValues { HeadingChanged = h => { _secondary.Text = h; _secondary.Visible = HeaderVisibleSecondary && h.Length > 0; } };
+            ButtonSpecs = new ButtonSpecCollection { Changed = RebuildButtons };
+            Size = new Size(200, 150);
+        }
+        public KryptonGroupPanel Panel { get; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues ValuesPrimary { get; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues ValuesSecondary { get; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; }
+        public bool HeaderVisiblePrimary { get => _primary.Visible; set => _primary.Visible = value; }
+        private bool _secVisible = true;
+        public bool HeaderVisibleSecondary { get => _secVisible; set { _secVisible = value; _secondary.Visible = value && _secondary.Text.Length > 0; } }
+        public HeaderStyle HeaderStylePrimary { get; set; }
+        public HeaderStyle HeaderStyleSecondary { get; set; }
+        public PaletteBackStyle GroupBackStyle { get; set; }
+        public PaletteBorderStyle GroupBorderStyle { get; set; }
+        private bool _collapsed;
+        public event EventHandler CollapsedChanged;
+        /// <summary>Collapsed shows the primary header alone.</summary>
+        public bool Collapsed
+        {
+            get => _collapsed;
+            set
+            {
+                if (_collapsed == value) return;
+                _collapsed = value;
+                Panel.Visible = !value;
+                if (value) { _expandedHeight = Height; Height = _primary.Height + 2; } else if (_expandedHeight > 0) Height = _expandedHeight;
+                CollapsedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        private int _expandedHeight;
+        public bool AutoCollapseArrow { get; set; }
+        public bool AllowButtonSpecToolTips { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        private void RebuildButtons()
+        {
+            _buttons.Controls.Clear();
+            foreach (ButtonSpec spec in ButtonSpecs) _buttons.Controls.Add(spec.CreateButton());
+        }
+    }
+
+    public class KryptonSplitterPanel : KryptonPanel
+    {
+        public KryptonSplitterPanel() { Dock = DockStyle.Fill; }
+    }
+
+    /// <summary>A SplitContainer whose two sides are Krypton panels (filling the real splitter panels).</summary>
+    public partial class KryptonSplitContainer : SplitContainer, ISupportInitialize
+    {
+        public KryptonSplitContainer()
+        {
+            Panel1 = new KryptonSplitterPanel(); Panel2 = new KryptonSplitterPanel();
+            base.Panel1.Controls.Add(Panel1); base.Panel2.Controls.Add(Panel2);
+        }
+        public new KryptonSplitterPanel Panel1 { get; }
+        public new KryptonSplitterPanel Panel2 { get; }
+        public PaletteBackStyle ContainerBackStyle { get; set; }
+        public SeparatorStyle SeparatorStyle { get; set; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class ColorEventArgs : EventArgs
+    {
+        public ColorEventArgs(Color color) { Color = color; }
+        public Color Color { get; }
+    }
+
+    /// <summary>Button that picks a colour (ColorDialog) and shows it.</summary>
+    public partial class KryptonColorButton : Button, ISupportInitialize
+    {
+        private Color _selected = Color.Red;
+        public KryptonColorButton() { Values = new KryptonValues(this); }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
+        public event EventHandler<ColorEventArgs> SelectedColorChanged;
+        public Color SelectedColor
+        {
+            get => _selected;
+            set { if (_selected == value) return; _selected = value; Invalidate(); SelectedColorChanged?.Invoke(this, new ColorEventArgs(value)); }
+        }
+        public Color EmptyBorderColor { get; set; } = Color.DarkGray;
+        public Rectangle SelectedRect { get; set; } = new Rectangle(0, 12, 16, 4);
+        public ButtonStyle ButtonStyle { get; set; }
+        public VisualOrientation Orientation { get; set; }
+        public bool Splitter { get; set; }
+        public int MaxRecentColors { get; set; }
+        public bool VisibleRecent { get; set; }
+        public bool VisibleNoColor { get; set; }
+        public bool VisibleStandard { get; set; }
+        public bool VisibleThemes { get; set; }
+        public bool AutoRecentColors { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            using (var d = new ColorDialog { Color = SelectedColor, FullOpen = true })
+                if (d.ShowDialog(FindForm()) == DialogResult.OK) SelectedColor = d.Color;
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var b = new SolidBrush(SelectedColor)) e.Graphics.FillRectangle(b, 4, Height - 8, Width - 8, 4);
+        }
+    }
+
+    /// <summary>Button that opens its KryptonContextMenu below itself.</summary>
+    public partial class KryptonDropButton : Button, ISupportInitialize
+    {
+        public KryptonDropButton() { Values = new KryptonValues(this); }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
+        public KryptonContextMenu KryptonContextMenu { get; set; }
+        public ButtonStyle ButtonStyle { get; set; }
+        public VisualOrientation Orientation { get; set; }
+        public bool Splitter { get; set; }
+        public VisualOrientation DropDownPosition { get; set; }
+        public VisualOrientation DropDownOrientation { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            KryptonContextMenu?.Show(this, PointToScreen(new Point(0, Height)));
+        }
+    }
+
+    /// <summary>A thin line (horizontal or vertical).</summary>
+    public partial class KryptonBorderEdge : Control, ISupportInitialize
+    {
+        private Orientation _orientation = Orientation.Horizontal;
+        public KryptonBorderEdge() { Size = new Size(50, 1); BackColor = SystemColors.ControlDark; }
+        public Orientation Orientation { get => _orientation; set { _orientation = value; } }
+        public PaletteBorderStyle BorderStyle { get; set; }
+        public PaletteRelativeAlign AutoSizeAlign { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class KryptonBreadCrumbItem : Component
+    {
+        public KryptonBreadCrumbItem() { Items = new KryptonBreadCrumbItems(this); }
+        public KryptonBreadCrumbItem(string shortText) : this() { ShortText = shortText; }
+        public string ShortText { get; set; } = string.Empty;
+        public string LongText { get; set; } = string.Empty;
+        public Image Image { get; set; }
+        public object Tag { get; set; }
+        public KryptonBreadCrumbItem Parent { get; internal set; }
+        public KryptonBreadCrumbItems Items { get; }
+        public override string ToString() => ShortText;
+    }
+
+    public class KryptonBreadCrumbItems : Collection<KryptonBreadCrumbItem>
+    {
+        private readonly KryptonBreadCrumbItem _owner;
+        public KryptonBreadCrumbItems(KryptonBreadCrumbItem owner) { _owner = owner; }
+        protected override void InsertItem(int index, KryptonBreadCrumbItem item) { item.Parent = _owner; base.InsertItem(index, item); }
+        public void AddRange(KryptonBreadCrumbItem[] items) { foreach (var i in items) Add(i); }
+    }
+
+    /// <summary>Address bar: shows the path from the root to the selected item, each part clickable.</summary>
+    public partial class KryptonBreadCrumb : FlowLayoutPanel, ISupportInitialize
+    {
+        private KryptonBreadCrumbItem _selected;
+        public KryptonBreadCrumb() { RootItem = new KryptonBreadCrumbItem(); _selected = RootItem; WrapContents = false; Height = 26; }
+        public KryptonBreadCrumbItem RootItem { get; }
+        public event EventHandler SelectedItemChanged;
+        public KryptonBreadCrumbItem SelectedItem
+        {
+            get => _selected;
+            set { if (_selected == value) return; _selected = value; Rebuild(); SelectedItemChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        public PaletteBackStyle ControlBackStyle { get; set; }
+        public PaletteBorderStyle ControlBorderStyle { get; set; }
+        public ButtonStyle StateCommonButtonStyle { get; set; }
+        public ButtonStyle CrumbButtonStyle { get; set; }
+        public bool DropDownNavigation { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        private void Rebuild()
+        {
+            Controls.Clear();
+            var path = new List<KryptonBreadCrumbItem>();
+            for (var i = _selected; i != null; i = i.Parent) path.Insert(0, i);
+            foreach (var item in path)
+            {
+                var b = new Button { Text = item.ShortText, AutoSize = true, FlatStyle = FlatStyle.Flat, Tag = item };
+                b.Click += (s, e) => SelectedItem = (KryptonBreadCrumbItem)((Button)s).Tag;
+                Controls.Add(b);
+            }
+        }
+    }
+
+    /// <summary>Keeps one of its check buttons checked at a time.</summary>
+    public class KryptonCheckSet : Component, ISupportInitialize
+    {
+        private KryptonCheckButton _checked;
+        public KryptonCheckSet() { CheckButtons = new KryptonCheckButtonCollection(this); }
+        public KryptonCheckSet(IContainer container) : this() { container?.Add(this); }
+        public KryptonCheckButtonCollection CheckButtons { get; }
+        public bool AllowUncheck { get; set; }
+        public event EventHandler CheckedButtonChanged;
+        public KryptonCheckButton CheckedButton
+        {
+            get => _checked;
+            set
+            {
+                if (_checked == value) return;
+                _checked = value;
+                foreach (var b in CheckButtons) b.Checked = b == value;
+                CheckedButtonChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        public int CheckedIndex { get => _checked == null ? -1 : CheckButtons.IndexOf(_checked); set => CheckedButton = value < 0 ? null : CheckButtons[value]; }
+        internal void ButtonChanged(KryptonCheckButton b)
+        {
+            if (b.Checked) CheckedButton = b;
+            else if (b == _checked && !AllowUncheck) b.Checked = true;
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class KryptonCheckButtonCollection : Collection<KryptonCheckButton>
+    {
+        private readonly KryptonCheckSet _set;
+        public KryptonCheckButtonCollection(KryptonCheckSet set) { _set = set; }
+        protected override void InsertItem(int index, KryptonCheckButton item)
+        {
+            base.InsertItem(index, item);
+            item.CheckedChanged += (s, e) => _set.ButtonChanged((KryptonCheckButton)s);
+            if (item.Checked) _set.CheckedButton = item;
+        }
+        public void AddRange(KryptonCheckButton[] items) { foreach (var i in items) Add(i); }
+    }
+}

@@ -1,0 +1,47 @@
+// Stand-in for Krypton Toolkit 4.x (ComponentFactory.Krypton.Toolkit): KryptonDataGridView and its column types,
+// built on the Windows Forms DataGridView, written from the project's callers.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ComponentFactory.Krypton.Toolkit
+{
+    public class DataGridViewStyles
+    {
+        public DataGridViewStyle Style { get; set; }
+        public GridStyle StyleColumn { get; set; }
+        public GridStyle StyleRow { get; set; }
+        public GridStyle StyleDataCells { get; set; }
+        public PaletteBackStyle StyleBackground { get; set; }
+    }
+
+    public partial class KryptonDataGridView : DataGridView
+    {
+        public KryptonDataGridView() { BackgroundColor = SystemColors.Window; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public DataGridViewStyles GridStyles { get; } = new DataGridViewStyles();
+        public bool HideOuterBorders { get; set; }
+        public bool AllowButtonSpecToolTips { get; set; }
+    }
+
+    public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
+        public bool Multiline { get; set; }
+        public bool MultilineStringEditor { get; set; }
+    }
+
+    public class KryptonDataGridViewButtonColumn : DataGridViewButtonColumn
+    {
+        public ButtonStyle ButtonStyle { get; set; }
+    }
+
+    public class KryptonDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn { }
+
+    public class KryptonDataGridViewLinkColumn : DataGridViewLinkColumn
+    {
+        public LabelStyle LabelStyle { get; set; }
+    }
+
+    public class KryptonDataGridViewTextBoxEditingControl : DataGridViewTextBoxEditingControl { }
+}

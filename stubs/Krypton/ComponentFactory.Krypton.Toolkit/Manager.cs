@@ -1,0 +1,203 @@
+// Stand-in for Krypton Toolkit 4.x (ComponentFactory.Krypton.Toolkit): KryptonManager, KryptonPalette (colour
+// look-ups), KryptonMessageBox and KryptonTaskDialog, written from the project's callers.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ComponentFactory.Krypton.Toolkit
+{
+    public class PaletteLayoutEventArgs : EventArgs
+    {
+        public PaletteLayoutEventArgs(bool needLayout, bool needColorTable) { NeedLayout = needLayout; NeedColorTable = needColorTable; }
+        public bool NeedLayout { get; }
+        public bool NeedColorTable { get; }
+    }
+
+    /// <summary>Captions of the standard buttons.</summary>
+    public class KryptonGlobalStrings
+    {
+        public string OK { get; set; } = "OK";
+        public string Cancel { get; set; } = "Cancel";
+        public string Yes { get; set; } = "Yes";
+        public string No { get; set; } = "No";
+        public string Abort { get; set; } = "Abort";
+        public string Retry { get; set; } = "Retry";
+        public string Ignore { get; set; } = "Ignore";
+        public string Close { get; set; } = "Close";
+        public string Today { get; set; } = "Today";
+    }
+
+    /// <summary>Holds the program-wide palette.</summary>
+    public class KryptonManager : Component
+    {
+        private static IPalette _current;
+        private IPalette _global;
+        public KryptonManager() { }
+        public KryptonManager(IContainer container) : this() { container?.Add(this); }
+        public IPalette GlobalPalette
+        {
+            get => _global ?? CurrentGlobalPalette;
+            set { _global = value; if (value != null) _current = value; }
+        }
+        public PaletteModeManager GlobalPaletteMode { get; set; }
+        public bool GlobalAllowFormChrome { get; set; } = true;
+        public KryptonGlobalStrings GlobalStrings { get; } = new KryptonGlobalStrings();
+        public static IPalette CurrentGlobalPalette => _current ?? (_current = new KryptonPalette());
+    }
+
+    /// <summary>A palette: the entries the designer sets, and colour/font look-ups that read them (with plain defaults).</summary>
+    public class KryptonPalette : Component, IPalette
+    {
+        private KryptonPaletteButtonStyles _buttonStyles; private KryptonPaletteHeaderStyles _headerStyles;
+        private KryptonPaletteGridStyles _gridStyles; private KryptonPaletteControlStyles _controlStyles;
+        private KryptonPaletteLabelStyles _labelStyles; private KryptonPalettePanelStyles _panelStyles;
+        private KryptonPaletteInputControlStyles _inputStyles; private KryptonPaletteFormStyles _formStyles;
+        private KryptonPaletteSeparatorStyles _separatorStyles; private KryptonPaletteRibbon _ribbon;
+        private KryptonPaletteTabStyles _tabStyles;
+
+        public KryptonPalette() { }
+        public KryptonPalette(IContainer container) : this() { container?.Add(this); }
+        public event EventHandler<PaletteLayoutEventArgs> PalettePaint;
+        public InheritBool AllowFormChrome { get; set; }
+        public PaletteMode BasePaletteMode { get; set; }
+        public KryptonPaletteButtonSpecs ButtonSpecs { get; } = new KryptonPaletteButtonSpecs();
+        public KryptonPaletteButtonStyles ButtonStyles => _buttonStyles ?? (_buttonStyles = new KryptonPaletteButtonStyles());
+        public KryptonPaletteHeaderStyles HeaderStyles => _headerStyles ?? (_headerStyles = new KryptonPaletteHeaderStyles());
+        public KryptonPaletteGridStyles GridStyles => _gridStyles ?? (_gridStyles = new KryptonPaletteGridStyles());
+        public KryptonPaletteControlStyles ControlStyles => _controlStyles ?? (_controlStyles = new KryptonPaletteControlStyles());
+        public KryptonPaletteLabelStyles LabelStyles => _labelStyles ?? (_labelStyles = new KryptonPaletteLabelStyles());
+        public KryptonPalettePanelStyles PanelStyles => _panelStyles ?? (_panelStyles = new KryptonPalettePanelStyles());
+        public KryptonPaletteInputControlStyles InputControlStyles => _inputStyles ?? (_inputStyles = new KryptonPaletteInputControlStyles());
+        public KryptonPaletteFormStyles FormStyles => _formStyles ?? (_formStyles = new KryptonPaletteFormStyles());
+        public KryptonPaletteSeparatorStyles SeparatorStyles => _separatorStyles ?? (_separatorStyles = new KryptonPaletteSeparatorStyles());
+        public KryptonPaletteTabStyles TabStyles => _tabStyles ?? (_tabStyles = new KryptonPaletteTabStyles());
+        public KryptonPaletteRibbon Ribbon => _ribbon ?? (_ribbon = new KryptonPaletteRibbon());
+        public PaletteStates ContextMenu { get; } = new PaletteStates();
+        public PaletteStates Common { get; } = new PaletteStates();
+        public PaletteStates TrackBar { get; } = new PaletteStates();
+        public PaletteStates Navigator { get; } = new PaletteStates();
+        public PaletteStates CalendarDay { get; } = new PaletteStates();
+        public KryptonPaletteImages Images { get; } = new KryptonPaletteImages();
+        public KryptonPaletteTMS ToolMenuStatus { get; } = new KryptonPaletteTMS();
+
+        /// <summary>Finds the entry named like the style (PanelClient -> PanelStyles.PanelClient ...).</summary>
+        private PaletteStates Entry(string name)
+        {
+            foreach (object group in new object[] { PanelStyles, ButtonStyles, ControlStyles, FormStyles, HeaderStyles, InputControlStyles, LabelStyles, GridStyles, SeparatorStyles, TabStyles })
+            {
+                PropertyInfo p = group.GetType().GetProperty(name);
+                if (p != null) return (PaletteStates)p.GetValue(group);
+            }
+            return null;
+        }
+
+        private static PaletteStyle StateOf(PaletteStates e, PaletteState state) =>
+            state == PaletteState.Disabled ? e.StateDisabled : state == PaletteState.Pressed ? e.StatePressed : state == PaletteState.Tracking ? e.StateTracking : e.StateNormal;
+
+        private static Color Pick(params Color[] cs) { foreach (var c in cs) if (!c.IsEmpty) return c; return Color.Empty; }
+
+        public Color GetBackColor1(PaletteBackStyle style, PaletteState state)
+        {
+            PaletteStates e = Entry(style.ToString());
+            Color c = e == null ? Color.Empty : Pick(StateOf(e, state).Back.Color1, StateOf(e, state).Color1, e.StateCommon.Back.Color1, e.StateCommon.Color1);
+            if (!c.IsEmpty) return c;
+            string n = style.ToString();
+            if (n.StartsWith("Input") || n.StartsWith("GridData")) return state == PaletteState.Disabled ? SystemColors.Control : SystemColors.Window;
+            if (n.StartsWith("Header")) return SystemColors.ActiveCaption;
+            if (n.Contains("Alternate")) return SystemColors.ControlLight;
+            return SystemColors.Control;
+        }
+
+        public Color GetBackColor2(PaletteBackStyle style, PaletteState state)
+        {
+            PaletteStates e = Entry(style.ToString());
+            Color c = e == null ? Color.Empty : Pick(StateOf(e, state).Back.Color2, e.StateCommon.Back.Color2);
+            return c.IsEmpty ? GetBackColor1(style, state) : c;
+        }
+
+        public Color GetBorderColor1(PaletteBorderStyle style, PaletteState state)
+        {
+            PaletteStates e = Entry(style.ToString());
+            Color c = e == null ? Color.Empty : Pick(StateOf(e, state).Border.Color1, e.StateCommon.Border.Color1);
+            return c.IsEmpty ? SystemColors.ControlDark : c;
+        }
+
+        public Color GetContentShortTextColor1(PaletteContentStyle style, PaletteState state)
+        {
+            PaletteStates e = Entry(style.ToString());
+            Color c = e == null ? Color.Empty : Pick(StateOf(e, state).Content.ShortText.Color1, e.StateCommon.Content.ShortText.Color1);
+            if (!c.IsEmpty) return c;
+            return state == PaletteState.Disabled ? SystemColors.GrayText : SystemColors.ControlText;
+        }
+
+        public Color GetContentShortTextColor2(PaletteContentStyle style, PaletteState state)
+        {
+            PaletteStates e = Entry(style.ToString());
+            Color c = e == null ? Color.Empty : Pick(StateOf(e, state).Content.ShortText.Color2, e.StateCommon.Content.ShortText.Color2);
+            return c.IsEmpty ? GetContentShortTextColor1(style, state) : c;
+        }
+
+        public Font GetContentShortTextFont(PaletteContentStyle style, PaletteState state)
+        {
+            PaletteStates e = Entry(style.ToString());
+            return (e == null ? null : StateOf(e, state).Content.ShortText.Font ?? e.StateCommon.Content.ShortText.Font) ?? SystemFonts.DefaultFont;
+        }
+
+        protected virtual void OnPalettePaint(PaletteLayoutEventArgs e) => PalettePaint?.Invoke(this, e);
+    }
+
+    /// <summary>Message box: hands on to the Windows Forms MessageBox.</summary>
+    public static class KryptonMessageBox
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options) => MessageBox.Show(text, caption, buttons, icon, defaultButton, options);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton, options);
+    }
+
+    /// <summary>Task dialog: shows its texts through the Windows Forms MessageBox.</summary>
+    public class KryptonTaskDialog : Component
+    {
+        public KryptonTaskDialog() { }
+        public KryptonTaskDialog(IContainer container) : this() { container?.Add(this); }
+        public string WindowTitle { get; set; } = string.Empty;
+        public string MainInstruction { get; set; } = string.Empty;
+        public string Content { get; set; } = string.Empty;
+        public string FooterText { get; set; } = string.Empty;
+        public string FooterHyperlink { get; set; } = string.Empty;
+        public MessageBoxIcon Icon { get; set; }
+        public Image CustomIcon { get; set; }
+        public TaskDialogButtons CommonButtons { get; set; } = TaskDialogButtons.OK;
+        public event EventHandler FooterHyperlinkClicked;
+        public DialogResult ShowDialog() => ShowDialog(null);
+        public DialogResult ShowDialog(IWin32Window owner)
+        {
+            string text = string.Join(Environment.NewLine + Environment.NewLine, new[] { MainInstruction, Content, FooterText });
+            MessageBoxButtons b = CommonButtons.HasFlag(TaskDialogButtons.Yes) ? MessageBoxButtons.YesNo : CommonButtons.HasFlag(TaskDialogButtons.Cancel) ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
+            return owner == null ? MessageBox.Show(text.Trim(), WindowTitle, b, Icon) : MessageBox.Show(owner, text.Trim(), WindowTitle, b, Icon);
+        }
+    }
+
+    [Flags]
+    public enum TaskDialogButtons { None = 0, OK = 1, Yes = 2, No = 4, Cancel = 8, Retry = 16, Close = 32 }
+
+    /// <summary>The view of a button spec or button (its drawn size).</summary>
+    public class ViewBase
+    {
+        private readonly Control _control;
+        public ViewBase(Control control) { _control = control; }
+        public int ClientWidth => _control?.Width ?? 0;
+        public int ClientHeight => _control?.Height ?? 0;
+        public Rectangle ClientRectangle => _control?.ClientRectangle ?? Rectangle.Empty;
+    }
+}
