@@ -10,7 +10,8 @@ internal class ApplicationDataAndAccesInSystem
         try
         {
             if (!File.Exists(plik)) return;
-            if (Environment.OSVersion.Version.Major < 6) return;
+            // ACLs are set on Windows Vista (NT 6) and later only.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT || Environment.OSVersion.Version.Major < 6) return;
 
             FileSecurity sec = File.GetAccessControl(plik);
 
@@ -37,7 +38,8 @@ internal class ApplicationDataAndAccesInSystem
         {
             if (!Directory.Exists(directory)) return;
 
-            if (Environment.OSVersion.Version.Major < 6) return;
+            // ACLs are set on Windows Vista (NT 6) and later only.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT || Environment.OSVersion.Version.Major < 6) return;
 
             DirectorySecurity sec = Directory.GetAccessControl(directory);
             foreach (FileSystemAccessRule fsar in sec.GetAccessRules(false, true, typeof(System.Security.Principal.NTAccount)))

@@ -352,8 +352,8 @@ namespace BraroRa.Wydruki
                 }
                 GC.Collect();
                 // Without a printer the pages go to files.
-                if (PlikPrintController.BrakDrukarki) printDialog1.Document.PrintController = new PlikPrintController();
-                printDialog1.Document.Print();
+                if (BraroRaPrintDocument.BrakDrukarki) document.DrukujDoPlikow();
+                else printDialog1.Document.Print();
 
                 // The preview control is already gone here, so the form is closed with OK.
                 if (!frmPrintOptions.ClosePreview)

@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using GoogleMicrosoftAPI.GMA.Factory;
+using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Constants;
+using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager;
+using GoogleMicrosoftAPI.GMA.Model;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    /// <summary>
+    /// Starts the local Drive/Calendar server on a free loopback port with its own data folder and
+    /// points the program's setting at it.
+    /// </summary>
+    public sealed class GoogleServerFixture : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "evvoza-google-" + Guid.NewGuid().ToString("N"));
+        private readonly GoogleLocalServer.GoogleLocalServer server;
+
+        public GoogleServerFixture()
+        {
+            server = new GoogleLocalServer.GoogleLocalServer(GoogleLocalServer.GoogleLocalServer.FreePort(), Path.Combine(Folder, "server"));
+            server.Start();
+            GoogleConstants.ServerBaseUri = server.BaseAddress;
+        }
+
+        public string LocalFile(string name, string content)
+        {
+            string dir = Path.Combine(Folder, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, name);
+            File.WriteAllText(path, content);
+            return path;
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Google")]
+    public class GoogleCollection : ICollectionFixture<GoogleServerFixture> { }
+
+    [Collection("Google")]
+    public class GoogleDriveTests
+    {
+        private readonly GoogleServerFixture fx;
+
+        public GoogleDriveTests(GoogleServerFixture fx)
+        {
+            this.fx = fx;
+        }
+
+        private static string Unique(string stem) => stem + "_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pe6";
+
+        /// <summary>
+        /// J11: a protocol file is saved to Drive, listed, opened from it (downloaded by id through
+        /// the strategy the factory gives for Google Drive) and saved over by its id.
+        /// </summary>
+        [Fact]
+        public async Task ProtocolIsSavedListedOpenedAndSavedOver()
+        {
+            string name = Unique("protokol");
+            string local = fx.LocalFile(name, "version 1");
+            var manager = await GoogleDriveManager.CreateGoogleDriveManager();
+            Assert.NotNull(manager.DriveService);
+
+            await manager.UploadFileToMainCatalogue(local);
+            var listed = (await manager.GetFilesAndFoldersFromMyDrive("pe6")).Where(x => x.Name == name).ToList();
+            Assert.Single(listed);
+            Assert.False(listed[0].IsFolder);
+
+            string opened = await new WorkerManager().GetElement(FileLocationType.GoogleDrive).Execute(listed[0].Id);
+            Assert.Equal("version 1", File.ReadAllText(opened));
+
+            File.WriteAllText(opened, "version 2");
+            await manager.UploadFileById(opened, listed[0].Id);
+
+            var after = (await manager.GetAllFiles()).Where(x => x.Name == name).ToList();
+            Assert.Single(after);
+            Assert.Equal(listed[0].Id, after[0].Id);
+            File.Delete(opened);
+            string reopened = await manager.DownloadFile(after[0]);
+            Assert.Equal("version 2", File.ReadAllText(reopened));
+        }
+
+        /// <summary>
+        /// Saving over goes to the file with the protocol's id, not to another file of the same
+        /// name in another folder.
+        /// </summary>
+        [Fact]
+        public async Task SaveOverUpdatesTheFileWithThatIdNotAnotherOfTheSameName()
+        {
+            string name = Unique("same");
+            var manager = await GoogleDriveManager.CreateGoogleDriveManager();
+            var folder = await manager.CreateFolder("Folder " + name, "root");
+
+            await manager.UploadFileToSelectedFolder("root", fx.LocalFile(name, "in root"));
+            string rootId = manager.CreatedFileId;
+            await manager.UploadFileToSelectedFolder(folder.Id, fx.LocalFile(name, "in folder"));
+            string folderFileId = manager.CreatedFileId;
+            Assert.NotEqual(rootId, folderFileId);
+
+            await manager.UploadFileById(fx.LocalFile(name, "saved over"), folderFileId);
+
+            Assert.Equal("saved over", File.ReadAllText(await manager.DownloadFile(new GoogleDriveFile { Id = folderFileId })));
+            Assert.Equal("in root", File.ReadAllText(await manager.DownloadFile(new GoogleDriveFile { Id = rootId })));
+        }
+
+        /// <summary>
+        /// Uploading a file whose name is already in the chosen folder replaces that file.
+        /// </summary>
+        [Fact]
+        public async Task UploadToAFolderReplacesAFileOfTheSameNameThere()
+        {
+            string name = Unique("folder");
+            var manager = await GoogleDriveManager.CreateGoogleDriveManager();
+            var folder = await manager.CreateFolder("Folder " + name, "root");
+
+            await manager.UploadFileToSelectedFolder(folder.Id, fx.LocalFile(name, "first"));
+            string firstId = manager.CreatedFileId;
+            await manager.UploadFileToSelectedFolder(folder.Id, fx.LocalFile(name, "second"));
+
+            var inFolder = await manager.GetFilesAndFoldersByParentId("pe6", folder.Id);
+            Assert.Single(inFolder);
+            Assert.Equal(firstId, inFolder[0].Id);
+            Assert.Equal("second", File.ReadAllText(await manager.DownloadFile(inFolder[0])));
+        }
+
+        /// <summary>
+        /// Without a server in the setting there is no sign-in: no service, and the manager's calls
+        /// return empty results instead of reaching out.
+        /// </summary>
+        [Fact]
+        public async Task WithoutAServerSettingThereIsNoDriveService()
+        {
+            string saved = GoogleConstants.ServerBaseUri;
+            try
+            {
+                GoogleConstants.ServerBaseUri = null;
+                var manager = await GoogleDriveManager.CreateGoogleDriveManager();
+                Assert.Null(manager.DriveService);
+                Assert.Empty(await manager.GetAllFiles());
+                Assert.Equal(string.Empty, await manager.DownloadFile(new GoogleDriveFile { Id = "x" }));
+            }
+            finally
+            {
+                GoogleConstants.ServerBaseUri = saved;
+            }
+        }
+    }
+}
