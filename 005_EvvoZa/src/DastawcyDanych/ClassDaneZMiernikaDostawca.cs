@@ -1,25 +1,18 @@
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;
-using GMA.DataBaseManager;
-using GMA.Other;
 using Reader5;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.KontrolkiGlowne;
-using EvvoZa.KontrolkiGlowne.analizyCharakterystycznych;
-using EvvoZa.KontrolkiGlowne.analizyCharakterystycznych.PV;
 using EvvoZa.KontrolkiGlowne.badania;
 using EvvoZa.KontrolkiGlowne.badania.tabele;
-using EvvoZa.KontrolkiGlowne.transformatory;
 using EvvoZa.Pomocnicze;
 using EvvoZa.resource;
-using EvvoZa.UstawieniaPE;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using BraroRa.Controls.KRichText;
 using System.Windows.Forms;
 using EvvoZa.KontrolkiGlowne.zalaczniki;
 using System.Text;
@@ -287,7 +280,7 @@ namespace EvvoZa.DastawcyDanych
                 {
                     if (Program.protokol == null)
                     {
-                        if (!Program.mainForm.CreateNew())
+                        if (!Program.mainForm.CreateNew(null))
                         {
                             e.Cancel = true;
                             return;
@@ -368,7 +361,7 @@ namespace EvvoZa.DastawcyDanych
                     // copy as well. Every value needed from it must be read above this line.
                     danecs.Clear();
                     danecs = null;
-                    int tmp = Program.protokol.ObiectTree.AddChild(rodzic, nameId, name, no);
+                    int tmp = Program.protokol.ObiectTree.AddChild(rodzic, nameId, name, no, "");
                     // Dictionary.Add throws if the same oldID arrives twice. The catch below then
                     // sets e.Cancel and the node's tests are not imported. Nodes with no "oldID"
                     // all map to "0", so only the first of them can be added.
@@ -502,7 +495,7 @@ namespace EvvoZa.DastawcyDanych
                             // throw ends the rest of the node.
                             defaultDataValue = currentDestinationTable.DictionaryForTitleRowOnEnd(currentDestinationTableWarunek.GetValue());
                             defaultDataValue.Add(currentDestinationTable.SpecyficzneKolumny.ColumnTitleText, tekstTytuloy);
-                            currentDestinationTable.AddDataRowToEnd(defaultDataValue);
+                            currentDestinationTable.AddDataRowToEnd(defaultDataValue, null);
                             currentDestinationTable.ReLoadRow();
                             continue;
                         }
@@ -602,7 +595,7 @@ namespace EvvoZa.DastawcyDanych
 
                         if (dodanoNowyWiersz)
                         {
-                            currentDestinationTable.AddDataRowToEnd(defaultDataValue);
+                            currentDestinationTable.AddDataRowToEnd(defaultDataValue, null);
                             currentDestinationTable.ReLoadRow();
                         }
                     }
@@ -851,7 +844,7 @@ namespace EvvoZa.DastawcyDanych
 
                 if (dodanoNowyWiersz)
                 {
-                    currentDestinationTable2.AddDataRowToEnd(defaultDataValue);
+                    currentDestinationTable2.AddDataRowToEnd(defaultDataValue, null);
                 }
             }
 
@@ -1652,11 +1645,11 @@ namespace EvvoZa.DastawcyDanych
                                     if (functionName == "RisoTwoWire" && defaultDataValue.TryGetValue("TAB_Name", out var v) && v.ToString() == isEquals.ToString() && isSameName && useOtherCollumn)
                                     {
                                         defaultDataValue.TryGetValue(otherKey, out var four);
-                                        currentDestinationTable1.ValuePush(iCount - 1, otherKey, four);
+                                        currentDestinationTable1.ValuePush(iCount - 1, otherKey, four, null);
                                     }
                                     else
                                     {
-                                        currentDestinationTable1.AddDataRowToEnd(defaultDataValue);
+                                        currentDestinationTable1.AddDataRowToEnd(defaultDataValue, null);
                                     }
                                 }
                                 catch (Exception e)
@@ -1770,7 +1763,7 @@ namespace EvvoZa.DastawcyDanych
 
                                     if (dodanoNowyWiersz)
                                     {
-                                        currentDestinationTable1.AddDataRowToEnd(defaultDataValue);
+                                        currentDestinationTable1.AddDataRowToEnd(defaultDataValue, null);
                                     }
                                 }
                             }

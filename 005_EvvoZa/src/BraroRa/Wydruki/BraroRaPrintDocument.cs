@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing.Imaging;
-using System.IO;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
@@ -32,9 +29,6 @@ namespace BraroRa.Wydruki
         /// <summary>Pages the preview shows side by side (X) and one above another (Y).</summary>
         internal Point multiPageView = new Point(1, 1);
 
-        /// <summary>Set while RenderujStrony draws the pages itself (true: as for the preview).</summary>
-        bool? renderujJakoPodglad;
-
         internal BraroRaPrintDocument(ParametryDrukuClass _parametry)
         {
             parametry = _parametry;
@@ -47,7 +41,7 @@ namespace BraroRa.Wydruki
         protected override void OnBeginPrint(PrintEventArgs e)
         {
             base.OnBeginPrint(e);
-            isPreview = renderujJakoPodglad ?? (PrintController != null && PrintController.IsPreview);
+            isPreview = PrintController != null && PrintController.IsPreview;
             PageCount = 0;
             PageCountExceptTitlePage = 0;
             previusIndexElement = -1;
@@ -114,96 +108,6 @@ namespace BraroRa.Wydruki
                 g.DrawString("DEMO", f, b, 0, 0, sf);
             }
             g.Restore(state);
-        }
-
-        /// <summary>True when the system has no printer installed (Mono/Linux without a print server).</summary>
-        internal static bool BrakDrukarki
-        {
-            get
-            {
-                try
-                {
-                    return PrinterSettings.InstalledPrinters.Count == 0;
-                }
-                catch (Exception)
-                {
-                    return true;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Renders the pages as Print() would, each on a bitmap of the paper (dpi dots an inch), with
-        /// no printer needed: the stand-in for the printer where there is none. The paper is the page
-        /// settings' size, A4 when no printer can tell it.
-        /// </summary>
-        internal List<Bitmap> RenderujStrony(bool podglad, float dpi)
-        {
-            List<Bitmap> strony = new List<Bitmap>();
-            renderujJakoPodglad = podglad;
-            try
-            {
-                OnBeginPrint(new PrintEventArgs());
-                bool dalej;
-                do
-                {
-                    PageSettings ps = (PageSettings)DefaultPageSettings.Clone();
-                    OnQueryPageSettings(new QueryPageSettingsEventArgs(ps));
-                    Size papier;
-                    try
-                    {
-                        papier = new Size(ps.PaperSize.Width, ps.PaperSize.Height);
-                    }
-                    catch (Exception)
-                    {
-                        papier = new Size(827, 1169);
-                    }
-                    if (ps.Landscape) papier = new Size(papier.Height, papier.Width);
-                    Margins m = ps.Margins;
-                    Rectangle strona = new Rectangle(0, 0, papier.Width, papier.Height);
-                    Rectangle marginesy = new Rectangle(m.Left, m.Top, papier.Width - m.Left - m.Right, papier.Height - m.Top - m.Bottom);
-                    Bitmap b = new Bitmap(Math.Max(1, (int)(papier.Width * dpi / 100f)), Math.Max(1, (int)(papier.Height * dpi / 100f)));
-                    b.SetResolution(dpi, dpi);
-                    PrintPageEventArgs e;
-                    using (Graphics g = Graphics.FromImage(b))
-                    {
-                        g.Clear(Color.White);
-                        g.PageUnit = GraphicsUnit.Display;
-                        e = new PrintPageEventArgs(g, marginesy, strona, ps);
-                        OnPrintPage(e);
-                    }
-                    strony.Add(b);
-                    dalej = e.HasMorePages && !e.Cancel;
-                } while (dalej && strony.Count < 5000);
-                OnEndPrint(new PrintEventArgs());
-            }
-            finally
-            {
-                renderujJakoPodglad = null;
-            }
-            return strony;
-        }
-
-        /// <summary>
-        /// Prints to the file printer: the pages as PNG files named after PrinterSettings.PrintFileName
-        /// (or "DocumentName" in the temp folder), "-001", "-002"... added. Returns the files.
-        /// </summary>
-        internal string[] DrukujDoPlikow()
-        {
-            string wzor = PrinterSettings.PrintFileName;
-            if (string.IsNullOrEmpty(wzor))
-                wzor = Path.Combine(Path.GetTempPath(), "EvvoZa-print", (string.IsNullOrEmpty(DocumentName) ? "document" : DocumentName) + ".png");
-            string folder = Path.GetDirectoryName(Path.GetFullPath(wzor));
-            Directory.CreateDirectory(folder);
-            List<Bitmap> strony = RenderujStrony(false, 200);
-            string[] pliki = new string[strony.Count];
-            for (int i = 0; i < strony.Count; i++)
-            {
-                pliki[i] = Path.Combine(folder, string.Format("{0}-{1:000}.png", Path.GetFileNameWithoutExtension(wzor), i + 1));
-                strony[i].Save(pliki[i], ImageFormat.Png);
-                strony[i].Dispose();
-            }
-            return pliki;
         }
     }
 }

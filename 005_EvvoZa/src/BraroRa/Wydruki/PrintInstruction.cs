@@ -272,8 +272,13 @@ namespace BraroRa.Wydruki
                 return 0;
             }
             int lines;
-            SizeF s = G.MeasureString(text, p.font, new SizeF(Math.Max(1, w - pad), wysokosc - pad), p.format, out iloscZnakow, out lines);
-            return s.Height + pad;
+            using (StringFormat sf = (StringFormat)p.format.Clone())
+            {
+                // Only whole lines count as fitting.
+                sf.FormatFlags |= StringFormatFlags.LineLimit;
+                SizeF s = G.MeasureString(text, p.font, new SizeF(Math.Max(1, w - pad), wysokosc - pad), sf, out iloscZnakow, out lines);
+                return s.Height + pad;
+            }
         }
 
         internal static float PercentObszarZadrukuWidth(float procent)

@@ -351,9 +351,7 @@ namespace BraroRa.Wydruki
                     printPreviewControl1 = null;
                 }
                 GC.Collect();
-                // Without a printer the pages go to files.
-                if (BraroRaPrintDocument.BrakDrukarki) document.DrukujDoPlikow();
-                else printDialog1.Document.Print();
+                printDialog1.Document.Print();
 
                 // The preview control is already gone here, so the form is closed with OK.
                 if (!frmPrintOptions.ClosePreview)

@@ -1,4 +1,3 @@
-using Reader5.XML;
 using System;
 using System.Windows.Forms;
 using System.Data.SQLite;
