@@ -73,15 +73,15 @@ namespace Reader5
 
             buttonOpen = AddButton("buttonOpen", "Otwórz plik z miernika...", (s, e) => OpenFile());
             toolStrip.Items.Add(new ToolStripSeparator());
-            buttonDodaj = AddButton("buttonDodaj", "Dodaj", (s, e) => Send(DodajPomiarClick, false));
-            buttonWstaw = AddButton("buttonWstaw", "Wstaw", (s, e) => Send(WstawPomiarClick, false));
-            buttonNadpisz = AddButton("buttonNadpisz", "Nadpisz", (s, e) => Send(NadpiszPomiarClick, false));
-            buttonKopiujKomorki = AddButton("buttonKopiujKomorki", "Kopiuj komórki", (s, e) => Send(CellCopyClick, true));
+            buttonDodaj = AddButton("buttonDodaj", "Dodaj", (s, e) => Send((ToolStripItem)s, DodajPomiarClick, false));
+            buttonWstaw = AddButton("buttonWstaw", "Wstaw", (s, e) => Send((ToolStripItem)s, WstawPomiarClick, false));
+            buttonNadpisz = AddButton("buttonNadpisz", "Nadpisz", (s, e) => Send((ToolStripItem)s, NadpiszPomiarClick, false));
+            buttonKopiujKomorki = AddButton("buttonKopiujKomorki", "Kopiuj komórki", (s, e) => Send((ToolStripItem)s, CellCopyClick, true));
             toolStrip.Items.Add(new ToolStripSeparator());
-            buttonFaza1 = AddButton("buttonFaza1", "L1", (s, e) => Send(Faza1PomiarClick, false));
-            buttonFaza2 = AddButton("buttonFaza2", "L2", (s, e) => Send(Faza2PomiarClick, false));
-            buttonFaza3 = AddButton("buttonFaza3", "L3", (s, e) => Send(Faza3PomiarClick, false));
-            button3Fazy = AddButton("button3Fazy", "3L", (s, e) => Send(Pomiar3FazowyClick, false));
+            buttonFaza1 = AddButton("buttonFaza1", "L1", (s, e) => Send((ToolStripItem)s, Faza1PomiarClick, false));
+            buttonFaza2 = AddButton("buttonFaza2", "L2", (s, e) => Send((ToolStripItem)s, Faza2PomiarClick, false));
+            buttonFaza3 = AddButton("buttonFaza3", "L3", (s, e) => Send((ToolStripItem)s, Faza3PomiarClick, false));
+            button3Fazy = AddButton("button3Fazy", "3L", (s, e) => Send((ToolStripItem)s, Pomiar3FazowyClick, false));
             toolStrip.Items.Add(new ToolStripSeparator());
             buttonBuildProtocol = AddButton("buttonBuildProtocol", "Zbuduj protokół", (s, e) => BuildProtocol());
 
@@ -92,6 +92,7 @@ namespace Reader5
             grid.ReadOnly = true;
             grid.SelectionMode = DataGridViewSelectionMode.CellSelect;
             grid.SelectionChanged += (s, e) => UpdateCanSendData();
+            grid.CellStateChanged += (s, e) => UpdateCanSendData();
             labelInfo.Dock = DockStyle.Bottom;
             labelInfo.Height = 20;
             labelInfo.Text = settings?.ToString();
@@ -179,8 +180,12 @@ namespace Reader5
             return d;
         }
 
-        private void Send(OnDataFromMeterSendEventDelegate handler, bool cellsOnly)
+        private void Send(ToolStripItem button, OnDataFromMeterSendEventDelegate handler, bool cellsOnly)
         {
+            // A button the program has turned off does nothing.
+            UpdateCanSendData();
+            if (!button.Enabled)
+                return;
             var rows = grid.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderBy(i => i).ToList();
             if (rows.Count == 0 || handler == null)
                 return;

@@ -37,6 +37,7 @@ namespace EvvoZa.Wydruk
             PE5ParametryDrukuClass.staleElementy.wszystkieUwagi,
             PE5ParametryDrukuClass.staleElementy.statystyki,
             PE5ParametryDrukuClass.staleElementy.listSpecificDateNextTest,
+            PE5ParametryDrukuClass.staleElementy.harmonogramy,
             PE5ParametryDrukuClass.staleElementy.legendaPomiarowa,
             PE5ParametryDrukuClass.staleElementy.aktyPrawne,
             PE5ParametryDrukuClass.staleElementy.zalacznikiOgolne,
@@ -48,6 +49,7 @@ namespace EvvoZa.Wydruk
             PE5ParametryDrukuClass.staleElementy.wszystkieUwagi,
             PE5ParametryDrukuClass.staleElementy.statystyki,
             PE5ParametryDrukuClass.staleElementy.listSpecificDateNextTest,
+            PE5ParametryDrukuClass.staleElementy.harmonogramy,
             PE5ParametryDrukuClass.staleElementy.legendaPomiarowa,
             PE5ParametryDrukuClass.staleElementy.aktyPrawne
         };
@@ -123,7 +125,10 @@ namespace EvvoZa.Wydruk
             parametry.zalacznikiGlobalneDoDruku = PE5ParametryDrukuClass.enumTypZalacznikowGlobalnych.globalneZalaczniki
                 | PE5ParametryDrukuClass.enumTypZalacznikowGlobalnych.swiadectwoWzorcowania
                 | PE5ParametryDrukuClass.enumTypZalacznikowGlobalnych.uprawnieniaPomiarowca;
-            parametry.harmonogramy.listaHarmonogramow = new DataTable();
+            // The schedules are the tasks of the schedule window (all of them).
+            parametry.harmonogramy.listaHarmonogramow = elementy.Contains(PE5ParametryDrukuClass.staleElementy.harmonogramy.ToString())
+                ? Program.bazaDanych.Harmonogram.GetHarmonogram(DateTime.MinValue, DateTime.MaxValue, DateTime.MinValue, DastawcyDanych.BazaDanych.UniwersalData.HarmonogramBase.TaskTyp.All, "", "", "", "", "")
+                : new DataTable();
             PrintInstruction.parametry = parametry;
             PrintInstruction.printLang = Program.interfaceLang;
 

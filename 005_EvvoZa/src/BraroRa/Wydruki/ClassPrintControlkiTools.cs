@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 
 namespace BraroRa.Wydruki
 {
@@ -27,7 +28,12 @@ namespace BraroRa.Wydruki
         /// <summary>Rectangle of label komorka (1 is the top left one).</summary>
         internal RectangleF ObszarKomorki(int komorka)
         {
-            float szerokoscStrony = PrintInstruction.kartka != null ? PrintInstruction.kartka.PageBounds.Width * 25.4f / 100f : 297f;
+            float szerokoscStrony = 297f;
+            if (PrintInstruction.kartka != null)
+            {
+                PageSettings ps = PrintInstruction.kartka.PageSettings;
+                szerokoscStrony = (ps.Landscape ? ps.PaperSize.Height : ps.PaperSize.Width) * 25.4f / 100f;
+            }
             int wRzedzie = Math.Max(1, (int)((szerokoscStrony - wymiary.marginesLeft + wymiary.offset) / (wymiary.widthEtykieta + wymiary.offset)));
             int kolumna = (komorka - 1) % wRzedzie;
             int wiersz = (komorka - 1) / wRzedzie;

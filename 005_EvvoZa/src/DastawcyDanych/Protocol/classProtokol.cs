@@ -13,7 +13,7 @@ using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Microsoft.Graph.Models;
 using Application = System.Windows.Forms.Application;
-using Reader5.ReaderSettings;
+using static Reader5.ReaderSettings;
 using EvvoZa.DastawcyDanych.BazaDanych.LangData;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol.Table;

@@ -1,6 +1,5 @@
 using ComponentFactory.Krypton.Toolkit;
 using Newtonsoft.Json;
-using Schematic2FilesImport;
 using EvvoZa.DastawcyDanych;
 using EvvoZa.DastawcyDanych.BazaDanych;
 using static EvvoZa.DastawcyDanych.ClassDaneZTelbetorSchematic;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
-using Schematic2FilesImport;
 using ComponentFactory.Krypton.Ribbon;
 using Reader5;
 

@@ -15,7 +15,6 @@ using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.DastawcyDanych.BazaDanych;
 using Reader5;
-using Reader5.WydarzeniaOdCzytnika;
 using EvvoZa.KontrolkiGlowne.badania.tabele;
 using EvvoZa.Pomocnicze;
 using static EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe;

@@ -95,7 +95,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses
                 if (int.TryParse(s, out id))
                     return id;
             } catch (Exception exc)
-            { Logger.WriteError(exc, null, false); }
+            { Logger.WriteError(exc); }
             return -1;
         }
         /// <summary>
