@@ -67,10 +67,14 @@ namespace EvvoZa.DastawcyDanych.Protocol
             return copy;
         }
 
-        /// <summary>The decimal places of the values: the same format as round.</summary>
-        internal string decimalPlace
+        /// <summary>The number of decimal places of the round format, for example 2 for "0.00".</summary>
+        internal int decimalPlace
         {
-            get { return round; }
+            get
+            {
+                int kropka = string.IsNullOrEmpty(round) ? -1 : round.IndexOfAny(new char[] { '.', ',' });
+                return kropka < 0 ? 0 : round.Length - kropka - 1;
+            }
         }
 
         /// <summary>The unit with its prefix, for example "kΩ"; empty for a column without a unit.</summary>

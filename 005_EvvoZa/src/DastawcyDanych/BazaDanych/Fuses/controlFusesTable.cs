@@ -936,7 +936,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
 			{
 				return new decimal(-1, -1, -1, isNegative: true, 0);
 			}
-			if (ta == bazaFuses.taValueEnum.NaN)
+			if (ta == bazaFuses.taValueEnum.taValue_NaN)
 			{
 				return new decimal(-1, -1, -1, isNegative: true, 0);
 			}

@@ -990,8 +990,8 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
 
                     // The Ia limits are converted to milli with one decimal to match the "mA"
                     // unit. Other types print their raw number.
-                    limitMin = valueOfMeasureDefaultMin == -1 ? string.Empty : (BraroraUnit.ConvertFromTo((decimal)valueOfMeasureDefaultMin, EnumPrefix.NaN, EnumPrefix.m, "0.0").ToString() + NonBreakSpace + unitPrefix);
-                    limitMax = valueOfMeasureDefaultMax == -1 ? string.Empty : BraroraUnit.ConvertFromTo((decimal)valueOfMeasureDefaultMax, EnumPrefix.NaN, EnumPrefix.m, "0.0").ToString() + NonBreakSpace + unitPrefix;
+                    limitMin = valueOfMeasureDefaultMin == -1 ? string.Empty : (BraroraUnit.ConvertFromTo((decimal)valueOfMeasureDefaultMin, EnumPrefix.NaN, EnumPrefix.m, 1).ToString() + NonBreakSpace + unitPrefix);
+                    limitMax = valueOfMeasureDefaultMax == -1 ? string.Empty : BraroraUnit.ConvertFromTo((decimal)valueOfMeasureDefaultMax, EnumPrefix.NaN, EnumPrefix.m, 1).ToString() + NonBreakSpace + unitPrefix;
                     return true;
 
                 case MeasurementType.IaDC6ma:

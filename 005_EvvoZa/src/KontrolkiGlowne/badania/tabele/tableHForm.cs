@@ -15,6 +15,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         public tableHForm()
         {
             InitializeComponent();
+            // The top panel holds nothing to save, so its save and cancel buttons are hidden.
+            buttonSaveChangePanelGorny.Visible = false;
+            buttonCancelChangePanelGorny.Visible = false;
         }
 
         public tableHForm(long TREk_1_ID)

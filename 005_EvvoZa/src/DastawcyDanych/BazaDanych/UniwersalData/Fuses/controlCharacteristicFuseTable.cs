@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.bazaFuses;
+using static EvvoZa.DastawcyDanych.BazaDanych.bazaFuses;
 
 namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses
 {
@@ -330,7 +330,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses
             // value 100 gets the header "100\n[ms]".
             foreach (taValueEnum curr in Enum.GetValues(typeof(taValueEnum)))
             {
-                if (curr == taValueEnum.None)
+                if (curr == taValueEnum.taValue_NaN)
                 {
                     continue;
                 }

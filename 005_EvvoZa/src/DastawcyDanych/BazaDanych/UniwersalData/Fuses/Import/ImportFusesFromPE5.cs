@@ -182,7 +182,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import
             // Imports when no decision has been made yet, when the last one favoured the file, or
             // when no "apply to all" choice exists. A saved "apply to all" for any other decision
             // skips the row.
-            if (decision == ImportConfilctDecision.none || decision == ImportConfilctDecision.TelbetorPE5 || !CheckDecisionForAllColumn())
+            if (decision == ImportConfilctDecision.None || decision == ImportConfilctDecision.TelbetorPE5 || !CheckDecisionForAllColumn())
             {
                 importProgressView.SetProgressValue(i);
                 string step = Program.interfaceLang.ReadString(_frmFuses.Name, "lblCharacteristic", "lblCharacteristic");
@@ -214,7 +214,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import
         /// </summary>
         private static void ImportFuse(SQLiteDataReader dr, int i)
         {
-            if (decision == ImportConfilctDecision.none || decision == ImportConfilctDecision.TelbetorPE5 || !CheckDecisionForAllColumn())
+            if (decision == ImportConfilctDecision.None || decision == ImportConfilctDecision.TelbetorPE5 || !CheckDecisionForAllColumn())
             {
                 if (!breakByUser)
                 {
