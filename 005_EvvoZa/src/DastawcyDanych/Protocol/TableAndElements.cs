@@ -68,8 +68,10 @@ namespace EvvoZa.DastawcyDanych.Protocol
         TableR42,
         TableR43,
         TableR44,
-        Pomiar,
-        Analiza,
-        ZalacznikJ
+        // Kinds of entries in the test view, not tables: negative so that the table loops
+        // (GetOnlyTable, values above 2) leave them out.
+        Pomiar = -1,
+        Analiza = -2,
+        ZalacznikJ = -3
     }
 }

@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
-using EvvoZa.Dane;
-using EvvoZa.Dane.Bazy;
 using EvvoZa.DastawcyDanych.Protocol;
-using EvvoZa.Kontrolki.statystyki.faktury;
 using EvvoZa.Models;
 
 namespace EvvoZa.KontrolkiGlowne.statystykiFaktury

@@ -1,0 +1,94 @@
+using ComponentFactory.Krypton.Toolkit;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
+{
+    /// <summary>
+    /// The measurers (table OSOBY) of the universal database: list, add, edit and delete.
+    /// </summary>
+    public class frmPomiarowcy : KryptonForm
+    {
+        private KryptonTextBox textBoxFiltr;
+        private KryptonDataGridView grid;
+
+        public static void OtworzOknoPomiarowcow()
+        {
+            using (frmPomiarowcy frm = new frmPomiarowcy())
+            {
+                frm.ShowDialog(Program.mainForm);
+            }
+        }
+
+        public frmPomiarowcy()
+        {
+            Name = "frmPomiarowcy";
+            Text = "frmPomiarowcy";
+            ClientSize = new Size(800, 500);
+            StartPosition = FormStartPosition.CenterParent;
+            textBoxFiltr = new KryptonTextBox { Name = "textBoxFiltr", Dock = DockStyle.Top };
+            textBoxFiltr.TextChanged += (s, e) => LoadData();
+            grid = new KryptonDataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
+            grid.CellDoubleClick += (s, e) => buttonEdytuj_Click(s, e);
+            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };
+            foreach (var (nazwa, handler) in new (string, EventHandler)[] { ("buttonDodaj", buttonDodaj_Click), ("buttonEdytuj", buttonEdytuj_Click), ("buttonUsun", buttonUsun_Click) })
+            {
+                KryptonButton button = new KryptonButton { Name = nazwa, AutoSize = true };
+                button.Values.Text = nazwa;
+                button.Click += handler;
+                panel.Controls.Add(button);
+            }
+            Controls.Add(grid);
+            Controls.Add(panel);
+            Controls.Add(textBoxFiltr);
+            Program.interfaceLang?.WczytajAutoDlaKontenera(this.Controls, true, this.Name);
+            LoadData();
+        }
+
+        private classUniwersalDataBase Baza { get { return Program.bazaDanych.Zasoby; } }
+
+        private void LoadData()
+        {
+            grid.DataSource = Baza.DajOsoby(textBoxFiltr.Text);
+            foreach (DataGridViewColumn column in grid.Columns)
+                column.Visible = column.Name != "OSOk_1_ID" && column.ValueType != typeof(byte[]);
+        }
+
+        private string Pole(string column)
+        {
+            return grid.CurrentRow != null && grid.Columns.Contains(column) ? grid.CurrentRow.Cells[column].Value?.ToString() : null;
+        }
+
+        private void buttonDodaj_Click(object sender, EventArgs e)
+        {
+            using (frmDodajPomiarowca frm = new frmDodajPomiarowca())
+            {
+                frm.trybEdit = false;
+                frm.SetButton(Program.interfaceLang?.ReadString(Name, "DodajOsobe", "DodajOsobe"), Properties.Resources.edit_32,
+                    Program.interfaceLang?.ReadString(Name, "DodajOsobeTytul", "DodajOsobeTytul"));
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    Baza.DodajOsobe(frm.nazwisko, frm.imie, frm.adres, frm.nrUprawnien, frm.stanowisko, frm.podpis, frm.dataWaznosciUprawnien, frm.PermissionScan);
+                    LoadData();
+                }
+            }
+        }
+
+        private void buttonEdytuj_Click(object sender, EventArgs e)
+        {
+            if (Pole("OSOk_1_ID") == null) return;
+            // Opens the person in the editor through the database's own edit path.
+            Baza.UpdateOsobaInMainBase(this, Pole("OSO_Imie"), Pole("OSO_Nazwisko"), Pole("OSO_NrUprawnien"), true);
+            LoadData();
+        }
+
+        private void buttonUsun_Click(object sender, EventArgs e)
+        {
+            string id = Pole("OSOk_1_ID");
+            if (id == null) return;
+            Baza.UsunOsobe(id);
+            LoadData();
+        }
+    }
+}
