@@ -6,7 +6,7 @@ export MONO_IOMAP=all
 dotnet build EvvoZa.sln -nologo -v:q -clp:NoSummary -p:OutputType=Library
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-xvfb-run -a mono "$runner" tests/EvvoZa.Tests/bin/Debug/EvvoZa.Tests.dll -noappdomain -parallel none "$@" | tee /tmp/evvoza-tests.log
+timeout ${TEST_TIMEOUT:-1500} xvfb-run -a mono "$runner" tests/EvvoZa.Tests/bin/Debug/EvvoZa.Tests.dll -noappdomain -parallel none -verbose "$@" | tee /tmp/evvoza-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/evvoza-tests.log | tail -1 |

@@ -25,6 +25,8 @@ namespace EvvoZa.Tests
             server = new GoogleLocalServer.GoogleLocalServer(GoogleLocalServer.GoogleLocalServer.FreePort(), Path.Combine(Folder, "server"));
             server.Start();
             GoogleConstants.ServerBaseUri = server.BaseAddress;
+            // The program's Data folder (copied beside the tests) as the program's own.
+            Program.katalogEXE = Path.GetDirectoryName(typeof(GoogleServerFixture).Assembly.Location) + Path.DirectorySeparatorChar;
         }
 
         public string LocalFile(string name, string content)

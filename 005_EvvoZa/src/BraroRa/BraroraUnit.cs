@@ -44,6 +44,13 @@ namespace EvvoZa
             return miejsca >= 0 ? Math.Round(wynik, miejsca, MidpointRounding.AwayFromZero) : wynik;
         }
 
+        /// <summary>As ConvertFromTo, then rounded to the given number of decimals.</summary>
+        internal static decimal ConvertFromTo(decimal value, EnumPrefix from, EnumPrefix to, int decimalPlaces)
+        {
+            decimal wynik = ConvertFromTo(value, from, to);
+            return decimalPlaces >= 0 ? Math.Round(wynik, decimalPlaces, MidpointRounding.AwayFromZero) : wynik;
+        }
+
         static int DecimalPlaces(string format)
         {
             if (string.IsNullOrEmpty(format)) return -1;

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using EvvoZa.DastawcyDanych.Protocol;
 
 namespace EvvoZa.KontrolkiGlowne
 {
@@ -11,6 +12,12 @@ namespace EvvoZa.KontrolkiGlowne
     {
         /// <summary>TREk_1_ID of the protocol tree object the control shows.</summary>
         protected int _treeID = -1;
+
+        /// <summary>The protocol element (table or attachment) the control shows.</summary>
+        protected TableAndElements _TableTyp;
+
+        /// <summary>The name of the shown object, as the tree shows it.</summary>
+        protected string _label;
 
         /// <summary>Set by the control when its data were changed and not yet saved.</summary>
         internal bool isModified;

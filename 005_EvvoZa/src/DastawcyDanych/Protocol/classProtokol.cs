@@ -703,7 +703,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
 					_Connection = null;
 					SQLiteConnection.ClearAllPools();
 					GC.Collect();
-					GC.WaitForFullGCComplete();
+					GC.WaitForPendingFinalizers();
 					Application.DoEvents();
 					Thread.Sleep(500);
 					Application.DoEvents();
@@ -722,7 +722,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
 							Thread.Sleep(500);
 							SQLiteConnection.ClearAllPools();
 							GC.Collect();
-							GC.WaitForFullGCComplete();
+							GC.WaitForPendingFinalizers();
 							Application.DoEvents();
 							Thread.Sleep(500);
 							Application.DoEvents();
@@ -901,7 +901,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
 						string text2 = dataTable2.Rows[j]["name"].ToString() + " " + dataTable2.Rows[j]["type"].ToString();
 						if (dataTable2.Rows[j]["notnull"].ToString() == "1")
 						{
-							text2 += " notnull";
+							text2 += " NOT NULL";
 						}
 						if (dataTable2.Rows[j]["pk"].ToString() == "1")
 						{

@@ -20,9 +20,6 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
         /// <summary>Type of this attachment; decides the keys it is stored under.</summary>
         protected ZalcznikiType _TypZalacznika = ZalcznikiType.Empty;
 
-        /// <summary>Display name of the attachment, used in the undo texts.</summary>
-        protected string _label;
-
         /// <summary>Values of the named fields, loaded and saved as one dictionary.</summary>
         protected Dictionary<string, string> dane = new Dictionary<string, string>();
 

@@ -100,7 +100,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 string text = value as string;
                 result = decimal.TryParse(text == null ? textBoxRa.Text : text, out result2) ? result2 : 0m;
             }
-            textBoxRa.Text = BraroraUnit.ConvertFromTo(result, EnumPrefix.NaN, ((ColumnSetup)(labelRa.Tag)).prefix, ((ColumnSetup)(labelRa.Tag)).round);
+            textBoxRa.Text = BraroraUnit.ConvertFromTo(result, EnumPrefix.NaN, ((ColumnSetup)(labelRa.Tag)).prefix, ((ColumnSetup)(labelRa.Tag)).round).ToString();
             value = wiersz.Cells["TAB_Uiso"].Value;
             decimal result3;
             if (value is decimal)
@@ -113,7 +113,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 string text2 = value as string;
                 result2 = decimal.TryParse(text2 == null ? textBoxUiso.Text : text2, out result3) ? result3 : 0m;
             }
-            textBoxUiso.Text = BraroraUnit.ConvertFromTo(result2, EnumPrefix.NaN, ((ColumnSetup)(labelUiso.Tag)).prefix, ((ColumnSetup)(labelUiso.Tag)).round);
+            textBoxUiso.Text = BraroraUnit.ConvertFromTo(result2, EnumPrefix.NaN, ((ColumnSetup)(labelUiso.Tag)).prefix, ((ColumnSetup)(labelUiso.Tag)).round).ToString();
             // Loading a row counts as a pending change, so OK is enabled.
             if (this.acceptButton != null)
             {

@@ -80,7 +80,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 value = Decimal.TryParse(valueString != null ? valueString : this.textBoxRa.Text, out decimal valueD) ? valueD : 0m;
             }
 
-            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(value, EnumPrefix.NaN, ((ColumnSetup)(this.labelRa.Tag)).prefix, ((ColumnSetup)(this.labelRa.Tag)).round);
+            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(value, EnumPrefix.NaN, ((ColumnSetup)(this.labelRa.Tag)).prefix, ((ColumnSetup)(this.labelRa.Tag)).round).ToString();
             if (this.acceptButton != null)
                 this.acceptButton.Enabled = true;
         }

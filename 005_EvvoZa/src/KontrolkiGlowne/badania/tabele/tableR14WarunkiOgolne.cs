@@ -82,7 +82,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
             // The stored value is in the base unit and is shown in the column's prefix, rounded to
             // its setting, so GetValue can reverse it.
-            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(value, EnumPrefix.NaN, ((ColumnSetup)(this.labelRa.Tag)).prefix, ((ColumnSetup)(this.labelRa.Tag)).round);
+            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(value, EnumPrefix.NaN, ((ColumnSetup)(this.labelRa.Tag)).prefix, ((ColumnSetup)(this.labelRa.Tag)).round).ToString();
             // Filling from a row counts as a valid entry, so OK is enabled without typing.
             if (this.acceptButton != null)
                 this.acceptButton.Enabled = true;

@@ -14,7 +14,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 if (!designTime) {
                     tableLayoutPanel1.BackColor = this.BackColor;
-                    Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, disableTooltipSeter: false, this.Name);
+                    Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, false, this.Name);
                     acceptButton = buttonOk;
                     // OK stays disabled until a key is pressed or a row is loaded.
                     if (acceptButton != null) { acceptButton.Enabled = false; }
@@ -112,7 +112,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // here throws.
             textBoxTemp.Text = wiersz.Cells["TAB_Temp"].Value.ToString();
             textBoxWilg.Text = wiersz.Cells["TAB_Wetness"].Value.ToString();
-            textBoxRaMIN.Text = BraroraUnit.ConvertFromTo(d, EnumPrefix.NaN, (labelRaMIN.Tag as ColumnSetup).prefix, (labelRaMIN.Tag as ColumnSetup).round);
+            textBoxRaMIN.Text = BraroraUnit.ConvertFromTo(d, EnumPrefix.NaN, (labelRaMIN.Tag as ColumnSetup).prefix, (labelRaMIN.Tag as ColumnSetup).round).ToString();
             // Errors while filling the max resistance are swallowed, so its box keeps its previous
             // text. The min resistance above has no such guard.
             try {
@@ -122,7 +122,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 } else {
                     decimal.TryParse((val as string) ?? textBoxRaMAX.Text, out d);
                 }
-                textBoxRaMAX.Text = BraroraUnit.ConvertFromTo(d, EnumPrefix.NaN, (labelRaMAX.Tag as ColumnSetup).prefix, (labelRaMAX.Tag as ColumnSetup).round);
+                textBoxRaMAX.Text = BraroraUnit.ConvertFromTo(d, EnumPrefix.NaN, (labelRaMAX.Tag as ColumnSetup).prefix, (labelRaMAX.Tag as ColumnSetup).round).ToString();
             } catch (System.Exception) { }
             // A row loaded from the protocol counts as a change, so it can be confirmed without
             // typing.

@@ -154,7 +154,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             }
             textBoxRa.Text = BraroraUnit.ConvertFromTo(ra,
             EnumPrefix.NaN,
-            ((ColumnSetup)labelRa.Tag).prefix, ((ColumnSetup)labelRa.Tag).round);
+            ((ColumnSetup)labelRa.Tag).prefix, ((ColumnSetup)labelRa.Tag).round).ToString();
             decimal uiso;
 
             temp_Rx = wiersz.Cells["TAB_Uiso"].Value;
@@ -173,7 +173,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             }
             textBoxUiso.Text = BraroraUnit.ConvertFromTo(uiso,
             EnumPrefix.NaN,
-            ((ColumnSetup)labelUiso.Tag).prefix, ((ColumnSetup)labelUiso.Tag).round);
+            ((ColumnSetup)labelUiso.Tag).prefix, ((ColumnSetup)labelUiso.Tag).round).ToString();
 
             // Loading a row counts as a change, so the values can be accepted back.
             if (acceptButton != null) acceptButton.Enabled = true;

@@ -81,7 +81,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 lValueUn = decimal.TryParse(lValueStr != null ? lValueStr : this.textBoxRa.Text, out lValueDec) == true ? lValueDec : decimal.Zero;
             }
 
-            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(lValueUn, EnumPrefix.NaN, ((ColumnSetup)this.labelRa.Tag).prefix, ((ColumnSetup)this.labelRa.Tag).round);
+            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(lValueUn, EnumPrefix.NaN, ((ColumnSetup)this.labelRa.Tag).prefix, ((ColumnSetup)this.labelRa.Tag).round).ToString();
 
 
             if (acceptButton != null) acceptButton.Enabled = true;

@@ -102,7 +102,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 lValueRa = decimal.TryParse(lValueStr != null ? lValueStr : this.textBoxRa.Text, out lValueDec) == true ? lValueDec : decimal.Zero;
             }
             
-            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(lValueRa, EnumPrefix.NaN, ((ColumnSetup)this.labelRa.Tag).prefix, ((ColumnSetup)this.labelRa.Tag).round);
+            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(lValueRa, EnumPrefix.NaN, ((ColumnSetup)this.labelRa.Tag).prefix, ((ColumnSetup)this.labelRa.Tag).round).ToString();
 
 
             lval = wiersz.Cells["TAB_Uiso"].Value;
@@ -119,7 +119,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 lValueUiso = decimal.TryParse(lValueStr != null ? lValueStr : this.textBoxUiso.Text, out lValueDec) == true ? lValueDec : decimal.Zero;
             }
 
-            this.textBoxUiso.Text = BraroraUnit.ConvertFromTo(lValueUiso, EnumPrefix.NaN, ((ColumnSetup)this.labelUiso.Tag).prefix, ((ColumnSetup)this.labelUiso.Tag).round);
+            this.textBoxUiso.Text = BraroraUnit.ConvertFromTo(lValueUiso, EnumPrefix.NaN, ((ColumnSetup)this.labelUiso.Tag).prefix, ((ColumnSetup)this.labelUiso.Tag).round).ToString();
 
 
             // Loading a row marks the panel as ready to accept, even if the text is unchanged.

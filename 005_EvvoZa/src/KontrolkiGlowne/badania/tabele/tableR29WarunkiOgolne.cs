@@ -60,11 +60,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
             object columnValue = wiersz.Cells["TAB_Ra"].Value;
             if (columnValue is decimal) Ra = (decimal)columnValue;
             else Ra = decimal.TryParse(columnValue as string ?? textBoxRa.Text, out decimal outValue) ? outValue : 0;
-            textBoxRa.Text = BraroraUnit.ConvertFromTo(Ra, EnumPrefix.NaN, ((ColumnSetup)labelRa.Tag).prefix, ((ColumnSetup)labelRa.Tag).round);
+            textBoxRa.Text = BraroraUnit.ConvertFromTo(Ra, EnumPrefix.NaN, ((ColumnSetup)labelRa.Tag).prefix, ((ColumnSetup)labelRa.Tag).round).ToString();
             columnValue = wiersz.Cells["TAB_Uiso"].Value;
             if (columnValue is decimal) Uiso = (decimal)columnValue;
             else Uiso = decimal.TryParse(columnValue as string ?? textBoxUiso.Text, out decimal outValue) ? outValue : 0;
-            textBoxUiso.Text = BraroraUnit.ConvertFromTo(Uiso, EnumPrefix.NaN, ((ColumnSetup)labelUiso.Tag).prefix, ((ColumnSetup)labelUiso.Tag).round);
+            textBoxUiso.Text = BraroraUnit.ConvertFromTo(Uiso, EnumPrefix.NaN, ((ColumnSetup)labelUiso.Tag).prefix, ((ColumnSetup)labelUiso.Tag).round).ToString();
             // A loaded row counts as editable input, so it can be confirmed straight away.
             if (acceptButton != null) acceptButton.Enabled = true;
         }

@@ -134,7 +134,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             else
                 decimal.TryParse((valueRa as string) ?? this.textBoxRa.Text, out newRaTmp);
 
-            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(newRaTmp, EnumPrefix.NaN, ((ColumnSetup)this.labelRaPV.Tag).prefix, ((ColumnSetup)this.labelRaPV.Tag).round);
+            this.textBoxRa.Text = BraroraUnit.ConvertFromTo(newRaTmp, EnumPrefix.NaN, ((ColumnSetup)this.labelRaPV.Tag).prefix, ((ColumnSetup)this.labelRaPV.Tag).round).ToString();
             #endregion
 
             #region Uiso
@@ -145,7 +145,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             else
                 decimal.TryParse((valueRa as string) ?? this.textBoxUiso.Text, out newRaTmp);
 
-            this.textBoxUiso.Text = BraroraUnit.ConvertFromTo(newRaTmp, EnumPrefix.NaN, ((ColumnSetup)this.labelUiso.Tag).prefix, ((ColumnSetup)this.labelUiso.Tag).round);
+            this.textBoxUiso.Text = BraroraUnit.ConvertFromTo(newRaTmp, EnumPrefix.NaN, ((ColumnSetup)this.labelUiso.Tag).prefix, ((ColumnSetup)this.labelUiso.Tag).round).ToString();
             #endregion
 
             // Loading a row counts as a change, so OK becomes clickable.

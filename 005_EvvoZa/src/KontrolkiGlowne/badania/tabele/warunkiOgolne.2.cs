@@ -173,7 +173,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     num = 0;
                 }
             }
-            return BraroraUnit.ConvertFromTo(num, EnumPrefix.NaN, colSetup.prefix, colSetup.round);
+            return BraroraUnit.ConvertFromTo(num, EnumPrefix.NaN, colSetup.prefix, colSetup.round).ToString();
         }
 
         private protected taValueEnum getValueStringToTa(DataGridViewRow wiersz, String valueName, KryptonComboBox textBox, ColumnSetup colSetup)

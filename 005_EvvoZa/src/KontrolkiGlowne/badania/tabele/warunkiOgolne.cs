@@ -84,7 +84,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
         /// <param name="columnName"></param>
         internal void SetValue(KryptonTextBox textBox, KryptonLabel label, DataGridViewRow row, string columnName) {
             // The cell must hold a boxed decimal, because the cast throws on null or DBNull.
-            textBox.Text = BraroraUnit.ConvertFromTo((decimal)row.Cells[columnName].Value, EnumPrefix.NaN, ((ColumnSetup)label.Tag).prefix, ((ColumnSetup)label.Tag).round);
+            textBox.Text = BraroraUnit.ConvertFromTo((decimal)row.Cells[columnName].Value, EnumPrefix.NaN, ((ColumnSetup)label.Tag).prefix, ((ColumnSetup)label.Tag).round).ToString();
         }
     }
 

@@ -1,0 +1,246 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using EvvoZa.DastawcyDanych;
+using EvvoZa.KontrolkiGlowne;
+using EvvoZa.Pomocnicze;
+using GoogleMicrosoftAPI.GMA.Model;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    /// <summary>
+    /// The program's data folder, translator and registration, made once as Program.Main makes
+    /// them, with the data folder in a temp folder.
+    /// </summary>
+    public class StartFixture : IDisposable
+    {
+        internal readonly string Folder = Path.Combine(Path.GetTempPath(), "evvoza-start-" + Guid.NewGuid().ToString("N"));
+
+        public StartFixture()
+        {
+            Directory.CreateDirectory(Path.Combine(Folder, "data"));
+            Directory.CreateDirectory(Path.Combine(Folder, "files"));
+            typeof(bazaDanychClass).GetField("dataPath", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, Path.Combine(Folder, "data") + Path.DirectorySeparatorChar);
+            Program.bazaDanych = new bazaDanychClass();
+            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
+            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
+            Registration2.CheckRegistration();
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+
+    // The start of the program and the protocol-file jobs of the start screen and the ribbon.
+    public class StartTests : IClassFixture<StartFixture>, IDisposable
+    {
+        private readonly StartFixture fixture;
+        private readonly MainFormClass form;
+
+        public StartTests(StartFixture fixture)
+        {
+            this.fixture = fixture;
+            // The program expects the decimal comma of its users' regional settings.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            MainFormClass.splash = new frmSplash();
+            form = new MainFormClass();
+            form.startArguments = new string[0];
+            Program.mainForm = form;
+            Program.kryptonManager = form.kryptonManager;
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Program.protokol?.Close();
+            Program.protokol = null;
+            form.Dispose();
+        }
+
+        private string NewFile()
+        {
+            return Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
+        }
+
+        /// <summary>The ribbon's handler, as the button runs it.</summary>
+        private void Click(string handler)
+        {
+            typeof(MainFormClass).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the next message box the program shows.</summary>
+        private static void Answer(DialogResult answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                MyKryptonMessageBox box = Application.OpenForms.OfType<MyKryptonMessageBox>().FirstOrDefault(f => f.Visible);
+                if (box != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+        }
+
+        private string CreateEdited(string title)
+        {
+            string file = NewFile();
+            Assert.True(form.CreateNew(file, FileLocationType.None));
+            Program.protokol.mainInformationData.TytulProtokolu = title;
+            Program.protokol.isModified = true;
+            return file;
+        }
+
+        [Fact]
+        public void StartShowsTheMainWindowWithTheStartScreenAndTheDemoTitle()
+        {
+            Assert.True(form.Controls.ContainsKey("startControlClass"));
+            Assert.Null(Program.protokol);
+            Assert.Contains("DEMO !!!", form.Text);
+        }
+
+        [Fact]
+        public void NewProtocolCreatesTheFileAndReplacesTheStartScreen()
+        {
+            string file = NewFile();
+
+            Assert.True(form.CreateNew(file, FileLocationType.None));
+
+            Assert.True(File.Exists(file));
+            Assert.NotNull(Program.protokol);
+            Assert.False(form.Controls.ContainsKey("startControlClass"));
+            Assert.Contains(Program.bazaDanych.LastOpenedLocalFiles, f => f.Path == file);
+        }
+
+        [Fact]
+        public void SaveWithoutRegistrationLeavesTheFileUnchanged()
+        {
+            string file = CreateEdited("not saved");
+            byte[] before = File.ReadAllBytes(file);
+
+            Click("buttonSave_Click");
+
+            Assert.True(Program.protokol.isModified);
+            Assert.Equal(before, File.ReadAllBytes(file));
+        }
+
+        [Fact]
+        public void CloseAnsweredYesSavesAndOpenReadsTheEditBack()
+        {
+            string file = CreateEdited("saved title");
+
+            Answer(DialogResult.Yes);
+            Click("buttonCloseProtocol_Click");
+
+            Assert.Null(Program.protokol);
+            Assert.True(form.Controls.ContainsKey("startControlClass"));
+
+            Assert.True(form.OtworzProtokol(file, FileLocationType.None));
+            Assert.Equal("saved title", Program.protokol.mainInformationData.TytulProtokolu);
+        }
+
+        [Fact]
+        public void CloseAnsweredNoDropsTheEdit()
+        {
+            string file = CreateEdited("dropped title");
+
+            Answer(DialogResult.No);
+            Click("buttonCloseProtocol_Click");
+            Assert.Null(Program.protokol);
+
+            Assert.True(form.OtworzProtokol(file, FileLocationType.None));
+            Assert.NotEqual("dropped title", Program.protokol.mainInformationData.TytulProtokolu);
+        }
+
+        [Fact]
+        public void ExitAnsweredCancelKeepsTheWindowAndTheProtocol()
+        {
+            CreateEdited("kept");
+
+            Answer(DialogResult.Cancel);
+            form.Close();
+            Application.DoEvents();
+
+            Assert.False(form.IsDisposed);
+            Assert.NotNull(Program.protokol);
+        }
+
+        [Fact]
+        public void RecentDocumentOnTheStartScreenOpensTheProtocol()
+        {
+            string file = NewFile();
+            Assert.True(form.CreateNew(file, FileLocationType.None));
+            if (Program.protokol.isModified)
+            {
+                Answer(DialogResult.No);
+            }
+            Click("buttonCloseProtocol_Click");
+
+            startControlClass start = (startControlClass)form.Controls["startControlClass"];
+            Button recent = null;
+            foreach (Control c in start.Controls.Find("panelRecent", true)[0].Controls)
+            {
+                if ((c.Tag as LastOpenFile)?.Path == file) recent = c as Button;
+            }
+            Assert.NotNull(recent);
+            recent.PerformClick();
+            Application.DoEvents();
+
+            Assert.NotNull(Program.protokol);
+            Assert.Equal(file, Program.protokol.FileName);
+        }
+
+        [Fact]
+        public void AutosaveWritesAModifiedProtocolToItsFile()
+        {
+            Program.bazaDanych.userProgramSetting.SetValue(DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass.settingElement.AutoSaveInterval, 1);
+            try
+            {
+                string file = CreateEdited("autosaved");
+                byte[] before = File.ReadAllBytes(file);
+
+                typeof(MainFormClass).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                // The save waits for the message loop to go idle.
+                Application.RaiseIdle(EventArgs.Empty);
+
+                Assert.False(Program.protokol.isModified);
+                Assert.NotEqual(before, File.ReadAllBytes(file));
+            }
+            finally
+            {
+                Program.bazaDanych.userProgramSetting.SetValue(DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass.settingElement.AutoSaveInterval, -1);
+            }
+        }
+
+        [Fact]
+        public void LanguageMenuListsPLAndChoosingItReloadsTheTexts()
+        {
+            KryptonContextMenuItems items = (KryptonContextMenuItems)typeof(MainFormClass)
+                .GetField("ItemsLangMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            KryptonContextMenuItem pl = items.Items.OfType<KryptonContextMenuItem>().Single(i => i.Text == "PL");
+            myLang3 before = Program.interfaceLang;
+
+            typeof(MainFormClass).GetMethod("LangItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { pl, EventArgs.Empty });
+
+            Assert.NotSame(before, Program.interfaceLang);
+            Assert.Equal("PL", Program.bazaDanych.userProgramSetting.interfaceLang);
+            Assert.Contains("DEMO !!!", form.Text);
+        }
+    }
+}

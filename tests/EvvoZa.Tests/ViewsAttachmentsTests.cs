@@ -1,0 +1,208 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.KontrolkiGlowne.zalaczniki;
+using EvvoZa.KontrolkiGlowne.zalaczniki.PVM_Cat2.MeasurmentControl;
+using EvvoZa.KontrolkiGlowne.zalaczniki.elv_point_properties_control;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    // The attachments to the standard: each control is made as the test view makes it, filled,
+    // saved, and read back by a new control of the same type.
+    public class ViewsAttachmentsTests : IClassFixture<StartFixture>
+    {
+        private readonly StartFixture fixture;
+
+        public ViewsAttachmentsTests(StartFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private static int FirstObject()
+        {
+            return ((ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
+        }
+
+        private static ControlZalacznik Open(ZalcznikiType typ, int id)
+        {
+            return ProtocolZalaczniki.UtworzKontrolkeZalacznika(typ, id);
+        }
+
+        [Fact]
+        public void Attachment4KeepsItsFieldsUnderThePrintedNames()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                using (ControlZalacznik4 z = (ControlZalacznik4)Open(ZalcznikiType.Zalacznik4, id))
+                {
+                    z.textBox1.Text = "Switchboard RG-1";
+                    z.dateTime2.Value = new System.DateTime(2026, 12, 1);
+                    z.comboBox1a.Text = "yes";
+                    Assert.True(z.isModified);
+                    z.SaveData(true);
+                }
+                Dictionary<string, string> dane = Program.protokol.Zalaczniki.LoadAttachmentDictionary(ZalcznikiType.Zalacznik4, id);
+                Assert.Equal("Switchboard RG-1", dane["textBox1"]);
+                Assert.Equal("2026-12-01", dane["dateTime2"]);
+                Assert.True(Program.protokol.Zalaczniki.CzyDodanoZalacznik(ZalcznikiType.Zalacznik4, id));
+                using (ControlZalacznik4 z = (ControlZalacznik4)Open(ZalcznikiType.Zalacznik4, id))
+                {
+                    Assert.Equal("yes", z.comboBox1a.Text);
+                    Assert.False(z.isModified);
+                }
+            }
+        }
+
+        [Fact]
+        public void Attachment6KeepsItsTableAndMarks()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                using (ControlZalacznik6 z = (ControlZalacznik6)Open(ZalcznikiType.Zalacznik6, id))
+                {
+                    z.label7_1.Checked = true;
+                    z.textBox7_1.Text = "230 V";
+                    DataTable tabela = (DataTable)z.dataGridViewTable1.DataSource;
+                    tabela.Rows.Add(null, "1", "Cable", "0", "1");
+                    z.SaveData(false);
+                }
+                DataTable zapisana = Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Zalacznik6, id, "ZALACZNIK_6_Table1");
+                Assert.Equal("Cable", zapisana.Rows.Cast<DataRow>().Single()["COL_Name"]);
+                Assert.Equal(bool.TrueString, Program.protokol.Zalaczniki.LoadAttachmentDictionary(ZalcznikiType.Zalacznik6, id)["label7_1"]);
+            }
+        }
+
+        [Fact]
+        public void Attachments7And8AreSeparateRecordsWithTheEvaluationIndex()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                int ostatnia;
+                using (ControlZalacznik7 z = (ControlZalacznik7)Open(ZalcznikiType.Zalacznik7, id))
+                {
+                    Assert.Equal("ControlZalacznik7", z.Name);
+                    // The evaluations are those of the language file; the last one is chosen.
+                    ostatnia = z.comboBoxEvaluate.Items.Count - 1;
+                    z.comboBoxEvaluate.SelectedIndex = ostatnia;
+                    z.textBoxDescription.Text = "All checked";
+                    ((DataTable)z.dataGridViewA.DataSource).Rows.Add(null, "Cover", "1", "");
+                    z.SaveData(false);
+                }
+                Dictionary<string, string> dane = Program.protokol.Zalaczniki.LoadAttachmentDictionary(ZalcznikiType.Zalacznik7, id);
+                Assert.Equal(ostatnia.ToString(), dane["MainEvaluate.Value"]);
+                Assert.Equal("All checked", dane["Descritpion.Value"]);
+                Assert.Single(Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Zalacznik7, id, "Table_A").Rows);
+                Assert.False(Program.protokol.Zalaczniki.CzyDodanoZalacznik(ZalcznikiType.Zalacznik8, id));
+                using (ControlZalacznik8 z = (ControlZalacznik8)Open(ZalcznikiType.Zalacznik8, id))
+                {
+                    Assert.Equal("ControlZalacznik8", z.Name);
+                    Assert.Equal("", z.textBoxDescription.Text);
+                    Assert.Equal(0, ((DataTable)z.dataGridViewA.DataSource).Rows.Count);
+                }
+            }
+        }
+
+        [Fact]
+        public void Attachment9RowsLiveInTheElementTable()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                using (ControlZalacznik9 z = (ControlZalacznik9)Open(ZalcznikiType.Zalacznik9, id))
+                {
+                    z.AddRow();
+                    z.AddRow();
+                    z.SetValue(0, "TAB_Name", "Earthing");
+                    z.DeleteRow(1);
+                }
+                Assert.Equal(1, Program.protokol.TableAndProtocolElements.CheckCountDataInTableForTRE_ID(TableAndElements.ZalacznikK, id));
+                Assert.True(Program.protokol.Zalaczniki.CzyDodanoZalacznik(ZalcznikiType.Zalacznik9, id));
+                using (ControlZalacznik9 z = (ControlZalacznik9)Open(ZalcznikiType.Zalacznik9, id))
+                {
+                    DataTable tabela = (DataTable)z.dataGridView.DataSource;
+                    Assert.Equal("Earthing", tabela.Rows[0]["TAB_Name"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChargerPointsAreKeptOneJsonAPoint()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                using (ControlZalacznikelv z = (ControlZalacznikelv)Open(ZalcznikiType.Zalacznikelv, id))
+                {
+                    z.numericChargingPointsCount.Value = 2;
+                    DataTable punkty = (DataTable)z.dataGridViewPoints.DataSource;
+                    Assert.Equal(2, punkty.Rows.Count);
+                    punkty.Rows[1]["textBoxEipaIdendity"] = "PL-EVC-7";
+                    punkty.Rows[1]["checkBoxCOMBO2"] = true;
+                    z.textBoxIP.Text = "IP54";
+                    z.SaveData(false);
+                }
+                Dictionary<string, string> dane = Program.protokol.Zalaczniki.LoadAttachmentDictionary(ZalcznikiType.Zalacznikelv, id);
+                Assert.Equal("2", dane["ChargingPointsCount.Value"]);
+                Assert.Equal("IP54", dane["IP.Value"]);
+                elv_point_properties_control_config punkt = JsonConvert.DeserializeObject<elv_point_properties_control_config>(dane["elv_point_properties_control_1"]);
+                Assert.Equal("PL-EVC-7", punkt.textBoxEipaIdendity);
+                Assert.True(punkt.checkBoxCOMBO2);
+                Assert.False(punkt.checkBoxPlug);
+            }
+        }
+
+        [Fact]
+        public void EsonelVisualTestOfAChargerGoesToTheElvAttachment()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                Dictionary<string, string> wiersz = new Dictionary<string, string>
+                {
+                    { "VisualMeasurement_step.1.query", "Housing intact" },
+                    { "VisualMeasurement_step.1.result", "Correct" },
+                    { "VisualMeasurement_step.2.query", "Cable intact" },
+                    { "VisualMeasurement_step.2.result", "Incorrect" },
+                    { "VisualMeasurement_evaluate", "Negatywna" }
+                };
+                ControlZalacznikelv.addSingleEsonelVisualMeasurementResults(wiersz, id);
+                DataTable tabela = Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Zalacznikelv, id, "Table_A");
+                Assert.Equal(new[] { "1", "2" }, tabela.Rows.Cast<DataRow>().Select(r => r["A_Value"].ToString()).ToArray());
+                Assert.Equal("2", Program.protokol.Zalaczniki.LoadAttachmentDictionary(ZalcznikiType.Zalacznikelv, id)["MainEvaluate.Value"]);
+            }
+        }
+
+        [Fact]
+        public void PvModuleReportKeepsTheMeterValuesAsJson()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                using (Pvm_cat2_report z = (Pvm_cat2_report)Open(ZalcznikiType.PVM_Cat2, id))
+                {
+                    z.addSingleResultFromMeter(new Dictionary<string, string> { { "Isc", "9.1" }, { "UOC", "41.2" }, { "Function", "IVCURVE" } });
+                    z.textBoxManufacturer.Text = "Solar SA";
+                    z.numericYearOfManufacture.Value = 2024;
+                    z.SaveData(false);
+                }
+                Dictionary<string, string> dane = Program.protokol.Zalaczniki.LoadAttachmentDictionary(ZalcznikiType.PVM_Cat2, id);
+                MeasermentControlData pomiary = JsonConvert.DeserializeObject<MeasermentControlData>(dane["MeasurementsControl"]);
+                Assert.Equal("9.1", pomiary.Isc);
+                Assert.Equal("41.2", pomiary.Uoc);
+                Assert.Contains("\"Manufacturer\":\"Solar SA\"", dane["MeauserDataControl"]);
+                Assert.Contains("\"YearOfManufacture\":2024", dane["MeauserDataControl"]);
+                using (Pvm_cat2_report z = (Pvm_cat2_report)Open(ZalcznikiType.PVM_Cat2, id))
+                {
+                    Assert.Equal("9.1", z.textBoxMIsc.Text);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Windows.Forms;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
+using EvvoZa.KontrolkiGlowne.Harmonogram;
+using EvvoZa.KontrolkiGlowne.kontrolki;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    // The schedule (Harmonogram.db5): tasks added, edited and deleted through its dialogs, and
+    // the notification of tasks due.
+    public class ViewsScheduleTests : IClassFixture<StartFixture>
+    {
+        private readonly StartFixture fixture;
+
+        public ViewsScheduleTests(StartFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [Fact]
+        public void TaskIsAddedEditedAndDeleted()
+        {
+            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture, false))
+            {
+                p.Harmonogram.ClearDataBase();
+                DateTime next = new DateTime(2027, 5, 20);
+                using (frmEditTask frm = new frmEditTask())
+                {
+                    frm.SetData(HarmonogramBase.TaskTyp.NewTestProtocol, next, "Owner", "Hall 2", "Protocol 12/2026", "", p.File);
+                    Assert.True(frm.SaveNew(p.Harmonogram));
+                }
+                long id = p.Harmonogram.LocaliseTask(HarmonogramBase.TaskTyp.NewTestProtocol, next, "Owner", "Hall 2", "Protocol 12/2026", "", p.File);
+                Assert.True(id > -1);
+
+                using (frmEditTask frm = new frmEditTask())
+                {
+                    frm.SetData(HarmonogramBase.TaskTyp.NewTestProtocol, next.AddDays(7), "Owner", "Hall 2", "Protocol 12/2026 (moved)", "", p.File);
+                    Assert.True(frm.Save(p.Harmonogram, id));
+                }
+                Assert.True(p.Harmonogram.GetTask(id, out HarmonogramBase.TaskTyp typ, out DateTime data, out _, out _, out string description, out _, out _));
+                Assert.Equal(HarmonogramBase.TaskTyp.NewTestProtocol, typ);
+                Assert.Equal(next.AddDays(7), data.Date);
+                Assert.Equal("Protocol 12/2026 (moved)", description);
+
+                using (frmHarmonogram harmonogram = new frmHarmonogram())
+                {
+                    Assert.True(harmonogram.DeleteTask(id, false));
+                }
+                Assert.False(p.Harmonogram.GetTask(id, out _, out _, out _, out _, out _, out _, out _));
+            }
+        }
+
+        [Fact]
+        public void TaskTypesAreTheRealOnesWithoutTheFilterAll()
+        {
+            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture, false))
+            using (frmEditTask frm = new frmEditTask())
+            {
+                frm.SetData(HarmonogramBase.TaskTyp.Other, DateTime.Today, "Owner", "", "", "", "");
+                // The type list leaves out "All", which is only a filter.
+                ComponentFactory.Krypton.Toolkit.KryptonComboBox typy = ViewsTestProtocol.Field<ComponentFactory.Krypton.Toolkit.KryptonComboBox>(frm, "comboBoxTyp");
+                Assert.Equal(Enum.GetValues(typeof(HarmonogramBase.TaskTyp)).Length - 1, typy.Items.Count);
+                Assert.Equal(HarmonogramBase.TaskTyp.Other, frm.Typ);
+            }
+        }
+
+        [Fact]
+        public void DueTasksAreCountedAndShownInTheNotification()
+        {
+            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture, false))
+            {
+                p.Harmonogram.ClearDataBase();
+                Assert.True(p.Harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(-3), "", "", "late", "", ""));
+                Assert.True(p.Harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(2), "", "", "soon", "", ""));
+                Assert.True(p.Harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(30), "", "", "later", "", ""));
+                p.Harmonogram.GetNotification(out long offTime, out long inTime);
+                Assert.Equal(1, offTime);
+                Assert.Equal(1, inTime);
+
+                using (frmHarmonogramNotification tip = new frmHarmonogramNotification())
+                {
+                    tip.InfoText = "%1% overdue, %2% ahead";
+                    tip.SetTexst(offTime, inTime);
+                    tip.Show();
+                    Assert.Equal("1 overdue, 1 ahead", ViewsTestProtocol.Field<Control>(tip, "labelList").Text);
+                    tip.Close();
+                }
+            }
+        }
+    }
+}

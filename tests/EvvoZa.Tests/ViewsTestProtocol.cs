@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Data.SQLite;
+using EvvoZa.DastawcyDanych.Protocol;
+using System.Windows.Forms;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
+using EvvoZa.KontrolkiGlowne;
+using EvvoZa.Pomocnicze;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    /// <summary>
+    /// The main window and (withProtocol) a new protocol in the fixture's temp folder, built by the
+    /// protocol's own parts, as the views find them when the user works on a protocol.
+    /// </summary>
+    internal sealed class ViewsTestProtocol : IDisposable
+    {
+        internal readonly MainFormClass Form;
+        internal readonly string File;
+
+        private readonly Timer answer = new Timer { Interval = 100 };
+
+        /// <summary>The answer given to the program's questions (message boxes).</summary>
+        internal DialogResult Answer = DialogResult.Cancel;
+
+        internal ViewsTestProtocol(StartFixture fixture, bool withProtocol = true)
+        {
+            // A message box the program shows unexpectedly is closed, so the test fails on its
+            // checks instead of waiting for an answer.
+            answer.Tick += (s, e) =>
+            {
+                MyKryptonMessageBox box = Application.OpenForms.OfType<MyKryptonMessageBox>().FirstOrDefault(f => f.Visible);
+                if (box != null)
+                    box.DialogResult = Answer;
+            };
+            answer.Start();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            MainFormClass.splash = new frmSplash();
+            Form = new MainFormClass();
+            Form.startArguments = new string[0];
+            Program.mainForm = Form;
+            Program.kryptonManager = Form.kryptonManager;
+            Form.Show();
+            Application.DoEvents();
+            File = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
+            if (withProtocol)
+            {
+                // The protocol's parts are built by the data layer on a new file, with the default
+                // tree (one object) and the default settings.
+                Program.protokol = new classProtokol(File);
+                SQLiteConnection connection = new SQLiteConnection("Data Source=\"" + File + "\";Version=3;", true);
+                connection.Open();
+                typeof(classProtokol).GetMethod("CreateProtocolElement", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Program.protokol, new object[] { connection, true, true, true });
+            }
+        }
+
+        /// <summary>The schedule database in the fixture's data folder.</summary>
+        internal HarmonogramBase Harmonogram
+        {
+            get
+            {
+                if (Program.bazaDanych.Harmonogram == null)
+                    Program.bazaDanych.Harmonogram = new HarmonogramBase(DastawcyDanych.bazaDanychClass.DataPath);
+                return Program.bazaDanych.Harmonogram;
+            }
+        }
+
+        /// <summary>Shows the control in a window, as the program shows it, so it handles its events.</summary>
+        internal static T Shown<T>(T control) where T : Control
+        {
+            Form okno = new Form();
+            control.Dock = DockStyle.Fill;
+            okno.Controls.Add(control);
+            okno.Show();
+            Application.DoEvents();
+            return control;
+        }
+
+        /// <summary>A field of a form that only its designer part names.</summary>
+        internal static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            FieldInfo field = null;
+            while (field == null && type != null)
+            {
+                field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                type = type.BaseType;
+            }
+            return (T)field.GetValue(owner);
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+            answer.Dispose();
+            Program.protokol?.Close();
+            Program.protokol = null;
+            Form.Dispose();
+        }
+    }
+}
