@@ -9,7 +9,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
     /// print_legend, lock, unit, prefix, round, text, hint, width). The grids keep it in the
     /// column's Tag.
     /// </summary>
-    internal class ColumnSetup
+    internal class ColumnSetup : System.IComparable<ColumnSetup>
     {
         /// <summary>The kind of cell a column shows; the names are the stored "typ" values.</summary>
         internal enum EnumTypKolumny
@@ -88,6 +88,12 @@ namespace EvvoZa.DastawcyDanych.Protocol
                 }
                 return (prefix == EnumPrefix.NaN ? "" : prefix.ToString()) + unit.ToString();
             }
+        }
+    
+        /// <summary>Lists of columns sort by their place in the table.</summary>
+        public int CompareTo(ColumnSetup other)
+        {
+            return other == null ? 1 : index.CompareTo(other.index);
         }
     }
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace EvvoZa.KontrolkiGlowne.OpcjeTabel
 {
     /// <summary>
-    /// Edits the options of one table column: its header, whether it is shown and printed, with
+    /// Edits the options of one table column: its name in the header, whether it is shown and printed, with
     /// a legend, its width and its number format. The lock status of the column limits what can
     /// be changed: from 2 the header, from 3 also the width and the format.
     /// </summary>
@@ -30,7 +30,7 @@ namespace EvvoZa.KontrolkiGlowne.OpcjeTabel
             opcje = kolumna;
             this.onModify = onModify;
             loading = true;
-            textBoxHeader.Text = kolumna.headerText;
+            textBoxHeader.Text = kolumna.text;
             textBoxHint.Text = kolumna.hint;
             checkBoxVisible.Checked = kolumna.visible;
             checkBoxPrint.Checked = kolumna.print;
@@ -47,7 +47,7 @@ namespace EvvoZa.KontrolkiGlowne.OpcjeTabel
         /// </summary>
         internal ColumnSetup GetOpcje()
         {
-            opcje.headerText = textBoxHeader.Text;
+            opcje.text = textBoxHeader.Text;
             opcje.hint = textBoxHint.Text;
             opcje.visible = checkBoxVisible.Checked;
             opcje.print = checkBoxPrint.Checked;

@@ -746,9 +746,10 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
 			case Keys.Return:
 				e.Handled = true;
 				e.SuppressKeyPress = true;
-				if (Parent is frmFuses)
+				// The table sits on a page of frmFuses' navigator, so the window is its ParentForm.
+				if (ParentForm is frmFuses)
 				{
-					((frmFuses)Parent).CloseAndSelect();
+					((frmFuses)ParentForm).CloseAndSelect();
 				}
 				break;
 			case Keys.Up:

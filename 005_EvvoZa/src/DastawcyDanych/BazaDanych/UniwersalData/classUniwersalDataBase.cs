@@ -103,7 +103,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             command.CommandText = sql;
             command.ExecuteNonQuery();
 
-            thisFileVersion = 3;
+            thisFileVersion = 5;
             command.CommandText = "INSERT INTO `Config` (`CON_Key`,`CON_Value`) VALUES ('Version','" + thisFileVersion.ToString() + "')";
             command.ExecuteNonQuery();
 
@@ -118,7 +118,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
                                                     "WLA_FAX TEXT," +
                                                     "WLA_Email TEXT," +
                                                     "WLA_WWW TEXT," +
-                                                    "WLA_Opis TEXT);";
+                                                    "WLA_Opis TEXT," +
+                                                    "WLA_NIP TEXT);";
             SQLiteCommand command2 = new SQLiteCommand(_connection);
             command2.CommandText = sql;
             command2.ExecuteNonQuery();

@@ -73,8 +73,13 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
         private void buttonPodpis_Click(object sender, EventArgs e)
         {
             string path = WybierzPlik("JPG, PNG, BMP|*.jpg;*.jpeg;*.png;*.bmp");
-            if (path != null)
-                podpis = File.ReadAllBytes(path);
+            if (path == null) return;
+            // The picture is cropped to the signature in the image manager before it is kept.
+            using (FrmImageManager frm = new FrmImageManager(new ImageManager().LoadBitmapUnlocked(path)))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                    podpis = Helper.ImageToByteArray(frm.CroppedImage);
+            }
         }
 
         private void buttonUprawnienia_Click(object sender, EventArgs e)

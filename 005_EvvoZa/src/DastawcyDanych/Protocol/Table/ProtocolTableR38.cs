@@ -83,7 +83,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             if (data.TryGetValue("TAB_PSEQUAL", out object inputValue))
                 Ocena = (string)inputValue == "1-2-3" ? '1' : '2';
             else if(rowIndex > -1)
-                Ocena = (string)ValueNeed(rowIndex, "TAB_PSEQUAL") == "1-2-3" ? '1' : '2';
+                Ocena = ValueNeed(rowIndex, "TAB_PSEQUAL").ToString() == "1-2-3" ? '1' : '2';
 
             // The assessment is always written, even when it is still '0'. Remove comes first
             // because Add throws on an existing key.

@@ -132,7 +132,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
             this.dataGridView.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
             this.dataGridView.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.dataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView.AutoResizeColumnHeadersHeight();
+            // The style is set before the columns are loaded; Mono's grid refuses to size the
+            // header row of a grid without columns.
+            if (this.dataGridView.Columns.Count > 0)
+                this.dataGridView.AutoResizeColumnHeadersHeight();
 
             // Font sizes are scaled by zoom. For example, 9 pt at zoom 1.5 gives 13.5 pt.
             this.dataGridView.ColumnHeadersDefaultCellStyle.Font = new Font(this.ustawieniaStylu.CzcionkaNaglowka.Name, this.ustawieniaStylu.CzcionkaNaglowka.Size * zoom, this.ustawieniaStylu.CzcionkaNaglowka.Style);

@@ -62,7 +62,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 // from no prefix to the column's prefix before display, so with a mega prefix 2e6
                 // would show as 2.
                 var wart = Program.bazaDanych.userProgramSetting.GetConstansValue(DastawcyDanych.Protocol.TableAndElements.TableR12, DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass.ConstansValue.Roa, 2e6m);
-                textBoxRoa.Text = BraroraUnit.ConvertFromTo(wart, 
+                textBoxRoa.Text = BraroraUnit.ConvertFromTo(wart,
                    EnumPrefix.NaN,
                    ((DastawcyDanych.Protocol.ColumnSetup)labelRoa.Tag).prefix
                    ).ToString();
@@ -76,7 +76,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                    Program.interfaceLang.ReadString("tableR12WarunkiOgolne", labelRpoa.Name, labelRpoa.Name)
                        .Replace("%1%", kolekcjaKolumns["TAB_Rpoa"].getUnit);
                 var wart = Program.bazaDanych.userProgramSetting.GetConstansValue(DastawcyDanych.Protocol.TableAndElements.TableR12, DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass.ConstansValue.Rpoa, 2e6m);
-                textBoxRpoa.Text = BraroraUnit.ConvertFromTo(wart, 
+                textBoxRpoa.Text = BraroraUnit.ConvertFromTo(wart,
                    EnumPrefix.NaN,
                    ((DastawcyDanych.Protocol.ColumnSetup)labelRpoa.Tag).prefix
                    ).ToString();
@@ -89,7 +89,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     Program.interfaceLang.ReadString("tableR12WarunkiOgolne", labelRra.Name, labelRra.Name)
                         .Replace("%1%", kolekcjaKolumns["TAB_Rra"].getUnit);
                 var wart = Program.bazaDanych.userProgramSetting.GetConstansValue(DastawcyDanych.Protocol.TableAndElements.TableR12, DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass.ConstansValue.Rra, 2e6m);
-                textBoxRra.Text = BraroraUnit.ConvertFromTo(wart, 
+                textBoxRra.Text = BraroraUnit.ConvertFromTo(wart,
                  EnumPrefix.NaN,
                  ((DastawcyDanych.Protocol.ColumnSetup)labelRra.Tag).prefix
                  ).ToString();
@@ -102,7 +102,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                    Program.interfaceLang.ReadString("tableR12WarunkiOgolne", labelRpea.Name, labelRpea.Name)
                        .Replace("%1%", kolekcjaKolumns["TAB_Rpea"].getUnit);
                 var wart = Program.bazaDanych.userProgramSetting.GetConstansValue(DastawcyDanych.Protocol.TableAndElements.TableR12, DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass.ConstansValue.Rpea, 2e6m);
-                textBoxRpea.Text = BraroraUnit.ConvertFromTo(wart, 
+                textBoxRpea.Text = BraroraUnit.ConvertFromTo(wart,
                  EnumPrefix.NaN,
                  ((DastawcyDanych.Protocol.ColumnSetup)labelRpea.Tag).prefix
                  ).ToString();
@@ -156,25 +156,25 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal wart4 = wiersz.Cells["TAB_Rpea"].Value is decimal ? (decimal)wiersz.Cells["TAB_Rpea"].Value : decimal.TryParse((wiersz.Cells["TAB_Rpea"].Value as string) ?? textBoxRpea.Text, out var resultRpea) ? resultRpea : 0m;
 
             // Unlike PrepareLabelParameter, this conversion also applies the column's rounding.
-            textBoxRoa.Text = BraroraUnit.ConvertFromTo(wart3, 
+            textBoxRoa.Text = BraroraUnit.ConvertFromTo(wart3,
                             EnumPrefix.NaN,
                            ((DastawcyDanych.Protocol.ColumnSetup)labelRoa.Tag).prefix,
                            ((DastawcyDanych.Protocol.ColumnSetup)labelRoa.Tag).round
                            ).ToString();
 
-            textBoxRpoa.Text = BraroraUnit.ConvertFromTo(wart, 
+            textBoxRpoa.Text = BraroraUnit.ConvertFromTo(wart,
                                EnumPrefix.NaN,
                               ((DastawcyDanych.Protocol.ColumnSetup)labelRpoa.Tag).prefix,
                               ((DastawcyDanych.Protocol.ColumnSetup)labelRpoa.Tag).round
                               ).ToString();
 
-            textBoxRra.Text = BraroraUnit.ConvertFromTo(wart2, 
+            textBoxRra.Text = BraroraUnit.ConvertFromTo(wart2,
                             EnumPrefix.NaN,
                            ((DastawcyDanych.Protocol.ColumnSetup)labelRra.Tag).prefix,
                            ((DastawcyDanych.Protocol.ColumnSetup)labelRra.Tag).round
                            ).ToString();
 
-            textBoxRpea.Text = BraroraUnit.ConvertFromTo(wart4, 
+            textBoxRpea.Text = BraroraUnit.ConvertFromTo(wart4,
                 EnumPrefix.NaN,
                ((DastawcyDanych.Protocol.ColumnSetup)labelRpea.Tag).prefix,
                ((DastawcyDanych.Protocol.ColumnSetup)labelRpea.Tag).round

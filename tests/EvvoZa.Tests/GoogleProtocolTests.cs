@@ -1,0 +1,163 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvvoZa.FileManager;
+using EvvoZa.KontrolkiGlowne;
+using EvvoZa.Pomocnicze;
+using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using GoogleMicrosoftWinFormsUI.GMWFU.Controls;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    /// <summary>
+    /// The protocol jobs on Google Drive through the main window, the location dialog, the Google
+    /// strategy and the drive dialog, against the local Drive server.
+    /// </summary>
+    [Collection("Google")]
+    public class GoogleProtocolTests : IClassFixture<StartFixture>, IDisposable
+    {
+        private readonly MainFormClass form;
+
+        public GoogleProtocolTests(StartFixture start, GoogleServerFixture google)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            MainFormClass.splash = new frmSplash();
+            form = new MainFormClass();
+            form.startArguments = new string[0];
+            Program.mainForm = form;
+            Program.kryptonManager = form.kryptonManager;
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Program.protokol?.Close();
+            Program.protokol = null;
+            form.Dispose();
+        }
+
+        /// <summary>A manager call, off the window's thread, waited for.</summary>
+        private static T Run<T>(Func<System.Threading.Tasks.Task<T>> call) => System.Threading.Tasks.Task.Run(call).GetAwaiter().GetResult();
+
+        /// <summary>Lets the window's queued work run until the condition holds (at most 10 s).</summary>
+        private static bool WaitFor(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed.TotalSeconds < 10)
+            {
+                // A message box means the job went wrong: it is closed, and the wait runs out.
+                foreach (Form box in Application.OpenForms.OfType<MyKryptonMessageBox>().Where(f => f.Visible).ToList())
+                    box.DialogResult = DialogResult.Cancel;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+
+        /// <summary>
+        /// Answers the dialogs of "New": Google Drive in the location dialog, then the file name in
+        /// the drive dialog once its folders have loaded.
+        /// </summary>
+        private static Timer ChooseGoogleDriveAndName(string name)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            Stopwatch watch = Stopwatch.StartNew();
+            timer.Tick += (s, e) =>
+            {
+                // A message box (an error) or a dialog still open after 20 s ends the job here, so
+                // the test fails instead of waiting.
+                foreach (Form box in Application.OpenForms.OfType<MyKryptonMessageBox>().Where(f => f.Visible).ToList())
+                    box.DialogResult = DialogResult.Cancel;
+                if (watch.Elapsed.TotalSeconds > 20)
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        dialog.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                var location = Application.OpenForms.OfType<FrmLocationDecision>().FirstOrDefault(f => f.Visible);
+                var drive = Application.OpenForms.OfType<frmCreateNewFileProtocol>().FirstOrDefault(f => f.Visible);
+                if (drive != null)
+                {
+                    var control = Field<CreateNewFileProtocol>(drive, "createNewFileProtocol1");
+                    if (control.kryptonComboBox1.Enabled && control.kryptonComboBox1.DataSource != null && control.textBoxNewFile.Text.Length == 0)
+                    {
+                        control.textBoxNewFile.Text = name;
+                        control.buttonOK.PerformClick();
+                    }
+                }
+                else if (location != null && location.Tag == null)
+                {
+                    location.Tag = "answered";
+                    var decision = Field<GoogleMicrosoftWinFormsUI.Controls.LocationDecision>(location, "locationDecision1");
+                    // Posted, so the drive dialog it opens doesn't run inside this tick.
+                    location.BeginInvoke((Action)Field<Button>(decision, "buttonGoogleDrive").PerformClick);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// J6/J9/J7 on Drive: "New" on Google Drive makes the protocol and puts it into the chosen
+        /// Drive folder; Save sends the edit over that Drive file; the Google strategy opens the
+        /// file from Drive and the main window reads the edit back.
+        /// </summary>
+        [Fact]
+        public void NewProtocolOnDriveIsSavedOverAndOpenedFromDrive()
+        {
+            string name = "protokol_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pe6";
+            using (Timer timer = ChooseGoogleDriveAndName(name))
+            {
+                typeof(MainFormClass).GetMethod("startMenuNew_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                timer.Stop();
+            }
+
+            Assert.NotNull(Program.protokol);
+            Assert.Equal(FileLocationType.GoogleDrive, Program.protokol.FileLocationType);
+            string id = Program.protokol.LastOpenFile.Id;
+            var manager = Run(() => GoogleDriveManager.CreateGoogleDriveManager());
+            var listed = Run(() => manager.GetFilesAndFoldersFromMyDrive("pe6")).Single(x => x.Name == name);
+            Assert.Equal(id, listed.Id);
+
+            Program.protokol.mainInformationData.TytulProtokolu = "zapisany na dysku";
+            Program.protokol.isModified = true;
+            Program.protokol.Save(Program.protokol.FileLocationType);
+            Program.protokol.Close();
+            Program.protokol = null;
+            Assert.Single(Run(() => manager.GetAllFiles()), x => x.Name == name);
+
+            string opened = Run(() => new FileOperationManager().InitializeFileOperationManager(FileLocationType.GoogleDrive).Execute(id));
+            Assert.True(form.OtworzProtokol(opened, FileLocationType.GoogleDrive));
+            Assert.Equal("zapisany na dysku", Program.protokol.mainInformationData.TytulProtokolu);
+        }
+
+        /// <summary>
+        /// J15 on Drive: the backup of the program's data goes to Google Drive, and restoring takes
+        /// it from there back over the data folder.
+        /// </summary>
+        [Fact]
+        public void BackupGoesToDriveAndRestoreBringsTheDataBack()
+        {
+            string marker = Path.Combine(DastawcyDanych.bazaDanychClass.DataPath, "marker.txt");
+            File.WriteAllText(marker, "backed up");
+            var manager = Run(() => GoogleDriveManager.CreateGoogleDriveManager());
+
+            new FileOperationManager().ExecuteOperationOnFile(FileLocationType.GoogleDrive, FileOperation.CreateFolder);
+            Assert.True(WaitFor(() => Run(() => manager.GetFilesAndFoldersFromMyDrive("pe6db")).Any(x => x.Name.EndsWith(".pe6db"))));
+
+            File.WriteAllText(marker, "changed later");
+            new FileOperationManager().ExecuteOperationOnFile(FileLocationType.GoogleDrive, FileOperation.RestorFolder);
+            Assert.True(WaitFor(() => File.ReadAllText(marker) == "backed up"));
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.KontrolkiGlowne;
+using EvvoZa.Pomocnicze;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    // Opening an old protocol (J8): a .pe5 file of Telbetor PE5 is converted by
+    // PE5toPE6ConverterProtocol into a .pe6 beside it, which the main window then opens.
+    public class MetersPE5ProtocolTests : IClassFixture<StartFixture>, IDisposable
+    {
+        private readonly StartFixture fixture;
+        private readonly MainFormClass form;
+
+        public MetersPE5ProtocolTests(StartFixture fixture)
+        {
+            this.fixture = fixture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            MainFormClass.splash = new frmSplash();
+            form = new MainFormClass();
+            form.startArguments = new string[0];
+            Program.mainForm = form;
+            Program.kryptonManager = form.kryptonManager;
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Program.protokol?.Close();
+            Program.protokol = null;
+            form.Dispose();
+        }
+
+        /// <summary>Runs the action answering "Yes" to every question the program asks meanwhile.</summary>
+        private static void AnsweringYes(Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    dialog.DialogResult = DialogResult.Yes;
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        [Fact]
+        public void OldProtocolIsConvertedAndOpened()
+        {
+            string pe5 = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe5");
+            string[] sql = new[]
+            {
+                "CREATE TABLE `Tree`(TREk_1_ID INTEGER PRIMARY KEY,TRE_Parent INTEGER,TRE_No INTEGER,TRE_Typ TEXT,TRE_ShortName TEXT,TRE_Name TEXT,TRE_Description TEXT,TRE_NextTestDate TEXT)",
+                "INSERT INTO `Tree` VALUES (1, 0, 0, 'Obiect', 'R1', 'Rozdzielnia', '', NULL)",
+                "CREATE TABLE `SettingShortString`(SETk_1_ID INTEGER PRIMARY KEY, SET_Key TEXT, SET_Value TEXT)",
+                "CREATE TABLE `SettingShortTable`(SETk_1_ID INTEGER PRIMARY KEY,SET_Key TEXT,SET_Value1 TEXT,SET_Value2 TEXT,SET_Value3 TEXT,SET_Value4 TEXT,SET_Value5 TEXT,SET_Value6 TEXT,SET_Value7 TEXT,SET_Value8 TEXT,SET_Value9 TEXT)",
+                "CREATE TABLE `Settings`(SETk_1_ID INTEGER PRIMARY KEY,SET_Key TEXT UNIQUE,SET_Value TEXT)",
+                "CREATE TABLE `ZASOBY`(ZASk_1_ID INTEGER PRIMARY KEY,ZAS_Key TEXT,ZAS_Name TEXT,ZAS_Description TEXT,ZAS_Options TEXT,ZAS_Value BLOB,ZAS_ValueMini BLOB,ZAS_Order)",
+            };
+            MetersImportTests.MakeDatabase(pe5, sql);
+            byte[] old = File.ReadAllBytes(pe5);
+
+            // The old file's table settings are older than the program's: it asks to update them.
+            bool otwarty = false;
+            AnsweringYes(() => otwarty = form.OtworzProtokol(pe5, FileLocationType.None));
+            Assert.True(otwarty);
+
+            string pe6 = Path.ChangeExtension(pe5, ".pe6");
+            Assert.True(File.Exists(pe6));
+            Assert.Equal(old, File.ReadAllBytes(pe5));
+            Assert.Equal(Path.GetFullPath(pe6), Path.GetFullPath(Program.protokol.FileName));
+            Assert.Single(Program.protokol.ObiectTree.GetNodsChildFor(0), n => ((ProtocolClassTree.TreeObject)n.Tag).name == "Rozdzielnia");
+        }
+    }
+}

@@ -1,0 +1,430 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using EvvoZa.DastawcyDanych.BazaDanych;
+using EvvoZa.DastawcyDanych.BazaDanych.Fuses;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import;
+using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.DastawcyDanych.Protocol.Table;
+using EvvoZa.Import;
+using EvvoZa.KontrolkiGlowne;
+using EvvoZa.KontrolkiGlowne.statystykiFaktury;
+using EvvoZa.Pomocnicze;
+using Xunit;
+using Punkty = EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
+
+namespace EvvoZa.Tests
+{
+    /// <summary>
+    /// The reference databases behind the ribbon: each window made non-modally, its handlers
+    /// called, the modal editors they open answered by a timer.
+    /// </summary>
+    [Collection("Data")]
+    public class RefDbTests : IDisposable
+    {
+        private readonly DataFixture _data;
+        private readonly List<Form> _forms = new List<Form>();
+
+        public RefDbTests(DataFixture data) { _data = data; }
+
+        public void Dispose()
+        {
+            // frmMierniki's Disposed waits on GC.WaitForFullGCComplete, which Mono doesn't have: it is only hidden.
+            foreach (Form f in _forms) { if (f is frmMierniki) f.Hide(); else f.Dispose(); }
+            Program.protokol?.Dispose();
+            Program.protokol = null;
+        }
+
+        private T Open<T>(T form) where T : Form
+        {
+            _forms.Add(form);
+            try { form.Show(); }
+            // Mono's grid refuses AutoResizeColumnHeadersHeight in frmMierniki_Shown; the form is shown by then.
+            catch (ArgumentOutOfRangeException) when (form is frmMierniki) { }
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void Call(object target, string handler)
+        {
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action; the first modal T it opens gets answered. A modal left open after 5 s
+        /// is cancelled so the suite never hangs.
+        /// </summary>
+        private static void Answer<T>(Action<T> onDialog, Action action, Func<T, bool> which = null) where T : Form
+        {
+            DateTime start = DateTime.Now;
+            bool done = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && (which == null || which(f)));
+                if (dialog != null && !done)
+                {
+                    done = true;
+                    onDialog(dialog);
+                }
+                else if ((DateTime.Now - start).TotalSeconds > 5)
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.True(done, typeof(T).Name + " not shown");
+        }
+
+        private static Control Find(Control parent, string name) => parent.Controls.Find(name, true).First();
+
+        private static long NewProtocol(string folder)
+        {
+            Program.protokol = new classProtokol(Path.Combine(folder, "r" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pe6"));
+            Assert.True(Program.protokol.CreateNew(false, true));
+            return Program.protokol.ObiectTree.AddChild(0, "B1", "Budynek 1", 1, "", null, "Dodaj obiekt");
+        }
+
+        [Fact]
+        public void MeasurersAreAddedEditedAndDeletedInTheirWindow()
+        {
+            frmPomiarowcy frm = Open(new frmPomiarowcy());
+            Answer<frmDodajPomiarowca>(d => { d.nazwisko = "Kowalski"; d.imie = "Jan"; d.nrUprawnien = "E/1"; d.DialogResult = DialogResult.OK; },
+                () => Call(frm, "buttonDodaj_Click"));
+            Assert.Equal(1, Program.bazaDanych.Zasoby.DajOsoby("Kowalski").Rows.Count);
+
+            ((TextBox)Find(frm, "textBoxFiltr")).Text = "Kowalski";
+            Answer<frmDodajPomiarowca>(d => { Assert.Equal("Jan", d.imie); d.nazwisko = "Nowak"; d.DialogResult = DialogResult.OK; },
+                () => Call(frm, "buttonEdytuj_Click"));
+            Assert.Equal(0, Program.bazaDanych.Zasoby.DajOsoby("Kowalski").Rows.Count);
+            Assert.Equal(1, Program.bazaDanych.Zasoby.DajOsoby("Nowak").Rows.Count);
+
+            ((TextBox)Find(frm, "textBoxFiltr")).Text = "Nowak";
+            Call(frm, "buttonUsun_Click");
+            Assert.Equal(0, Program.bazaDanych.Zasoby.DajOsoby("Nowak").Rows.Count);
+        }
+
+        [Fact]
+        public void CompaniesAndTheirObjectsAreAddedEditedAndDeleted()
+        {
+            frmFirmy frm = Open(new frmFirmy());
+            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Firma Testowa"; d.DialogResult = DialogResult.OK; },
+                () => Call(frm, "buttonDodajFirme_Click"), f => f.Name == "frmFirmyEdit");
+            Assert.Equal(1, Program.bazaDanych.Zasoby.DajFirmy("Firma Testowa").Rows.Count);
+
+            ((TextBox)Find(frm, "textBoxFiltr")).Text = "Firma Testowa";
+            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Hala A"; d.DialogResult = DialogResult.OK; },
+                () => Call(frm, "buttonDodajObiekt_Click"), f => f.Name == "frmFirmyEdit");
+            int firma = Convert.ToInt32(Program.bazaDanych.Zasoby.DajFirmy("Firma Testowa").Rows[0]["WLAk_1_ID"]);
+            Assert.Equal("Hala A", Program.bazaDanych.Zasoby.DajObiektyFirmy(firma, "").Rows[0]["MIE_Nazwa"]);
+
+            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Firma Testowa 2"; d.DialogResult = DialogResult.OK; },
+                () => Call(frm, "buttonEdytujFirme_Click"), f => f.Name == "frmFirmyEdit");
+            Assert.Equal(1, Program.bazaDanych.Zasoby.DajFirmy("Firma Testowa 2").Rows.Count);
+
+            ((TextBox)Find(frm, "textBoxFiltr")).Text = "Firma Testowa 2";
+            Call(frm, "buttonUsunFirme_Click");
+            Assert.Equal(0, Program.bazaDanych.Zasoby.DajFirmy("Firma Testowa").Rows.Count);
+        }
+
+        [Fact]
+        public void MetersAreAddedAndDeletedInTheirWindow()
+        {
+            frmMierniki frm = Open(new frmMierniki { trybWyboru = false });
+            Answer<frmDodajMiernik>(d => { d.producent = "Sonel"; d.nazwa = "MPI-540"; d.SN = "SN123"; d.DialogResult = DialogResult.OK; },
+                () => Call(frm, "ribbonButtonDodajMiernik_Click"));
+            Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "MPI-540", "SN123") > 0);
+
+            Answer<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.Yes, () => Call(frm, "ribbonButtonUsunOsobe_Click"));
+            Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "MPI-540", "SN123") <= 0);
+        }
+
+        [Fact]
+        public void MeasurementPointIsAddedAndPickedIntoACell()
+        {
+            Punkty.classPunktyPomiarowe baza = Program.bazaDanych.PunktyPomiarowe;
+            var okno = Open(new Punkty.frmPunktyPomiarowe());
+            typeof(Punkty.frmPunktyPomiarowe).GetField("filtr", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(okno, Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody);
+            Call2(okno, "LoadData");
+            Func<Form, bool> pytanie = f => !(f is Punkty.frmPunktyPomiarowe);
+            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().Single().Text = "Gniazdo tymczasowe"; d.DialogResult = DialogResult.OK; },
+                () => Call(okno, "buttonDodaj_Click"), pytanie);
+            Func<string, int> ile = n => baza.PunktyPomiarowe_DajPunkty(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody, true, n).Rows.Count;
+            Assert.Equal(1, ile("Gniazdo tymczasowe"));
+            ((TextBox)Find(okno, "textBoxFiltr")).Text = "Gniazdo tymczasowe";
+            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().Single().Text = "Gniazdo testowe"; d.DialogResult = DialogResult.OK; },
+                () => Call(okno, "buttonEdytuj_Click"), pytanie);
+            Assert.Equal(0, ile("Gniazdo tymczasowe"));
+            Assert.Equal(1, ile("Gniazdo testowe"));
+
+            Punkty.classPunktyPomiarowe.CallbackPunktyPomiarowe wynik = null;
+            Answer<Punkty.frmPunktyPomiarowe>(f => Call(f, "buttonOK_Click"),
+                () => wynik = baza.PunktyPomiarowe_ShowSelectPunkty(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody, "Gniazdo testowe", null, System.Drawing.Rectangle.Empty, false));
+            Assert.NotNull(wynik);
+            Assert.Equal(1, wynik.metodSelect);
+            Assert.Equal("Gniazdo testowe", wynik.punktName);
+        }
+
+        [Fact]
+        public void FuseIaIsLookedUpByCharacteristicInAndTa()
+        {
+            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
+            DataTable wsp = new DataTable();
+            wsp.Columns.Add("Cha_In");
+            wsp.Columns.Add("taValue_400");
+            wsp.Columns.Add("taValue_5000");
+            wsp.Rows.Add("16", "80", "48");
+            long id = baza.AddCharacteristic("TEST-B", FuseType.Przetezeniowy, wsp);
+            Assert.True(id > 0);
+
+            Assert.Equal(80m, baza.GetIa("TEST-B", 16m, bazaFuses.taValueEnum.taValue_400));
+            Assert.Equal(48m, baza.GetIa("TEST-B", 16m, bazaFuses.taValueEnum.taValue_5000));
+            Assert.Equal(0m, baza.GetIa("TEST-B", 20m, bazaFuses.taValueEnum.taValue_400));
+            Assert.True(baza.DeleteCharacteristic(id));
+        }
+
+        [Fact]
+        public void FuseIsPickedWithItsIaForTheChosenTa()
+        {
+            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
+            DataTable wsp = new DataTable();
+            wsp.Columns.Add("Cha_In");
+            wsp.Columns.Add("taValue_400");
+            wsp.Rows.Add("25", "125");
+            long charId = baza.AddCharacteristic("PICK-C", FuseType.Przetezeniowy, wsp);
+            long producent = baza.AddProducer("AAA Pick");
+            Assert.True(baza.AddFuse("S301 Pick", producent, FuseType.Przetezeniowy, new List<long> { charId }) > 0);
+            Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
+
+            frmFuses frm = Open((frmFuses)Activator.CreateInstance(typeof(frmFuses), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { true, true, true }, null));
+            DataGridView producenci = (DataGridView)Find(Find(frm, "controlPrzetezeniowe"), "dataGridViewProducer");
+            producenci.CurrentCell = null;
+            producenci.CurrentCell = producenci.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PRO_Name"].Value?.ToString() == "AAA Pick").Cells["PRO_Name"];
+            Application.DoEvents();
+            ((ComboBox)Find(frm, "comboBoxTa")).SelectedValue = bazaFuses.taValueEnum.taValue_400;
+            frm.buttonOK_Click(null, null);
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Fuse fuse = (Fuse)typeof(frmFuses).GetField("wybranyBezpiecznik", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Assert.Equal("S301 Pick", fuse.Name);
+            Assert.Equal("PICK-C", fuse.Characteristic);
+            Assert.Equal(25m, fuse.In);
+            Assert.Equal(125m, fuse.Ia);
+        }
+
+        [Fact]
+        public void FuseEditorsAddACharacteristicAProducerAndAFuse()
+        {
+            Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
+            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
+            Form host = Open(new Form { Width = 900, Height = 600 });
+            controlCharacteristicFuseTable charakterystyki = new controlCharacteristicFuseTable { Dock = DockStyle.Fill };
+            host.Controls.Add(charakterystyki);
+            Application.DoEvents();
+            Answer<frmEditInCharacteristic>(d =>
+            {
+                ((TextBox)Find(d, "textBoxName")).Text = "EDIT-C";
+                d.CharacteristicTable.Rows.Add("32", null, null, "160");
+                Call(d, "buttonOK_Click");
+            }, () => Call(charakterystyki, "kryptonButton1_Click"));
+            long charId = baza.GetCharID("EDIT-C");
+            Assert.True(charId > 0);
+            Assert.Equal(160m, baza.GetIa("EDIT-C", 32m, bazaFuses.taValueEnum.taValue_200));
+
+            frmFuses frm = Open((frmFuses)Activator.CreateInstance(typeof(frmFuses), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { false, true, true }, null));
+            Control tabela = Find(frm, "controlPrzetezeniowe");
+            Answer<frmEditFusesProducer>(d => { ((TextBox)Find(d, "textBoxName")).Text = "Producent Edit"; d.DialogResult = DialogResult.OK; },
+                () => Call(tabela, "buttonAddProducer_Click"));
+            long producent = baza.GetProducerID("Producent Edit");
+            Assert.True(producent > 0);
+
+            Answer<frmEditFuse>(d =>
+            {
+                ((TextBox)Find(d, "textBoxName")).Text = "Fuse Edit";
+                ((DataTable)((DataGridView)Find(d, "dataGridViewCharacteristic")).DataSource).Rows.Add(charId, "EDIT-C");
+                d.DialogResult = DialogResult.OK;
+            }, () => Call(tabela, "buttonAddFuses_Click"));
+            long fuse = baza.getFuseID("Fuse Edit", FuseType.Przetezeniowy);
+            Assert.True(fuse > 0);
+            Assert.Equal("EDIT-C", baza.GetChar(fuse, null).Rows[0]["CHA_Name"]);
+        }
+
+        [Fact]
+        public void OwnerDaslCharacteristicCannotBeDeletedInItsTable()
+        {
+            DataTable wsp = new DataTable();
+            wsp.Columns.Add("Cha_In");
+            wsp.Rows.Add("10");
+            Assert.True(Program.bazaDanych.Bezpieczniki.AddCharacteristic("DASL-C", FuseType.Przetezeniowy, wsp, bazaFuses.Owners.DASL) > 0);
+            Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
+            Form host = Open(new Form());
+            controlCharacteristicFuseTable control = new controlCharacteristicFuseTable { Dock = DockStyle.Fill };
+            host.Controls.Add(control);
+            Application.DoEvents();
+            DataGridView grid = (DataGridView)Find(control, "dataGridViewCharacteristic");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CHA_Name"].Value?.ToString() == "DASL-C");
+            grid.CurrentCell = row.Cells["CHA_Name"];
+
+            Answer<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.OK, () => Call(control, "buttonDelete_Click"));
+            Assert.True(Program.bazaDanych.Bezpieczniki.GetCharID("DASL-C") > 0);
+        }
+
+        [Fact]
+        public void FusesAreImportedFromAPE5FuseDatabase()
+        {
+            string plik = Path.Combine(_data.DataFolder, "fuses" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".db5");
+            SQLiteConnection.CreateFile(plik);
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + plik))
+            {
+                c.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand(c))
+                {
+                    cmd.CommandText = "CREATE TABLE Characteristic (CHAk_1_ID INTEGER PRIMARY KEY, CHA_Name TEXT, CHA_Typ INTEGER, CHA_Owner INTEGER);" +
+                        "CREATE TABLE Config (CFG TEXT); CREATE TABLE Fuses (FUSk_1_ID INTEGER PRIMARY KEY, FUS_Name TEXT, FUS_Typ INTEGER);" +
+                        "CREATE TABLE Merge (FUS_ID INTEGER, CHA_ID INTEGER);" +
+                        "CREATE TABLE Value (CHA_ID INTEGER, CHA_In TEXT, CHA_400 TEXT, CHA_5000 TEXT);" +
+                        "INSERT INTO Characteristic VALUES (1, 'PE5-X', " + (int)FuseType.Przetezeniowy + ", 0);" +
+                        "INSERT INTO Value VALUES (1, '10', '50', '30');" +
+                        "INSERT INTO Fuses VALUES (1, 'PE5 Fuse', " + (int)FuseType.Przetezeniowy + ");" +
+                        "INSERT INTO Merge VALUES (1, 1);";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            SQLiteConnection.ClearAllPools();
+
+            Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
+            frmFuses frm = Open((frmFuses)Activator.CreateInstance(typeof(frmFuses), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { false, true, true }, null));
+            ImportFusesFromPE5 import = new ImportFusesFromPE5(frm);
+            ImportData dane = new ImportData(plik) { DatabaseTableName = new List<string> { "Characteristic", "Config", "Fuses", "Merge", "Value" } };
+            Assert.NotNull(dane.SqliteConnection);
+            typeof(ImportFusesFromPE5).GetField("importData", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, dane);
+            typeof(ImportFusesFromPE5).GetField("_sqliteConnection", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, dane.SqliteConnection);
+
+            Answer<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.OK, () => Call2(import, "CheckDataBaseAndThenImport"));
+
+            Assert.True(import.FileCheckedResult);
+            Assert.Equal(50m, Program.bazaDanych.Bezpieczniki.GetIa("PE5-X", 10m, bazaFuses.taValueEnum.taValue_400));
+            Assert.True(Program.bazaDanych.Bezpieczniki.getFuseID("PE5 Fuse", FuseType.Przetezeniowy) > 0);
+        }
+
+        private static void Call2(object target, string method)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, null);
+        }
+
+        [Fact]
+        public void ProtocolStatisticsAndInvoiceCountsShowTheOpenProtocol()
+        {
+            long obiekt = NewProtocol(_data.DataFolder);
+            ProtocolTableBase r10 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, obiekt);
+            r10.ReLoadRow();
+            r10.AddDataRowToEnd(r10.GenerateDefaultDataToNewRowOnEnd(2, null), "Dodaj");
+            r10.ReLoadRow();
+            r10.ValuePush(0, r10.SpecyficzneKolumny.ColumnTitleText, "Obwód 1", "Edycja");
+
+            frmStatystykiProtocol stat = Open(new frmStatystykiProtocol());
+            Assert.True(((DataGridView)Find(stat, "dataGridView")).Rows.Count > 0);
+            frmStatystyki faktury = Open(new EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Faktury.frmBazaFaktur());
+            Assert.NotNull(((DataGridView)Find(faktury, "dataGridView")).DataSource);
+        }
+
+        [Fact]
+        public void MeasurementControlsChooseTheTablesToPrint()
+        {
+            long obiekt = NewProtocol(_data.DataFolder);
+            ProtocolTableBase r10 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, obiekt);
+            r10.ReLoadRow();
+            r10.AddDataRowToEnd(r10.GenerateDefaultDataToNewRowOnEnd(1, null), "Dodaj");
+
+            var wybrane = new List<TableAndElements>(EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku);
+            frmSetKontrolki frm = Open(new frmSetKontrolki());
+            CheckedListBox lista = (CheckedListBox)Find(frm, "listaTabel");
+            int i = lista.Items.IndexOf(TableAndElements.TableR10);
+            Assert.True(i >= 0);
+            lista.SetItemChecked(i, true);
+            frm.DialogResult = DialogResult.OK;
+            frm.Close();
+            Assert.Contains(TableAndElements.TableR10, EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku);
+            EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku.Clear();
+            EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku.AddRange(wybrane);
+        }
+
+        // frmAktyPrawnePreview and frmTeoriaPomiarowaPreview read Control.DeviceDpi, which Mono 6.8 lacks,
+        // so their jobs are tested through the databases the windows call.
+        [Fact]
+        public void LegalActsAreAddedEditedAndDeletedInTheirDatabase()
+        {
+            var baza = Program.bazaDanych.aktyPrawne;
+            Func<DataRow> akt = () => baza.GetAktyPrawne().Rows.Cast<DataRow>().SingleOrDefault(r => r["AKT_Text"].ToString().StartsWith("PN-TEST"));
+            Assert.True(baza.AddAktyPrawne("PN-TEST 1"));
+            DataRow row = akt();
+            Assert.Equal((long)bazaFuses.Owners.User, Convert.ToInt64(row["AKT_Owner"]));
+            Assert.True(baza.UpdateAktyPrawne(Convert.ToInt64(row["AKTk_1_ID"]), "PN-TEST 2"));
+            Assert.Equal("PN-TEST 2", akt()["AKT_Text"]);
+            Assert.True(baza.DeleteAktyPrawne(Convert.ToInt64(row["AKTk_1_ID"])));
+            Assert.Null(akt());
+        }
+
+        [Fact]
+        public void MeasurementTheoryTakesACustomPdfForATable()
+        {
+            var baza = Program.bazaDanych.teoriaPomiarowa;
+            string pdf = Path.Combine(_data.DataFolder, "teoria.pdf");
+            File.WriteAllText(pdf, "%PDF-1.4\n%%EOF\n");
+            Assert.True(baza.GetTeoriaPomiarowaFromDataBase().Rows.Count > 0);
+            Assert.True(baza.SetTeoriaCustom(TableAndElements.TableR10, pdf));
+            Assert.True(baza.HaveCustomTeoria(TableAndElements.TableR10));
+            Assert.Equal(File.ReadAllText(pdf), File.ReadAllText(baza.GetTeriaPomiarowaPlikPath(TableAndElements.TableR10)));
+            Assert.True(baza.DeleteTeoriaCustom(TableAndElements.TableR10));
+            Assert.False(baza.HaveCustomTeoria(TableAndElements.TableR10));
+        }
+
+        [Fact]
+        public void KgDictionaryEntryIsAddedAndEditedInItsEditor()
+        {
+            Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
+            Form host = Open(new Form());
+            var edytor = new EvvoZa.KontrolkiGlowne.badania.tabele.frmKgEdit();
+            host.Controls.Add(edytor);
+            Func<DataRow> kg = () => Program.bazaDanych.slowniki.KgGetLista().Rows.Cast<DataRow>().SingleOrDefault(r => r["KGT_Text"].ToString().StartsWith("Kg test"));
+            edytor.SetAddMode();
+            ((TextBox)Find(edytor, "textBoxKg")).Text = "15";
+            ((TextBox)Find(edytor, "textBoxText")).Text = "Kg test ";
+            Call(edytor, "buttonOK_Click");
+            Assert.Equal("Kg test", kg()["KGT_Text"]);
+
+            edytor.SetEditMode(Convert.ToInt64(kg()["KGTk_1_ID"]), "2", "Kg test 2");
+            Call(edytor, "buttonOK_Click");
+            Assert.Equal("Kg test 2", kg()["KGT_Text"]);
+            Assert.Equal(2m, decimal.Parse(kg()["KGT_Value"].ToString()));
+            Program.bazaDanych.slowniki.KgDeleteElement(Convert.ToInt64(kg()["KGTk_1_ID"]));
+            Assert.Null(kg());
+        }
+
+        [Fact]
+        public void ImageManagerCropsThePictureToTheFrame()
+        {
+            FrmImageManager frm = Open(new FrmImageManager(new System.Drawing.Bitmap(200, 100)));
+            ImageManager.rect = new System.Drawing.Rectangle(10, 10, 80, 40);
+            var button = (ComponentFactory.Krypton.Toolkit.KryptonCheckButton)typeof(FrmImageManager).GetField("buttonCropImage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            button.Checked = false;
+            Call(frm, "buttonCropImage_Click");
+            Assert.True(frm.isCropped);
+            Assert.Equal(new System.Drawing.Size(80, 40), frm.CroppedImage.Size);
+            Call(frm, "buttonRestoreImage_Click");
+            Assert.Equal(new System.Drawing.Size(200, 100), frm.CroppedImage.Size);
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
+using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.DastawcyDanych.Protocol.Table;
+using EvvoZa.KontrolkiGlowne.badania;
+using EvvoZa.KontrolkiGlowne.badania.tabele;
+using EvvoZa.Pomocnicze;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    // The per-table forms opened from the object view (mainObiectBadania) on a new protocol in a
+    // temp folder, and the rules their general-conditions panels hand to the tables.
+    public class TableFormsTests : IClassFixture<StartFixture>, IDisposable
+    {
+        private readonly MainFormClass form;
+        private readonly string plik;
+
+        public TableFormsTests(StartFixture fixture)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            MainFormClass.splash = new frmSplash();
+            form = new MainFormClass();
+            form.startArguments = new string[0];
+            Program.mainForm = form;
+            Program.kryptonManager = form.kryptonManager;
+            form.Show();
+            Application.DoEvents();
+            plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
+            Assert.True(form.CreateNew(plik, FileLocationType.None));
+        }
+
+        public void Dispose()
+        {
+            Program.protokol?.Close();
+            Program.protokol = null;
+            form.Dispose();
+        }
+
+        public static IEnumerable<object[]> TableTypes()
+        {
+            yield return new object[] { "TableH" };
+            yield return new object[] { "Table2016" };
+            foreach (string typ in Enum.GetNames(typeof(TableAndElements)))
+            {
+                if (typ.StartsWith("TableR"))
+                    yield return new object[] { typ };
+            }
+        }
+
+        /// <summary>Selects the element a new protocol starts with, so the main window shows its object view.</summary>
+        private mainObiectBadania ObjectView()
+        {
+            Program.protokol.ObiectTree.CurrentTREk_1_ID = "1";
+            Application.DoEvents();
+            return Assert.IsType<mainObiectBadania>(form.kontrolkaChild.oknoDziecka);
+        }
+
+        private parentTableForm OpenFromObjectView(TableAndElements typ)
+        {
+            mainObiectBadania widok = ObjectView();
+            Assert.True(widok.TryOpenElement(typ));
+            return Assert.IsAssignableFrom<parentTableForm>(widok.CurrentOpenElement());
+        }
+
+        [Theory]
+        [MemberData(nameof(TableTypes))]
+        public void EveryTableOpensFromTheObjectViewAndKeepsAnEditedRow(string nazwa)
+        {
+            TableAndElements typ = (TableAndElements)Enum.Parse(typeof(TableAndElements), nazwa);
+            parentTableForm tabela = OpenFromObjectView(typ);
+            Assert.Equal(typ, tabela.protocolTable.TypProtokolu);
+            long id = tabela.protocolTable.TREk_1_ID;
+            tabela.AddNewDataRowInEndTable(1);
+            string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
+            tabela.protocolTable.ValuePush(0, kolumna, "Obwód 1", null);
+
+            Program.protokol.Save(FileLocationType.Local);
+            Program.protokol.Close();
+            Program.protokol = new classProtokol(plik);
+            Assert.Equal(classProtokol.OpenResult.OK, Program.protokol.Open(false));
+            ProtocolTableBase odczyt = ProtocolTableBase.CreateProtocolTable(typ, id);
+            Assert.Equal(1, odczyt.ReLoadRow());
+            Assert.Equal("Obwód 1", odczyt.ValueNeed(0, kolumna).ToString());
+        }
+    
+        // The meter import takes a table's general conditions from its panel (as the form shows
+        // it) and lets the table grade each reading against them.
+        [Fact]
+        public void EarthingLimitFromTheGeneralConditionsGradesTheReading()
+        {
+            ProtocolTableBase r10 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, 1);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, r10);
+            warunkiOgolne warunki = ProtocolTableBase.CreateProtocolTableWarunki(TableAndElements.TableR10);
+            warunki.PrepareLabelParameter(r10.columnOptions);
+            Dictionary<string, object> limit = warunki.GetValue();
+            // No limit saved by the user: 10 Ω.
+            Assert.Equal(10m, (decimal)limit["TAB_Ra"]);
+            string ocena = r10.SpecyficzneKolumny.ColumnOcena;
+
+            var dane = new Dictionary<string, object>(limit) { { "TAB_Rs", "8" }, { "TAB_Kg", "1,2" } };
+            r10.CalculateField(-1, dane);
+            Assert.Equal(9.6m, (decimal)dane["TAB_Rsx"]);
+            Assert.Equal("1", dane[ocena].ToString());
+
+            // Rs within the limit, but the seasonal factor takes Rsx over it.
+            dane = new Dictionary<string, object>(limit) { { "TAB_Rs", "9" }, { "TAB_Kg", "1,2" } };
+            r10.CalculateField(-1, dane);
+            Assert.Equal("2", dane[ocena].ToString());
+        }
+    }
+}

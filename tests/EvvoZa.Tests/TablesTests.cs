@@ -1,0 +1,427 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EvvoZa.DastawcyDanych;
+using EvvoZa.DastawcyDanych.BazaDanych;
+using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.DastawcyDanych.Protocol.Table;
+using EvvoZa.KontrolkiGlowne.badania;
+using EvvoZa.KontrolkiGlowne.badania.tabele;
+using EvvoZa.Pomocnicze;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    // The table jobs of the ribbon, run on table forms opened on a new protocol in a temp folder,
+    // and the rules the tables evaluate their rows with.
+    public class TablesTests : IClassFixture<StartFixture>, IDisposable
+    {
+        private readonly StartFixture fixture;
+        private readonly MainFormClass form;
+        private readonly string plik;
+        private readonly List<Form> okna = new List<Form>();
+        private readonly Timer komunikaty = new Timer { Interval = 200 };
+
+        public TablesTests(StartFixture fixture)
+        {
+            this.fixture = fixture;
+            // A message box the test does not expect is closed, so a failing step ends the test
+            // instead of waiting for an answer.
+            komunikaty.Tick += (s, e) =>
+            {
+                foreach (MyKryptonMessageBox box in Application.OpenForms.OfType<MyKryptonMessageBox>().Where(f => f.Visible).ToList())
+                    box.DialogResult = DialogResult.Cancel;
+            };
+            komunikaty.Start();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            MainFormClass.splash = new frmSplash();
+            form = new MainFormClass();
+            form.startArguments = new string[0];
+            Program.mainForm = form;
+            Program.kryptonManager = form.kryptonManager;
+            form.Show();
+            Application.DoEvents();
+            plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
+            Assert.True(form.CreateNew(plik, FileLocationType.None));
+        }
+
+        public void Dispose()
+        {
+            komunikaty.Dispose();
+            foreach (Form f in okna)
+                f.Dispose();
+            Program.protokol?.Close();
+            Program.protokol = null;
+            form.Dispose();
+        }
+
+        private long TreeID
+        {
+            get { return Program.protokol.ObiectTree.CurrentObject?.TREk_1_ID ?? 1; }
+        }
+
+        /// <summary>
+        /// Gives a table the column setup the program's defaults give it: every column of the
+        /// table listed as text, shown and given a width.
+        /// </summary>
+        private void ColumnSetup(TableAndElements typ)
+        {
+            string tabela = typ.ToString();
+            List<string> kolumny = ProtocolTableBase.CreateProtocolTable(typ, TreeID).ReLoadRowDataSource().Columns
+                .Cast<System.Data.DataColumn>().Select(c => c.ColumnName).Where(c => c != "TAB_Old").ToList();
+            foreach (string kolumna in kolumny)
+            {
+                Program.protokol.ustawienia.SetValue(tabela + "." + kolumna + ".width", "20");
+                Program.protokol.ustawienia.SetValue(tabela + "." + kolumna + ".visible", "True");
+                Program.protokol.ustawienia.SetValue(tabela + "." + kolumna + ".lock", "3");
+                Program.protokol.ustawienia.SetValue(tabela + "." + kolumna + ".typ", "Text");
+            }
+            Program.protokol.ustawienia.SetValue(tabela + "..ColumnList", string.Join("\n", kolumny));
+            Program.bazaDanych.defaultProtocolSetting.SetValue(tabela + "..ColumnList", string.Join("\n", kolumny));
+        }
+
+        /// <summary>Opens a table form on the test protocol, in a window as the program shows it.</summary>
+        private T Open<T>(TableAndElements typ, Func<long, T> create) where T : parentTableForm
+        {
+            ColumnSetup(typ);
+            Form okno = new Form();
+            okna.Add(okno);
+            T tabela = create(TreeID);
+            tabela.Dock = DockStyle.Fill;
+            okno.Controls.Add(tabela);
+            okno.Show();
+            return tabela;
+        }
+
+        /// <summary>Acts on the first dialog of type T that opens while the action runs.</summary>
+        private static void WithDialog<T>(Action<T> onDialog, Action action) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog != null && dialog.Visible)
+                {
+                    timer.Stop();
+                    onDialog(dialog);
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        private static Control Find(Control form, string name)
+        {
+            return form.Controls.Find(name, true)[0];
+        }
+
+        private static string Value(parentTableForm tabela, int row, string column)
+        {
+            return tabela.protocolTable.ValueNeed(row, column)?.ToString();
+        }
+
+        private static void SetNames(parentTableForm tabela, params string[] names)
+        {
+            for (int i = 0; i < names.Length; i++)
+                tabela.protocolTable.ValuePush(i, tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText, names[i], null);
+        }
+
+        private static string[] Names(parentTableForm tabela)
+        {
+            string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
+            return Enumerable.Range(0, tabela.protocolTable.RowCount).Select(i => Value(tabela, i, kolumna)).ToArray();
+        }
+
+        private static void Select(parentTableForm tabela, int row)
+        {
+            tabela.dataGridView.CurrentCell = tabela.dataGridView.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        // ---- jobs ----
+
+        [Fact]
+        public void AddedRowsAreSavedAndReadBack()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(3);
+            SetNames(tabela, "A", "B", "C");
+            Program.protokol.Save(FileLocationType.Local);
+            Program.protokol.Close();
+
+            Program.protokol = new classProtokol(plik);
+            Assert.Equal(classProtokol.OpenResult.OK, Program.protokol.Open(false));
+            ProtocolTableBase odczyt = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR05, TreeID);
+            Assert.Equal(3, odczyt.ReLoadRow());
+            Assert.Equal("B", odczyt.ValueNeed(1, odczyt.SpecyficzneKolumny.ColumnTitleText).ToString());
+        }
+
+        [Fact]
+        public void RowsGoInAfterAndBeforeTheCurrentRow()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(2);
+            SetNames(tabela, "A", "B");
+            Select(tabela, 0);
+            tabela.AddNewDataRowAfterCurrentRow(1);
+            Select(tabela, 0);
+            tabela.AddNewDataRowBeforeCurrentRow(2);
+            Assert.Equal(new[] { "", "", "A", "", "B" }, Names(tabela).Select(n => n ?? "").ToArray());
+            Assert.Equal(5, tabela.dataGridView.Rows.Count);
+        }
+
+        [Fact]
+        public void TitleRowIsAddedAtTheEnd()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(1);
+            WithDialog<frmEditTitleRow>(d => { Find(d, "comboBoxTitle").Text = "Kuchnia"; d.DialogResult = DialogResult.OK; },
+                () => tabela.AddNewTitleRowInEndTable());
+            Assert.Equal(2, tabela.protocolTable.RowCount);
+            Assert.Equal(ProtocolTableBase.rowType.TitleRow, tabela.protocolTable.GetRowType(1));
+            Assert.Equal("Kuchnia", Value(tabela, 1, tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText));
+        }
+
+        [Fact]
+        public void DoubledRowsCopyTheValuesToNewRowsAtTheEnd()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(2);
+            SetNames(tabela, "A", "B");
+            Select(tabela, 0);
+            tabela.DoubleRow(2, true, true, false);
+            Assert.Equal(new[] { "A", "B", "A", "A" }, Names(tabela));
+        }
+
+        [Fact]
+        public void RowsMoveUpAndDown()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(3);
+            SetNames(tabela, "A", "B", "C");
+            Select(tabela, 2);
+            tabela.UpRow();
+            Assert.Equal(new[] { "A", "C", "B" }, Names(tabela));
+            Select(tabela, 0);
+            tabela.DownRow();
+            Assert.Equal(new[] { "C", "A", "B" }, Names(tabela));
+        }
+
+        [Fact]
+        public void DeletedRowsLeaveTheTableAndUndoBringsThemBack()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(3);
+            SetNames(tabela, "A", "B", "C");
+            Select(tabela, 1);
+            tabela.DeleteRows();
+            Assert.Equal(new[] { "A", "C" }, Names(tabela));
+
+            Assert.True(Program.protokol.UNDORollbackLast());
+            tabela.RefreshAfterUndo();
+            Assert.Equal(new[] { "A", "B", "C" }, Names(tabela));
+        }
+
+        [Fact]
+        public void RowsCopiedFromOneTablePasteIntoAnother()
+        {
+            tableR05Form zrodlo = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            zrodlo.AddNewDataRowInEndTable(2);
+            SetNames(zrodlo, "A", "B");
+            zrodlo.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            zrodlo.dataGridView.Rows[0].Selected = true;
+            zrodlo.dataGridView.Rows[1].Selected = true;
+            zrodlo.Copy();
+            Assert.Equal("EvvoZa.protocolData.FullRowSelect", zrodlo.AnalizaSchowka());
+
+            tableR07Form cel = Open(TableAndElements.TableR07, id => new tableR07Form(id));
+            cel.Past(2);
+            Assert.Equal(new[] { "A", "B" }, Names(cel));
+        }
+
+        [Fact]
+        public void CutRemovesTheRowsItCopies()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(2);
+            SetNames(tabela, "A", "B");
+            tabela.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Select(tabela, 0);
+            tabela.dataGridView.ClearSelection();
+            tabela.dataGridView.Rows[0].Selected = true;
+            tabela.Cut();
+            Assert.Equal(new[] { "B" }, Names(tabela));
+            tabela.Past(2);
+            Assert.Equal(new[] { "B", "A" }, Names(tabela));
+        }
+
+        [Fact]
+        public void AutoSymbolNumbersTheSelectedRowsFromTheFirst()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(3);
+            string symbol = tabela.protocolTable.SpecyficzneKolumny.ColumnSymbol;
+            tabela.protocolTable.ValuePush(0, symbol, "1.1", null);
+            tabela.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            for (int i = 0; i < 3; i++)
+                tabela.dataGridView.Rows[i].Selected = true;
+            tabela.AutoSymbolRename();
+            Assert.Equal(new[] { "1.1", "1.2", "1.3" }, Enumerable.Range(0, 3).Select(i => Value(tabela, i, symbol)).ToArray());
+        }
+
+        [Fact]
+        public void AutoFillWritesNumberedTextIntoTheSelectedCells()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(3);
+            string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
+            tabela.dataGridView.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            tabela.dataGridView.ClearSelection();
+            for (int i = 0; i < 3; i++)
+                tabela.dataGridView.Rows[i].Cells[kolumna].Selected = true;
+            WithDialog<frmAutoWypelnienie>(d =>
+            {
+                ((ComponentFactory.Krypton.Toolkit.KryptonCheckBox)Find(d, "checkBoxUseText")).Checked = true;
+                Find(d, "textBoxText").Text = "Gniazdo ";
+                ((ComponentFactory.Krypton.Toolkit.KryptonCheckBox)Find(d, "checkBoxTextNumber")).Checked = true;
+                d.DialogResult = DialogResult.OK;
+            }, () => tabela.AutoFill());
+            Assert.Equal(new[] { "Gniazdo 1", "Gniazdo 2", "Gniazdo 3" }, Names(tabela));
+        }
+
+        [Fact]
+        public void RemarkWithManualVerdictIsStoredAndListed()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(1);
+            Select(tabela, 0);
+            WithDialog<frmWorning>(d =>
+            {
+                Find(d, "textBoxUwaga").Text = "Brak osłony";
+                ((ComponentFactory.Krypton.Toolkit.KryptonComboBox)Find(d, "comboBoxOcena")).SelectedIndex = 2;
+                d.DialogResult = DialogResult.OK;
+            }, () => tabela.Uwagi());
+            SpecificColumnNameClass sp = tabela.protocolTable.SpecyficzneKolumny;
+            Assert.Equal("Brak osłony", Value(tabela, 0, sp.ColumnUwagi));
+            Assert.Equal("4", Value(tabela, 0, sp.ColumnOcena));
+
+            using (frmAllWorningsView widok = new frmAllWorningsView())
+            {
+                System.Data.DataTable uwagi = Program.protokol.TableAndProtocolElements.GetUwagiFromTestRow(null);
+                Assert.Contains(uwagi.Rows.Cast<System.Data.DataRow>(), r => r["UWA_Comments"].ToString() == "Brak osłony");
+            }
+        }
+
+        [Fact]
+        public void ColumnConfigurationChangesTheHeader()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
+            WithDialog<KontrolkiGlowne.OpcjeTabel.frmConfigTable>(d =>
+            {
+                Control strona = ((ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(d, "navigatiorColumns")).Pages[kolumna];
+                Find(strona, "textBoxHeader").Text = "Punkt";
+                ((Button)Find(d, "buttonOK")).PerformClick();
+            }, () => tabela.EditTableColumnOptions());
+            Assert.Equal("Punkt", tabela.dataGridView.Columns[kolumna].HeaderText);
+            Assert.Equal("Punkt", Program.protokol.TableAndProtocolElements.LoadColumnsOptions(TableAndElements.TableR05).First(c => c.columnName == kolumna).headerText);
+        }
+
+        [Fact]
+        public void LinkJoinsACircuitRowToALoopRow()
+        {
+            tableR01Form petla = Open(TableAndElements.TableR01, id => new tableR01Form(id));
+            petla.AddNewDataRowInEndTable(1);
+            tableR07Form obwody = Open(TableAndElements.TableR07, id => new tableR07Form(id));
+            // The table shown is the one of the object chosen in the tree.
+            Program.protokol.ObiectTree.CurrentTREk_1_ID = TreeID.ToString();
+            obwody.AddNewDataRowInEndTable(1);
+            obwody.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            obwody.dataGridView.ClearSelection();
+            obwody.dataGridView.Rows[0].Selected = true;
+
+            WithDialog<frmLinkToTable>(d =>
+            {
+                var tabele = (ComponentFactory.Krypton.Toolkit.KryptonComboBox)Find(d, "comboBoxTable");
+                tabele.SelectedIndex = tabele.Items.IndexOf(Program.protokol.TableAndProtocolElements.TableAndObjectElements_Title(TableAndElements.TableR01));
+                var wiersze = (DataGridView)Find(d, "dataGridViewRows");
+                wiersze.ClearSelection();
+                wiersze.Rows[0].Selected = true;
+                d.DialogResult = DialogResult.OK;
+            }, () => obwody.addLinkToTable());
+
+            string link = Value(obwody, 0, "TAB_LinkID");
+            Assert.Matches(@"^;\d+;$", link);
+            petla.protocolTable.ReLoadRow();
+            Assert.Equal(link, Value(petla, 0, "TAB_LinkID"));
+        }
+
+        // ---- evaluation rules ----
+
+        [Fact]
+        public void FaultLoopLimitAndAssessment()
+        {
+            ProtocolTableBase r22 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR22, TreeID);
+            string ocena = r22.SpecyficzneKolumny.ColumnOcena;
+            var dane = new Dictionary<string, object> { { "TAB_FuseIdn", 16m }, { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 2.5m } };
+            r22.CalculateField(-1, dane);
+            Assert.Equal(2.875m, (decimal)dane["TAB_Za"]);
+            Assert.Equal(80m, (decimal)dane["TAB_Ia"]);
+            Assert.Equal("1", dane[ocena]);
+
+            dane = new Dictionary<string, object> { { "TAB_FuseIdn", 16m }, { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 3m } };
+            r22.CalculateField(-1, dane);
+            Assert.Equal("2", dane[ocena]);
+
+            // No nominal current: no limit, and the result cannot be assessed.
+            dane = new Dictionary<string, object> { { "TAB_FuseIdn", 0m }, { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 3m } };
+            r22.CalculateField(-1, dane);
+            Assert.Equal("", dane["TAB_Za"]);
+            Assert.Equal("0", dane[ocena]);
+        }
+
+        [Fact]
+        public void FuseLookUpGivesTheTripCurrentAndTheLoopLimit()
+        {
+            // The fuse database starts as the copy of the one the program ships.
+            string baza = Path.Combine(Path.GetDirectoryName(bazaDanychClass.DataPath), "Fuses.db6");
+            if (!File.Exists(baza))
+            {
+                File.Copy(Path.Combine(Program.katalogEXE, "Data", "Fuses.db6"), baza);
+                Program.bazaDanych.Bezpieczniki = new bazaFuses(bazaDanychClass.DataPath);
+            }
+            // Characteristic B: 16 A trips within 0.4 s at 80 A.
+            if (Program.bazaDanych.Bezpieczniki.GetCharID("B") < 0)
+            {
+                System.Data.DataTable wspolczynniki = new System.Data.DataTable();
+                wspolczynniki.Columns.Add("Cha_In");
+                wspolczynniki.Columns.Add("taValue_400");
+                wspolczynniki.Rows.Add("16", "80");
+                Program.bazaDanych.Bezpieczniki.AddCharacteristic("B", FuseType.Przetezeniowy, wspolczynniki);
+            }
+            tableR01Form tabela = Open(TableAndElements.TableR01, id => new tableR01Form(id));
+            tabela.AddNewDataRowInEndTable(1);
+            Fuse bezpiecznik = new Fuse { Name = "S301", Characteristic = "B", In = 16, Typ = FuseType.Przetezeniowy, ta = DastawcyDanych.BazaDanych.bazaFuses.taValueEnum.taValue_400 };
+            Assert.Equal(80m, bezpiecznik.RecalculateIa());
+
+            tabela.protocolTable.InsertFuseIntoField("TAB_FuseName", bezpiecznik, 0);
+            tabela.protocolTable.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 3m } }, false, null, null);
+            Assert.Equal(80m, decimal.Parse(Value(tabela, 0, "TAB_FuseIa")));
+            Assert.Equal(2.875m, decimal.Parse(Value(tabela, 0, "TAB_Za")));
+            Assert.Equal("2", Value(tabela, 0, tabela.protocolTable.SpecyficzneKolumny.ColumnOcena));
+        }
+
+        [Fact]
+        public void ManualVerdictIsNotOverwrittenByTheAssessment()
+        {
+            ProtocolTableBase r22 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR22, TreeID);
+            string ocena = r22.SpecyficzneKolumny.ColumnOcena;
+            var dane = new Dictionary<string, object> { { "TAB_FuseIdn", 16m }, { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 3m }, { ocena, "3" } };
+            r22.CalculateField(-1, dane);
+            Assert.Equal("3", dane[ocena]);
+        }
+    }
+}
