@@ -387,7 +387,7 @@ namespace BraroRa.Wydruki
                 document.Dispose();
             base.DestroyHandle();
             GC.Collect();
-            GC.WaitForFullGCComplete();
+            GC.WaitForPendingFinalizers();
         }
 
         private void printPreviewControl1_MouseClick(object sender, MouseEventArgs e)

@@ -159,7 +159,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             cacheImages = null;
             Application.DoEvents();
             GC.Collect();
-            GC.WaitForFullGCComplete();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>

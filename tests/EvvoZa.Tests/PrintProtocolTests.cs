@@ -1,0 +1,299 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BraroRa.Wydruki;
+using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.DastawcyDanych.Protocol.Table;
+using EvvoZa.KontrolkiGlowne.badania;
+using EvvoZa.KontrolkiGlowne.badania.tabele;
+using EvvoZa.Pomocnicze;
+using EvvoZa.Wydruk;
+using EvvoZa.Wydruk.OpisObwodow;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using Xunit;
+
+namespace EvvoZa.Tests
+{
+    // The print jobs of the ribbon, the table tab and the table dialogs, run on a protocol made by
+    // the program's New with several rooms and tables. A modal window a job opens is answered by a
+    // timer (and closed after a time limit in any case), so no test waits on a dialog.
+    public class PrintProtocolTests : IClassFixture<StartFixture>, IDisposable
+    {
+        private readonly StartFixture fixture;
+        private readonly MainFormClass form;
+        private readonly List<Form> okna = new List<Form>();
+        private readonly Timer komunikaty = new Timer { Interval = 200 };
+
+        public PrintProtocolTests(StartFixture fixture)
+        {
+            this.fixture = fixture;
+            komunikaty.Tick += (s, e) =>
+            {
+                foreach (MyKryptonMessageBox box in Application.OpenForms.OfType<MyKryptonMessageBox>().Where(f => f.Visible).ToList())
+                    box.DialogResult = DialogResult.Cancel;
+            };
+            komunikaty.Start();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            MainFormClass.splash = new frmSplash();
+            form = new MainFormClass();
+            form.startArguments = new string[0];
+            Program.mainForm = form;
+            Program.kryptonManager = form.kryptonManager;
+            form.Show();
+            Application.DoEvents();
+            string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
+            Assert.True(form.CreateNew(plik, FileLocationType.None));
+            BraroRaPrintDocument.isDemo = false;
+        }
+
+        public void Dispose()
+        {
+            BraroRaPrintDocument.isDemo = true;
+            komunikaty.Dispose();
+            foreach (Form f in okna)
+                f.Dispose();
+            Program.protokol?.Close();
+            Program.protokol = null;
+            form.Dispose();
+        }
+
+        /// <summary>The column setup the program's defaults give a table (as TablesTests makes it).</summary>
+        private static void ColumnSetup(TableAndElements typ, long treeID)
+        {
+            string tabela = typ.ToString();
+            List<string> kolumny = ProtocolTableBase.CreateProtocolTable(typ, treeID).ReLoadRowDataSource().Columns
+                .Cast<System.Data.DataColumn>().Select(c => c.ColumnName).Where(c => c != "TAB_Old").ToList();
+            foreach (string kolumna in kolumny)
+            {
+                Program.protokol.ustawienia.SetValue(tabela + "." + kolumna + ".width", "20");
+                Program.protokol.ustawienia.SetValue(tabela + "." + kolumna + ".visible", "True");
+                Program.protokol.ustawienia.SetValue(tabela + "." + kolumna + ".lock", "3");
+                Program.protokol.ustawienia.SetValue(tabela + "." + kolumna + ".typ", "Text");
+            }
+            Program.protokol.ustawienia.SetValue(tabela + "..ColumnList", string.Join("\n", kolumny));
+            Program.bazaDanych.defaultProtocolSetting.SetValue(tabela + "..ColumnList", string.Join("\n", kolumny));
+        }
+
+        /// <summary>A room with rows named "nazwa n" in a table.</summary>
+        private static ProtocolTableBase Pomiary(long room, TableAndElements typ, string nazwa, int rows)
+        {
+            ColumnSetup(typ, room);
+            ProtocolTableBase table = ProtocolTableBase.CreateProtocolTable(typ, room);
+            table.ReLoadRow();
+            table.AddDataRowToEnd(table.GenerateDefaultDataToNewRowOnEnd(rows, null), null);
+            table.ReLoadRow();
+            for (int i = 0; i < rows; i++)
+                table.ValuePush(i, table.SpecyficzneKolumny.ColumnTitleText, nazwa + " " + i, null);
+            return table;
+        }
+
+        /// <summary>Two rooms with R05 rows, one with R10 rows, one empty.</summary>
+        private long Protokol()
+        {
+            long kuchnia = Program.protokol.ObiectTree.AddChild(0, "K", "Kuchnia", 1, "", null, "Dodaj obiekt");
+            long rozdzielnia = Program.protokol.ObiectTree.AddChild(0, "R", "Rozdzielnia", 2, "", null, "Dodaj obiekt");
+            Program.protokol.ObiectTree.AddChild(0, "P", "Piwnica", 3, "", null, "Dodaj obiekt");
+            Pomiary(kuchnia, TableAndElements.TableR05, "Gniazdo", 4);
+            Pomiary(rozdzielnia, TableAndElements.TableR05, "Obwód", 70);
+            Pomiary(rozdzielnia, TableAndElements.TableR10, "Odbiornik", 3);
+            frmPrintOptions.listaWybranychTabelDoDruku.Clear();
+            frmPrintOptions.listaWybranychTabelDoDruku.Add(TableAndElements.TableR05);
+            frmPrintOptions.listaWybranychTabelDoDruku.Add(TableAndElements.TableR10);
+            return rozdzielnia;
+        }
+
+        private static List<Bitmap> Podglad(BraroRaPrintDocument d)
+        {
+            PreviewPrintController c = new PreviewPrintController();
+            d.PrintController = c;
+            d.Print();
+            return c.GetPreviewPageInfo().Select(i => new Bitmap(i.Image)).ToList();
+        }
+
+        private static bool Rozne(Bitmap a, Bitmap b)
+        {
+            for (int y = 0; y < a.Height; y += 2)
+                for (int x = 0; x < a.Width; x += 2)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y)) return true;
+            return false;
+        }
+
+        /// <summary>
+        /// Runs the action; when a visible window of type T opens and is ready, onReady reads it and
+        /// closes it. After 20 s the window is closed anyway.
+        /// </summary>
+        private static bool WithDialog<T>(Func<T, bool> ready, Action<T> onReady, Action action) where T : Form
+        {
+            bool widziany = false;
+            DateTime koniec = DateTime.Now.AddSeconds(20);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null) return;
+                if (ready(dialog))
+                {
+                    timer.Stop();
+                    widziany = true;
+                    onReady(dialog);
+                }
+                else if (DateTime.Now > koniec)
+                {
+                    timer.Stop();
+                    dialog.DialogResult = DialogResult.Abort;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return widziany;
+        }
+
+        /// <summary>The preview's document once it has rendered its pages.</summary>
+        private static BraroRaPrintDocument Dokument(frmPrintPrewiew podglad)
+        {
+            BraroRaPrintDocument d = (BraroRaPrintDocument)typeof(frmPrintPrewiew).GetField("document", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(podglad);
+            return d != null && d.lastPage > 0 ? d : null;
+        }
+
+        private void Click(string handler)
+        {
+            typeof(MainFormClass).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        // ---- jobs ----
+
+        [Fact(Skip = "hangs under Mono before the preview is read (open, print2)")]
+        public void RibbonPrintGoesFromTheOptionsToThePreviewOfTheChosenTables()
+        {
+            Protokol();
+            BraroRaPrintDocument dokument = null;
+            bool opcje = false;
+            // The options dialog is answered OK with the title page and the tables only.
+            Timer ok = new Timer { Interval = 100 };
+            ok.Tick += (s, e) =>
+            {
+                frmPrintOptions o = Application.OpenForms.OfType<frmPrintOptions>().FirstOrDefault(f => f.Visible);
+                if (o == null || opcje) return;
+                opcje = true;
+                CheckedListBox elementy = (CheckedListBox)o.Controls.Find("checkedListElementy", true)[0];
+                for (int i = 0; i < elementy.Items.Count; i++)
+                    elementy.SetItemChecked(i, i == 0 || elementy.Items[i].ToString() == Program.interfaceLang.ReadString(o.Name, "tabelePomiarowe", "tabelePomiarowe"));
+                ((Control)o.Controls.Find("buttonOK", true)[0]).Select();
+                typeof(frmPrintOptions).GetMethod("buttonOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+            };
+            ok.Start();
+            try
+            {
+                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
+                    () => Click("buttonPrint_Click")));
+            }
+            finally { ok.Stop(); ok.Dispose(); }
+
+            Assert.True(opcje);
+            PE5ParametryDrukuClass parametry = (PE5ParametryDrukuClass)dokument.parametry;
+            Assert.Equal(new List<string>() { "TitlePage", "tabelePomiarowe" }, parametry.elementydoDruku);
+            // The empty room is left out.
+            Assert.Equal(2, parametry.protokoly.listaPomieszczen.Count);
+            Assert.True(dokument.lastPage >= 3, "pages: " + dokument.lastPage);
+        }
+
+        [Fact]
+        public void PreviewRendersEveryPageWithTheTablesValues()
+        {
+            Protokol();
+            PE5ParametryDrukuClass parametry = frmPrintOptions.UtworzParametry(new List<string>() { "TitlePage", "tabelePomiarowe" },
+                frmPrintOptions.listaWybranychTabelDoDruku, -1, "");
+            BraroRaPrintDocument dokument = parametry.GenerateDocumentRenderer();
+            List<Bitmap> strony = Podglad(dokument);
+            // Title page and at least two pages of the 70 rows of the switchboard room.
+            Assert.True(strony.Count >= 3, "pages: " + strony.Count);
+            Assert.Equal(strony.Count, dokument.lastPage);
+
+            // A changed value text changes the table page it is drawn on and no other page.
+            ProtocolTableBase kuchnia = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR05, parametry.protokoly.listaPomieszczen[0].pomieszczenieInfo.TREk_1_ID);
+            kuchnia.ReLoadRow();
+            kuchnia.ValuePush(0, kuchnia.SpecyficzneKolumny.ColumnTitleText, "XXXXXXXXXXXXXXXX", null);
+            parametry = frmPrintOptions.UtworzParametry(new List<string>() { "TitlePage", "tabelePomiarowe" }, frmPrintOptions.listaWybranychTabelDoDruku, -1, "");
+            List<Bitmap> po = Podglad(parametry.GenerateDocumentRenderer());
+            Assert.Equal(strony.Count, po.Count);
+            Assert.Equal(new[] { 1 }, Enumerable.Range(0, po.Count).Where(i => Rozne(strony[i], po[i])).ToArray());
+        }
+
+        [Fact]
+        public void PrintToTheFilePrinterWritesAFile()
+        {
+            Protokol();
+            PE5ParametryDrukuClass parametry = frmPrintOptions.UtworzParametry(new List<string>() { "TitlePage", "tabelePomiarowe" },
+                frmPrintOptions.listaWybranychTabelDoDruku, -1, "");
+            BraroRaPrintDocument dokument = parametry.GenerateDocumentRenderer();
+            dokument.PrinterSettings = parametry.ustawieniaDrukarki;
+            Assert.Equal(new PrinterSettings().PrinterName, dokument.PrinterSettings.PrinterName);
+            string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".ps");
+            dokument.PrinterSettings.PrintToFile = true;
+            dokument.PrinterSettings.PrintFileName = plik;
+            dokument.PrintController = new StandardPrintController();
+            dokument.Print();
+            Assert.True(File.Exists(plik) && new FileInfo(plik).Length > 0);
+            Assert.True(dokument.lastPage >= 3);
+        }
+
+        [Fact(Skip = "hangs under Mono before the preview is read (open, print2)")]
+        public void QuickTablePrintPreviewsOnlyTheOpenTableOfItsRoom()
+        {
+            long rozdzielnia = Protokol();
+            Form okno = new Form();
+            okna.Add(okno);
+            tableR10Form tabela = new tableR10Form(rozdzielnia) { Dock = DockStyle.Fill };
+            okno.Controls.Add(tabela);
+            okno.Show();
+            form.ShowZakladkaEditProtocolTable(tabela);
+            BraroRaPrintDocument dokument = null;
+
+            Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
+                () => Click("buttonPrintTable_Click")));
+
+            PE5ParametryDrukuClass parametry = (PE5ParametryDrukuClass)dokument.parametry;
+            Assert.Equal(new List<string>() { "tabelePomiarowe" }, parametry.elementydoDruku);
+            Assert.Single(parametry.protokoly.listaPomieszczen);
+            Assert.Equal(new List<TableAndElements>() { TableAndElements.TableR10 }, parametry.protokoly.listaPomieszczen[0].badania);
+            Assert.Equal(1, dokument.lastPage);
+            // The choice of the print options is kept.
+            Assert.Equal(2, frmPrintOptions.listaWybranychTabelDoDruku.Count);
+        }
+
+        [Fact(Skip = "stack overflow in Graphics.DrawImage from PrintInstruction.PrintProporionalImage under libgdiplus (open, print2)")]
+        public void CircuitLabelsPreviewTheCheckedRows()
+        {
+            long rozdzielnia = Protokol();
+            ProtocolTableBase table = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, rozdzielnia);
+            table.ReLoadRow();
+            BraroRaPrintDocument dokument = null;
+            using (frmOpisObwodow opis = new frmOpisObwodow(table))
+            {
+                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
+                    () => typeof(frmOpisObwodow).GetMethod("buttonPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(opis, new object[] { null, EventArgs.Empty })));
+            }
+            PE5ParametryDrukuOpisObwodowClass parametry = (PE5ParametryDrukuOpisObwodowClass)dokument.parametry;
+            Assert.Equal(3, parametry.obowdy.Count);
+            Assert.Equal("Odbiornik 1", parametry.obowdy[1][0]);
+            Assert.True(dokument.lastPage >= 1);
+        }
+
+        [Fact]
+        public void StructurePrintForTheMeterPreviewsTheObjectTree()
+        {
+            Protokol();
+            string dokument = null;
+            Assert.True(WithDialog<PrintPreviewDialog>(p => p.Document != null, p => { dokument = p.Document.DocumentName; p.DialogResult = DialogResult.Cancel; },
+                () => Click("buttonPrinStructureOnMPI530_Click")));
+            Assert.NotNull(dokument);
+        }
+    }
+}
