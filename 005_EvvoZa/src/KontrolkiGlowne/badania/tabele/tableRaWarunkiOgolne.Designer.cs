@@ -1,6 +1,6 @@
 namespace EvvoZa.KontrolkiGlowne.badania.tabele
 {
-    partial class tableR10WarunkiOgolne
+    partial class tableRaWarunkiOgolne
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -73,15 +73,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             this.buttonOk.Values.Text = "";
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
-            // tableR10WarunkiOgolne
+            // tableRaWarunkiOgolne
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSize = true;
             this.Controls.Add(this.tableLayoutPanel1);
-            this.Name = "tableR10WarunkiOgolne";
+            this.Name = "tableRaWarunkiOgolne";
             this.Size = new System.Drawing.Size(144, 64);
-            this.Tag = "tableR10WarunkiOgolne";
+            this.Tag = "tableRaWarunkiOgolne";
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
             this.ResumeLayout(false);
