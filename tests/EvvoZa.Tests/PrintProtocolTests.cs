@@ -84,6 +84,7 @@ namespace EvvoZa.Tests
         {
             ColumnSetup(typ, room);
             ProtocolTableBase table = ProtocolTableBase.CreateProtocolTable(typ, room);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, table);
             table.ReLoadRow();
             table.AddDataRowToEnd(table.GenerateDefaultDataToNewRowOnEnd(rows, null), null);
             table.ReLoadRow();
@@ -169,11 +170,14 @@ namespace EvvoZa.Tests
 
         // ---- jobs ----
 
-        [Fact(Skip = "hangs under Mono before the preview is read (open, print2)")]
-        public void RibbonPrintGoesFromTheOptionsToThePreviewOfTheChosenTables()
+        [Fact]
+        public void RibbonPrintGoesFromTheOptionsThroughThePreviewToThePrinter()
         {
             Protokol();
             BraroRaPrintDocument dokument = null;
+            string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".ps");
+            string drukarka = null;
+            DialogResult wynik = DialogResult.None;
             bool opcje = false;
             // The options dialog is answered OK with the title page and the tables only.
             Timer ok = new Timer { Interval = 100 };
@@ -191,10 +195,23 @@ namespace EvvoZa.Tests
             ok.Start();
             try
             {
-                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
-                    () => Click("buttonPrint_Click")));
+                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p =>
+                {
+                    // The preview's Print sends the whole document to the printer: the default
+                    // printer, told here to write a file.
+                    dokument = Dokument(p);
+                    drukarka = dokument.PrinterSettings.PrinterName;
+                    dokument.PrinterSettings.PrintToFile = true;
+                    dokument.PrinterSettings.PrintFileName = plik;
+                    p.askAsPrinterBodelBeforPrint = false;
+                    typeof(frmPrintPrewiew).GetMethod("buttonPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { null, EventArgs.Empty });
+                    wynik = p.DialogResult;
+                }, () => Click("buttonPrint_Click")));
             }
             finally { ok.Stop(); ok.Dispose(); }
+            Assert.Equal(new PrinterSettings().PrinterName, drukarka);
+            Assert.True(File.Exists(plik) && new FileInfo(plik).Length > 0);
+            Assert.Equal(DialogResult.OK, wynik);
 
             Assert.True(opcje);
             PE5ParametryDrukuClass parametry = (PE5ParametryDrukuClass)dokument.parametry;
@@ -227,24 +244,6 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void PrintToTheFilePrinterWritesAFile()
-        {
-            Protokol();
-            PE5ParametryDrukuClass parametry = frmPrintOptions.UtworzParametry(new List<string>() { "TitlePage", "tabelePomiarowe" },
-                frmPrintOptions.listaWybranychTabelDoDruku, -1, "");
-            BraroRaPrintDocument dokument = parametry.GenerateDocumentRenderer();
-            dokument.PrinterSettings = parametry.ustawieniaDrukarki;
-            Assert.Equal(new PrinterSettings().PrinterName, dokument.PrinterSettings.PrinterName);
-            string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".ps");
-            dokument.PrinterSettings.PrintToFile = true;
-            dokument.PrinterSettings.PrintFileName = plik;
-            dokument.PrintController = new StandardPrintController();
-            dokument.Print();
-            Assert.True(File.Exists(plik) && new FileInfo(plik).Length > 0);
-            Assert.True(dokument.lastPage >= 3);
-        }
-
-        [Fact(Skip = "hangs under Mono before the preview is read (open, print2)")]
         public void QuickTablePrintPreviewsOnlyTheOpenTableOfItsRoom()
         {
             long rozdzielnia = Protokol();
@@ -268,7 +267,7 @@ namespace EvvoZa.Tests
             Assert.Equal(2, frmPrintOptions.listaWybranychTabelDoDruku.Count);
         }
 
-        [Fact(Skip = "stack overflow in Graphics.DrawImage from PrintInstruction.PrintProporionalImage under libgdiplus (open, print2)")]
+        [Fact]
         public void CircuitLabelsPreviewTheCheckedRows()
         {
             long rozdzielnia = Protokol();

@@ -21,7 +21,7 @@ namespace BraroRa.Wydruki
 		private global::ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple kryptonRibbonGroupTriple3;
 		private global::ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton buttonCancel;
 		private global::ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator kryptonRibbonGroupSeparator1;
-		private global::System.Windows.Forms.PrintPreviewControl printPreviewControl1;
+		private PrintPreviewControlPE printPreviewControl1;
 		private global::ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupCustomControl kryptonRibbonGroupCustomControl1;
 		private global::ComponentFactory.Krypton.Toolkit.KryptonLabel label1;
 		private global::ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown numericUpDownCurrentPage;
@@ -103,7 +103,7 @@ namespace BraroRa.Wydruki
 			this.kryptonRibbonGroupSeparator1 = new global::ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
 			this.kryptonRibbonGroupTriple3 = new global::ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
 			this.buttonCancel = new global::ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
-			this.printPreviewControl1 = new System.Windows.Forms.PrintPreviewControl();
+			this.printPreviewControl1 = new PrintPreviewControlPE();
 			this.printDialog1 = new System.Windows.Forms.PrintDialog();
 			this.groupExportToPDF = new ComponentFactory.Krypton.Toolkit.KryptonGroup();
 			this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
