@@ -155,6 +155,9 @@ namespace EvvoZa
         /// <summary>The text's value in its unit without prefix ("12 mA" gives 0.012, "5" gives 5).</summary>
         internal static bool ParseToDefaultUnit(string text, out decimal value)
         {
+            // The panels glue a column's prefix and unit to the text, and a column without them
+            // gives "NaN" ("230NaNV" is 230 V).
+            text = text?.Replace(EnumPrefix.NaN.ToString(), "");
             EnumUnit u;
             EnumPrefix p;
             if (TryParse(text, out value, out u, out p))

@@ -184,14 +184,6 @@ namespace ComponentFactory.Krypton.Navigator
         public NavigatorGroup Group { get; } = new NavigatorGroup();
         public NavigatorPanel Panel { get; } = new NavigatorPanel();
         public NavigatorHeader Header { get; } = new NavigatorHeader();
-        public PaletteStyle StateCommon { get; } = new PaletteStyle();
-        public PaletteStyle StateNormal { get; } = new PaletteStyle();
-        public PaletteStyle StateSelected { get; } = new PaletteStyle();
-        public PaletteStyle StateDisabled { get; } = new PaletteStyle();
-        public PaletteStyle StateTracking { get; } = new PaletteStyle();
-        public PaletteStyle StatePressed { get; } = new PaletteStyle();
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
         public PaletteBackStyle PageBackStyle { get; set; }
         public bool AllowPageReorder { get; set; }
         public bool AllowPageDrag { get; set; }

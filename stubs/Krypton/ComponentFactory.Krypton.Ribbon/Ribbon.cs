@@ -131,10 +131,6 @@ namespace ComponentFactory.Krypton.Ribbon
         public bool QATUserChange { get; set; } = true;
         public QATLocation QATLocation { get; set; }
         public bool InDesignHelperMode { get; set; }
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
-        public PaletteStyle StateCommon { get; } = new PaletteStyle();
-        public PaletteStyle StateNormal { get; } = new PaletteStyle();
         private bool _minimized; private int _expandedHeight = 140;
         /// <summary>Minimized shows the tab strip alone.</summary>
         public bool MinimizedMode

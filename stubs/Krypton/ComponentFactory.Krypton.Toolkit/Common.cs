@@ -69,22 +69,21 @@ namespace ComponentFactory.Krypton.Toolkit
 
     internal static class StyleApply
     {
-        /// <summary>Hooks a state set to a control so that the visible values (back colour, font, text colour) take effect.</summary>
-        internal static PaletteStates Hook(Control c)
+        /// <summary>Hooks a control's StateCommon so that the visible values (back colour, font, text colour) take effect.</summary>
+        internal static PaletteStyle Hook(Control c)
         {
-            var s = new PaletteStates();
-            s.Changed = () => Apply(c, s);
-            return s;
+            var st = new PaletteStyle();
+            st.Changed = () => Apply(c, st);
+            return st;
         }
 
-        internal static void Apply(Control c, PaletteStates s)
+        internal static void Apply(Control c, PaletteStyle st)
         {
-            PaletteStyle st = s.StateCommon, nm = s.StateNormal;
-            Color back = First(nm.Back.Color1, st.Back.Color1, nm.Color1, st.Color1);
+            Color back = First(st.Back.Color1, st.Color1);
             if (!back.IsEmpty && back.A == 255) c.BackColor = back;
-            Font f = nm.Content.ShortText.Font ?? st.Content.ShortText.Font ?? nm.ShortText.Font ?? st.ShortText.Font ?? st.Content.Font ?? st.Font;
+            Font f = st.Content.ShortText.Font ?? st.ShortText.Font ?? st.Content.Font ?? st.Font;
             if (f != null) c.Font = f;
-            Color fore = First(nm.Content.ShortText.Color1, st.Content.ShortText.Color1, nm.ShortText.Color1, st.ShortText.Color1, st.Content.Color1);
+            Color fore = First(st.Content.ShortText.Color1, st.ShortText.Color1, st.Content.Color1);
             if (!fore.IsEmpty) c.ForeColor = fore;
         }
 

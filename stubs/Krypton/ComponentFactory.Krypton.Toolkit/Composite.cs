@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
-    public partial class KryptonForm : Form
+    public class KryptonForm : Form
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
@@ -29,17 +29,19 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonGroupPanel() { Dock = DockStyle.Fill; }
     }
 
-    public partial class KryptonGroup : Control, ISupportInitialize
+    public class KryptonGroup : Control, ISupportInitialize
     {
         public KryptonGroup() { Panel = new KryptonGroupPanel(); Controls.Add(Panel); Size = new Size(150, 150); }
         public KryptonGroupPanel Panel { get; }
         public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
+        private PaletteStyle _stateCommon;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    public partial class KryptonGroupBox : GroupBox, ISupportInitialize
+    public class KryptonGroupBox : GroupBox, ISupportInitialize
     {
         public KryptonGroupBox()
         {
@@ -56,7 +58,7 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>Header group: a heading strip above (primary) and below (secondary) a client panel.</summary>
-    public partial class KryptonHeaderGroup : Control, ISupportInitialize
+    public class KryptonHeaderGroup : Control, ISupportInitialize
     {
         private readonly Label _primary = new Label { Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold) };
         private readonly Label _secondary = new Label { Dock = DockStyle.Bottom, Height = 20, TextAlign = ContentAlignment.MiddleLeft, Visible = false };
@@ -117,7 +119,7 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>A SplitContainer whose two sides are Krypton panels (filling the real splitter panels).</summary>
-    public partial class KryptonSplitContainer : SplitContainer, ISupportInitialize
+    public class KryptonSplitContainer : SplitContainer, ISupportInitialize
     {
         public KryptonSplitContainer()
         {
@@ -139,11 +141,9 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>Button that picks a colour (ColorDialog) and shows it.</summary>
-    public partial class KryptonColorButton : Button, ISupportInitialize
+    public class KryptonColorButton : KryptonButtonBase
     {
         private Color _selected = Color.Red;
-        public KryptonColorButton() { Values = new KryptonValues(this); }
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
         public event EventHandler<ColorEventArgs> SelectedColorChanged;
         public Color SelectedColor
         {
@@ -152,8 +152,6 @@ namespace ComponentFactory.Krypton.Toolkit
         }
         public Color EmptyBorderColor { get; set; } = Color.DarkGray;
         public Rectangle SelectedRect { get; set; } = new Rectangle(0, 12, 16, 4);
-        public ButtonStyle ButtonStyle { get; set; }
-        public VisualOrientation Orientation { get; set; }
         public bool Splitter { get; set; }
         public int MaxRecentColors { get; set; }
         public bool VisibleRecent { get; set; }
@@ -161,8 +159,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public bool VisibleStandard { get; set; }
         public bool VisibleThemes { get; set; }
         public bool AutoRecentColors { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
@@ -177,18 +173,12 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>Button that opens its KryptonContextMenu below itself.</summary>
-    public partial class KryptonDropButton : Button, ISupportInitialize
+    public class KryptonDropButton : KryptonButtonBase
     {
-        public KryptonDropButton() { Values = new KryptonValues(this); }
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
         public KryptonContextMenu KryptonContextMenu { get; set; }
-        public ButtonStyle ButtonStyle { get; set; }
-        public VisualOrientation Orientation { get; set; }
         public bool Splitter { get; set; }
         public VisualOrientation DropDownPosition { get; set; }
         public VisualOrientation DropDownOrientation { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
@@ -197,7 +187,7 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>A thin line (horizontal or vertical).</summary>
-    public partial class KryptonBorderEdge : Control, ISupportInitialize
+    public class KryptonBorderEdge : Control, ISupportInitialize
     {
         private Orientation _orientation = Orientation.Horizontal;
         public KryptonBorderEdge() { Size = new Size(50, 1); BackColor = SystemColors.ControlDark; }
@@ -230,7 +220,7 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>Address bar: shows the path from the root to the selected item, each part clickable.</summary>
-    public partial class KryptonBreadCrumb : FlowLayoutPanel, ISupportInitialize
+    public class KryptonBreadCrumb : FlowLayoutPanel, ISupportInitialize
     {
         private KryptonBreadCrumbItem _selected;
         public KryptonBreadCrumb() { RootItem = new KryptonBreadCrumbItem(); _selected = RootItem; WrapContents = false; Height = 26; }

@@ -43,13 +43,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public string Text { get; set; } = string.Empty;
         public Image Image { get; set; }
         public object Caller { get; private set; }
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon { get; } = new PaletteStyle();
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal { get; } = new PaletteStyle();
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateHighlight { get; } = new PaletteStyle();
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled { get; } = new PaletteStyle();
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateChecked { get; } = new PaletteStyle();
 
         /// <summary>The strip last shown (null before the first Show).</summary>
         public ContextMenuStrip Strip => _strip;
@@ -132,7 +125,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public Keys ShortcutKeys { get; set; }
         public string ShortcutKeyDisplayString { get; set; } = string.Empty;
         public PaletteStyle StateNormal { get; } = new PaletteStyle();
-        public PaletteStyle StateDisabled { get; } = new PaletteStyle();
         public bool Checked
         {
             get => _checked;

@@ -7,33 +7,22 @@ using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
-    public class KryptonButton : Button, ISupportInitialize
+    /// <summary>What the Krypton buttons (plain, colour, drop) share: their values, style and orientation.</summary>
+    public abstract class KryptonButtonBase : Button, ISupportInitialize
     {
-        public KryptonButton() { Values = new KryptonValues(this); }
+        protected KryptonButtonBase() { Values = new KryptonValues(this); }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
         public ButtonStyle ButtonStyle { get; set; }
         public VisualOrientation Orientation { get; set; }
-        public KryptonContextMenu KryptonContextMenu { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    public class KryptonButton : KryptonButtonBase
+    {
+        public KryptonContextMenu KryptonContextMenu { get; set; }
+        private PaletteStyle _stateCommon;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
     }
 
     public class KryptonLabel : Label, ISupportInitialize
@@ -42,24 +31,8 @@ namespace ComponentFactory.Krypton.Toolkit
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
         public LabelStyle LabelStyle { get; set; }
         public VisualOrientation Orientation { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
+        private PaletteStyle _stateCommon;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -68,24 +41,6 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonWrapLabel() { AutoSize = true; }
         public LabelStyle LabelStyle { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -111,24 +66,8 @@ namespace ComponentFactory.Krypton.Toolkit
             }
         }
         public string CueHintText { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
+        private PaletteStyle _stateCommon;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -140,24 +79,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public LabelStyle LabelStyle { get; set; }
         public VisualOrientation Orientation { get; set; }
         public VisualOrientation CheckPosition { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -170,24 +91,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public ButtonStyle ButtonStyle { get; set; }
         public VisualOrientation Orientation { get; set; }
         public DialogResult DialogResult { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -195,24 +98,8 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonPanel : Panel, ISupportInitialize
     {
         public PaletteBackStyle PanelBackStyle { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
+        private PaletteStyle _stateCommon;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -226,24 +113,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public ButtonStyle ItemStyle { get; set; }
         public bool AlwaysActive { get; set; }
         public ComboBox ComboBox => this;
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
+        private PaletteStyle _stateCommon;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -253,24 +124,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public InputControlStyle InputControlStyle { get; set; }
         public bool AlwaysActive { get; set; }
         public bool AllowButtonSpecToolTips { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -280,26 +133,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteTrackBarSize TrackBarSize { get; set; }
         public bool DrawBackground { get; set; }
         public PaletteBackStyle BackStyle { get; set; }
-        private PaletteStates _states;
-        private PaletteStates States => _states ?? (_states = StyleApply.Hook(this));
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => States.StateCommon;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateNormal => States.StateNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateDisabled => States.StateDisabled;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StatePressed => States.StatePressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateTracking => States.StateTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateActive => States.StateActive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateInactive => States.StateInactive;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateFocus => States.StateFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedNormal => States.StateCheckedNormal;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedPressed => States.StateCheckedPressed;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCheckedTracking => States.StateCheckedTracking;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideFocus => States.OverrideFocus;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle OverrideDefault => States.OverrideDefault;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateSelected => States.StateSelected;
-        public PaletteMode PaletteMode { get; set; }
-        public IPalette Palette { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
-
 }

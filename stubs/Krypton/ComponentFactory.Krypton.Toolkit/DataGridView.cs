@@ -16,12 +16,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBackStyle StyleBackground { get; set; }
     }
 
-    public partial class KryptonDataGridView : DataGridView
+    public class KryptonDataGridView : DataGridView
     {
         public KryptonDataGridView() { BackgroundColor = SystemColors.Window; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public DataGridViewStyles GridStyles { get; } = new DataGridViewStyles();
         public bool HideOuterBorders { get; set; }
         public bool AllowButtonSpecToolTips { get; set; }
+        private PaletteStyle _stateCommon;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn

@@ -37,8 +37,6 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum PaletteRelativeAlign { Inherit, Near, Center, Far }
     public enum PaletteRelativeEdgeAlign { Inherit, Near, Far }
     public enum PaletteTextHint { Inherit, AntiAlias, AntiAliasGridFit, ClearTypeGridFit, SingleBitPerPixel, SingleBitPerPixelGridFit, SystemDefault }
-    public enum PaletteTextTrim { Inherit, Hide, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum PaletteTextHotkeyPrefix { Inherit, None, Hide, Show }
     public enum PaletteGraphicsHint { Inherit, None, AntiAlias, HighQuality }
     public enum PaletteImageStyle { Inherit, Stretch, Tile, TileFlipX, TileFlipY, TileFlipXY, CenterLeft, CenterMiddle, CenterRight, TopLeft, TopMiddle, TopRight, BottomLeft, BottomMiddle, BottomRight }
     public enum PaletteImageEffect { Inherit, Normal, Disabled, Light, LightLight, Dark, DarkDark, Inverted, GrayScale }

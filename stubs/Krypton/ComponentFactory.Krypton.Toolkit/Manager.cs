@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
@@ -50,12 +49,7 @@ namespace ComponentFactory.Krypton.Toolkit
     /// <summary>A palette: the entries the designer sets, and colour/font look-ups that read them (with plain defaults).</summary>
     public class KryptonPalette : Component, IPalette
     {
-        private KryptonPaletteButtonStyles _buttonStyles; private KryptonPaletteHeaderStyles _headerStyles;
-        private KryptonPaletteGridStyles _gridStyles; private KryptonPaletteControlStyles _controlStyles;
-        private KryptonPaletteLabelStyles _labelStyles; private KryptonPalettePanelStyles _panelStyles;
-        private KryptonPaletteInputControlStyles _inputStyles; private KryptonPaletteFormStyles _formStyles;
-        private KryptonPaletteSeparatorStyles _separatorStyles; private KryptonPaletteRibbon _ribbon;
-        private KryptonPaletteTabStyles _tabStyles;
+        private readonly KryptonPaletteStyles _styles = new KryptonPaletteStyles();
 
         public KryptonPalette() { }
         public KryptonPalette(IContainer container) : this() { container?.Add(this); }
@@ -63,17 +57,16 @@ namespace ComponentFactory.Krypton.Toolkit
         public InheritBool AllowFormChrome { get; set; }
         public PaletteMode BasePaletteMode { get; set; }
         public KryptonPaletteButtonSpecs ButtonSpecs { get; } = new KryptonPaletteButtonSpecs();
-        public KryptonPaletteButtonStyles ButtonStyles => _buttonStyles ?? (_buttonStyles = new KryptonPaletteButtonStyles());
-        public KryptonPaletteHeaderStyles HeaderStyles => _headerStyles ?? (_headerStyles = new KryptonPaletteHeaderStyles());
-        public KryptonPaletteGridStyles GridStyles => _gridStyles ?? (_gridStyles = new KryptonPaletteGridStyles());
-        public KryptonPaletteControlStyles ControlStyles => _controlStyles ?? (_controlStyles = new KryptonPaletteControlStyles());
-        public KryptonPaletteLabelStyles LabelStyles => _labelStyles ?? (_labelStyles = new KryptonPaletteLabelStyles());
-        public KryptonPalettePanelStyles PanelStyles => _panelStyles ?? (_panelStyles = new KryptonPalettePanelStyles());
-        public KryptonPaletteInputControlStyles InputControlStyles => _inputStyles ?? (_inputStyles = new KryptonPaletteInputControlStyles());
-        public KryptonPaletteFormStyles FormStyles => _formStyles ?? (_formStyles = new KryptonPaletteFormStyles());
-        public KryptonPaletteSeparatorStyles SeparatorStyles => _separatorStyles ?? (_separatorStyles = new KryptonPaletteSeparatorStyles());
-        public KryptonPaletteTabStyles TabStyles => _tabStyles ?? (_tabStyles = new KryptonPaletteTabStyles());
-        public KryptonPaletteRibbon Ribbon => _ribbon ?? (_ribbon = new KryptonPaletteRibbon());
+        public KryptonPaletteStyles ButtonStyles => _styles;
+        public KryptonPaletteStyles HeaderStyles => _styles;
+        public KryptonPaletteStyles GridStyles => _styles;
+        public KryptonPaletteStyles ControlStyles => _styles;
+        public KryptonPaletteStyles LabelStyles => _styles;
+        public KryptonPaletteStyles PanelStyles => _styles;
+        public KryptonPaletteStyles InputControlStyles => _styles;
+        public KryptonPaletteStyles FormStyles => _styles;
+        public KryptonPaletteStyles SeparatorStyles => _styles;
+        public KryptonPaletteStyles Ribbon => _styles;
         public PaletteStates ContextMenu { get; } = new PaletteStates();
         public PaletteStates Common { get; } = new PaletteStates();
         public PaletteStates TrackBar { get; } = new PaletteStates();
@@ -83,15 +76,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonPaletteTMS ToolMenuStatus { get; } = new KryptonPaletteTMS();
 
         /// <summary>Finds the entry named like the style (PanelClient -> PanelStyles.PanelClient ...).</summary>
-        private PaletteStates Entry(string name)
-        {
-            foreach (object group in new object[] { PanelStyles, ButtonStyles, ControlStyles, FormStyles, HeaderStyles, InputControlStyles, LabelStyles, GridStyles, SeparatorStyles, TabStyles })
-            {
-                PropertyInfo p = group.GetType().GetProperty(name);
-                if (p != null) return (PaletteStates)p.GetValue(group);
-            }
-            return null;
-        }
+        private PaletteStates Entry(string name) => _styles.Find(name);
 
         private static PaletteStyle StateOf(PaletteStates e, PaletteState state) =>
             state == PaletteState.Disabled ? e.StateDisabled : state == PaletteState.Pressed ? e.StatePressed : state == PaletteState.Tracking ? e.StateTracking : e.StateNormal;

@@ -4,198 +4,89 @@ using System.Drawing;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
-    public class KryptonPaletteButtonStyles : PaletteStyleBase
+    /// <summary>The style entries of a palette. ButtonStyles, HeaderStyles, GridStyles, ..., Ribbon all hand out this
+    /// one set (each entry name starts with its group's name); each entry is made when it is first reached.</summary>
+    public class KryptonPaletteStyles : PaletteStyleBase
     {
-        private PaletteStates _ButtonAlternate;
-        public PaletteStates ButtonAlternate => Sub(ref _ButtonAlternate);
-        private PaletteStates _ButtonCommon;
-        public PaletteStates ButtonCommon => Sub(ref _ButtonCommon);
-        private PaletteStates _ButtonCustom1;
-        public PaletteStates ButtonCustom1 => Sub(ref _ButtonCustom1);
-        private PaletteStates _ButtonCustom2;
-        public PaletteStates ButtonCustom2 => Sub(ref _ButtonCustom2);
-        private PaletteStates _ButtonGallery;
-        public PaletteStates ButtonGallery => Sub(ref _ButtonGallery);
-        private PaletteStates _ButtonInputControl;
-        public PaletteStates ButtonInputControl => Sub(ref _ButtonInputControl);
-        private PaletteStates _ButtonListItem;
-        public PaletteStates ButtonListItem => Sub(ref _ButtonListItem);
-        private PaletteStates _ButtonLowProfile;
-        public PaletteStates ButtonLowProfile => Sub(ref _ButtonLowProfile);
-        private PaletteStates _ButtonNavigatorOverflow;
-        public PaletteStates ButtonNavigatorOverflow => Sub(ref _ButtonNavigatorOverflow);
-        private PaletteStates _ButtonNavigatorStack;
-        public PaletteStates ButtonNavigatorStack => Sub(ref _ButtonNavigatorStack);
-        private PaletteStates _ButtonStandalone;
-        public PaletteStates ButtonStandalone => Sub(ref _ButtonStandalone);
-    }
-
-    public class KryptonPaletteHeaderStyles : PaletteStyleBase
-    {
-        private PaletteStates _HeaderCalendar;
-        public PaletteStates HeaderCalendar => Sub(ref _HeaderCalendar);
-        private PaletteStates _HeaderCommon;
-        public PaletteStates HeaderCommon => Sub(ref _HeaderCommon);
-        private PaletteStates _HeaderCustom1;
-        public PaletteStates HeaderCustom1 => Sub(ref _HeaderCustom1);
-        private PaletteStates _HeaderCustom2;
-        public PaletteStates HeaderCustom2 => Sub(ref _HeaderCustom2);
-        private PaletteStates _HeaderDockActive;
-        public PaletteStates HeaderDockActive => Sub(ref _HeaderDockActive);
-        private PaletteStates _HeaderForm;
-        public PaletteStates HeaderForm => Sub(ref _HeaderForm);
-        private PaletteStates _HeaderPrimary;
-        public PaletteStates HeaderPrimary => Sub(ref _HeaderPrimary);
-        private PaletteStates _HeaderSecondary;
-        public PaletteStates HeaderSecondary => Sub(ref _HeaderSecondary);
-    }
-
-    public class KryptonPaletteGridStyles : PaletteStyleBase
-    {
-        private PaletteStates _GridCommon;
-        public PaletteStates GridCommon => Sub(ref _GridCommon);
-        private PaletteStates _GridCustom1;
-        public PaletteStates GridCustom1 => Sub(ref _GridCustom1);
-        private PaletteStates _GridList;
-        public PaletteStates GridList => Sub(ref _GridList);
-        private PaletteStates _GridSheet;
-        public PaletteStates GridSheet => Sub(ref _GridSheet);
-    }
-
-    public class KryptonPaletteControlStyles : PaletteStyleBase
-    {
-        private PaletteStates _ControlClient;
-        public PaletteStates ControlClient => Sub(ref _ControlClient);
-        private PaletteStates _ControlCustom1;
-        public PaletteStates ControlCustom1 => Sub(ref _ControlCustom1);
-        private PaletteStates _ControlGroupBox;
-        public PaletteStates ControlGroupBox => Sub(ref _ControlGroupBox);
-        private PaletteStates _ControlRibbon;
-        public PaletteStates ControlRibbon => Sub(ref _ControlRibbon);
-        private PaletteStates _ControlRibbonAppMenu;
-        public PaletteStates ControlRibbonAppMenu => Sub(ref _ControlRibbonAppMenu);
-        private PaletteStates _ControlToolTip;
-        public PaletteStates ControlToolTip => Sub(ref _ControlToolTip);
-    }
-
-    public class KryptonPaletteLabelStyles : PaletteStyleBase
-    {
-        private PaletteStates _LabelBoldControl;
-        public PaletteStates LabelBoldControl => Sub(ref _LabelBoldControl);
-        private PaletteStates _LabelBoldPanel;
-        public PaletteStates LabelBoldPanel => Sub(ref _LabelBoldPanel);
-        private PaletteStates _LabelCaptionPanel;
-        public PaletteStates LabelCaptionPanel => Sub(ref _LabelCaptionPanel);
-        private PaletteStates _LabelNormalControl;
-        public PaletteStates LabelNormalControl => Sub(ref _LabelNormalControl);
-        private PaletteStates _LabelNormalPanel;
-        public PaletteStates LabelNormalPanel => Sub(ref _LabelNormalPanel);
-    }
-
-    public class KryptonPalettePanelStyles : PaletteStyleBase
-    {
-        private PaletteStates _PanelAlternate;
-        public PaletteStates PanelAlternate => Sub(ref _PanelAlternate);
-        private PaletteStates _PanelClient;
-        public PaletteStates PanelClient => Sub(ref _PanelClient);
-        private PaletteStates _PanelRibbonInactive;
-        public PaletteStates PanelRibbonInactive => Sub(ref _PanelRibbonInactive);
-    }
-
-    public class KryptonPaletteInputControlStyles : PaletteStyleBase
-    {
-        private PaletteStates _InputControlCommon;
-        public PaletteStates InputControlCommon => Sub(ref _InputControlCommon);
-        private PaletteStates _InputControlStandalone;
-        public PaletteStates InputControlStandalone => Sub(ref _InputControlStandalone);
-    }
-
-    public class KryptonPaletteFormStyles : PaletteStyleBase
-    {
-        private PaletteStates _FormCommon;
-        public PaletteStates FormCommon => Sub(ref _FormCommon);
-    }
-
-    public class KryptonPaletteSeparatorStyles : PaletteStyleBase
-    {
-        private PaletteStates _SeparatorCommon;
-        public PaletteStates SeparatorCommon => Sub(ref _SeparatorCommon);
-    }
-
-    public class KryptonPaletteRibbon : PaletteStyleBase
-    {
-        private KryptonPaletteRibbonGeneral _general;
-        public KryptonPaletteRibbonGeneral RibbonGeneral => Sub(ref _general);
-        private PaletteStates _RibbonAppButton;
-        public PaletteStates RibbonAppButton => Sub(ref _RibbonAppButton);
-        private PaletteStates _RibbonAppMenuDocs;
-        public PaletteStates RibbonAppMenuDocs => Sub(ref _RibbonAppMenuDocs);
-        private PaletteStates _RibbonAppMenuDocsEntry;
-        public PaletteStates RibbonAppMenuDocsEntry => Sub(ref _RibbonAppMenuDocsEntry);
-        private PaletteStates _RibbonAppMenuDocsTitle;
-        public PaletteStates RibbonAppMenuDocsTitle => Sub(ref _RibbonAppMenuDocsTitle);
-        private PaletteStates _RibbonAppMenuInner;
-        public PaletteStates RibbonAppMenuInner => Sub(ref _RibbonAppMenuInner);
-        private PaletteStates _RibbonAppMenuOuter;
-        public PaletteStates RibbonAppMenuOuter => Sub(ref _RibbonAppMenuOuter);
-        private PaletteStates _RibbonGalleryBack;
-        public PaletteStates RibbonGalleryBack => Sub(ref _RibbonGalleryBack);
-        private PaletteStates _RibbonGalleryBorder;
-        public PaletteStates RibbonGalleryBorder => Sub(ref _RibbonGalleryBorder);
-        private PaletteStates _RibbonGroupArea;
-        public PaletteStates RibbonGroupArea => Sub(ref _RibbonGroupArea);
-        private PaletteStates _RibbonGroupButtonText;
-        public PaletteStates RibbonGroupButtonText => Sub(ref _RibbonGroupButtonText);
-        private PaletteStates _RibbonGroupCheckBoxText;
-        public PaletteStates RibbonGroupCheckBoxText => Sub(ref _RibbonGroupCheckBoxText);
-        private PaletteStates _RibbonGroupCollapsedBack;
-        public PaletteStates RibbonGroupCollapsedBack => Sub(ref _RibbonGroupCollapsedBack);
-        private PaletteStates _RibbonGroupCollapsedBorder;
-        public PaletteStates RibbonGroupCollapsedBorder => Sub(ref _RibbonGroupCollapsedBorder);
-        private PaletteStates _RibbonGroupCollapsedFrameBack;
-        public PaletteStates RibbonGroupCollapsedFrameBack => Sub(ref _RibbonGroupCollapsedFrameBack);
-        private PaletteStates _RibbonGroupCollapsedText;
-        public PaletteStates RibbonGroupCollapsedText => Sub(ref _RibbonGroupCollapsedText);
-        private PaletteStates _RibbonGroupLabelText;
-        public PaletteStates RibbonGroupLabelText => Sub(ref _RibbonGroupLabelText);
-        private PaletteStates _RibbonGroupNormalBorder;
-        public PaletteStates RibbonGroupNormalBorder => Sub(ref _RibbonGroupNormalBorder);
-        private PaletteStates _RibbonGroupNormalTitle;
-        public PaletteStates RibbonGroupNormalTitle => Sub(ref _RibbonGroupNormalTitle);
-        private PaletteStates _RibbonGroupRadioButtonText;
-        public PaletteStates RibbonGroupRadioButtonText => Sub(ref _RibbonGroupRadioButtonText);
-        private PaletteStates _RibbonQATFullbar;
-        public PaletteStates RibbonQATFullbar => Sub(ref _RibbonQATFullbar);
-        private PaletteStates _RibbonQATMinibar;
-        public PaletteStates RibbonQATMinibar => Sub(ref _RibbonQATMinibar);
-        private PaletteStates _RibbonQATOverflow;
-        public PaletteStates RibbonQATOverflow => Sub(ref _RibbonQATOverflow);
-        private PaletteStates _RibbonTab;
-        public PaletteStates RibbonTab => Sub(ref _RibbonTab);
-    }
-
-    public class KryptonPaletteTabStyles : PaletteStyleBase
-    {
+        /// <summary>The entry of that name, if the designer has set it.</summary>
+        internal PaletteStates Find(string name) => Part(name) as PaletteStates;
+        public PaletteStates ButtonAlternate => Sub<PaletteStates>();
+        public PaletteStates ButtonCommon => Sub<PaletteStates>();
+        public PaletteStates ButtonCustom1 => Sub<PaletteStates>();
+        public PaletteStates ButtonCustom2 => Sub<PaletteStates>();
+        public PaletteStates ButtonGallery => Sub<PaletteStates>();
+        public PaletteStates ButtonInputControl => Sub<PaletteStates>();
+        public PaletteStates ButtonListItem => Sub<PaletteStates>();
+        public PaletteStates ButtonLowProfile => Sub<PaletteStates>();
+        public PaletteStates ButtonNavigatorOverflow => Sub<PaletteStates>();
+        public PaletteStates ButtonNavigatorStack => Sub<PaletteStates>();
+        public PaletteStates ButtonStandalone => Sub<PaletteStates>();
+        public PaletteStates HeaderCalendar => Sub<PaletteStates>();
+        public PaletteStates HeaderCommon => Sub<PaletteStates>();
+        public PaletteStates HeaderCustom1 => Sub<PaletteStates>();
+        public PaletteStates HeaderCustom2 => Sub<PaletteStates>();
+        public PaletteStates HeaderDockActive => Sub<PaletteStates>();
+        public PaletteStates HeaderForm => Sub<PaletteStates>();
+        public PaletteStates HeaderPrimary => Sub<PaletteStates>();
+        public PaletteStates HeaderSecondary => Sub<PaletteStates>();
+        public PaletteStates GridCommon => Sub<PaletteStates>();
+        public PaletteStates GridCustom1 => Sub<PaletteStates>();
+        public PaletteStates GridList => Sub<PaletteStates>();
+        public PaletteStates GridSheet => Sub<PaletteStates>();
+        public PaletteStates ControlClient => Sub<PaletteStates>();
+        public PaletteStates ControlCustom1 => Sub<PaletteStates>();
+        public PaletteStates ControlGroupBox => Sub<PaletteStates>();
+        public PaletteStates ControlRibbon => Sub<PaletteStates>();
+        public PaletteStates ControlRibbonAppMenu => Sub<PaletteStates>();
+        public PaletteStates ControlToolTip => Sub<PaletteStates>();
+        public PaletteStates LabelBoldControl => Sub<PaletteStates>();
+        public PaletteStates LabelBoldPanel => Sub<PaletteStates>();
+        public PaletteStates LabelCaptionPanel => Sub<PaletteStates>();
+        public PaletteStates LabelNormalControl => Sub<PaletteStates>();
+        public PaletteStates LabelNormalPanel => Sub<PaletteStates>();
+        public PaletteStates PanelAlternate => Sub<PaletteStates>();
+        public PaletteStates PanelClient => Sub<PaletteStates>();
+        public PaletteStates PanelRibbonInactive => Sub<PaletteStates>();
+        public PaletteStates InputControlCommon => Sub<PaletteStates>();
+        public PaletteStates InputControlStandalone => Sub<PaletteStates>();
+        public PaletteStates FormCommon => Sub<PaletteStates>();
+        public PaletteStates SeparatorCommon => Sub<PaletteStates>();
+        public KryptonPaletteRibbonGeneral RibbonGeneral => Sub<KryptonPaletteRibbonGeneral>();
+        public PaletteStates RibbonAppButton => Sub<PaletteStates>();
+        public PaletteStates RibbonAppMenuDocs => Sub<PaletteStates>();
+        public PaletteStates RibbonAppMenuDocsEntry => Sub<PaletteStates>();
+        public PaletteStates RibbonAppMenuDocsTitle => Sub<PaletteStates>();
+        public PaletteStates RibbonAppMenuInner => Sub<PaletteStates>();
+        public PaletteStates RibbonAppMenuOuter => Sub<PaletteStates>();
+        public PaletteStates RibbonGalleryBack => Sub<PaletteStates>();
+        public PaletteStates RibbonGalleryBorder => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupArea => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupButtonText => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupCheckBoxText => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupCollapsedBack => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupCollapsedBorder => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupCollapsedFrameBack => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupCollapsedText => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupLabelText => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupNormalBorder => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupNormalTitle => Sub<PaletteStates>();
+        public PaletteStates RibbonGroupRadioButtonText => Sub<PaletteStates>();
+        public PaletteStates RibbonQATFullbar => Sub<PaletteStates>();
+        public PaletteStates RibbonQATMinibar => Sub<PaletteStates>();
+        public PaletteStates RibbonQATOverflow => Sub<PaletteStates>();
+        public PaletteStates RibbonTab => Sub<PaletteStates>();
     }
 
     public class KryptonPaletteTMS : PaletteStyleBase
     {
-        private KryptonPaletteTMSPart _Button;
-        public KryptonPaletteTMSPart Button => Sub(ref _Button);
-        private KryptonPaletteTMSPart _Grip;
-        public KryptonPaletteTMSPart Grip => Sub(ref _Grip);
-        private KryptonPaletteTMSPart _Menu;
-        public KryptonPaletteTMSPart Menu => Sub(ref _Menu);
-        private KryptonPaletteTMSPart _MenuStrip;
-        public KryptonPaletteTMSPart MenuStrip => Sub(ref _MenuStrip);
-        private KryptonPaletteTMSPart _Rafting;
-        public KryptonPaletteTMSPart Rafting => Sub(ref _Rafting);
-        private KryptonPaletteTMSPart _Separator;
-        public KryptonPaletteTMSPart Separator => Sub(ref _Separator);
-        private KryptonPaletteTMSPart _StatusStrip;
-        public KryptonPaletteTMSPart StatusStrip => Sub(ref _StatusStrip);
-        private KryptonPaletteTMSPart _ToolStrip;
-        public KryptonPaletteTMSPart ToolStrip => Sub(ref _ToolStrip);
+        public KryptonPaletteTMSPart Button => Sub<KryptonPaletteTMSPart>();
+        public KryptonPaletteTMSPart Grip => Sub<KryptonPaletteTMSPart>();
+        public KryptonPaletteTMSPart Menu => Sub<KryptonPaletteTMSPart>();
+        public KryptonPaletteTMSPart MenuStrip => Sub<KryptonPaletteTMSPart>();
+        public KryptonPaletteTMSPart Rafting => Sub<KryptonPaletteTMSPart>();
+        public KryptonPaletteTMSPart Separator => Sub<KryptonPaletteTMSPart>();
+        public KryptonPaletteTMSPart StatusStrip => Sub<KryptonPaletteTMSPart>();
+        public KryptonPaletteTMSPart ToolStrip => Sub<KryptonPaletteTMSPart>();
         public InheritBool UseRoundedEdges { get; set; }
     }
 
@@ -289,10 +180,8 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonPaletteImages : PaletteStyleBase
     {
-        private KryptonPaletteImageSet _CheckBox;
-        public KryptonPaletteImageSet CheckBox => Sub(ref _CheckBox);
-        private KryptonPaletteImageSet _RadioButton;
-        public KryptonPaletteImageSet RadioButton => Sub(ref _RadioButton);
+        public KryptonPaletteImageSet CheckBox => Sub<KryptonPaletteImageSet>();
+        public KryptonPaletteImageSet RadioButton => Sub<KryptonPaletteImageSet>();
     }
 
     public class KryptonPaletteImageSet : PaletteStyleBase
@@ -309,34 +198,21 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonPaletteButtonSpecs : PaletteStyleBase
     {
-        private KryptonPaletteButtonSpec _Close;
-        public KryptonPaletteButtonSpec Close => Sub(ref _Close);
-        private KryptonPaletteButtonSpec _Common;
-        public KryptonPaletteButtonSpec Common => Sub(ref _Common);
-        private KryptonPaletteButtonSpec _FormClose;
-        public KryptonPaletteButtonSpec FormClose => Sub(ref _FormClose);
-        private KryptonPaletteButtonSpec _FormMax;
-        public KryptonPaletteButtonSpec FormMax => Sub(ref _FormMax);
-        private KryptonPaletteButtonSpec _FormMin;
-        public KryptonPaletteButtonSpec FormMin => Sub(ref _FormMin);
-        private KryptonPaletteButtonSpec _FormRestore;
-        public KryptonPaletteButtonSpec FormRestore => Sub(ref _FormRestore);
-        private KryptonPaletteButtonSpec _Generic;
-        public KryptonPaletteButtonSpec Generic => Sub(ref _Generic);
-        private KryptonPaletteButtonSpec _RibbonExpand;
-        public KryptonPaletteButtonSpec RibbonExpand => Sub(ref _RibbonExpand);
-        private KryptonPaletteButtonSpec _RibbonMinimize;
-        public KryptonPaletteButtonSpec RibbonMinimize => Sub(ref _RibbonMinimize);
-        private KryptonPaletteButtonSpec _WorkspaceMaximize;
-        public KryptonPaletteButtonSpec WorkspaceMaximize => Sub(ref _WorkspaceMaximize);
-        private KryptonPaletteButtonSpec _WorkspaceRestore;
-        public KryptonPaletteButtonSpec WorkspaceRestore => Sub(ref _WorkspaceRestore);
+        public KryptonPaletteButtonSpec Close => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec Common => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec FormClose => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec FormMax => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec FormMin => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec FormRestore => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec Generic => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec RibbonExpand => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec RibbonMinimize => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec WorkspaceMaximize => Sub<KryptonPaletteButtonSpec>();
+        public KryptonPaletteButtonSpec WorkspaceRestore => Sub<KryptonPaletteButtonSpec>();
     }
 
     public class KryptonPaletteButtonSpec : PaletteStyleBase
     {
         public PaletteButtonStyle Style { get; set; }
-        public Image Image { get; set; }
-        public string Text { get; set; }
     }
 }

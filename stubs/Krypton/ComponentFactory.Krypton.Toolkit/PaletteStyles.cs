@@ -3,37 +3,50 @@
 // One chain of classes holds every part the callers reach, so each cast they make (PaletteDouble, PaletteTriple,
 // PaletteTripleRedirect, PaletteDataGridViewCells) is valid. A style notifies its owner when a value changes.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
-    /// <summary>Base of the style objects: remembers who to tell when a value changes.</summary>
+    /// <summary>Base of the style objects: remembers who to tell when a value changes, and holds its parts.</summary>
     public abstract class PaletteStyleBase
     {
         internal Action Changed;
+        private Dictionary<string, PaletteStyleBase> _parts;
         protected void OnChanged() => Changed?.Invoke();
-        protected T Sub<T>(ref T field) where T : PaletteStyleBase, new()
+
+        /// <summary>The part named like the calling property, made (and told to pass changes on) when first reached.</summary>
+        protected T Sub<T>([CallerMemberName] string name = null) where T : PaletteStyleBase, new()
         {
-            if (field == null) { field = new T(); field.Changed = () => OnChanged(); }
-            return field;
+            if (_parts == null) _parts = new Dictionary<string, PaletteStyleBase>();
+            if (!_parts.TryGetValue(name, out PaletteStyleBase part)) _parts[name] = part = new T { Changed = OnChanged };
+            return (T)part;
         }
+
+        /// <summary>The part of that name if it has been reached, else null.</summary>
+        internal PaletteStyleBase Part(string name) => _parts != null && _parts.TryGetValue(name, out PaletteStyleBase part) ? part : null;
     }
 
-    public class PaletteBack : PaletteStyleBase
+    /// <summary>A colour fill with an image: what a background and a text share.</summary>
+    public abstract class PaletteFill : PaletteStyleBase
     {
         private Color _c1 = Color.Empty;
         public Color Color1 { get => _c1; set { _c1 = value; OnChanged(); } }
         public Color Color2 { get; set; } = Color.Empty;
-        public Color Color3 { get; set; } = Color.Empty;
-        public Color Color4 { get; set; } = Color.Empty;
-        public Color Color5 { get; set; } = Color.Empty;
         public PaletteColorStyle ColorStyle { get; set; }
         public float ColorAngle { get; set; } = -1f;
-        public PaletteRectangleAlign ColorAlign { get; set; }
         public Image Image { get; set; }
         public PaletteImageStyle ImageStyle { get; set; }
         public PaletteRectangleAlign ImageAlign { get; set; }
+    }
+
+    public class PaletteBack : PaletteFill
+    {
+        public Color Color3 { get; set; } = Color.Empty;
+        public Color Color4 { get; set; } = Color.Empty;
+        public Color Color5 { get; set; } = Color.Empty;
         public InheritBool Draw { get; set; }
         public PaletteGraphicsHint GraphicsHint { get; set; }
     }
@@ -50,29 +63,17 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteRelativeAlign ImageH { get; set; }
         public PaletteRelativeAlign ImageV { get; set; }
         public PaletteImageEffect Effect { get; set; }
-        public Color ImageColorMap { get; set; } = Color.Empty;
-        public Color ImageColorTo { get; set; } = Color.Empty;
     }
 
-    public class PaletteContentText : PaletteStyleBase
+    public class PaletteContentText : PaletteFill
     {
-        private Font _font; private Color _c1 = Color.Empty;
+        private Font _font;
         public Font Font { get => _font; set { _font = value; OnChanged(); } }
-        public Color Color1 { get => _c1; set { _c1 = value; OnChanged(); } }
-        public Color Color2 { get; set; } = Color.Empty;
-        public PaletteColorStyle ColorStyle { get; set; }
-        public float ColorAngle { get; set; } = -1f;
-        public PaletteRectangleAlign ColorAlign { get; set; }
         public PaletteTextHint Hint { get; set; }
         public PaletteRelativeAlign TextH { get; set; }
         public PaletteRelativeAlign TextV { get; set; }
         public InheritBool MultiLine { get; set; }
         public PaletteRelativeAlign MultiLineH { get; set; }
-        public PaletteTextTrim Trim { get; set; }
-        public PaletteTextHotkeyPrefix Prefix { get; set; }
-        public Image Image { get; set; }
-        public PaletteImageStyle ImageStyle { get; set; }
-        public PaletteRectangleAlign ImageAlign { get; set; }
     }
 
     /// <summary>Content of a grid cell (one text) and, below it, the full content of a control.</summary>
@@ -83,10 +84,9 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class PaletteContent : PaletteDataGridViewContentStates
     {
-        private PaletteContentText _short, _long; private PaletteContentImage _image;
-        public PaletteContentText ShortText => Sub(ref _short);
-        public PaletteContentText LongText => Sub(ref _long);
-        public new PaletteContentImage Image => Sub(ref _image);
+        public PaletteContentText ShortText => Sub<PaletteContentText>();
+        public PaletteContentText LongText => Sub<PaletteContentText>();
+        public new PaletteContentImage Image => Sub<PaletteContentImage>();
         public int AdjacentGap { get; set; } = -1;
         public InheritBool DrawFocus { get; set; }
         public InheritBool Draw { get; set; }
@@ -96,9 +96,8 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class PaletteDouble : PaletteStyleBase
     {
-        private PaletteBack _back; private PaletteBorder _border;
-        public PaletteBack Back => Sub(ref _back);
-        public PaletteBorder Border => Sub(ref _border);
+        public PaletteBack Back => Sub<PaletteBack>();
+        public PaletteBorder Border => Sub<PaletteBorder>();
         public Color GetBackColor1(PaletteState state) => Back.Color1.IsEmpty ? SystemColors.Control : Back.Color1;
         public Color GetBackColor2(PaletteState state) => Back.Color2.IsEmpty ? GetBackColor1(state) : Back.Color2;
         public Color GetBorderColor1(PaletteState state) => Border.Color1.IsEmpty ? SystemColors.ControlDark : Border.Color1;
@@ -106,55 +105,39 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class PaletteTriple : PaletteDouble
     {
-        private PaletteContent _content;
-        public PaletteContent Content => Sub(ref _content);
+        public PaletteContent Content => Sub<PaletteContent>();
     }
 
     public class PaletteTripleRedirect : PaletteTriple { }
 
     public class PaletteDataGridViewCells : PaletteTripleRedirect
     {
-        private PaletteStyle _hc, _hr, _dc, _bg;
-        public PaletteStyle HeaderColumn => Sub(ref _hc);
-        public PaletteStyle HeaderRow => Sub(ref _hr);
-        public PaletteStyle DataCell => Sub(ref _dc);
-        public PaletteStyle Background => Sub(ref _bg);
+        public PaletteStyle HeaderColumn => Sub<PaletteStyle>();
+        public PaletteStyle HeaderRow => Sub<PaletteStyle>();
+        public PaletteStyle DataCell => Sub<PaletteStyle>();
+        public PaletteStyle Background => Sub<PaletteStyle>();
     }
 
     /// <summary>The state of a control or palette entry: every part that the callers reach.</summary>
     public class PaletteStyle : PaletteDataGridViewCells
     {
-        private PaletteContentText _short, _long; private PaletteContentImage _image;
-        private PaletteStyle _track, _tick, _position, _separator, _itemImageColumn, _heading, _outer, _inner, _comboBox,
-            _itemHighlight, _itemTextAlternate, _itemTextStandard, _item, _itemImage, _itemSplit, _itemShortcutText, _control,
-            _panel, _tab, _page, _header, _bar;
         private Font _font;
         // label / heading / input parts
-        public PaletteContentText ShortText => Sub(ref _short);
-        public PaletteContentText LongText => Sub(ref _long);
-        public PaletteContentImage Image => Sub(ref _image);
-        public PaletteStyle Track => Sub(ref _track);
-        public PaletteStyle Tick => Sub(ref _tick);
-        public PaletteStyle Position => Sub(ref _position);
-        public PaletteStyle Separator => Sub(ref _separator);
-        public PaletteStyle ItemImageColumn => Sub(ref _itemImageColumn);
-        public PaletteStyle Heading => Sub(ref _heading);
-        public PaletteStyle ControlOuter => Sub(ref _outer);
-        public PaletteStyle ControlInner => Sub(ref _inner);
-        public PaletteStyle ComboBox => Sub(ref _comboBox);
-        public PaletteStyle ItemHighlight => Sub(ref _itemHighlight);
-        public PaletteStyle ItemTextAlternate => Sub(ref _itemTextAlternate);
-        public PaletteStyle ItemTextStandard => Sub(ref _itemTextStandard);
-        public PaletteStyle Item => Sub(ref _item);
-        public PaletteStyle ItemImage => Sub(ref _itemImage);
-        public PaletteStyle ItemSplit => Sub(ref _itemSplit);
-        public PaletteStyle ItemShortcutText => Sub(ref _itemShortcutText);
-        public PaletteStyle Control => Sub(ref _control);
-        public PaletteStyle Panel => Sub(ref _panel);
-        public PaletteStyle Tab => Sub(ref _tab);
-        public PaletteStyle Page => Sub(ref _page);
-        public PaletteStyle Header => Sub(ref _header);
-        public PaletteStyle Bar => Sub(ref _bar);
+        public PaletteContentText ShortText => Sub<PaletteContentText>();
+        public PaletteContentText LongText => Sub<PaletteContentText>();
+        public PaletteContentImage Image => Sub<PaletteContentImage>();
+        public PaletteStyle Track => Sub<PaletteStyle>();
+        public PaletteStyle Tick => Sub<PaletteStyle>();
+        public PaletteStyle Position => Sub<PaletteStyle>();
+        public PaletteStyle Separator => Sub<PaletteStyle>();
+        public PaletteStyle ItemImageColumn => Sub<PaletteStyle>();
+        public PaletteStyle Heading => Sub<PaletteStyle>();
+        public PaletteStyle ControlOuter => Sub<PaletteStyle>();
+        public PaletteStyle ControlInner => Sub<PaletteStyle>();
+        public PaletteStyle ComboBox => Sub<PaletteStyle>();
+        public PaletteStyle ItemHighlight => Sub<PaletteStyle>();
+        public PaletteStyle ItemTextAlternate => Sub<PaletteStyle>();
+        public PaletteStyle Bar => Sub<PaletteStyle>();
         // single values
         public Color Color1 { get; set; } = Color.Empty;
         public Color Color2 { get; set; } = Color.Empty;
@@ -167,7 +150,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public Color BackColor3 { get; set; } = Color.Empty;
         public Color BackColor4 { get; set; } = Color.Empty;
         public Color BackColor5 { get; set; } = Color.Empty;
-        public PaletteRibbonColorStyle BackColorStyle { get; set; }
         public Color TextColor { get; set; } = Color.Empty;
         public Padding Padding { get; set; } = new Padding(-1);
         public Font Font { get => _font; set { _font = value; OnChanged(); } }
@@ -186,35 +168,27 @@ namespace ComponentFactory.Krypton.Toolkit
         public Padding BarPaddingInside { get; set; } = new Padding(-1);
     }
 
-    public enum PaletteRibbonColorStyle { Inherit, Empty, Solid, Linear, LinearBorder, RibbonAppMenuInner, RibbonAppMenuOuter, RibbonGroupNormalBorder }
-
     /// <summary>A set of states (StateCommon, StateNormal, ...) for a control or a palette entry.</summary>
     public class PaletteStates : PaletteStyle
     {
-        private PaletteStyle _common, _normal, _disabled, _pressed, _tracking, _active, _inactive, _selected, _focus,
-            _highlight, _checked, _checkedNormal, _checkedPressed, _checkedTracking, _overrideFocus, _overrideDefault, _contextNormal;
-        public PaletteStyle StateCommon => Sub(ref _common);
-        public PaletteStyle StateNormal => Sub(ref _normal);
-        public PaletteStyle StateDisabled => Sub(ref _disabled);
-        public PaletteStyle StatePressed => Sub(ref _pressed);
-        public PaletteStyle StateTracking => Sub(ref _tracking);
-        public PaletteStyle StateActive => Sub(ref _active);
-        public PaletteStyle StateInactive => Sub(ref _inactive);
-        public PaletteStyle StateSelected => Sub(ref _selected);
-        public PaletteStyle StateFocus => Sub(ref _focus);
-        public PaletteStyle StateHighlight => Sub(ref _highlight);
-        public PaletteStyle StateChecked => Sub(ref _checked);
-        public PaletteStyle StateCheckedNormal => Sub(ref _checkedNormal);
-        public PaletteStyle StateCheckedPressed => Sub(ref _checkedPressed);
-        public PaletteStyle StateCheckedTracking => Sub(ref _checkedTracking);
-        public PaletteStyle OverrideFocus => Sub(ref _overrideFocus);
-        public PaletteStyle OverrideDefault => Sub(ref _overrideDefault);
-        public PaletteStyle StateContextNormal => Sub(ref _contextNormal);
-        private PaletteStyle _ctxTracking, _ctxCheckedNormal, _ctxCheckedTracking, _overrideToday, _overrideBolded;
-        public PaletteStyle StateContextTracking => Sub(ref _ctxTracking);
-        public PaletteStyle StateContextCheckedNormal => Sub(ref _ctxCheckedNormal);
-        public PaletteStyle StateContextCheckedTracking => Sub(ref _ctxCheckedTracking);
-        public PaletteStyle OverrideToday => Sub(ref _overrideToday);
-        public PaletteStyle OverrideBolded => Sub(ref _overrideBolded);
+        public PaletteStyle StateCommon => Sub<PaletteStyle>();
+        public PaletteStyle StateNormal => Sub<PaletteStyle>();
+        public PaletteStyle StateDisabled => Sub<PaletteStyle>();
+        public PaletteStyle StatePressed => Sub<PaletteStyle>();
+        public PaletteStyle StateTracking => Sub<PaletteStyle>();
+        public PaletteStyle StateActive => Sub<PaletteStyle>();
+        public PaletteStyle StateInactive => Sub<PaletteStyle>();
+        public PaletteStyle StateSelected => Sub<PaletteStyle>();
+        public PaletteStyle StateHighlight => Sub<PaletteStyle>();
+        public PaletteStyle StateCheckedNormal => Sub<PaletteStyle>();
+        public PaletteStyle StateCheckedPressed => Sub<PaletteStyle>();
+        public PaletteStyle StateCheckedTracking => Sub<PaletteStyle>();
+        public PaletteStyle OverrideFocus => Sub<PaletteStyle>();
+        public PaletteStyle OverrideDefault => Sub<PaletteStyle>();
+        public PaletteStyle StateContextTracking => Sub<PaletteStyle>();
+        public PaletteStyle StateContextCheckedNormal => Sub<PaletteStyle>();
+        public PaletteStyle StateContextCheckedTracking => Sub<PaletteStyle>();
+        public PaletteStyle OverrideToday => Sub<PaletteStyle>();
+        public PaletteStyle OverrideBolded => Sub<PaletteStyle>();
     }
 }

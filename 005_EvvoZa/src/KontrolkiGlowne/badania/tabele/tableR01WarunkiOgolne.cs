@@ -20,6 +20,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             this.DoubleBuffered = true;
             InitializeComponent();
+            // A subclass (R02) reads its texts from its own lang section.
+            Name = GetType().Name;
          
 
             // Skipped in the designer, where Program and the database are not available.
@@ -45,6 +47,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         }
 
         /// <summary>
+        /// Table whose saved defaults the fields start with.
+        /// </summary>
+        private protected virtual TableAndElements tabela => TableAndElements.TableR01;
+
+        /// <summary>
         /// Fills each label from its column setup and each field from the saved default. Every
         /// label Tag must hold a ColumnSetup before GetValue or GetValueAsString runs, or their
         /// casts throw.
@@ -56,31 +63,31 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 // Each label keeps its own clone, so later changes to the shared collection do not
                 // alter it.
                 labelUn.Tag = kolekcjaKolumns["TAB_Un"].Clone();
-                labelUn.Text = Program.interfaceLang.ReadString("tableR01WarunkiOgolne", labelUn.Name, labelUn.Name).Replace("%1%", kolekcjaKolumns["TAB_Un"].getUnit);
+                labelUn.Text = Program.interfaceLang.ReadString(GetType().Name, labelUn.Name, labelUn.Name).Replace("%1%", kolekcjaKolumns["TAB_Un"].getUnit);
                 // Uses 230 when no saved constant exists. The value is converted from no prefix to
                 // the column's prefix, so a k prefix would show 230 as 0.23.
-                decimal domyslneUn = Program.bazaDanych.userProgramSetting.GetConstansValue(EvvoZa.DastawcyDanych.Protocol.TableAndElements.TableR01, userProgramSettingClass.ConstansValue.Un, 230);
+                decimal domyslneUn = Program.bazaDanych.userProgramSetting.GetConstansValue(tabela, userProgramSettingClass.ConstansValue.Un, 230);
                 textBoxUn.Text = BraroraUnit.ConvertFromTo(domyslneUn, EnumPrefix.NaN, ((ColumnSetup)labelUn.Tag).prefix).ToString();
             }
             if (kolekcjaKolumns.ContainsKey("TAB_Ul"))
             {
                 labelUl.Tag = kolekcjaKolumns["TAB_Ul"].Clone();
-                labelUl.Text = Program.interfaceLang.ReadString("tableR01WarunkiOgolne", labelUl.Name, labelUl.Name).Replace("%1%", kolekcjaKolumns["TAB_Ul"].getUnit);
-                decimal domyslneUn = Program.bazaDanych.userProgramSetting.GetConstansValue(EvvoZa.DastawcyDanych.Protocol.TableAndElements.TableR01, userProgramSettingClass.ConstansValue.Ul, 50);
+                labelUl.Text = Program.interfaceLang.ReadString(GetType().Name, labelUl.Name, labelUl.Name).Replace("%1%", kolekcjaKolumns["TAB_Ul"].getUnit);
+                decimal domyslneUn = Program.bazaDanych.userProgramSetting.GetConstansValue(tabela, userProgramSettingClass.ConstansValue.Ul, 50);
                 textBoxUl.Text = BraroraUnit.ConvertFromTo(domyslneUn, EnumPrefix.NaN, ((ColumnSetup)labelUl.Tag).prefix).ToString();
             }
             if (kolekcjaKolumns.ContainsKey("TAB_Ko"))
             {
                 labelKo.Tag = kolekcjaKolumns["TAB_Ko"].Clone();
-                labelKo.Text = Program.interfaceLang.ReadString("tableR01WarunkiOgolne", labelKo.Name, labelKo.Name);
-                decimal domyslneKo = Program.bazaDanych.userProgramSetting.GetConstansValue(EvvoZa.DastawcyDanych.Protocol.TableAndElements.TableR01, userProgramSettingClass.ConstansValue.Ko, 1m);
+                labelKo.Text = Program.interfaceLang.ReadString(GetType().Name, labelKo.Name, labelKo.Name);
+                decimal domyslneKo = Program.bazaDanych.userProgramSetting.GetConstansValue(tabela, userProgramSettingClass.ConstansValue.Ko, 1m);
                 textBoxKo.Text = BraroraUnit.ConvertFromTo(domyslneKo, EnumPrefix.NaN, ((ColumnSetup)labelUl.Tag).prefix).ToString();
             }
             if (kolekcjaKolumns.ContainsKey("TAB_Ta"))
             {
                 labelta.Tag = kolekcjaKolumns["TAB_Ta"].Clone();
-                labelta.Text = Program.interfaceLang.ReadString("tableR01WarunkiOgolne", labelta.Name, labelta.Name);
-                decimal domyslneTa = Program.bazaDanych.userProgramSetting.GetConstansValue(EvvoZa.DastawcyDanych.Protocol.TableAndElements.TableR01, userProgramSettingClass.ConstansValue.ta, 0.4m);
+                labelta.Text = Program.interfaceLang.ReadString(GetType().Name, labelta.Name, labelta.Name);
+                decimal domyslneTa = Program.bazaDanych.userProgramSetting.GetConstansValue(tabela, userProgramSettingClass.ConstansValue.ta, 0.4m);
                 // The saved ta is kept without a prefix and converted to the milli prefix, e.g.
                 // 0.4 gives 400. It is then rounded to an int and cast to the enum used as the
                 // combo's Key.
@@ -90,9 +97,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             if (kolekcjaKolumns.ContainsKey("TAB_TypSieci"))
             {
                 labelTypSieci.Tag = kolekcjaKolumns["TAB_TypSieci"].Clone();
-                labelTypSieci.Text = Program.interfaceLang.ReadString("tableR01WarunkiOgolne", labelTypSieci.Name, labelTypSieci.Name);
+                labelTypSieci.Text = Program.interfaceLang.ReadString(GetType().Name, labelTypSieci.Name, labelTypSieci.Name);
                 // Defaults to the first entry, TN-S.
                 comboBoxTypScieci.SelectedIndex = 0;
+            }
+            else
+            {
+                // A table without the column (R02) shows no earthing-system field.
+                labelTypSieci.Visible = comboBoxTypScieci.Visible = false;
             }
         }
 
@@ -118,8 +130,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             BraroraUnit.ParseToDefaultUnit((textBoxta.Text), out kwota);
             value.Add("TAB_Ta", kwota);
 
-            // The earthing system is stored as its display text.
-            value.Add("TAB_TypSieci", comboBoxTypScieci.Text);
+            // The earthing system is stored as its display text. Its label holds a ColumnSetup
+            // only when the table has the column.
+            if (labelTypSieci.Tag is ColumnSetup)
+                value.Add("TAB_TypSieci", comboBoxTypScieci.Text);
 
             return value;
         }
@@ -130,8 +144,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             output = output + ((ColumnSetup)labelUn.Tag).text + " = " + textBoxUn.Text + " " + ((ColumnSetup)labelUn.Tag).getUnit + ", ";
             output = output + ((ColumnSetup)labelUl.Tag).text + " = " + textBoxUl.Text + " " + ((ColumnSetup)labelUl.Tag).getUnit + ", ";
             output = output + ((ColumnSetup)labelKo.Tag).text + " = " + textBoxKo.Text + " " + ((ColumnSetup)labelKo.Tag).getUnit + ", ";
-            output = output + ((ColumnSetup)labelta.Tag).text + " = " + textBoxta.Text + ", ";
-            output = output + ((ColumnSetup)labelTypSieci.Tag).text + " = " + comboBoxTypScieci.Text;
+            output = output + ((ColumnSetup)labelta.Tag).text + " = " + textBoxta.Text;
+            if (labelTypSieci.Tag is ColumnSetup)
+                output = output + ", " + ((ColumnSetup)labelTypSieci.Tag).text + " = " + comboBoxTypScieci.Text;
             return output;
         }
 
@@ -149,7 +164,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                 textBoxta.SelectedValue = getValueStringToTa(wiersz, "TAB_Ta", textBoxta, (ColumnSetup)labelKo.Tag);
 
-                comboBoxTypScieci.Text = getStringValue(wiersz, "TAB_TypSieci");
+                if (labelTypSieci.Tag is ColumnSetup)
+                    comboBoxTypScieci.Text = getStringValue(wiersz, "TAB_TypSieci");
 
                 if (acceptButton != null)
                 {
@@ -165,7 +181,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             // Copies the raw cell values unconverted. Cells looks up a column by name and throws
             // if the row lacks any of these columns.
-            return new Dictionary<string, object>() { { "TAB_Un", wiersz.Cells["TAB_Un"].Value }, { "TAB_Ul", wiersz.Cells["TAB_Ul"].Value }, { "TAB_Ko", wiersz.Cells["TAB_Ko"].Value }, { "TAB_Ta", wiersz.Cells["TAB_Ta"].Value }, { "TAB_TypSieci", wiersz.Cells["TAB_TypSieci"].Value } };
+            Dictionary<string, object> value = new Dictionary<string, object>() { { "TAB_Un", wiersz.Cells["TAB_Un"].Value }, { "TAB_Ul", wiersz.Cells["TAB_Ul"].Value }, { "TAB_Ko", wiersz.Cells["TAB_Ko"].Value }, { "TAB_Ta", wiersz.Cells["TAB_Ta"].Value } };
+            if (labelTypSieci.Tag is ColumnSetup)
+                value.Add("TAB_TypSieci", wiersz.Cells["TAB_TypSieci"].Value);
+            return value;
         }
         /// <summary>
         /// Włącza przycisk akceptacji po zmianie wartości w kontrolce
