@@ -102,9 +102,9 @@ namespace EvvoZa.KontrolkiGlowne.badania
 
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelUwaga;
-        private ComponentFactory.Krypton.Toolkit.KryptonTextBox textBoxUwaga;
+        protected ComponentFactory.Krypton.Toolkit.KryptonTextBox textBoxUwaga;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelOcena;
-        private ComponentFactory.Krypton.Toolkit.KryptonComboBox comboBoxOcena;
+        protected ComponentFactory.Krypton.Toolkit.KryptonComboBox comboBoxOcena;
         private ComponentFactory.Krypton.Toolkit.KryptonButton buttonOK;
         private ComponentFactory.Krypton.Toolkit.KryptonButton buttonCancel;
     }

@@ -12,13 +12,22 @@ namespace EvvoZa.KontrolkiGlowne.badania
         private static readonly long[] verdicts = new long[] { 0, 3, 4 };
 
         public frmWorning()
+            : this("frmWorning", "evaluateAuto", "evaluatePositive", "evaluateNegative")
+        {
+        }
+
+        /// <summary>
+        /// The same layout for another dialog of a text and three choices: its texts come from the
+        /// lang section name, the choices from the keys given.
+        /// </summary>
+        protected frmWorning(string name, params string[] choices)
         {
             InitializeComponent();
+            this.Name = name;
             Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, true, this.Name);
             this.Text = Program.interfaceLang.ReadString(this.Name, "Title", "Title");
-            comboBoxOcena.Items.Add(Program.interfaceLang.ReadString(this.Name, "evaluateAuto", "evaluateAuto"));
-            comboBoxOcena.Items.Add(Program.interfaceLang.ReadString(this.Name, "evaluatePositive", "evaluatePositive"));
-            comboBoxOcena.Items.Add(Program.interfaceLang.ReadString(this.Name, "evaluateNegative", "evaluateNegative"));
+            foreach (string choice in choices)
+                comboBoxOcena.Items.Add(Program.interfaceLang.ReadString(this.Name, choice, choice));
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
@@ -201,6 +202,113 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
         {
             Program.protokol.Zalaczniki.SaveAttachmentDictionary(TypZalacznika, GetTreeID, dane);
             isModified = false;
+        }
+
+        /// <summary>The table BeginRows lays the attachment's labelled fields out in.</summary>
+        private TableLayoutPanel rows;
+
+        /// <summary>
+        /// Starts the layout the attachments of labelled fields share: a table of two columns (the
+        /// labels 280 wide, the fields the rest) that fills the control and scrolls, its first row
+        /// the bold title labelTitle. The Add methods add the rows in order, each control under its
+        /// name, with the name as its text until the language file gives one, and the next tab
+        /// index; EndRows puts the table in the control.
+        /// </summary>
+        protected void BeginRows()
+        {
+            this.rows = new TableLayoutPanel();
+            this.rows.SuspendLayout();
+            this.SuspendLayout();
+            this.rows.AutoScroll = true;
+            this.rows.ColumnCount = 2;
+            this.rows.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 280F));
+            this.rows.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.rows.Dock = DockStyle.Fill;
+            this.rows.Name = "tableLayoutPanel1";
+            AddHeader("labelTitle");
+        }
+
+        /// <summary>A row of one control across both columns.</summary>
+        protected T AddRow<T>(T control) where T : Control
+        {
+            AddCell(control, 0);
+            this.rows.SetColumnSpan(control, 2);
+            return control;
+        }
+
+        /// <summary>A row of the label of that name (none for null) and the field, which fills its cell.</summary>
+        protected T AddRow<T>(string label, T field) where T : Control
+        {
+            if (label != null)
+                AddCell(new KryptonLabel { Name = label, Text = label }, 0);
+            field.Dock = DockStyle.Fill;
+            return AddCell(field, 1, label == null);
+        }
+
+        /// <summary>A bold label across both columns, over the rows of its part.</summary>
+        protected void AddHeader(string name)
+        {
+            AddRow(new KryptonLabel { Name = name, Text = name, LabelStyle = LabelStyle.BoldControl });
+        }
+
+        /// <summary>A grid across both columns, its columns filling its width.</summary>
+        protected KryptonDataGridView AddGrid(string name)
+        {
+            return AddRow(new KryptonDataGridView { AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Dock = DockStyle.Fill, Name = name, Size = new Size(600, 200) });
+        }
+
+        /// <summary>A row of a button in the first column, as wide as its text.</summary>
+        protected void AddButton(string name, EventHandler click)
+        {
+            AddCell(new KryptonButton { AutoSize = true, Name = name, Text = name }, 0).Click += click;
+        }
+
+        private T AddCell<T>(T control, int column, bool newRow = true) where T : Control
+        {
+            if (newRow)
+            {
+                this.rows.RowCount++;
+                this.rows.RowStyles.Add(new RowStyle());
+            }
+            this.rows.Controls.Add(control, column, this.rows.RowCount - 1);
+            control.TabIndex = this.rows.Controls.Count - 1;
+            return control;
+        }
+
+        /// <summary>
+        /// Ends the layout BeginRows started: the table fills the control, 5 from its edges. The
+        /// control is named as its class, whose section of the language file gives its texts and lists.
+        /// </summary>
+        protected void EndRows()
+        {
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.rows);
+            this.Name = GetType().Name;
+            this.Padding = new Padding(5);
+            this.Size = new Size(760, 500);
+            this.rows.ResumeLayout(false);
+            this.rows.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>The overall evaluations of the language file (MainOverride); the index is stored.</summary>
+        protected void FillEvaluation(KryptonComboBox combo)
+        {
+            foreach (DataRow row in Program.bazaDanych.LoadFunctionDataToComboBoxColumn(this.Name, "MainOverride").Rows)
+                combo.Items.Add(row["Value"].ToString());
+            // With nothing stored the second evaluation is chosen, as in the visual inspection.
+            if (combo.Items.Count > 1)
+                combo.SelectedIndex = 1;
+        }
+
+        /// <summary>Ends the constructor: the texts, the colour and place of the panel, then the stored data.</summary>
+        protected void ShowAttachment()
+        {
+            this.ReloadLang();
+            this.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelAlternate, PaletteState.Normal);
+            this.Location = new Point(5, 5);
+            this.LoadData();
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Drawing;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
 
@@ -23,15 +22,7 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
                 foreach (DataRow row in Program.bazaDanych.LoadFunctionDataToComboBoxColumn(this.Name, combo.Name).Rows)
                     combo.Items.Add(row["Value"].ToString());
             }
-            this.ReloadLang();
-            this.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelAlternate, PaletteState.Normal);
-            this.Location = new Point(5, 5);
-            this.LoadData();
-        }
-
-        internal override void ReloadLang()
-        {
-            Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, false, this.Name);
+            ShowAttachment();
         }
 
         public override void LoadData()

@@ -1,5 +1,3 @@
-using System.Drawing;
-using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
 
 namespace EvvoZa.KontrolkiGlowne.zalaczniki
@@ -18,15 +16,7 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
             InitializeComponent();
             this._TypZalacznika = ZalcznikiType.Zalacznik6;
             this._label = ProtocolZalaczniki.ZalacznikLabel(this._TypZalacznika);
-            this.ReloadLang();
-            this.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelAlternate, PaletteState.Normal);
-            this.Location = new Point(5, 5);
-            this.LoadData();
-        }
-
-        internal override void ReloadLang()
-        {
-            Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, false, this.Name);
+            ShowAttachment();
         }
 
         public override void LoadData()

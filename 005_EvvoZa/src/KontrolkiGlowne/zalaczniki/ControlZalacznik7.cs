@@ -1,6 +1,3 @@
-using System.Data;
-using System.Drawing;
-using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
 
 namespace EvvoZa.KontrolkiGlowne.zalaczniki
@@ -21,30 +18,10 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
         {
             this._treeID = TRE_ID;
             InitializeComponent();
-            // The texts and lists are read from the section of the actual attachment.
-            this.Name = GetType().Name;
             this._TypZalacznika = typ;
             this._label = ProtocolZalaczniki.ZalacznikLabel(this._TypZalacznika);
             FillEvaluation(comboBoxEvaluate);
-            this.ReloadLang();
-            this.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelAlternate, PaletteState.Normal);
-            this.Location = new Point(5, 5);
-            this.LoadData();
-        }
-
-        /// <summary>The overall evaluations of the language file (MainOverride); the index is stored.</summary>
-        protected void FillEvaluation(KryptonComboBox combo)
-        {
-            foreach (DataRow row in Program.bazaDanych.LoadFunctionDataToComboBoxColumn(this.Name, "MainOverride").Rows)
-                combo.Items.Add(row["Value"].ToString());
-            // With nothing stored the second evaluation is chosen, as in the visual inspection.
-            if (combo.Items.Count > 1)
-                combo.SelectedIndex = 1;
-        }
-
-        internal override void ReloadLang()
-        {
-            Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, false, this.Name);
+            ShowAttachment();
         }
 
         public override void LoadData()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
@@ -37,10 +36,7 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
             ConfigureColumnInComoBox(dataGridView);
             dataGridView.CellValueChanged += dataGridView_CellValueChanged;
             dataGridView.DataError += (s, e) => e.ThrowException = false;
-            this.ReloadLang();
-            this.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelAlternate, PaletteState.Normal);
-            this.Location = new Point(5, 5);
-            this.LoadData();
+            ShowAttachment();
         }
 
         internal override void ReloadLang()

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.KontrolkiGlowne.zalaczniki.elv_point_properties_control;
 using Newtonsoft.Json;
@@ -29,10 +27,7 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
             this._label = ProtocolZalaczniki.ZalacznikLabel(this._TypZalacznika);
             foreach (DataRow row in Program.bazaDanych.LoadFunctionDataToComboBoxColumn(this.Name, "DevicesComboBox").Rows)
                 comboBoxDeviceType.Items.Add(row["Value"].ToString());
-            foreach (DataRow row in Program.bazaDanych.LoadFunctionDataToComboBoxColumn(this.Name, "MainOverride").Rows)
-                comboBoxEvaluate.Items.Add(row["Value"].ToString());
-            if (comboBoxEvaluate.Items.Count > 1)
-                comboBoxEvaluate.SelectedIndex = 1;
+            FillEvaluation(comboBoxEvaluate);
             // One column a property of a charging point.
             foreach (FieldInfo field in typeof(elv_point_properties_control_config).GetFields())
                 points.Columns.Add(field.Name, field.FieldType);
@@ -40,10 +35,7 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
             dataGridViewPoints.AllowUserToAddRows = false;
             dataGridViewPoints.AllowUserToDeleteRows = false;
             numericChargingPointsCount.ValueChanged += numericChargingPointsCount_ValueChanged;
-            this.ReloadLang();
-            this.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelAlternate, PaletteState.Normal);
-            this.Location = new Point(5, 5);
-            this.LoadData();
+            ShowAttachment();
         }
 
         internal override void ReloadLang()

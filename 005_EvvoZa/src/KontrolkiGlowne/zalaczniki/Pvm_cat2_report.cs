@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,10 +39,7 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
                 grid.Columns.Add(new KryptonDataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name", ReadOnly = true });
                 grid.Columns.Add(new KryptonDataGridViewTextBoxColumn { Name = "Description", DataPropertyName = "Description", FillWeight = 300 });
             }
-            this.ReloadLang();
-            this.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelAlternate, PaletteState.Normal);
-            this.Location = new Point(5, 5);
-            this.LoadData();
+            ShowAttachment();
         }
 
         internal override void ReloadLang()

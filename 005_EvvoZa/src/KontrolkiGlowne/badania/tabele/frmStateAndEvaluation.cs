@@ -1,24 +1,19 @@
-using ComponentFactory.Krypton.Toolkit;
 using System.Windows.Forms;
 
 namespace EvvoZa.KontrolkiGlowne.badania.tabele
 {
     /// <summary>
-    /// Edits a state description together with its verification. The verification is stored as
-    /// the evaluation codes use it: "" not judged, "1" positive, "2" negative.
+    /// Edits a state description (the text box) together with its verification (the combo), in the
+    /// layout of frmWorning. The verification is stored as the evaluation codes use it: "" not
+    /// judged, "1" positive, "2" negative.
     /// </summary>
-    public partial class frmStateAndEvaluation : KryptonForm
+    public class frmStateAndEvaluation : frmWorning
     {
         private static readonly string[] verifications = new string[] { "", "1", "2" };
 
         public frmStateAndEvaluation()
+            : base("frmStateAndEvaluation", "verificationNone", "verificationPositive", "verificationNegative")
         {
-            InitializeComponent();
-            Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, true, this.Name);
-            this.Text = Program.interfaceLang.ReadString(this.Name, "Title", "Title");
-            comboBoxWeryfikacja.Items.Add(Program.interfaceLang.ReadString(this.Name, "verificationNone", "-"));
-            comboBoxWeryfikacja.Items.Add(Program.interfaceLang.ReadString(this.Name, "verificationPositive", "verificationPositive"));
-            comboBoxWeryfikacja.Items.Add(Program.interfaceLang.ReadString(this.Name, "verificationNegative", "verificationNegative"));
         }
 
         /// <summary>
@@ -28,13 +23,13 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             using (frmStateAndEvaluation frm = new frmStateAndEvaluation())
             {
-                frm.textBoxOpinia.Text = valueOpinia;
+                frm.textBoxUwaga.Text = valueOpinia;
                 int index = System.Array.IndexOf(verifications, valueWeryfication == null ? "" : valueWeryfication.ToString());
-                frm.comboBoxWeryfikacja.SelectedIndex = index < 0 ? 0 : index;
+                frm.comboBoxOcena.SelectedIndex = index < 0 ? 0 : index;
                 if (frm.ShowDialog(owner) != DialogResult.OK)
                     return false;
-                valueOpinia = frm.textBoxOpinia.Text;
-                valueWeryfication = verifications[frm.comboBoxWeryfikacja.SelectedIndex];
+                valueOpinia = frm.textBoxUwaga.Text;
+                valueWeryfication = verifications[frm.comboBoxOcena.SelectedIndex];
                 return true;
             }
         }
