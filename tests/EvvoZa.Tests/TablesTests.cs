@@ -205,6 +205,11 @@ namespace EvvoZa.Tests
             Select(tabela, 2);
             tabela.UpRow();
             Assert.Equal(new[] { "A", "C", "B" }, Names(tabela));
+            // The grid goes on painting its cells after the move.
+            int komorki = 0;
+            tabela.dataGridView.CellPainting += (s, e) => komorki++;
+            tabela.dataGridView.Refresh();
+            Assert.True(komorki > 0);
             Select(tabela, 0);
             tabela.DownRow();
             Assert.Equal(new[] { "C", "A", "B" }, Names(tabela));

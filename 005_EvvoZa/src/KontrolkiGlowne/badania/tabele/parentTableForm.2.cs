@@ -65,6 +65,13 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         // used to draw it, plus 2 px of margin, so the measured height matches
                         // what will actually wrap.
                         var wysokoscKomorki = TextRenderer.MeasureText(e.FormattedValue.ToString(), e.CellStyle.Font, e.CellBounds.Size, flagi).Height + 2;
+                        // As for title rows: a row without its RowSetup (MoveRow clears the Tag)
+                        // gets it from RowHeightInfoNeeded, which Mono raises only from
+                        // UpdateRowHeightInfo, not when the grid paints.
+                        if (dataGridView.Rows[e.RowIndex].Tag == null)
+                        {
+                            dataGridView.UpdateRowHeightInfo(e.RowIndex, false);
+                        }
 
                         // The row only ever grows here. Drawing is skipped for this pass because
                         // UpdateRowHeightInfo resizes the row and the grid repaints the cell at
