@@ -25,41 +25,24 @@ namespace EvvoZa.Tests
     public class PrintProtocolTests : IClassFixture<StartFixture>, IDisposable
     {
         private readonly StartFixture fixture;
+        private readonly ViewsTestProtocol protokol;
         private readonly MainFormClass form;
         private readonly List<Form> okna = new List<Form>();
-        private readonly Timer komunikaty = new Timer { Interval = 200 };
 
         public PrintProtocolTests(StartFixture fixture)
         {
             this.fixture = fixture;
-            komunikaty.Tick += (s, e) =>
-            {
-                foreach (MyKryptonMessageBox box in Application.OpenForms.OfType<MyKryptonMessageBox>().Where(f => f.Visible).ToList())
-                    box.DialogResult = DialogResult.Cancel;
-            };
-            komunikaty.Start();
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
-            MainFormClass.splash = new frmSplash();
-            form = new MainFormClass();
-            form.startArguments = new string[0];
-            Program.mainForm = form;
-            Program.kryptonManager = form.kryptonManager;
-            form.Show();
-            Application.DoEvents();
-            string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
-            Assert.True(form.CreateNew(plik, FileLocationType.None));
+            protokol = ViewsTestProtocol.New(fixture);
+            form = protokol.Form;
             BraroRaPrintDocument.isDemo = false;
         }
 
         public void Dispose()
         {
             BraroRaPrintDocument.isDemo = true;
-            komunikaty.Dispose();
             foreach (Form f in okna)
                 f.Dispose();
-            Program.protokol?.Close();
-            Program.protokol = null;
-            form.Dispose();
+            protokol.Dispose();
         }
 
         /// <summary>The column setup the program's defaults give a table (as TablesTests makes it).</summary>

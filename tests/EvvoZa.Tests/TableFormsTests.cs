@@ -18,28 +18,20 @@ namespace EvvoZa.Tests
     // temp folder, and the rules their general-conditions panels hand to the tables.
     public class TableFormsTests : IClassFixture<StartFixture>, IDisposable
     {
+        private readonly ViewsTestProtocol protokol;
         private readonly MainFormClass form;
         private readonly string plik;
 
         public TableFormsTests(StartFixture fixture)
         {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
-            MainFormClass.splash = new frmSplash();
-            form = new MainFormClass();
-            form.startArguments = new string[0];
-            Program.mainForm = form;
-            Program.kryptonManager = form.kryptonManager;
-            form.Show();
-            Application.DoEvents();
-            plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
-            Assert.True(form.CreateNew(plik, FileLocationType.None));
+            protokol = ViewsTestProtocol.New(fixture);
+            form = protokol.Form;
+            plik = protokol.File;
         }
 
         public void Dispose()
         {
-            Program.protokol?.Close();
-            Program.protokol = null;
-            form.Dispose();
+            protokol.Dispose();
         }
 
         public static IEnumerable<object[]> TableTypes()

@@ -19,43 +19,23 @@ namespace EvvoZa.Tests
     // and the rules the tables evaluate their rows with.
     public class TablesTests : IClassFixture<StartFixture>, IDisposable
     {
-        private readonly StartFixture fixture;
+        private readonly ViewsTestProtocol protokol;
         private readonly MainFormClass form;
         private readonly string plik;
         private readonly List<Form> okna = new List<Form>();
-        private readonly Timer komunikaty = new Timer { Interval = 200 };
 
         public TablesTests(StartFixture fixture)
         {
-            this.fixture = fixture;
-            // A message box the test does not expect is closed, so a failing step ends the test
-            // instead of waiting for an answer.
-            komunikaty.Tick += (s, e) =>
-            {
-                foreach (MyKryptonMessageBox box in Application.OpenForms.OfType<MyKryptonMessageBox>().Where(f => f.Visible).ToList())
-                    box.DialogResult = DialogResult.Cancel;
-            };
-            komunikaty.Start();
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
-            MainFormClass.splash = new frmSplash();
-            form = new MainFormClass();
-            form.startArguments = new string[0];
-            Program.mainForm = form;
-            Program.kryptonManager = form.kryptonManager;
-            form.Show();
-            Application.DoEvents();
-            plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
-            Assert.True(form.CreateNew(plik, FileLocationType.None));
+            protokol = ViewsTestProtocol.New(fixture);
+            form = protokol.Form;
+            plik = protokol.File;
         }
 
         public void Dispose()
         {
-            komunikaty.Dispose();
             foreach (Form f in okna)
                 f.Dispose();
-            Program.protokol?.Close();
-            Program.protokol = null;
-            form.Dispose();
+            protokol.Dispose();
         }
 
         private long TreeID

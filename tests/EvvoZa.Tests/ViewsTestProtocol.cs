@@ -59,6 +59,14 @@ namespace EvvoZa.Tests
             }
         }
 
+        /// <summary>The main window with a new protocol made by the program's New.</summary>
+        internal static ViewsTestProtocol New(StartFixture fixture)
+        {
+            ViewsTestProtocol protokol = new ViewsTestProtocol(fixture, false);
+            Assert.True(protokol.Form.CreateNew(protokol.File, FileLocationType.None));
+            return protokol;
+        }
+
         /// <summary>The schedule database in the fixture's data folder.</summary>
         internal HarmonogramBase Harmonogram
         {

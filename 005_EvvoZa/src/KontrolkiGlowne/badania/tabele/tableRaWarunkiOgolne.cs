@@ -1,9 +1,6 @@
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
-using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Forms;
 
 namespace EvvoZa.KontrolkiGlowne.badania.tabele
 {
@@ -11,13 +8,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
     /// General conditions of a table whose result is graded against one resistance limit Ra
     /// (R06, R10, R27, R30, R31); each table's panel names its table and the default limit.
     /// </summary>
-    public partial class tableRaWarunkiOgolne : warunkiOgolne
+    public partial class tableRaWarunkiOgolne : tableListWarunkiOgolne
     {
-        private TableParameters _tableParameters = new TableParameters();
-        private List<TableManager.Table> _listOfGeneralConditions = new List<TableManager.Table>();
-        private readonly TableAndElements _table;
-        private readonly decimal _defaultRa;
-
         /// <summary>Only for the designer.</summary>
         public tableRaWarunkiOgolne() : this(TableAndElements.TableR06, 1)
         {
@@ -25,105 +17,21 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
         private protected tableRaWarunkiOgolne(TableAndElements table, decimal defaultRa)
         {
-            _table = table;
-            _defaultRa = defaultRa;
             InitializeComponent();
             Name = GetType().Name;
             Tag = Name;
-            // The list holds the control instances, so it is built after InitializeComponent.
-            _listOfGeneralConditions = CreateListOfGeneralConditions();
-            if (!designTime)
-            {
-                tableLayoutPanel1.BackColor = this.BackColor;
-                Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, false, this.Name);
-                // OK stays disabled until a row is loaded or a key is typed.
-                acceptButton = buttonOk;
-                if (acceptButton != null)
-                {
-                    acceptButton.Enabled = false;
-                }
-            }
-        }
-
-        internal override void PrepareLabelParameter(Dictionary<string, ColumnSetup> columnsCollection)
-        {
-            _listOfGeneralConditions.ForEach(x => _tableParameters.PrepareLabel(columnsCollection, x.Label, x.TextBox, x.ColumnName, GetType().Name, x.MeasurementTable, x.Value, x.DefaultValue));
-        }
-
-        internal override Dictionary<string, object> GetValue()
-        {
-            var values = new Dictionary<string, object>();
-            foreach (TableManager.Table item in _listOfGeneralConditions)
-            {
-                // The column unit is appended so the typed number is read in the column's prefix
-                // and returned in the default unit.
-                BraroraUnit.ParseToDefaultUnit(item.TextBox.Text + ((ColumnSetup)item.Label.Tag).getUnit, out decimal value);
-                values.Add(item.ColumnName, value);
-            }
-            return values;
-        }
-
-        internal override string GetValueAsString()
-        {
-            return string.Join(", ", _listOfGeneralConditions.Select(c => ((ColumnSetup)c.Label.Tag).text + " = " + c.TextBox.Text + " " + ((ColumnSetup)c.Label.Tag).getUnit));
-        }
-
-        internal override void SetValue(DataGridViewRow row)
-        {
-            foreach (TableManager.Table item in _listOfGeneralConditions)
-            {
-                item.TextBox.Text = getValueStringToTextBox(row, item.ColumnName, item.TextBox, (ColumnSetup)item.Label.Tag);
-            }
-            if (acceptButton != null)
-            {
-                acceptButton.Enabled = true;
-            }
-        }
-
-        /// <summary>
-        /// Raw cell values, without unit conversion.
-        /// </summary>
-        internal override Dictionary<string, object> ParseDefaultValueFromRow(DataGridViewRow row)
-        {
-            return _listOfGeneralConditions.ToDictionary(x => x.ColumnName, x => row.Cells[x.ColumnName].Value);
-        }
-
-        private void textBoxRa_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (acceptButton != null)
-            {
-                acceptButton.Enabled = true;
-            }
-        }
-
-        private void buttonOk_Click(object sender, EventArgs e)
-        {
-            UpdateValueInProtocol();
-        }
-
-        /// <summary>
-        /// Stores the typed values as the user's defaults, converted from the grid column's prefix
-        /// to the absolute value PrepareLabel reads back.
-        /// </summary>
-        protected override void SaveUserValue()
-        {
-            _listOfGeneralConditions.ForEach(x => _tableParameters.SaveUserValue(x.TextBox, ((ColumnSetup)owner.dataGridView.Columns[x.ColumnName].Tag).prefix, EnumPrefix.NaN, x.MeasurementTable, x.Value));
-        }
-
-        private List<TableManager.Table> CreateListOfGeneralConditions()
-        {
-            return new List<TableManager.Table>()
+            SetListOfGeneralConditions(new List<TableManager.Table>()
             {
                 new TableManager.Table()
                 {
                     ColumnName = "TAB_Ra",
                     TextBox = textBoxRa,
                     Label = labelRa,
-                    MeasurementTable = _table,
+                    MeasurementTable = table,
                     Value = userProgramSettingClass.ConstansValue.Ra,
-                    DefaultValue = _defaultRa
+                    DefaultValue = defaultRa
                 },
-            };
+            }, tableLayoutPanel1, buttonOk);
         }
     }
 }
