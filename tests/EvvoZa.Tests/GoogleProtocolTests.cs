@@ -25,14 +25,7 @@ namespace EvvoZa.Tests
 
         public GoogleProtocolTests(StartFixture start, GoogleServerFixture google)
         {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
-            MainFormClass.splash = new frmSplash();
-            form = new MainFormClass();
-            form.startArguments = new string[0];
-            Program.mainForm = form;
-            Program.kryptonManager = form.kryptonManager;
-            form.Show();
-            Application.DoEvents();
+            form = ViewsTestProtocol.MainWindow();
         }
 
         public void Dispose()

@@ -48,15 +48,7 @@ namespace EvvoZa.Tests
         public StartTests(StartFixture fixture)
         {
             this.fixture = fixture;
-            // The program expects the decimal comma of its users' regional settings.
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
-            MainFormClass.splash = new frmSplash();
-            form = new MainFormClass();
-            form.startArguments = new string[0];
-            Program.mainForm = form;
-            Program.kryptonManager = form.kryptonManager;
-            form.Show();
-            Application.DoEvents();
+            form = ViewsTestProtocol.MainWindow();
         }
 
         public void Dispose()

@@ -38,14 +38,7 @@ namespace EvvoZa.Tests
                     box.DialogResult = Answer;
             };
             answer.Start();
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
-            MainFormClass.splash = new frmSplash();
-            Form = new MainFormClass();
-            Form.startArguments = new string[0];
-            Program.mainForm = Form;
-            Program.kryptonManager = Form.kryptonManager;
-            Form.Show();
-            Application.DoEvents();
+            Form = MainWindow();
             File = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
             if (withProtocol)
             {
@@ -57,6 +50,20 @@ namespace EvvoZa.Tests
                 typeof(classProtokol).GetMethod("CreateProtocolElement", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(Program.protokol, new object[] { connection, true, true, true });
             }
+        }
+
+        /// <summary>The main window as the program's start shows it, in the regional settings of its users.</summary>
+        internal static MainFormClass MainWindow()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            MainFormClass.splash = new frmSplash();
+            MainFormClass form = new MainFormClass();
+            form.startArguments = new string[0];
+            Program.mainForm = form;
+            Program.kryptonManager = form.kryptonManager;
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
 
         /// <summary>The main window with a new protocol made by the program's New.</summary>

@@ -49,12 +49,14 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             LoadFirmy();
         }
 
-        private static KryptonDataGridView Grid(string name)
+        /// <summary>A read-only list of whole rows, as the reference windows show their tables.</summary>
+        internal static KryptonDataGridView Grid(string name)
         {
             return new KryptonDataGridView { Name = name, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
         }
 
-        private static FlowLayoutPanel Przyciski(string nazwa, EventHandler dodaj, EventHandler edytuj, EventHandler usun)
+        /// <summary>The add, edit and delete buttons of a list, named buttonDodaj, buttonEdytuj and buttonUsun followed by nazwa.</summary>
+        internal static FlowLayoutPanel Przyciski(string nazwa, EventHandler dodaj, EventHandler edytuj, EventHandler usun)
         {
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };
             foreach (var (akcja, handler) in new[] { ("buttonDodaj", dodaj), ("buttonEdytuj", edytuj), ("buttonUsun", usun) })
@@ -89,7 +91,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
                 column.Visible = !column.Name.Contains("k_1_ID") && column.Name != "WLA_ID";
         }
 
-        private static string Id(DataGridView grid, string column)
+        /// <summary>The column's value in the current row; null without a current row or such a column.</summary>
+        internal static string Id(DataGridView grid, string column)
         {
             if (grid.CurrentRow == null || !grid.Columns.Contains(column)) return null;
             return grid.CurrentRow.Cells[column].Value?.ToString();

@@ -29,16 +29,9 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             StartPosition = FormStartPosition.CenterParent;
             textBoxFiltr = new KryptonTextBox { Name = "textBoxFiltr", Dock = DockStyle.Top };
             textBoxFiltr.TextChanged += (s, e) => LoadData();
-            grid = new KryptonDataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
+            grid = frmFirmy.Grid("grid");
             grid.CellDoubleClick += (s, e) => buttonEdytuj_Click(s, e);
-            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };
-            foreach (var (nazwa, handler) in new (string, EventHandler)[] { ("buttonDodaj", buttonDodaj_Click), ("buttonEdytuj", buttonEdytuj_Click), ("buttonUsun", buttonUsun_Click) })
-            {
-                KryptonButton button = new KryptonButton { Name = nazwa, AutoSize = true };
-                button.Values.Text = nazwa;
-                button.Click += handler;
-                panel.Controls.Add(button);
-            }
+            FlowLayoutPanel panel = frmFirmy.Przyciski("", buttonDodaj_Click, buttonEdytuj_Click, buttonUsun_Click);
             Controls.Add(grid);
             Controls.Add(panel);
             Controls.Add(textBoxFiltr);
@@ -57,7 +50,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
 
         private string Pole(string column)
         {
-            return grid.CurrentRow != null && grid.Columns.Contains(column) ? grid.CurrentRow.Cells[column].Value?.ToString() : null;
+            return frmFirmy.Id(grid, column);
         }
 
         private void buttonDodaj_Click(object sender, EventArgs e)
