@@ -1,6 +1,9 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
+using EvvoZa.KontrolkiGlowne.Harmonogram;
 using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager;
 using GoogleMicrosoftAPI.GMA.Model;
 using Xunit;
@@ -8,9 +11,14 @@ using Xunit;
 namespace EvvoZa.Tests
 {
     [Collection("Google")]
-    public class GoogleCalendarTests
+    public class GoogleCalendarTests : IClassFixture<StartFixture>
     {
-        public GoogleCalendarTests(GoogleServerFixture fx) { }
+        private readonly StartFixture start;
+
+        public GoogleCalendarTests(GoogleServerFixture fx, StartFixture start)
+        {
+            this.start = start;
+        }
 
         private static async Task<GoogleCalendarManager> Manager()
         {
@@ -24,23 +32,55 @@ namespace EvvoZa.Tests
             new GoogleEvent { Name = name, Date = date.ToString(), Location = "Kraków, ul. Długa 1", Description = "Protokol_12.pe6" };
 
         /// <summary>
-        /// J48: a schedule task (next measurement date) goes to the calendar and comes back in the
-        /// manager's listing with its name, place and date.
+        /// J48 with the calendar: a Google Calendar task added in the schedule becomes an event with
+        /// its title, place and date and keeps the event's id; editing the task changes the event,
+        /// deleting it removes the event; an event put on the calendar comes into the schedule once.
         /// </summary>
         [Fact]
-        public async Task ScheduleTaskReachesTheCalendarAndComesBack()
+        public void ScheduleTasksOfGoogleCalendarAreKeptOnTheCalendar()
         {
-            var manager = await Manager();
-            string name = "Pomiary " + Guid.NewGuid().ToString("N");
-            DateTime date = DateTime.Today.AddDays(14).AddHours(9);
+            var manager = Manager().GetAwaiter().GetResult();
+            using (ViewsTestProtocol p = new ViewsTestProtocol(start, false))
+            {
+                HarmonogramBase harmonogram = p.Harmonogram;
+                harmonogram.ClearDataBase();
+                string name = "Pomiary " + Guid.NewGuid().ToString("N");
+                DateTime date = DateTime.Today.AddDays(14);
+                using (frmEditTask frm = new frmEditTask())
+                {
+                    frm.SetData(HarmonogramBase.TaskTyp.GoogleCalendar, date, "", "Kraków, ul. Długa 1", name, "", "");
+                    Assert.True(frm.SaveNew(harmonogram));
+                }
+                long id = harmonogram.LocaliseTask(HarmonogramBase.TaskTyp.GoogleCalendar, date, "", "", name, "", "");
+                var stored = manager.GetGoogleEvents(".pe6").Single(x => x.Name == name);
+                Assert.Equal("Kraków, ul. Długa 1", stored.Location);
+                Assert.Equal(date, DateTime.Parse(stored.Date));
+                Assert.Equal(stored.Id, harmonogram.GetGoogleEventId(id));
 
-            manager.UploadEvent(Task(name, date));
+                using (frmEditTask frm = new frmEditTask())
+                {
+                    frm.SetData(HarmonogramBase.TaskTyp.GoogleCalendar, date.AddDays(1), "", "Kraków, ul. Długa 1", name + " (zmieniony)", "", "");
+                    Assert.True(frm.Save(harmonogram, id));
+                }
+                var updated = manager.GetEvent(stored.Id);
+                Assert.Equal(name + " (zmieniony)", updated.Summary);
+                Assert.Equal(date.AddDays(1), updated.Start.DateTime);
 
-            var back = manager.GetGoogleEvents(".pe6").Where(x => x.Name == name).ToList();
-            Assert.Single(back);
-            Assert.Equal("Kraków, ul. Długa 1", back[0].Location);
-            Assert.Equal(date, DateTime.Parse(back[0].Date));
-            Assert.True(manager.CheckGoogleEventExist(back[0].Id));
+                using (frmHarmonogram window = new frmHarmonogram())
+                {
+                    Assert.True(window.DeleteTask(id, false));
+                }
+                Assert.False(manager.CheckGoogleEventExist(stored.Id));
+
+                string fromCalendar = "Z kalendarza " + Guid.NewGuid().ToString("N");
+                manager.UploadEvent(Task(fromCalendar, DateTime.Today.AddMonths(2)));
+                new frmHarmonogram().Dispose();
+                new frmHarmonogram().Dispose();
+                DataTable tasks = harmonogram.GetHarmonogram(DateTime.MinValue, DateTime.MaxValue, DateTime.MinValue, HarmonogramBase.TaskTyp.All, "", "", fromCalendar, "", "");
+                Assert.Single(tasks.Rows);
+                Assert.Equal(DateTime.Today.AddMonths(2), DateTime.Parse(tasks.Rows[0]["HAR_Date"].ToString()));
+                Assert.Equal("Kraków, ul. Długa 1", tasks.Rows[0]["HAR_Adres"]);
+            }
         }
 
         /// <summary>
@@ -66,33 +106,6 @@ namespace EvvoZa.Tests
             Assert.Equal(new int?[] { 1440, 10 }, a.Reminders.Overrides.Select(r => r.Minutes).ToArray());
             Assert.Null(b.Attendees);
             Assert.True(b.Reminders.UseDefault);
-        }
-
-        /// <summary>
-        /// Editing a task rewrites the event's name and date; deleting it removes it from the
-        /// calendar.
-        /// </summary>
-        [Fact]
-        public async Task EditedTaskIsUpdatedAndDeletedTaskIsGone()
-        {
-            var manager = await Manager();
-            string name = "Edit " + Guid.NewGuid().ToString("N");
-            manager.UploadEvent(Task(name, DateTime.Today.AddDays(5)));
-            var stored = manager.GetGoogleEvents(".pe6").Single(x => x.Name == name);
-
-            stored.Name = name + " (zmieniony)";
-            stored.Date = DateTime.Today.AddDays(6).ToString();
-            stored.Description = "Protokol_13.pe6";
-            manager.UpdateEvent(stored);
-
-            var updated = manager.GetEvent(stored.Id);
-            Assert.Equal(name + " (zmieniony)", updated.Summary);
-            Assert.Equal(DateTime.Today.AddDays(6), updated.Start.DateTime);
-            Assert.Equal("Kraków, ul. Długa 1", updated.Location);
-
-            manager.DeleteEvent(stored);
-            Assert.False(manager.CheckGoogleEventExist(stored.Id));
-            Assert.DoesNotContain(manager.GetGoogleEvents(".pe6"), x => x.Id == stored.Id);
         }
 
         /// <summary>

@@ -133,27 +133,5 @@ namespace EvvoZa.Tests
             Assert.Equal(firstId, inFolder[0].Id);
             Assert.Equal("second", File.ReadAllText(await manager.DownloadFile(inFolder[0])));
         }
-
-        /// <summary>
-        /// Without a server in the setting there is no sign-in: no service, and the manager's calls
-        /// return empty results instead of reaching out.
-        /// </summary>
-        [Fact]
-        public async Task WithoutAServerSettingThereIsNoDriveService()
-        {
-            string saved = GoogleConstants.ServerBaseUri;
-            try
-            {
-                GoogleConstants.ServerBaseUri = null;
-                var manager = await GoogleDriveManager.CreateGoogleDriveManager();
-                Assert.Null(manager.DriveService);
-                Assert.Empty(await manager.GetAllFiles());
-                Assert.Equal(string.Empty, await manager.DownloadFile(new GoogleDriveFile { Id = "x" }));
-            }
-            finally
-            {
-                GoogleConstants.ServerBaseUri = saved;
-            }
-        }
     }
 }

@@ -100,9 +100,43 @@ namespace EvvoZa.Tests
         }
 
         /// <summary>
+        /// Answers the dialogs of "Open": Google Drive in the location dialog, then the file of that
+        /// name in the Drive's root once the files have loaded.
+        /// </summary>
+        private static Timer ChooseGoogleDriveAndFile(string name)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var location = Application.OpenForms.OfType<FrmOpenProtocol>().FirstOrDefault(f => f.Visible);
+                var drive = Application.OpenForms.OfType<frmOpenFileProtocol>().FirstOrDefault(f => f.Visible);
+                if (drive != null)
+                {
+                    var files = Field<ComponentFactory.Krypton.Toolkit.KryptonComboBox>(drive, "comboBoxFile");
+                    var file = (files.DataSource as System.Collections.IEnumerable)?.OfType<GoogleMicrosoftAPI.GMA.Model.GoogleDriveFile>().FirstOrDefault(x => x.Name == name);
+                    if (file != null)
+                    {
+                        files.SelectedItem = file;
+                        drive.BeginInvoke((Action)Field<Button>(drive, "buttonOK").PerformClick);
+                        timer.Stop();
+                    }
+                }
+                else if (location != null && location.Tag == null)
+                {
+                    location.Tag = "answered";
+                    var decision = Field<GoogleMicrosoftWinFormsUI.Controls.LocationDecision>(location, "locationDecision1");
+                    location.BeginInvoke((Action)Field<Button>(decision, "buttonGoogleDrive").PerformClick);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
         /// J6/J9/J7 on Drive: "New" on Google Drive makes the protocol and puts it into the chosen
-        /// Drive folder; Save sends the edit over that Drive file; the Google strategy opens the
-        /// file from Drive and the main window reads the edit back.
+        /// Drive folder; Save sends the edit over that Drive file; "Open" from Google Drive brings
+        /// the edit back, and a save then goes over the same Drive file, which the recent list
+        /// downloads again when its copy is gone.
         /// </summary>
         [Fact]
         public void NewProtocolOnDriveIsSavedOverAndOpenedFromDrive()
@@ -129,9 +163,24 @@ namespace EvvoZa.Tests
             Program.protokol = null;
             Assert.Single(Run(() => manager.GetAllFiles()), x => x.Name == name);
 
-            string opened = Run(() => new FileOperationManager().InitializeFileOperationManager(FileLocationType.GoogleDrive).Execute(id));
-            Assert.True(form.OtworzProtokol(opened, FileLocationType.GoogleDrive));
+            File.Delete(Path.Combine(Path.GetTempPath(), name));
+            using (Timer timer = ChooseGoogleDriveAndFile(name))
+            {
+                form.startMenuOpen_Click(null, EventArgs.Empty);
+            }
             Assert.Equal("zapisany na dysku", Program.protokol.mainInformationData.TytulProtokolu);
+
+            Program.protokol.mainInformationData.TytulProtokolu = "zapisany ponownie";
+            Program.protokol.isModified = true;
+            Program.protokol.Save(Program.protokol.FileLocationType);
+            Program.protokol.Close();
+            Program.protokol = null;
+            Assert.Equal(id, Run(() => manager.GetAllFiles()).Single(x => x.Name == name).Id);
+
+            File.Delete(Path.Combine(Path.GetTempPath(), name));
+            var recent = new ComponentFactory.Krypton.Ribbon.KryptonRibbonRecentDoc { Tag = Program.bazaDanych.LastOpenedLocalFiles[0] };
+            typeof(MainFormClass).GetMethod("recentDocument_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { recent, EventArgs.Empty });
+            Assert.Equal("zapisany ponownie", Program.protokol.mainInformationData.TytulProtokolu);
         }
 
         /// <summary>

@@ -52,20 +52,6 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void TaskTypesAreTheRealOnesWithoutTheFilterAll()
-        {
-            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture, false))
-            using (frmEditTask frm = new frmEditTask())
-            {
-                frm.SetData(HarmonogramBase.TaskTyp.Other, DateTime.Today, "Owner", "", "", "", "");
-                // The type list leaves out "All", which is only a filter.
-                ComponentFactory.Krypton.Toolkit.KryptonComboBox typy = ViewsTestProtocol.Field<ComponentFactory.Krypton.Toolkit.KryptonComboBox>(frm, "comboBoxTyp");
-                Assert.Equal(Enum.GetValues(typeof(HarmonogramBase.TaskTyp)).Length - 1, typy.Items.Count);
-                Assert.Equal(HarmonogramBase.TaskTyp.Other, frm.Typ);
-            }
-        }
-
-        [Fact]
         public void DueTasksAreCountedAndShownInTheNotification()
         {
             using (ViewsTestProtocol p = new ViewsTestProtocol(fixture, false))

@@ -29,6 +29,7 @@ namespace EvvoZa.KontrolkiGlowne
             this.locationDecision1.Size = new System.Drawing.Size(707, 98);
             this.locationDecision1.TabIndex = 0;
             this.locationDecision1.LocalFile += new GoogleMicrosoftWinFormsUI.Controls.LocationDecision.EventHandlerLocalFile(this.locationDecision1_LocalFile);
+            this.locationDecision1.GoogleDrive += new GoogleMicrosoftWinFormsUI.Controls.LocationDecision.EventHandlerDriveFile(this.locationDecision1_GoogleDrive);
             // 
             // FrmOpenProtocol
             // 

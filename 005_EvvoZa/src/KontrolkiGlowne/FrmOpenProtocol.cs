@@ -6,7 +6,7 @@ namespace EvvoZa.KontrolkiGlowne
 {
     /// <summary>
     /// Asks where the protocol to open lies; for this computer the main window's open dialog
-    /// follows (OtworzProtokol without a file name).
+    /// follows (OtworzProtokol without a file name), for Google Drive the Drive's file dialog.
     /// </summary>
     public partial class FrmOpenProtocol : KryptonForm
     {
@@ -20,6 +20,16 @@ namespace EvvoZa.KontrolkiGlowne
         {
             Hide();
             Program.mainForm.OtworzProtokol(null, FileLocationType.Local);
+            DialogResult = DialogResult.OK;
+        }
+
+        private void locationDecision1_GoogleDrive(FileLocationType fileLocationType)
+        {
+            Hide();
+            using (frmOpenFileProtocol frm = new frmOpenFileProtocol())
+            {
+                frm.ShowDialog(Program.mainForm);
+            }
             DialogResult = DialogResult.OK;
         }
     }

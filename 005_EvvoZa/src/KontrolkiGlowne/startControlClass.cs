@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using GoogleMicrosoftAPI.GMA.Model;
+using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 
 namespace EvvoZa.KontrolkiGlowne
 {
@@ -38,13 +39,18 @@ namespace EvvoZa.KontrolkiGlowne
             labelNoRecent.Visible = panelRecent.Controls.Count == 0;
         }
 
-        private void recentDocument_Click(object sender, EventArgs e)
+        private async void recentDocument_Click(object sender, EventArgs e)
         {
             LastOpenFile lastOpenFile = ((KryptonButton)sender).Tag as LastOpenFile;
-            // As in the ribbon's recent list, only a file that still exists is opened.
+            // As in the ribbon's recent list, a file that still exists is opened; a Drive file
+            // whose copy is gone is downloaded again.
             if (lastOpenFile != null && File.Exists(lastOpenFile.Path))
             {
                 Program.mainForm.OtworzProtokol(lastOpenFile.Path, lastOpenFile.FileLocationType, lastOpenFile, false, false);
+                Program.mainForm.EnableControls();
+            }
+            else if (lastOpenFile?.FileLocationType == FileLocationType.GoogleDrive && await frmOpenFileProtocol.OpenFromDrive(lastOpenFile))
+            {
                 Program.mainForm.EnableControls();
             }
         }

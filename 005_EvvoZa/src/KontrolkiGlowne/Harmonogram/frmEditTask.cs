@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.Pomocnicze;
+using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager;
+using GoogleMicrosoftAPI.GMA.Model;
 
 namespace EvvoZa.KontrolkiGlowne.Harmonogram
 {
@@ -109,14 +111,54 @@ namespace EvvoZa.KontrolkiGlowne.Harmonogram
             }
         }
 
+        /// <summary>A Google Calendar task is made as a calendar event too, and keeps its id.</summary>
         internal bool SaveNew(HarmonogramBase harmonogram)
         {
-            return harmonogram.AddTask(Typ, dateTimePicker.Value.Date, textBoxUser.Text, textBoxAdres.Text, textBoxDescription.Text, textBoxComments.Text, textBoxPath.Text);
+            string googleEventId = Typ == HarmonogramBase.TaskTyp.GoogleCalendar ? SendToCalendar("") : "";
+            return harmonogram.AddTask(Typ, dateTimePicker.Value.Date, textBoxUser.Text, textBoxAdres.Text, textBoxDescription.Text, textBoxComments.Text, textBoxPath.Text, googleEventId);
         }
 
+        /// <summary>A Google Calendar task that has its event changes that event too.</summary>
         internal bool Save(HarmonogramBase harmonogram, long id)
         {
+            string googleEventId = harmonogram.GetGoogleEventId(id);
+            if (Typ == HarmonogramBase.TaskTyp.GoogleCalendar && googleEventId.Length > 0)
+                SendToCalendar(googleEventId);
             return harmonogram.EditTask(id, Typ, dateTimePicker.Value.Date, textBoxUser.Text, textBoxAdres.Text, textBoxDescription.Text, textBoxComments.Text, textBoxPath.Text);
+        }
+
+        /// <summary>The calendar signed in, or null without a calendar service.</summary>
+        internal static GoogleCalendarManager GoogleCalendar()
+        {
+            GoogleCalendarManager calendar = new GoogleCalendarManager();
+            calendar.GetCalendarService().GetAwaiter().GetResult();
+            return calendar.CalendarService == null ? null : calendar;
+        }
+
+        /// <summary>
+        /// Creates the task's event (no id) or updates the event of that id: the title is its name,
+        /// the address its place, the comments its description. Gives the event's id; "" when the
+        /// calendar can't be reached (logged).
+        /// </summary>
+        private string SendToCalendar(string googleEventId)
+        {
+            GoogleEvent googleEvent = new GoogleEvent { Id = googleEventId, Name = textBoxDescription.Text, Date = dateTimePicker.Value.Date.ToString(), Location = textBoxAdres.Text, Description = textBoxComments.Text };
+            try
+            {
+                GoogleCalendarManager calendar = GoogleCalendar();
+                if (calendar == null)
+                    return "";
+                if (googleEventId.Length == 0)
+                    return calendar.CalendarService.Events.Insert(calendar.CreateEvent(googleEvent), calendar.CalendarId).Execute().Id;
+                if (calendar.CheckGoogleEventExist(googleEventId))
+                    calendar.UpdateEvent(googleEvent);
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteError("frmEditTask.SendToCalendar: " + ex.Message, true);
+                return "";
+            }
+            return googleEventId;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)

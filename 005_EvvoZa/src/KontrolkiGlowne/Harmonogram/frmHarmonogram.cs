@@ -2,10 +2,14 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
+using EvvoZa.Extension;
+using EvvoZa.Models;
 using EvvoZa.Pomocnicze;
+using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager;
 
 namespace EvvoZa.KontrolkiGlowne.Harmonogram
 {
@@ -20,7 +24,30 @@ namespace EvvoZa.KontrolkiGlowne.Harmonogram
         {
             InitializeComponent();
             Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, true, this.Name);
+            AddGoogleCalendarEvents();
             LoadData();
+        }
+
+        /// <summary>
+        /// Events on the calendar that the schedule doesn't hold (by event id) come in as Google
+        /// Calendar tasks; failures are logged.
+        /// </summary>
+        internal void AddGoogleCalendarEvents()
+        {
+            try
+            {
+                GoogleCalendarManager calendar = frmEditTask.GoogleCalendar();
+                if (calendar == null)
+                    return;
+                HarmonogramBase harmonogram = Program.bazaDanych.Harmonogram;
+                var events = calendar.GetGoogleEvents(".pe6").Select(x => new GoogleEventDto { Id = x.Id, Name = x.Name ?? "", Date = DateTime.Parse(x.Date), FileLocationType = x.Location ?? "" }).ToList();
+                foreach (GoogleEventDto item in events.ExceptList(harmonogram.GetAllGoogleEvent().Select(x => x.Id)))
+                    harmonogram.AddTask(HarmonogramBase.TaskTyp.GoogleCalendar, item.Date, "", item.FileLocationType, item.Name, "", "", item.Id);
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteError("frmHarmonogram.AddGoogleCalendarEvents: " + ex.Message, true);
+            }
         }
 
         /// <summary>Reads all tasks; the type is shown as text.</summary>
@@ -86,7 +113,20 @@ namespace EvvoZa.KontrolkiGlowne.Harmonogram
             if (ask && MyKryptonMessageBox.Show(this, Program.interfaceLang.ReadString(this.Name, "confirmDelete", "confirmDelete"), this.Text,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return false;
+            string googleEventId = Program.bazaDanych.Harmonogram.GetGoogleEventId(id);
             bool deleted = Program.bazaDanych.Harmonogram.DeleteTask(id);
+            if (deleted && googleEventId.Length > 0)
+            {
+                // The task's calendar event goes with it.
+                try
+                {
+                    frmEditTask.GoogleCalendar()?.DeleteEvent(new GoogleMicrosoftAPI.GMA.Model.GoogleEvent { Id = googleEventId });
+                }
+                catch (Exception ex)
+                {
+                    Logger.WriteError("frmHarmonogram.DeleteTask: " + ex.Message, true);
+                }
+            }
             LoadData();
             return deleted;
         }
