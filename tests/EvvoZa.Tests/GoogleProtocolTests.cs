@@ -57,8 +57,9 @@ namespace EvvoZa.Tests
             (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
 
         /// <summary>
-        /// Answers the dialogs of "New": Google Drive in the location dialog, then the file name in
-        /// the drive dialog once its folders have loaded.
+        /// Answers the dialogs of "New" and "Open": Google Drive in the location dialog, then the
+        /// file name in the new-file dialog once its folders have loaded, or the file of that name
+        /// in the Drive's root in the open dialog once its files have loaded.
         /// </summary>
         private static Timer ChooseGoogleDriveAndName(string name)
         {
@@ -76,8 +77,9 @@ namespace EvvoZa.Tests
                         dialog.DialogResult = DialogResult.Cancel;
                     return;
                 }
-                var location = Application.OpenForms.OfType<FrmLocationDecision>().FirstOrDefault(f => f.Visible);
+                var location = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f is FrmLocationDecision || f is FrmOpenProtocol));
                 var drive = Application.OpenForms.OfType<frmCreateNewFileProtocol>().FirstOrDefault(f => f.Visible);
+                var open = Application.OpenForms.OfType<frmOpenFileProtocol>().FirstOrDefault(f => f.Visible);
                 if (drive != null)
                 {
                     var control = Field<CreateNewFileProtocol>(drive, "createNewFileProtocol1");
@@ -87,44 +89,21 @@ namespace EvvoZa.Tests
                         control.buttonOK.PerformClick();
                     }
                 }
-                else if (location != null && location.Tag == null)
+                else if (open != null && open.Tag == null)
                 {
-                    location.Tag = "answered";
-                    var decision = Field<GoogleMicrosoftWinFormsUI.Controls.LocationDecision>(location, "locationDecision1");
-                    // Posted, so the drive dialog it opens doesn't run inside this tick.
-                    location.BeginInvoke((Action)Field<Button>(decision, "buttonGoogleDrive").PerformClick);
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>
-        /// Answers the dialogs of "Open": Google Drive in the location dialog, then the file of that
-        /// name in the Drive's root once the files have loaded.
-        /// </summary>
-        private static Timer ChooseGoogleDriveAndFile(string name)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var location = Application.OpenForms.OfType<FrmOpenProtocol>().FirstOrDefault(f => f.Visible);
-                var drive = Application.OpenForms.OfType<frmOpenFileProtocol>().FirstOrDefault(f => f.Visible);
-                if (drive != null)
-                {
-                    var files = Field<ComponentFactory.Krypton.Toolkit.KryptonComboBox>(drive, "comboBoxFile");
-                    var file = (files.DataSource as System.Collections.IEnumerable)?.OfType<GoogleMicrosoftAPI.GMA.Model.GoogleDriveFile>().FirstOrDefault(x => x.Name == name);
-                    if (file != null)
+                    var files = Field<ComponentFactory.Krypton.Toolkit.KryptonComboBox>(open, "comboBoxFile");
+                    files.SelectedItem = (files.DataSource as System.Collections.IEnumerable)?.OfType<GoogleMicrosoftAPI.GMA.Model.GoogleDriveFile>().FirstOrDefault(x => x.Name == name);
+                    if (files.SelectedItem != null)
                     {
-                        files.SelectedItem = file;
-                        drive.BeginInvoke((Action)Field<Button>(drive, "buttonOK").PerformClick);
-                        timer.Stop();
+                        open.Tag = "answered";
+                        open.BeginInvoke((Action)Field<Button>(open, "buttonOK").PerformClick);
                     }
                 }
                 else if (location != null && location.Tag == null)
                 {
                     location.Tag = "answered";
                     var decision = Field<GoogleMicrosoftWinFormsUI.Controls.LocationDecision>(location, "locationDecision1");
+                    // Posted, so the drive dialog it opens doesn't run inside this tick.
                     location.BeginInvoke((Action)Field<Button>(decision, "buttonGoogleDrive").PerformClick);
                 }
             };
@@ -164,7 +143,7 @@ namespace EvvoZa.Tests
             Assert.Single(Run(() => manager.GetAllFiles()), x => x.Name == name);
 
             File.Delete(Path.Combine(Path.GetTempPath(), name));
-            using (Timer timer = ChooseGoogleDriveAndFile(name))
+            using (Timer timer = ChooseGoogleDriveAndName(name))
             {
                 form.startMenuOpen_Click(null, EventArgs.Empty);
             }
