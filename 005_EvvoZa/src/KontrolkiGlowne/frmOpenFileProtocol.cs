@@ -25,7 +25,7 @@ namespace EvvoZa.KontrolkiGlowne
         {
             InitializeComponent();
             BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.FormMain, PaletteState.Normal);
-            Program.interfaceLang.WczytajAutoDlaKontenera(Controls, false, Name);
+            Program.interfaceLang.WczytajAutoDlaKontenera(Controls, true, Name);
         }
 
         /// <summary>
