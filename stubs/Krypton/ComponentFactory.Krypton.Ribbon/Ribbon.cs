@@ -63,12 +63,8 @@ namespace ComponentFactory.Krypton.Ribbon
         public Image AppButtonImage { get => _image; set { _image = value; _ribbon.RequestRebuild(); } }
         public Image AppButtonToolTipImage { get; set; }
         public bool AppButtonShowRecentDocs { get; set; } = true;
-        public string AppButtonToolTipTitle { get; set; } = string.Empty;
-        public string AppButtonToolTipBody { get; set; } = string.Empty;
         public Color AppButtonBaseColorDark { get; set; }
         public Color AppButtonBaseColorLight { get; set; }
-        public string AppButtonRecentDocsTitle { get; set; } = string.Empty;
-        public int AppButtonMinRecentSize { get; set; }
     }
 
     public class RibbonShortcuts
@@ -82,15 +78,12 @@ namespace ComponentFactory.Krypton.Ribbon
     {
         public event EventHandler Click;
         public string Text { get; set; } = string.Empty;
-        public string ExtraText { get; set; } = string.Empty;
-        public Image Image { get; set; }
         public object Tag { get; set; }
         public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
     }
 
     public class KryptonRibbonRecentDocCollection : Collection<KryptonRibbonRecentDoc>
     {
-        public void AddRange(KryptonRibbonRecentDoc[] docs) { foreach (var d in docs) Add(d); }
     }
 
     public class KryptonRibbon : Control, ISupportInitialize
@@ -100,7 +93,6 @@ namespace ComponentFactory.Krypton.Ribbon
         private KryptonRibbonTab _selectedTab;
         private int _initCount;
         private bool _dirty = true, _building;
-        private string _selectedContext = string.Empty;
         private ContextMenuStrip _appMenu;
         internal readonly List<Control> Hosted = new List<Control>();
 
@@ -123,8 +115,6 @@ namespace ComponentFactory.Krypton.Ribbon
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; }
         public event EventHandler SelectedTabChanged;
         public event CancelEventHandler AppButtonMenuOpening;
-        public event EventHandler AppButtonMenuOpened;
-        public event EventHandler AppButtonMenuClosed;
         public bool AllowFormIntegrate { get; set; }
         public bool AllowMinimizedChange { get; set; } = true;
         public bool ShowMinimizeButton { get; set; } = true;
@@ -146,11 +136,7 @@ namespace ComponentFactory.Krypton.Ribbon
             }
         }
 
-        public string SelectedContext
-        {
-            get => _selectedContext;
-            set { _selectedContext = value ?? string.Empty; RequestRebuild(); }
-        }
+        public string SelectedContext { get; set; } = string.Empty;
 
         public KryptonRibbonTab SelectedTab
         {
@@ -164,9 +150,8 @@ namespace ComponentFactory.Krypton.Ribbon
             }
         }
 
-        /// <summary>The tabs shown now: visible, and (for context tabs) of a selected context.</summary>
-        internal bool TabShown(KryptonRibbonTab t) =>
-            t.Visible && (string.IsNullOrEmpty(t.ContextName) || (";" + _selectedContext + ";").Contains(";" + t.ContextName + ";") || _selectedContext == t.ContextName);
+        /// <summary>The tabs shown now: the visible ones.</summary>
+        internal bool TabShown(KryptonRibbonTab t) => t.Visible;
 
         public void BeginInit() { _initCount++; }
         public void EndInit() { if (_initCount > 0) _initCount--; if (_initCount == 0) RequestRebuild(); }
@@ -268,24 +253,18 @@ namespace ComponentFactory.Krypton.Ribbon
             if (RibbonAppButton.AppButtonShowRecentDocs && RibbonAppButton.AppButtonRecentDocs.Count > 0)
             {
                 _appMenu.Items.Add(new ToolStripSeparator());
-                if (!string.IsNullOrEmpty(RibbonAppButton.AppButtonRecentDocsTitle))
-                    _appMenu.Items.Add(new ToolStripLabel(RibbonAppButton.AppButtonRecentDocsTitle) { Font = new Font(SystemFonts.MenuFont, FontStyle.Bold) });
                 foreach (var doc in RibbonAppButton.AppButtonRecentDocs)
                 {
-                    var mi = new ToolStripMenuItem(doc.Text, doc.Image) { Tag = doc, ToolTipText = doc.ExtraText };
+                    var mi = new ToolStripMenuItem(doc.Text) { Tag = doc };
                     mi.Click += (s, e) => ((KryptonRibbonRecentDoc)((ToolStripItem)s).Tag).PerformClick();
                     _appMenu.Items.Add(mi);
                 }
             }
-            _appMenu.Closed += (s, e) => AppButtonMenuClosed?.Invoke(this, EventArgs.Empty);
             ToolStripItem app = _tabStrip.Items.Count > 0 ? _tabStrip.Items[0] : null;
             Point at = app != null ? _tabStrip.PointToScreen(new Point(app.Bounds.Left, app.Bounds.Bottom)) : PointToScreen(Point.Empty);
             _appMenu.Show(at);
-            AppButtonMenuOpened?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>The application menu last opened (null before).</summary>
-        public ContextMenuStrip AppButtonMenuStrip => _appMenu;
 
         protected override void OnParentChanged(EventArgs e)
         {
@@ -319,34 +298,27 @@ namespace ComponentFactory.Krypton.Ribbon
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public RibbonCollection<KryptonRibbonGroup> Groups { get; }
         public string Text { get => _text; set { _text = value ?? string.Empty; if (View != null) View.Text = _text; } }
         public bool Visible { get => _visible; set { if (_visible == value) return; _visible = value; RibbonHelp.FindRibbon(this)?.RequestRebuild(); } }
-        public string ContextName { get; set; } = string.Empty;
         public string KeyTip { get; set; } = string.Empty;
         public object Tag { get; set; }
-        public KryptonRibbon Ribbon => RibbonHelp.FindRibbon(this);
     }
 
     public class KryptonRibbonGroup : Component, IRibbonElement
     {
-        private string _line1 = string.Empty, _line2 = string.Empty; private bool _visible = true;
+        private string _line1 = string.Empty; private bool _visible = true;
         private Label _title;
         public KryptonRibbonGroup() { Items = new RibbonCollection<KryptonRibbonGroupContainer>(this); }
         object IRibbonElement.Parent { get; set; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public RibbonCollection<KryptonRibbonGroupContainer> Items { get; }
         public event EventHandler DialogBoxLauncherClick;
         public string TextLine1 { get => _line1; set { _line1 = value ?? string.Empty; UpdateTitle(); } }
-        public string TextLine2 { get => _line2; set { _line2 = value ?? string.Empty; UpdateTitle(); } }
         public Image Image { get; set; }
         public bool Visible { get => _visible; set { if (_visible == value) return; _visible = value; RibbonHelp.FindRibbon(this)?.RequestRebuild(); } }
         public bool DialogBoxLauncher { get; set; } = true;
         public bool AllowCollapsed { get; set; } = true;
-        public string KeyTipGroup { get; set; } = string.Empty;
-        public string KeyTipDialogLauncher { get; set; } = string.Empty;
-        public int MinimumWidth { get; set; } = -1;
-        public int MaximumWidth { get; set; } = -1;
         public object Tag { get; set; }
         public void PerformDialogBoxLauncherClick() => DialogBoxLauncherClick?.Invoke(this, EventArgs.Empty);
 
-        private void UpdateTitle() { if (_title != null) _title.Text = RibbonHelp.Join(_line1, _line2); }
+        private void UpdateTitle() { if (_title != null) _title.Text = _line1; }
 
         internal Control BuildView()
         {
@@ -356,7 +328,7 @@ namespace ComponentFactory.Krypton.Ribbon
             foreach (var c in Items)
                 if (c.Visible) { var v = c.BuildView(); if (v != null) body.Controls.Add(v); }
             var titleRow = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Dock = DockStyle.Fill, Margin = Padding.Empty };
-            _title = new Label { AutoSize = true, Text = RibbonHelp.Join(_line1, _line2), ForeColor = SystemColors.GrayText, Margin = new Padding(2, 0, 2, 0), TextAlign = ContentAlignment.MiddleCenter };
+            _title = new Label { AutoSize = true, Text = _line1, ForeColor = SystemColors.GrayText, Margin = new Padding(2, 0, 2, 0), TextAlign = ContentAlignment.MiddleCenter };
             titleRow.Controls.Add(_title);
             if (DialogBoxLauncher)
             {

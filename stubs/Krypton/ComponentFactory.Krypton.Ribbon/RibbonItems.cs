@@ -15,10 +15,6 @@ namespace ComponentFactory.Krypton.Ribbon
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public RibbonCollection<KryptonRibbonGroupItem> Items { get; }
         public GroupItemSize MinimumSize { get; set; } = GroupItemSize.Small;
         public GroupItemSize MaximumSize { get; set; } = GroupItemSize.Large;
-        public GroupItemSize ItemSizeCurrent { get => MaximumSize; set => MaximumSize = value; }
-        public GroupItemSize ItemSizeMaximum { get => MaximumSize; set => MaximumSize = value; }
-        public GroupItemSize ItemSizeMinimum { get => MinimumSize; set => MinimumSize = value; }
-        public PaletteRelativeAlign ItemAlignment { get; set; }
 
         internal override Control BuildView(GroupItemSize size)
         {
@@ -35,10 +31,6 @@ namespace ComponentFactory.Krypton.Ribbon
         public KryptonRibbonGroupLines() { Items = new RibbonCollection<KryptonRibbonGroupItem>(this); }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public RibbonCollection<KryptonRibbonGroupItem> Items { get; }
         public GroupItemSize MinimumSize { get; set; } = GroupItemSize.Small;
-        public GroupItemSize MaximumSize { get; set; } = GroupItemSize.Large;
-        public GroupItemSize ItemSizeMaximum { get => MaximumSize; set => MaximumSize = value; }
-        public GroupItemSize ItemSizeMinimum { get => MinimumSize; set => MinimumSize = value; }
-        public PaletteRelativeAlign ItemAlignment { get; set; }
 
         internal override Control BuildView(GroupItemSize size)
         {
@@ -72,20 +64,15 @@ namespace ComponentFactory.Krypton.Ribbon
     {
         private ImageList _images; private int _selected = -1; private bool _enabled = true;
         private FlowLayoutPanel _view;
-        public event EventHandler SelectedIndexChanged;
         public ImageList ImageList { get => _images; set { _images = value; Ribbon?.RequestRebuild(); } }
         public int SelectedIndex
         {
             get => _selected;
-            set { if (_selected == value) return; _selected = value; Mark(); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
+            set { if (_selected == value) return; _selected = value; Mark(); }
         }
         public bool Enabled { get => _enabled; set { _enabled = value; if (_view != null) _view.Enabled = value; } }
         public int LargeItemCount { get; set; } = 9;
         public int MediumItemCount { get; set; } = 3;
-        public int SmallItemCount { get; set; } = 1;
-        public string TextLine1 { get; set; } = string.Empty;
-        public string TextLine2 { get; set; } = string.Empty;
-        public Image ImageLarge { get; set; }
 
         internal override Control BuildView(GroupItemSize size)
         {
@@ -115,11 +102,8 @@ namespace ComponentFactory.Krypton.Ribbon
         private Image _small, _large; private bool _enabled = true, _checked;
         private GroupButtonType _type = GroupButtonType.Push;
         internal ButtonBase View; private Button _arrow; private GroupItemSize _viewSize;
-        private readonly ToolTip _tip = new ToolTip();
 
         public event EventHandler Click;
-        public event EventHandler DropDown;
-        public event EventHandler CheckedChanged;
         public string TextLine1 { get => _line1; set { _line1 = value ?? string.Empty; UpdateView(); OnPropertyChanged(nameof(TextLine1)); } }
         public string TextLine2 { get => _line2; set { _line2 = value ?? string.Empty; UpdateView(); OnPropertyChanged(nameof(TextLine2)); } }
         public Image ImageSmall { get => _small; set { _small = value; UpdateView(); OnPropertyChanged(nameof(ImageSmall)); } }
@@ -128,18 +112,12 @@ namespace ComponentFactory.Krypton.Ribbon
         public bool Checked
         {
             get => _checked;
-            set { if (_checked == value) return; _checked = value; UpdateView(); OnPropertyChanged(nameof(Checked)); CheckedChanged?.Invoke(this, EventArgs.Empty); }
+            set { if (_checked == value) return; _checked = value; UpdateView(); OnPropertyChanged(nameof(Checked)); }
         }
         public GroupButtonType ButtonType { get => _type; set { _type = value; Ribbon?.RequestRebuild(); } }
         public KryptonContextMenu KryptonContextMenu { get; set; }
         public ContextMenuStrip ContextMenuStrip { get; set; }
         public Keys ShortcutKeys { get; set; }
-        public string ToolTipTitle { get; set; } = string.Empty;
-        public string ToolTipBody { get; set; } = string.Empty;
-        public Image ToolTipImage { get; set; }
-        public LabelStyle ToolTipStyle { get; set; }
-        public GroupItemSize MinimumSize { get; set; }
-        public GroupItemSize MaximumSize { get; set; } = GroupItemSize.Large;
 
         /// <summary>What a click does: toggle a check button, raise Click, open the menu of a drop-down button.</summary>
         public void PerformClick()
@@ -154,7 +132,6 @@ namespace ComponentFactory.Krypton.Ribbon
         public void PerformDropDown()
         {
             if (!_enabled) return;
-            DropDown?.Invoke(this, EventArgs.Empty);
             Control at = (Control)_arrow ?? View;
             Point pt = at != null && at.IsHandleCreated ? View.PointToScreen(new Point(0, View.Height)) : Cursor.Position;
             if (KryptonContextMenu != null) KryptonContextMenu.Show(this, pt);
@@ -195,60 +172,33 @@ namespace ComponentFactory.Krypton.Ribbon
             View.Enabled = _enabled;
             if (_arrow != null && !_arrow.IsDisposed) _arrow.Enabled = _enabled;
             if (View is CheckBox cb) cb.Checked = _checked;
-            string tip = RibbonHelp.Join(ToolTipTitle, ToolTipBody);
-            _tip.SetToolTip(View, tip);
         }
     }
 
     public class KryptonRibbonGroupClusterButton : KryptonRibbonGroupButton { }
 
-    /// <summary>Small button that picks a colour.</summary>
+    /// <summary>Colour button the designer creates but puts in no group: nothing to show.</summary>
     public class KryptonRibbonGroupClusterColorButton : KryptonRibbonGroupItem
     {
-        private Color _selected = Color.Red;
-        public event EventHandler<ColorEventArgs> SelectedColorChanged;
-        public event EventHandler Click;
         public Color[] RecentColors { get; set; } = new Color[0];
-        public string TextLine { get; set; } = string.Empty;
-        public Image ImageSmall { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool Checked { get; set; }
-        public Color SelectedColor
-        {
-            get => _selected;
-            set { if (_selected == value) return; _selected = value; SelectedColorChanged?.Invoke(this, new ColorEventArgs(value)); }
-        }
-        internal override Control BuildView(GroupItemSize size)
-        {
-            var b = new Button { AutoSize = true, FlatStyle = FlatStyle.Flat, Text = TextLine, Image = ImageSmall, Enabled = Enabled, Margin = new Padding(1), BackColor = SelectedColor };
-            b.Click += (s, e) =>
-            {
-                Click?.Invoke(this, EventArgs.Empty);
-                using (var d = new ColorDialog { Color = SelectedColor })
-                    if (d.ShowDialog() == DialogResult.OK) { SelectedColor = d.Color; b.BackColor = d.Color; }
-            };
-            return b;
-        }
+        internal override Control BuildView(GroupItemSize size) => null;
     }
 
     public class KryptonRibbonGroupLabel : KryptonRibbonGroupItem
     {
-        private Label _view; private string _line1 = string.Empty, _line2 = string.Empty;
-        public string TextLine1 { get => _line1; set { _line1 = value ?? string.Empty; if (_view != null) _view.Text = RibbonHelp.Join(_line1, _line2); } }
-        public string TextLine2 { get => _line2; set { _line2 = value ?? string.Empty; if (_view != null) _view.Text = RibbonHelp.Join(_line1, _line2); } }
+        private Label _view; private string _line1 = string.Empty;
+        public string TextLine1 { get => _line1; set { _line1 = value ?? string.Empty; if (_view != null) _view.Text = _line1; } }
         public Image ImageSmall { get; set; }
-        public Image ImageLarge { get; set; }
-        public bool Enabled { get; set; } = true;
         internal override Control BuildView(GroupItemSize size)
         {
-            _view = new Label { AutoSize = true, Text = RibbonHelp.Join(_line1, _line2), Image = ImageSmall, ImageAlign = ContentAlignment.MiddleLeft, Padding = new Padding(ImageSmall != null ? ImageSmall.Width + 2 : 0, 2, 0, 2), Enabled = Enabled, Margin = new Padding(1) };
+            _view = new Label { AutoSize = true, Text = _line1, Image = ImageSmall, ImageAlign = ContentAlignment.MiddleLeft, Padding = new Padding(ImageSmall != null ? ImageSmall.Width + 2 : 0, 2, 0, 2), Margin = new Padding(1) };
             return _view;
         }
     }
 
     public class KryptonRibbonGroupTextBox : KryptonRibbonGroupItem
     {
-        private TextBox _view; private string _text = string.Empty; private bool _enabled = true;
+        private TextBox _view; private string _text = string.Empty;
         public event EventHandler TextChanged;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
         public string Text
@@ -256,13 +206,11 @@ namespace ComponentFactory.Krypton.Ribbon
             get => _text;
             set { value = value ?? string.Empty; if (_text == value) return; _text = value; if (_view != null && _view.Text != value) _view.Text = value; TextChanged?.Invoke(this, EventArgs.Empty); }
         }
-        public bool Enabled { get => _enabled; set { _enabled = value; if (_view != null) _view.Enabled = value; } }
-        public bool ReadOnly { get; set; }
         public Size MinimumSize { get; set; } = new Size(121, 0);
         public Size MaximumSize { get; set; } = new Size(121, 0);
         internal override Control BuildView(GroupItemSize size)
         {
-            _view = new TextBox { Text = _text, Enabled = _enabled, ReadOnly = ReadOnly, Width = Math.Max(MinimumSize.Width, 60), Margin = new Padding(1) };
+            _view = new TextBox { Text = _text, Width = Math.Max(MinimumSize.Width, 60), Margin = new Padding(1) };
             _view.TextChanged += (s, e) => Text = _view.Text;
             return _view;
         }
@@ -272,17 +220,13 @@ namespace ComponentFactory.Krypton.Ribbon
     {
         private ComboBox _view; private int _selected = -1;
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler TextChanged;
         public ComboBox.ObjectCollection Items => (_holder ?? (_holder = new ComboBox())).Items;
         private ComboBox _holder;
         public string Text { get; set; } = string.Empty;
-        public bool Enabled { get; set; } = true;
         public ComboBoxStyle DropDownStyle { get; set; } = ComboBoxStyle.DropDown;
         public int ItemHeight { get; set; } = 15;
         public int DropDownWidth { get; set; } = 121;
         public bool FormattingEnabled { get; set; }
-        public Size MinimumSize { get; set; } = new Size(121, 0);
-        public Size MaximumSize { get; set; } = new Size(121, 0);
         public int SelectedIndex
         {
             get => _selected;
@@ -291,12 +235,12 @@ namespace ComponentFactory.Krypton.Ribbon
         public object SelectedItem => _selected >= 0 && _selected < Items.Count ? Items[_selected] : null;
         internal override Control BuildView(GroupItemSize size)
         {
-            _view = new ComboBox { DropDownStyle = DropDownStyle, Enabled = Enabled, Width = Math.Max(MinimumSize.Width, 60), Margin = new Padding(1) };
+            _view = new ComboBox { DropDownStyle = DropDownStyle, Width = 121, Margin = new Padding(1) };
             foreach (var o in Items) _view.Items.Add(o);
             if (_selected < _view.Items.Count) _view.SelectedIndex = _selected;
             _view.Text = Text;
             _view.SelectedIndexChanged += (s, e) => SelectedIndex = _view.SelectedIndex;
-            _view.TextChanged += (s, e) => { Text = _view.Text; TextChanged?.Invoke(this, EventArgs.Empty); };
+            _view.TextChanged += (s, e) => Text = _view.Text;
             return _view;
         }
     }
@@ -305,12 +249,10 @@ namespace ComponentFactory.Krypton.Ribbon
     public class KryptonRibbonGroupCustomControl : KryptonRibbonGroupItem
     {
         public Control CustomControl { get; set; }
-        public bool Enabled { get; set; } = true;
         internal override Control BuildView(GroupItemSize size)
         {
             if (CustomControl == null) return null;
             CustomControl.Parent?.Controls.Remove(CustomControl);
-            CustomControl.Enabled = Enabled;
             var ribbon = Ribbon;
             if (ribbon != null && !ribbon.Hosted.Contains(CustomControl)) ribbon.Hosted.Add(CustomControl);
             return CustomControl;

@@ -15,17 +15,12 @@ namespace ComponentFactory.Krypton.Toolkit
         private Button _button; private ToolStripButton _toolButton;
         public event EventHandler Click;
         public string Text { get => _text; set { _text = value ?? string.Empty; Update(); } }
-        public string ExtraText { get; set; } = string.Empty;
         public Image Image { get => _image; set { _image = value; Update(); } }
-        public Color ImageTransparentColor { get; set; } = Color.Empty;
         public KryptonImageStates ImageStates { get; } = new KryptonImageStates();
         public PaletteButtonStyle Style { get; set; }
         public PaletteButtonSpecStyle Type { get; set; }
         public PaletteRelativeEdgeAlign Edge { get; set; }
-        public ButtonOrientation Orientation { get; set; }
         public string UniqueName { get; set; } = string.Empty;
-        public string ToolTipTitle { get; set; } = string.Empty;
-        public string ToolTipBody { get; set; } = string.Empty;
         public object Tag { get; set; }
         public bool Visible { get => _visible; set { _visible = value; Update(); } }
         public ButtonEnabled Enabled { get => _enabled; set { _enabled = value; Update(); } }
@@ -58,7 +53,7 @@ namespace ComponentFactory.Krypton.Toolkit
         /// <summary>A tool strip button showing this spec (ribbon, navigator bar).</summary>
         internal ToolStripButton CreateToolStripButton(ToolStripItemAlignment alignment)
         {
-            var b = new ToolStripButton(Caption, _image) { Alignment = alignment, Enabled = _enabled != ButtonEnabled.False, Checked = _checked == ButtonCheckState.Checked, ToolTipText = ToolTipTitle, Tag = this };
+            var b = new ToolStripButton(Caption, _image) { Alignment = alignment, Enabled = _enabled != ButtonEnabled.False, Checked = _checked == ButtonCheckState.Checked, Tag = this };
             b.Click += (s, e) => PerformClick();
             _toolButton = b;
             return b;
@@ -104,12 +99,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class ButtonSpecAny : ButtonSpec { }
 
-    public class ButtonSpecHeaderGroup : ButtonSpecAny
-    {
-        public HeaderLocation HeaderLocation { get; set; }
-    }
-
-    public enum HeaderLocation { PrimaryHeader, SecondaryHeader }
+    public class ButtonSpecHeaderGroup : ButtonSpecAny { }
 
     public class ButtonSpecCollection : Collection<ButtonSpec>
     {

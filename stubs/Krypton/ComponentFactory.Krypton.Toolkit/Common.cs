@@ -11,7 +11,6 @@ namespace ComponentFactory.Krypton.Toolkit
     public interface IPalette
     {
         Color GetBackColor1(PaletteBackStyle style, PaletteState state);
-        Color GetBackColor2(PaletteBackStyle style, PaletteState state);
         Color GetBorderColor1(PaletteBorderStyle style, PaletteState state);
         Color GetContentShortTextColor1(PaletteContentStyle style, PaletteState state);
         Color GetContentShortTextColor2(PaletteContentStyle style, PaletteState state);
@@ -33,8 +32,6 @@ namespace ComponentFactory.Krypton.Toolkit
             get => _owner != null ? _owner.Text : _text;
             set { if (_owner != null) _owner.Text = value; else _text = value; }
         }
-        public string ExtraText { get; set; } = string.Empty;
-        public string Description { get; set; } = string.Empty;
         public string Heading
         {
             get => _heading;
@@ -51,20 +48,11 @@ namespace ComponentFactory.Krypton.Toolkit
                 ImageChanged?.Invoke(value);
             }
         }
-        public Color ImageTransparentColor { get; set; } = Color.Empty;
-        public KryptonImageStates ImageStates { get; } = new KryptonImageStates();
-        public void Reset() { Text = string.Empty; ExtraText = string.Empty; Image = null; }
     }
 
     public class KryptonImageStates
     {
-        public Image ImageNormal { get; set; }
         public Image ImageDisabled { get; set; }
-        public Image ImagePressed { get; set; }
-        public Image ImageTracking { get; set; }
-        public Image ImageCheckedNormal { get; set; }
-        public Image ImageCheckedPressed { get; set; }
-        public Image ImageCheckedTracking { get; set; }
     }
 
     internal static class StyleApply

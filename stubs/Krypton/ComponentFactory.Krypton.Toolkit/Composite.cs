@@ -13,14 +13,10 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
-        public bool AllowFormChrome { get; set; } = true;
         public bool AllowStatusStripMerge { get; set; }
-        public bool AllowButtonSpecToolTips { get; set; }
-        public bool UseDropShadow { get; set; }
         public string TextExtra { get; set; } = string.Empty;
         public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
-        public HeaderStyle HeaderStyle { get; set; }
     }
 
     /// <summary>The client panel of groups, header groups and split containers.</summary>
@@ -33,7 +29,6 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonGroup() { Panel = new KryptonGroupPanel(); Controls.Add(Panel); Size = new Size(150, 150); }
         public KryptonGroupPanel Panel { get; }
-        public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
@@ -52,7 +47,6 @@ namespace ComponentFactory.Krypton.Toolkit
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
         public LabelStyle CaptionStyle { get; set; }
         public PaletteBackStyle GroupBackStyle { get; set; }
-        public PaletteBorderStyle GroupBorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -101,8 +95,6 @@ namespace ComponentFactory.Krypton.Toolkit
             }
         }
         private int _expandedHeight;
-        public bool AutoCollapseArrow { get; set; }
-        public bool AllowButtonSpecToolTips { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -128,17 +120,12 @@ namespace ComponentFactory.Krypton.Toolkit
         }
         public new KryptonSplitterPanel Panel1 { get; }
         public new KryptonSplitterPanel Panel2 { get; }
-        public PaletteBackStyle ContainerBackStyle { get; set; }
         public SeparatorStyle SeparatorStyle { get; set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
 
-    public class ColorEventArgs : EventArgs
-    {
-        public ColorEventArgs(Color color) { Color = color; }
-        public Color Color { get; }
-    }
+    public class ColorEventArgs : EventArgs { }
 
     /// <summary>Button that picks a colour (ColorDialog) and shows it.</summary>
     public class KryptonColorButton : KryptonButtonBase
@@ -148,17 +135,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public Color SelectedColor
         {
             get => _selected;
-            set { if (_selected == value) return; _selected = value; Invalidate(); SelectedColorChanged?.Invoke(this, new ColorEventArgs(value)); }
+            set { if (_selected == value) return; _selected = value; Invalidate(); SelectedColorChanged?.Invoke(this, new ColorEventArgs()); }
         }
-        public Color EmptyBorderColor { get; set; } = Color.DarkGray;
-        public Rectangle SelectedRect { get; set; } = new Rectangle(0, 12, 16, 4);
-        public bool Splitter { get; set; }
-        public int MaxRecentColors { get; set; }
-        public bool VisibleRecent { get; set; }
-        public bool VisibleNoColor { get; set; }
-        public bool VisibleStandard { get; set; }
-        public bool VisibleThemes { get; set; }
-        public bool AutoRecentColors { get; set; }
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
@@ -177,7 +155,6 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonContextMenu KryptonContextMenu { get; set; }
         public bool Splitter { get; set; }
-        public VisualOrientation DropDownPosition { get; set; }
         public VisualOrientation DropDownOrientation { get; set; }
         protected override void OnClick(EventArgs e)
         {
@@ -193,7 +170,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonBorderEdge() { Size = new Size(50, 1); BackColor = SystemColors.ControlDark; }
         public Orientation Orientation { get => _orientation; set { _orientation = value; } }
         public PaletteBorderStyle BorderStyle { get; set; }
-        public PaletteRelativeAlign AutoSizeAlign { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -201,9 +177,7 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonBreadCrumbItem : Component
     {
         public KryptonBreadCrumbItem() { Items = new KryptonBreadCrumbItems(this); }
-        public KryptonBreadCrumbItem(string shortText) : this() { ShortText = shortText; }
         public string ShortText { get; set; } = string.Empty;
-        public string LongText { get; set; } = string.Empty;
         public Image Image { get; set; }
         public object Tag { get; set; }
         public KryptonBreadCrumbItem Parent { get; internal set; }
@@ -216,7 +190,6 @@ namespace ComponentFactory.Krypton.Toolkit
         private readonly KryptonBreadCrumbItem _owner;
         public KryptonBreadCrumbItems(KryptonBreadCrumbItem owner) { _owner = owner; }
         protected override void InsertItem(int index, KryptonBreadCrumbItem item) { item.Parent = _owner; base.InsertItem(index, item); }
-        public void AddRange(KryptonBreadCrumbItem[] items) { foreach (var i in items) Add(i); }
     }
 
     /// <summary>Address bar: shows the path from the root to the selected item, each part clickable.</summary>
@@ -232,8 +205,6 @@ namespace ComponentFactory.Krypton.Toolkit
             set { if (_selected == value) return; _selected = value; Rebuild(); SelectedItemChanged?.Invoke(this, EventArgs.Empty); }
         }
         public PaletteBackStyle ControlBackStyle { get; set; }
-        public PaletteBorderStyle ControlBorderStyle { get; set; }
-        public ButtonStyle StateCommonButtonStyle { get; set; }
         public ButtonStyle CrumbButtonStyle { get; set; }
         public bool DropDownNavigation { get; set; }
         public void BeginInit() { }
@@ -258,10 +229,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         private KryptonCheckButton _checked;
         public KryptonCheckSet() { CheckButtons = new KryptonCheckButtonCollection(this); }
-        public KryptonCheckSet(IContainer container) : this() { container?.Add(this); }
         public KryptonCheckButtonCollection CheckButtons { get; }
-        public bool AllowUncheck { get; set; }
-        public event EventHandler CheckedButtonChanged;
         public KryptonCheckButton CheckedButton
         {
             get => _checked;
@@ -270,14 +238,12 @@ namespace ComponentFactory.Krypton.Toolkit
                 if (_checked == value) return;
                 _checked = value;
                 foreach (var b in CheckButtons) b.Checked = b == value;
-                CheckedButtonChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        public int CheckedIndex { get => _checked == null ? -1 : CheckButtons.IndexOf(_checked); set => CheckedButton = value < 0 ? null : CheckButtons[value]; }
         internal void ButtonChanged(KryptonCheckButton b)
         {
             if (b.Checked) CheckedButton = b;
-            else if (b == _checked && !AllowUncheck) b.Checked = true;
+            else if (b == _checked) b.Checked = true;
         }
         public void BeginInit() { }
         public void EndInit() { }
@@ -293,6 +259,5 @@ namespace ComponentFactory.Krypton.Toolkit
             item.CheckedChanged += (s, e) => _set.ButtonChanged((KryptonCheckButton)s);
             if (item.Checked) _set.CheckedButton = item;
         }
-        public void AddRange(KryptonCheckButton[] items) { foreach (var i in items) Add(i); }
     }
 }

@@ -20,7 +20,6 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonButton : KryptonButtonBase
     {
-        public KryptonContextMenu KryptonContextMenu { get; set; }
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
     }
@@ -30,7 +29,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonLabel() { Values = new KryptonValues(this); AutoSize = true; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
         public LabelStyle LabelStyle { get; set; }
-        public VisualOrientation Orientation { get; set; }
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
         public void BeginInit() { }
@@ -48,10 +46,6 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonTextBox : TextBox, ISupportInitialize
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
-        public InputControlStyle InputControlStyle { get; set; }
-        public bool AlwaysActive { get; set; }
-        public bool AllowButtonSpecToolTips { get; set; }
-        public TextBox TextBox => this;
         public KryptonTextBox() { ButtonSpecs.Changed = ShowButtonSpecs; }
 
         /// <summary>The button specs sit at the right edge inside the box.</summary>
@@ -65,7 +59,6 @@ namespace ComponentFactory.Krypton.Toolkit
                 Controls.Add(b);
             }
         }
-        public string CueHintText { get; set; }
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
         public void BeginInit() { }
@@ -76,8 +69,6 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonCheckBox() { Values = new KryptonValues(this); AutoSize = true; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
-        public LabelStyle LabelStyle { get; set; }
-        public VisualOrientation Orientation { get; set; }
         public VisualOrientation CheckPosition { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
@@ -88,9 +79,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonCheckButton() { Values = new KryptonValues(this); Appearance = Appearance.Button; TextAlign = ContentAlignment.MiddleCenter; }
         public AutoSizeMode AutoSizeMode { get => GetAutoSizeMode(); set => SetAutoSizeMode(value); }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
-        public ButtonStyle ButtonStyle { get; set; }
-        public VisualOrientation Orientation { get; set; }
-        public DialogResult DialogResult { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -106,13 +94,10 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonComboBox : ComboBox, ISupportInitialize
     {
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
         public InputControlStyle InputControlStyle { get; set; }
         public ButtonStyle DropButtonStyle { get; set; }
         public PaletteBackStyle DropBackStyle { get; set; }
         public ButtonStyle ItemStyle { get; set; }
-        public bool AlwaysActive { get; set; }
-        public ComboBox ComboBox => this;
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
         public void BeginInit() { }
@@ -122,8 +107,6 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonNumericUpDown : NumericUpDown, ISupportInitialize
     {
         public InputControlStyle InputControlStyle { get; set; }
-        public bool AlwaysActive { get; set; }
-        public bool AllowButtonSpecToolTips { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -20,17 +20,12 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonDataGridView() { BackgroundColor = SystemColors.Window; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public DataGridViewStyles GridStyles { get; } = new DataGridViewStyles();
-        public bool HideOuterBorders { get; set; }
-        public bool AllowButtonSpecToolTips { get; set; }
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
     {
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
-        public bool Multiline { get; set; }
-        public bool MultilineStringEditor { get; set; }
     }
 
     public class KryptonDataGridViewButtonColumn : DataGridViewButtonColumn
@@ -42,7 +37,6 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonDataGridViewLinkColumn : DataGridViewLinkColumn
     {
-        public LabelStyle LabelStyle { get; set; }
     }
 
     public class KryptonDataGridViewTextBoxEditingControl : DataGridViewTextBoxEditingControl { }

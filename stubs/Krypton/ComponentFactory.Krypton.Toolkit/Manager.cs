@@ -7,25 +7,13 @@ using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
-    public class PaletteLayoutEventArgs : EventArgs
-    {
-        public PaletteLayoutEventArgs(bool needLayout, bool needColorTable) { NeedLayout = needLayout; NeedColorTable = needColorTable; }
-        public bool NeedLayout { get; }
-        public bool NeedColorTable { get; }
-    }
+    public class PaletteLayoutEventArgs : EventArgs { }
 
     /// <summary>Captions of the standard buttons.</summary>
     public class KryptonGlobalStrings
     {
         public string OK { get; set; } = "OK";
         public string Cancel { get; set; } = "Cancel";
-        public string Yes { get; set; } = "Yes";
-        public string No { get; set; } = "No";
-        public string Abort { get; set; } = "Abort";
-        public string Retry { get; set; } = "Retry";
-        public string Ignore { get; set; } = "Ignore";
-        public string Close { get; set; } = "Close";
-        public string Today { get; set; } = "Today";
     }
 
     /// <summary>Holds the program-wide palette.</summary>
@@ -41,7 +29,6 @@ namespace ComponentFactory.Krypton.Toolkit
             set { _global = value; if (value != null) _current = value; }
         }
         public PaletteModeManager GlobalPaletteMode { get; set; }
-        public bool GlobalAllowFormChrome { get; set; } = true;
         public KryptonGlobalStrings GlobalStrings { get; } = new KryptonGlobalStrings();
         public static IPalette CurrentGlobalPalette => _current ?? (_current = new KryptonPalette());
     }
@@ -95,13 +82,6 @@ namespace ComponentFactory.Krypton.Toolkit
             return SystemColors.Control;
         }
 
-        public Color GetBackColor2(PaletteBackStyle style, PaletteState state)
-        {
-            PaletteStates e = Entry(style.ToString());
-            Color c = e == null ? Color.Empty : Pick(StateOf(e, state).Back.Color2, e.StateCommon.Back.Color2);
-            return c.IsEmpty ? GetBackColor1(style, state) : c;
-        }
-
         public Color GetBorderColor1(PaletteBorderStyle style, PaletteState state)
         {
             PaletteStates e = Entry(style.ToString());
@@ -129,52 +109,16 @@ namespace ComponentFactory.Krypton.Toolkit
             PaletteStates e = Entry(style.ToString());
             return (e == null ? null : StateOf(e, state).Content.ShortText.Font ?? e.StateCommon.Content.ShortText.Font) ?? SystemFonts.DefaultFont;
         }
-
-        protected virtual void OnPalettePaint(PaletteLayoutEventArgs e) => PalettePaint?.Invoke(this, e);
     }
 
     /// <summary>Message box: hands on to the Windows Forms MessageBox.</summary>
     public static class KryptonMessageBox
     {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options) => MessageBox.Show(text, caption, buttons, icon, defaultButton, options);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton, options);
     }
 
-    /// <summary>Task dialog: shows its texts through the Windows Forms MessageBox.</summary>
-    public class KryptonTaskDialog : Component
-    {
-        public KryptonTaskDialog() { }
-        public KryptonTaskDialog(IContainer container) : this() { container?.Add(this); }
-        public string WindowTitle { get; set; } = string.Empty;
-        public string MainInstruction { get; set; } = string.Empty;
-        public string Content { get; set; } = string.Empty;
-        public string FooterText { get; set; } = string.Empty;
-        public string FooterHyperlink { get; set; } = string.Empty;
-        public MessageBoxIcon Icon { get; set; }
-        public Image CustomIcon { get; set; }
-        public TaskDialogButtons CommonButtons { get; set; } = TaskDialogButtons.OK;
-        public event EventHandler FooterHyperlinkClicked;
-        public DialogResult ShowDialog() => ShowDialog(null);
-        public DialogResult ShowDialog(IWin32Window owner)
-        {
-            string text = string.Join(Environment.NewLine + Environment.NewLine, new[] { MainInstruction, Content, FooterText });
-            MessageBoxButtons b = CommonButtons.HasFlag(TaskDialogButtons.Yes) ? MessageBoxButtons.YesNo : CommonButtons.HasFlag(TaskDialogButtons.Cancel) ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
-            return owner == null ? MessageBox.Show(text.Trim(), WindowTitle, b, Icon) : MessageBox.Show(owner, text.Trim(), WindowTitle, b, Icon);
-        }
-    }
-
-    [Flags]
-    public enum TaskDialogButtons { None = 0, OK = 1, Yes = 2, No = 4, Cancel = 8, Retry = 16, Close = 32 }
+    /// <summary>Task dialog (the program only disposes one).</summary>
+    public class KryptonTaskDialog : Component { }
 
     /// <summary>The view of a button spec or button (its drawn size).</summary>
     public class ViewBase
@@ -182,7 +126,5 @@ namespace ComponentFactory.Krypton.Toolkit
         private readonly Control _control;
         public ViewBase(Control control) { _control = control; }
         public int ClientWidth => _control?.Width ?? 0;
-        public int ClientHeight => _control?.Height ?? 0;
-        public Rectangle ClientRectangle => _control?.ClientRectangle ?? Rectangle.Empty;
     }
 }
