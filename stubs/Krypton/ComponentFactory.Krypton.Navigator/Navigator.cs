@@ -11,16 +11,16 @@ using ComponentFactory.Krypton.Toolkit;
 
 namespace ComponentFactory.Krypton.Navigator
 {
-    public enum NavigatorMode { BarTabGroup, BarTabOnly, BarRibbonTabGroup, BarRibbonTabOnly, BarCheckButtonGroupOutside, BarCheckButtonGroupInside, BarCheckButtonGroupOnly, BarCheckButtonOnly, HeaderBarCheckButtonGroup, HeaderBarCheckButtonHeaderGroup, HeaderBarCheckButtonOnly, StackCheckButtonGroup, StackCheckButtonHeaderGroup, OutlookFull, OutlookMini, Panel, Group, HeaderGroup, HeaderGroupTab }
-    public enum ButtonDisplay { Logic, Hide, ShowDisabled, ShowEnabled }
-    public enum ButtonDisplayLogic { None, Context, NextPrevious, ContextNextPrevious }
-    public enum CloseButtonAction { None, RemovePage, RemovePageAndDispose, HidePage }
-    public enum DirectionButtonAction { None, SelectPage, MoveBar, ModeAppropriateAction }
-    public enum ContextButtonAction { None, SelectPage }
-    public enum MapKryptonPageText { None, Text, TextTitle, TextTitleDescription, TextDescription, Title, TitleText, TitleDescription, Description, DescriptionText, DescriptionTitle, DescriptionTitleText, ToolTipTitle, ToolTipBody }
-    public enum MapKryptonPageImage { None, Small, SmallMedium, SmallMediumLarge, Medium, MediumSmall, Large, ToolTip }
-    public enum BarItemSizing { Individual, SameHeight, SameWidth, SameWidthAndHeight }
-    public enum PaletteNavButtonSpecStyle { Generic, Close, Context, NavigatorPrevious, NavigatorNext, NavigatorContext, NavigatorClose, NavigatorForwardMini, NavigatorBackMini }
+    public enum NavigatorMode { BarTabGroup, BarCheckButtonGroupInside, Panel, Group, HeaderGroup }
+    public enum ButtonDisplay { Hide, ShowEnabled }
+    public enum ButtonDisplayLogic { None, Context }
+    public enum CloseButtonAction { None }
+    public enum DirectionButtonAction { None, MoveBar }
+    public enum ContextButtonAction { None }
+    public enum MapKryptonPageText { None, Text, Title, Description, ToolTipTitle }
+    public enum MapKryptonPageImage { None, Medium, Large, ToolTip }
+    public enum BarItemSizing { Individual, SameWidthAndHeight }
+    public enum PaletteNavButtonSpecStyle { Generic, Close, Context, NavigatorForwardMini }
 
     public class ButtonSpecNavigator : ButtonSpec
     {
@@ -31,18 +31,10 @@ namespace ComponentFactory.Krypton.Navigator
     public class KryptonPage : KryptonPanel
     {
         public KryptonPage() { }
-        public KryptonPage(string text) { Text = text; }
         public string UniqueName { get; set; } = Guid.NewGuid().ToString();
-        public string TextTitle { get; set; } = string.Empty;
-        public string TextDescription { get; set; } = string.Empty;
         public string ToolTipTitle { get; set; } = string.Empty;
-        public string ToolTipBody { get; set; } = string.Empty;
-        public Image ImageSmall { get; set; }
-        public Image ImageMedium { get; set; }
-        public Image ImageLarge { get; set; }
         public int Flags { get; set; }
         public Size AutoHiddenSlideSize { get; set; }
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
         /// <summary>The visibility last asked for (a page not selected is hidden from the client area).</summary>
         public bool LastVisibleSet { get; set; } = true;
         internal KryptonNavigator Navigator;
@@ -63,9 +55,6 @@ namespace ComponentFactory.Krypton.Navigator
         private readonly KryptonNavigator _owner;
         internal KryptonPageCollection(KryptonNavigator owner) { _owner = owner; }
         public event EventHandler Reordered;
-        public event EventHandler Inserted;
-        public event EventHandler Removed;
-        public event EventHandler Cleared;
         public void AddRange(KryptonPage[] pages) { foreach (var p in pages) Add(p); }
         /// <summary>The page with this unique name (or control name), else null.</summary>
         public KryptonPage this[string uniqueName]
@@ -82,23 +71,19 @@ namespace ComponentFactory.Krypton.Navigator
             base.InsertItem(index, item);
             item.Navigator = _owner;
             _owner.PagesChanged();
-            Inserted?.Invoke(this, EventArgs.Empty);
         }
         protected override void RemoveItem(int index)
         {
             this[index].Navigator = null;
             base.RemoveItem(index);
             _owner.PagesChanged();
-            Removed?.Invoke(this, EventArgs.Empty);
         }
         protected override void ClearItems()
         {
             foreach (var p in this) p.Navigator = null;
             base.ClearItems();
             _owner.PagesChanged();
-            Cleared?.Invoke(this, EventArgs.Empty);
         }
-        internal void OnReordered() => Reordered?.Invoke(this, EventArgs.Empty);
     }
 
     public class NavigatorBar
@@ -109,9 +94,6 @@ namespace ComponentFactory.Krypton.Navigator
         public ButtonOrientation ItemOrientation { get; set; }
         public VisualOrientation BarOrientation { get; set; }
         public MapKryptonPageText BarMapText { get; set; } = MapKryptonPageText.Text;
-        public MapKryptonPageImage BarMapImage { get; set; }
-        public int BarFirstItemInset { get; set; }
-        public int BarMinimumHeight { get; set; }
     }
 
     public class NavigatorButton
@@ -128,8 +110,6 @@ namespace ComponentFactory.Krypton.Navigator
         public Keys ContextButtonShortcut { get; set; }
         public ButtonSpecNavigator PreviousButton { get; } = new ButtonSpecNavigator();
         public ButtonSpecNavigator NextButton { get; } = new ButtonSpecNavigator();
-        public ButtonSpecNavigator ContextButton { get; } = new ButtonSpecNavigator();
-        public ButtonSpecNavigator CloseButton { get; } = new ButtonSpecNavigator();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public ButtonSpecCollection ButtonSpecs { get; } = new ButtonSpecCollection();
     }
 
@@ -151,13 +131,6 @@ namespace ComponentFactory.Krypton.Navigator
     public class NavigatorPanel
     {
         public PaletteBackStyle PanelBackStyle { get; set; }
-    }
-
-    public class NavigatorHeader
-    {
-        public bool HeaderVisiblePrimary { get; set; } = true;
-        public bool HeaderVisibleSecondary { get; set; }
-        public HeaderStyle HeaderStylePrimary { get; set; }
     }
 
     public class KryptonNavigator : Control, ISupportInitialize
@@ -183,15 +156,12 @@ namespace ComponentFactory.Krypton.Navigator
         public NavigatorToolTips ToolTips { get; } = new NavigatorToolTips();
         public NavigatorGroup Group { get; } = new NavigatorGroup();
         public NavigatorPanel Panel { get; } = new NavigatorPanel();
-        public NavigatorHeader Header { get; } = new NavigatorHeader();
         public PaletteBackStyle PageBackStyle { get; set; }
         public bool AllowPageReorder { get; set; }
         public bool AllowPageDrag { get; set; }
-        public bool AllowTabFocus { get; set; }
         private NavigatorMode _mode = NavigatorMode.BarTabGroup;
         public NavigatorMode NavigatorMode { get => _mode; set { _mode = value; PagesChanged(); } }
         public event EventHandler SelectedPageChanged;
-        public event EventHandler<KryptonPageEventArgs> Selecting;
 
         public KryptonPage SelectedPage
         {
@@ -228,7 +198,7 @@ namespace ComponentFactory.Krypton.Navigator
             foreach (var p in Pages)
             {
                 if (!p.LastVisibleSet) continue;
-                var b = new ToolStripButton(p.Text, p.ImageSmall) { Checked = p == _selected, Tag = p, ToolTipText = p.ToolTipTitle };
+                var b = new ToolStripButton(p.Text) { Checked = p == _selected, Tag = p, ToolTipText = p.ToolTipTitle };
                 b.Click += (s, e) => SelectedPage = (KryptonPage)((ToolStripItem)s).Tag;
                 _bar.Items.Add(b);
             }
@@ -251,12 +221,5 @@ namespace ComponentFactory.Krypton.Navigator
             }
             _client.ResumeLayout();
         }
-    }
-
-    public class KryptonPageEventArgs : CancelEventArgs
-    {
-        public KryptonPageEventArgs(KryptonPage page, int index) { Item = page; Index = index; }
-        public KryptonPage Item { get; }
-        public int Index { get; }
     }
 }

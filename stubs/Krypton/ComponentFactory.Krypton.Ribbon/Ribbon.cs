@@ -12,9 +12,9 @@ using ComponentFactory.Krypton.Toolkit;
 
 namespace ComponentFactory.Krypton.Ribbon
 {
-    public enum GroupButtonType { Push, Check, DropDown, Split }
+    public enum GroupButtonType { Push, Check, Split }
     public enum GroupItemSize { Small, Medium, Large }
-    public enum QATLocation { Above, Below, Hidden }
+    public enum QATLocation { Below, Hidden }
 
     /// <summary>A collection that tells its ribbon when it changes and knows the owner of its entries.</summary>
     public class RibbonCollection<T> : Collection<T> where T : class

@@ -95,7 +95,7 @@ namespace ComponentFactory.Krypton.Ribbon
         }
     }
 
-    /// <summary>A ribbon button: push, check, drop-down (opens its menu) or split (click, plus an arrow for the menu).</summary>
+    /// <summary>A ribbon button: push, check or split (click, plus an arrow for the menu).</summary>
     public class KryptonRibbonGroupButton : KryptonRibbonGroupItem
     {
         private string _line1 = string.Empty, _line2 = string.Empty;
@@ -119,12 +119,11 @@ namespace ComponentFactory.Krypton.Ribbon
         public ContextMenuStrip ContextMenuStrip { get; set; }
         public Keys ShortcutKeys { get; set; }
 
-        /// <summary>What a click does: toggle a check button, raise Click, open the menu of a drop-down button.</summary>
+        /// <summary>What a click does: toggle a check button, raise Click.</summary>
         public void PerformClick()
         {
             if (!_enabled) return;
             if (_type == GroupButtonType.Check) Checked = !Checked;
-            if (_type == GroupButtonType.DropDown) { PerformDropDown(); return; }
             Click?.Invoke(this, EventArgs.Empty);
         }
 
@@ -162,7 +161,6 @@ namespace ComponentFactory.Krypton.Ribbon
             if (View == null || View.IsDisposed) return;
             bool large = _viewSize == GroupItemSize.Large;
             string text = large ? (_line2.Length > 0 ? _line1 + "\n" + _line2 : _line1) : RibbonHelp.Join(_line1, _line2);
-            if (_type == GroupButtonType.DropDown) text += " \u25BE";
             View.Text = _viewSize == GroupItemSize.Small && (_small != null) ? string.Empty : text;
             View.Image = large ? (_large ?? _small) : (_small ?? _large);
             View.TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;

@@ -67,10 +67,9 @@ namespace ComponentFactory.Krypton.Toolkit
                 if (_text.Length > 0 || _image != null) return _text;
                 switch (Type)
                 {
-                    case PaletteButtonSpecStyle.Close: case PaletteButtonSpecStyle.FormClose: case PaletteButtonSpecStyle.PendantClose: return "\u2715";
-                    case PaletteButtonSpecStyle.ArrowDown: case PaletteButtonSpecStyle.DropDown: return "\u25BC";
+                    case PaletteButtonSpecStyle.Close: case PaletteButtonSpecStyle.FormClose: return "\u2715";
+                    case PaletteButtonSpecStyle.ArrowDown: return "\u25BC";
                     case PaletteButtonSpecStyle.ArrowUp: return "\u25B2";
-                    case PaletteButtonSpecStyle.ArrowLeft: case PaletteButtonSpecStyle.Previous: return "\u25C4";
                     case PaletteButtonSpecStyle.ArrowRight: case PaletteButtonSpecStyle.Next: return "\u25BA";
                     case PaletteButtonSpecStyle.FormMax: return "\u25A1";
                     case PaletteButtonSpecStyle.FormMin: return "_";

@@ -69,7 +69,7 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             Color back = First(st.Back.Color1, st.Color1);
             if (!back.IsEmpty && back.A == 255) c.BackColor = back;
-            Font f = st.Content.ShortText.Font ?? st.ShortText.Font ?? st.Content.Font ?? st.Font;
+            Font f = st.Content.ShortText.Font ?? st.ShortText.Font ?? st.Content.Font;
             if (f != null) c.Font = f;
             Color fore = First(st.Content.ShortText.Color1, st.ShortText.Color1, st.Content.Color1);
             if (!fore.IsEmpty) c.ForeColor = fore;

@@ -12,7 +12,6 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
-        public string ToolTipText { get; set; }
         /// <summary>Adds the Windows Forms items that show this item.</summary>
         internal abstract void Build(ToolStripItemCollection target, KryptonContextMenu root);
     }
@@ -31,24 +30,15 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         private ContextMenuStrip _strip;
         public KryptonContextMenu() { }
-        public KryptonContextMenu(IContainer container) : this() { container?.Add(this); }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public KryptonContextMenuCollection Items { get; } = new KryptonContextMenuCollection();
         public event CancelEventHandler Opening;
-        public event EventHandler Opened;
-        public event ToolStripDropDownClosedEventHandler Closed;
-        public event EventHandler Click;
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
-        public string Text { get; set; } = string.Empty;
-        public Image Image { get; set; }
         public object Caller { get; private set; }
 
-        /// <summary>The strip last shown (null before the first Show).</summary>
-        public ContextMenuStrip Strip => _strip;
 
         public bool Show(object caller) => Show(caller, caller is Control c ? c.PointToScreen(new Point(0, c.Height)) : Cursor.Position);
-        public bool Show(object caller, Rectangle screenRect) => Show(caller, new Point(screenRect.Left, screenRect.Bottom));
         public bool Show(object caller, Point screenPt)
         {
             if (!Enabled) return false;
@@ -58,9 +48,7 @@ namespace ComponentFactory.Krypton.Toolkit
             if (ce.Cancel) return false;
             _strip?.Dispose();
             _strip = BuildStrip();
-            _strip.Closed += (s, e) => Closed?.Invoke(this, e);
             _strip.Show(screenPt);
-            Opened?.Invoke(this, EventArgs.Empty);
             return true;
         }
 
@@ -86,15 +74,12 @@ namespace ComponentFactory.Krypton.Toolkit
             Items.Build(strip.Items, this);
             return strip;
         }
-
-        internal void ItemClicked() => Click?.Invoke(this, EventArgs.Empty);
     }
 
     /// <summary>A block of menu items (with an image column).</summary>
     public class KryptonContextMenuItems : KryptonContextMenuItemBase
     {
         public KryptonContextMenuItems() { }
-        public KryptonContextMenuItems(KryptonContextMenuItemBase[] items) { Items.AddRange(items); }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public KryptonContextMenuCollection Items { get; } = new KryptonContextMenuCollection();
         public bool ImageColumn { get; set; } = true;
@@ -106,21 +91,15 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         private bool _checked;
         public KryptonContextMenuItem() { }
-        public KryptonContextMenuItem(string text) { Text = text; }
-        public KryptonContextMenuItem(string text, EventHandler clickHandler) { Text = text; if (clickHandler != null) Click += clickHandler; }
-        public KryptonContextMenuItem(string text, Image image, EventHandler clickHandler) : this(text, clickHandler) { Image = image; }
         public event EventHandler Click;
-        public event EventHandler CheckedChanged;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public KryptonContextMenuCollection Items { get; } = new KryptonContextMenuCollection();
         public string Text { get; set; } = string.Empty;
         public string ExtraText { get; set; } = string.Empty;
         public Image Image { get; set; }
-        public Color ImageTransparentColor { get; set; } = Color.Empty;
         public bool Enabled { get; set; } = true;
         public bool AutoClose { get; set; } = true;
         public bool SplitSubMenu { get; set; }
-        public bool CheckOnClick { get; set; }
         public bool LargeKryptonCommandImage { get; set; }
         public Keys ShortcutKeys { get; set; }
         public string ShortcutKeyDisplayString { get; set; } = string.Empty;
@@ -128,24 +107,23 @@ namespace ComponentFactory.Krypton.Toolkit
         public bool Checked
         {
             get => _checked;
-            set { if (_checked == value) return; _checked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); }
+            set => _checked = value;
         }
         public CheckState CheckState { get => _checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value != CheckState.Unchecked; }
 
         public void PerformClick()
         {
-            if (CheckOnClick) Checked = !Checked;
             Click?.Invoke(this, EventArgs.Empty);
         }
 
         internal override void Build(ToolStripItemCollection target, KryptonContextMenu root)
         {
-            var mi = new ToolStripMenuItem(Text, Image) { Enabled = Enabled, Checked = Checked, Tag = this, ToolTipText = ToolTipText };
+            var mi = new ToolStripMenuItem(Text, Image) { Enabled = Enabled, Checked = Checked, Tag = this };
             if (!string.IsNullOrEmpty(ExtraText)) mi.ShortcutKeyDisplayString = ExtraText;
             if (ShortcutKeys != Keys.None) { try { mi.ShortcutKeys = ShortcutKeys; } catch (InvalidEnumArgumentException) { } }
             if (!string.IsNullOrEmpty(ShortcutKeyDisplayString)) mi.ShortcutKeyDisplayString = ShortcutKeyDisplayString;
             Items.Build(mi.DropDownItems, root);
-            if (mi.DropDownItems.Count == 0 || SplitSubMenu) mi.Click += (s, e) => { PerformClick(); root?.ItemClicked(); };
+            if (mi.DropDownItems.Count == 0 || SplitSubMenu) mi.Click += (s, e) => PerformClick();
             target.Add(mi);
         }
     }
@@ -153,13 +131,11 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonContextMenuHeading : KryptonContextMenuItemBase
     {
         public KryptonContextMenuHeading() { }
-        public KryptonContextMenuHeading(string text) { Text = text; }
         public string Text { get; set; } = string.Empty;
         public string ExtraText { get; set; } = string.Empty;
-        public Image Image { get; set; }
         internal override void Build(ToolStripItemCollection target, KryptonContextMenu root)
         {
-            var l = new ToolStripLabel(Text, Image) { Font = new Font(SystemFonts.MenuFont, FontStyle.Bold), BackColor = SystemColors.ControlLight, Tag = this };
+            var l = new ToolStripLabel(Text) { Font = new Font(SystemFonts.MenuFont, FontStyle.Bold), BackColor = SystemColors.ControlLight, Tag = this };
             target.Add(l);
         }
     }
@@ -173,47 +149,33 @@ namespace ComponentFactory.Krypton.Toolkit
         }
     }
 
-    /// <summary>Check box item: clicking it toggles Checked (when AutoCheck) and raises CheckedChanged and Click.</summary>
+    /// <summary>Check box item: clicking it toggles Checked and raises CheckedChanged and Click.</summary>
     public class KryptonContextMenuCheckBox : KryptonContextMenuItemBase
     {
-        private CheckState _state = CheckState.Unchecked;
+        private bool _checked;
         public KryptonContextMenuCheckBox() { }
-        public KryptonContextMenuCheckBox(string text) { Text = text; }
         public event EventHandler Click;
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         public string Text { get; set; } = string.Empty;
         public string ExtraText { get; set; } = string.Empty;
-        public Image Image { get; set; }
         public bool Enabled { get; set; } = true;
-        public bool AutoCheck { get; set; } = true;
-        public bool AutoClose { get; set; } = true;
-        public bool ThreeState { get; set; }
-        public LabelStyle LabelStyle { get; set; }
-        public bool Checked { get => _state != CheckState.Unchecked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
-        public CheckState CheckState
+        public bool Checked
         {
-            get => _state;
-            set
-            {
-                if (_state == value) return;
-                bool was = Checked; _state = value;
-                if (was != Checked) CheckedChanged?.Invoke(this, EventArgs.Empty);
-                CheckStateChanged?.Invoke(this, EventArgs.Empty);
-            }
+            get => _checked;
+            set { if (_checked == value) return; _checked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); }
         }
 
         public void PerformClick()
         {
-            if (AutoCheck) Checked = !Checked;
+            Checked = !Checked;
             Click?.Invoke(this, EventArgs.Empty);
         }
 
         internal override void Build(ToolStripItemCollection target, KryptonContextMenu root)
         {
-            var mi = new ToolStripMenuItem(Text, Image) { Enabled = Enabled, Checked = Checked, Tag = this, ToolTipText = ToolTipText };
+            var mi = new ToolStripMenuItem(Text) { Enabled = Enabled, Checked = Checked, Tag = this };
             if (!string.IsNullOrEmpty(ExtraText)) mi.ShortcutKeyDisplayString = ExtraText;
-            mi.Click += (s, e) => { PerformClick(); mi.Checked = Checked; root?.ItemClicked(); };
+            mi.Click += (s, e) => { PerformClick(); mi.Checked = Checked; };
             target.Add(mi);
         }
     }
@@ -223,19 +185,15 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         private bool _checked;
         public KryptonContextMenuCheckButton() { }
-        public KryptonContextMenuCheckButton(string text) { Text = text; }
         public event EventHandler Click;
-        public event EventHandler CheckedChanged;
         public string Text { get; set; } = string.Empty;
-        public string ExtraText { get; set; } = string.Empty;
         public Image Image { get; set; }
-        public bool Enabled { get; set; } = true;
         public bool AutoCheck { get; set; }
         public bool AutoClose { get; set; } = true;
         public bool Checked
         {
             get => _checked;
-            set { if (_checked == value) return; _checked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); }
+            set => _checked = value;
         }
 
         public void PerformClick()
@@ -246,8 +204,8 @@ namespace ComponentFactory.Krypton.Toolkit
 
         internal override void Build(ToolStripItemCollection target, KryptonContextMenu root)
         {
-            var mi = new ToolStripMenuItem(Text, Image) { Enabled = Enabled, Checked = Checked, Tag = this, ToolTipText = ToolTipText };
-            mi.Click += (s, e) => { PerformClick(); mi.Checked = Checked; root?.ItemClicked(); };
+            var mi = new ToolStripMenuItem(Text, Image) { Checked = Checked, Tag = this };
+            mi.Click += (s, e) => { PerformClick(); mi.Checked = Checked; };
             target.Add(mi);
         }
     }
@@ -256,45 +214,23 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonContextMenuMonthCalendar : KryptonContextMenuItemBase
     {
         private MonthCalendar _cal;
-        public event DateRangeEventHandler DateChanged;
-        public event DateRangeEventHandler DateSelected;
         public DateTime SelectionStart { get; set; } = DateTime.Today;
         public DateTime SelectionEnd { get; set; } = DateTime.Today;
         public int MaxSelectionCount { get; set; } = 7;
         public bool AutoClose { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public DateTime TodayDate { get; set; } = DateTime.Today;
         internal override void Build(ToolStripItemCollection target, KryptonContextMenu root)
         {
-            _cal = new MonthCalendar { MaxSelectionCount = MaxSelectionCount, Enabled = Enabled };
+            _cal = new MonthCalendar { MaxSelectionCount = MaxSelectionCount };
             _cal.SelectionStart = SelectionStart; _cal.SelectionEnd = SelectionEnd;
-            _cal.DateChanged += (s, e) => { SelectionStart = e.Start; SelectionEnd = e.End; DateChanged?.Invoke(this, e); };
-            _cal.DateSelected += (s, e) => { SelectionStart = e.Start; SelectionEnd = e.End; DateSelected?.Invoke(this, e); if (AutoClose) root?.Close(); };
+            _cal.DateChanged += (s, e) => { SelectionStart = e.Start; SelectionEnd = e.End; };
+            _cal.DateSelected += (s, e) => { SelectionStart = e.Start; SelectionEnd = e.End; if (AutoClose) root?.Close(); };
             target.Add(new ToolStripControlHost(_cal) { Tag = this });
         }
     }
 
-    /// <summary>A row of images to pick from (an ImageList).</summary>
+    /// <summary>Image picker the designer creates but puts in no menu: nothing to show.</summary>
     public class KryptonContextMenuImageSelect : KryptonContextMenuItemBase
     {
-        public event EventHandler SelectedIndexChanged;
-        public ImageList ImageList { get; set; }
-        public int SelectedIndex { get; set; } = -1;
-        public int ImageIndexStart { get; set; }
-        public int ImageIndexEnd { get; set; } = -1;
-        public int LineItems { get; set; } = 5;
-        public bool AutoClose { get; set; } = true;
-        internal override void Build(ToolStripItemCollection target, KryptonContextMenu root)
-        {
-            if (ImageList == null) return;
-            int end = ImageIndexEnd < 0 ? ImageList.Images.Count - 1 : Math.Min(ImageIndexEnd, ImageList.Images.Count - 1);
-            for (int i = ImageIndexStart; i <= end; i++)
-            {
-                int index = i;
-                var mi = new ToolStripMenuItem(string.Empty, ImageList.Images[i]) { Checked = i == SelectedIndex };
-                mi.Click += (s, e) => { SelectedIndex = index; SelectedIndexChanged?.Invoke(this, EventArgs.Empty); };
-                target.Add(mi);
-            }
-        }
+        internal override void Build(ToolStripItemCollection target, KryptonContextMenu root) { }
     }
 }

@@ -7,53 +7,53 @@ namespace ComponentFactory.Krypton.Toolkit
     [Flags]
     public enum PaletteDrawBorders
     {
-        Inherit = 0x100, None = 0, Top = 1, Bottom = 2, Left = 4, Right = 8,
-        TopBottom = Top | Bottom, LeftRight = Left | Right, All = Top | Bottom | Left | Right
+        None = 0, Top = 1, Bottom = 2, Left = 4, Right = 8,
+        All = Top | Bottom | Left | Right
     }
-    public enum PaletteColorStyle { Inherit, Solid, Dashed, SolidVertical, Switch25, Switch33, Switch50, Linear, Sigma }
+    public enum PaletteColorStyle { Solid, Dashed, SolidVertical, Switch25 }
     public enum PaletteBackStyle
     {
-        ButtonStandalone, ButtonAlternate, ButtonLowProfile, ButtonCommand, ButtonCommandTab, ButtonToolStrip, ButtonCustom1, ButtonCustom2, ButtonCustom3,
+        ButtonStandalone, ButtonAlternate, ButtonLowProfile, ButtonCommand, ButtonCommandTab, ButtonToolStrip, ButtonCustom1, ButtonCustom2,
         ControlClient, ControlAlternate, ControlGroupBox, ControlToolTip, ControlRibbon, ControlToolStrip, ControlCheckButton, ControlCustom1,
-        FormMain, FormDocker, FormMainClient, FormCustom1,
-        GridBackgroundList, GridBackgroundSheet, GridBackgroundCustom1, GridCustom2, GridDataCellList, GridDataCellSheet,
+        FormMain, FormDocker, FormMainClient,
+        GridBackgroundSheet, GridCustom2, GridDataCellList,
         HeaderPrimary, HeaderSecondary, HeaderForm, HeaderCustom1,
-        InputControlStandalone, InputControlRibbon, InputControlCustom1,
+        InputControlStandalone,
         PanelClient, PanelAlternate, PanelRibbonInactive, PanelCustom1, PanelHeader
     }
     public enum PaletteBorderStyle
     {
         ButtonStandalone, ButtonAlternate, ButtonLowProfile, ButtonCustom1,
         ControlClient, ControlAlternate, ControlGroupBox, ControlToolTip, ControlRibbon, ControlCustom1,
-        FormMain, FormDocked, FormCustom1, GroupCustom1, HeaderPrimary, HeaderSecondary, HeaderCustom1,
-        InputControlStandalone, InputControlRibbon, RibbonGalleryBook, WindowFormPrimary, GridHeaderColumnList, GridDataCellList
+        FormMain, FormDocked, GroupCustom1, HeaderPrimary, HeaderSecondary, HeaderCustom1,
+        InputControlStandalone, RibbonGalleryBook, WindowFormPrimary, GridDataCellList
     }
-    public enum PaletteContentStyle { ButtonStandalone, ButtonAlternate, ButtonLowProfile, InputControlStandalone, InputControlRibbon, LabelNormalControl, LabelNormalPanel, LabelBoldControl, LabelTitlePanel, HeaderPrimary }
-    public enum PaletteState { Normal, Disabled, Tracking, Pressed, CheckedNormal, CheckedTracking, CheckedPressed, FocusOverride, NormalDefaultOverride, Inherit }
+    public enum PaletteContentStyle { ButtonStandalone, ButtonAlternate, ButtonLowProfile, InputControlStandalone, LabelNormalControl, LabelNormalPanel, LabelBoldControl, HeaderPrimary }
+    public enum PaletteState { Normal, Disabled, CheckedNormal, CheckedTracking, CheckedPressed }
     public enum GridStyle { List, Sheet, Custom1 }
     public enum DataGridViewStyle { List, Sheet, Custom1, Mixed }
-    public enum ButtonStyle { Standalone, Alternate, LowProfile, BreadCrumb, ListItem, Cluster, Gallery, NavigatorStack, NavigatorOverflow, NavigatorMini, InputControl, ButtonSpec, Command, Form, FormClose, Custom1, Custom2, Custom3 }
-    public enum InheritBool { Inherit, True, False }
-    public enum PaletteRelativeAlign { Inherit, Near, Center, Far }
-    public enum PaletteRelativeEdgeAlign { Inherit, Near, Far }
-    public enum PaletteTextHint { Inherit, AntiAlias, AntiAliasGridFit, ClearTypeGridFit, SingleBitPerPixel, SingleBitPerPixelGridFit, SystemDefault }
-    public enum PaletteGraphicsHint { Inherit, None, AntiAlias, HighQuality }
-    public enum PaletteImageStyle { Inherit, Stretch, Tile, TileFlipX, TileFlipY, TileFlipXY, CenterLeft, CenterMiddle, CenterRight, TopLeft, TopMiddle, TopRight, BottomLeft, BottomMiddle, BottomRight }
-    public enum PaletteImageEffect { Inherit, Normal, Disabled, Light, LightLight, Dark, DarkDark, Inverted, GrayScale }
-    public enum PaletteRectangleAlign { Inherit, Local, Control, Form }
-    public enum PaletteButtonStyle { Inherit, Standalone, Alternate, LowProfile, BreadCrumb, ListItem, ButtonSpec, Cluster, Gallery, InputControl, ContextMenu, Form, FormClose, Command, Custom1, Custom2, Custom3 }
-    public enum PaletteButtonSpecStyle { Generic, Close, Context, Next, Previous, ArrowLeft, ArrowRight, ArrowUp, ArrowDown, DropDown, PinVertical, PinHorizontal, FormClose, FormMax, FormMin, FormRestore, PendantClose, PendantMin, PendantRestore, WorkspaceMaximize, WorkspaceRestore, RibbonMinimize, RibbonExpand }
-    public enum PaletteMode { Global, ProfessionalSystem, ProfessionalOffice2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, Office2013, Office2013White, SparkleBlue, SparkleOrange, SparklePurple, Custom }
-    public enum PaletteModeManager { ProfessionalSystem, ProfessionalOffice2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, Office2013, Office2013White, SparkleBlue, SparkleOrange, SparklePurple, Custom }
-    public enum PaletteTrackBarSize { Small, Medium, Large }
+    public enum ButtonStyle { Standalone, Alternate, LowProfile, ButtonSpec, Command, Form, FormClose, Custom1 }
+    public enum InheritBool { True, False }
+    public enum PaletteRelativeAlign { Near, Center, Far }
+    public enum PaletteRelativeEdgeAlign { Near, Far }
+    public enum PaletteTextHint { AntiAlias, AntiAliasGridFit, ClearTypeGridFit, SingleBitPerPixelGridFit }
+    public enum PaletteGraphicsHint { None, AntiAlias, HighQuality }
+    public enum PaletteImageStyle { TileFlipY, CenterLeft, TopLeft, TopRight, BottomMiddle }
+    public enum PaletteImageEffect { Normal, Disabled, Dark, Inverted }
+    public enum PaletteRectangleAlign { Local, Control, Form }
+    public enum PaletteButtonStyle { Standalone, Alternate, LowProfile, ButtonSpec, ContextMenu, Form, FormClose, Command, Custom1 }
+    public enum PaletteButtonSpecStyle { Generic, Close, Context, Next, ArrowRight, ArrowUp, ArrowDown, FormClose, FormMax, FormMin, FormRestore, WorkspaceMaximize, WorkspaceRestore, RibbonMinimize, RibbonExpand }
+    public enum PaletteMode { Global, Office2010Black, Custom }
+    public enum PaletteModeManager { Office2010Black, Custom }
+    public enum PaletteTrackBarSize { Medium, Large }
     public enum InputControlStyle { Standalone, Ribbon, Custom1 }
-    public enum LabelStyle { NormalControl, BoldControl, ItalicControl, TitleControl, NormalPanel, BoldPanel, ItalicPanel, TitlePanel, GroupBoxCaption, ToolTip, SuperTip, KeyTip, Custom1, Custom2, Custom3 }
-    public enum HeaderStyle { Primary, Secondary, DockInactive, DockActive, Form, Calendar, Custom1, Custom2 }
-    public enum TabStyle { HighProfile, StandardProfile, LowProfile, OneNote, Dock, DockAutoHidden, Custom1, Custom2, Custom3 }
-    public enum TabBorderStyle { SquareEqualSmall, SquareEqualMedium, SquareEqualLarge, SquareOutsizeSmall, SquareOutsizeMedium, SquareOutsizeLarge, RoundedEqualSmall, RoundedEqualMedium, RoundedEqualLarge, RoundedOutsizeSmall, RoundedOutsizeMedium, RoundedOutsizeLarge, SlantEqualNear, SlantEqualFar, SlantEqualBoth, SlantOutsizeNear, SlantOutsizeFar, SlantOutsizeBoth, OneNote, SmoothEqual, SmoothOutsize, DockEqual, DockOutsize }
-    public enum SeparatorStyle { LowProfile, HighProfile, HighInternalProfile, Custom1 }
+    public enum LabelStyle { NormalControl, BoldControl, NormalPanel, TitlePanel, GroupBoxCaption, ToolTip, KeyTip, Custom1 }
+    public enum HeaderStyle { Primary, Secondary, Form, Calendar, Custom1 }
+    public enum TabStyle { HighProfile, StandardProfile, LowProfile, Dock, Custom1 }
+    public enum TabBorderStyle { SmoothOutsize }
+    public enum SeparatorStyle { LowProfile, HighProfile, Custom1 }
     public enum VisualOrientation { Top, Bottom, Left, Right }
-    public enum ButtonOrientation { Auto, FixedTop, FixedBottom, FixedLeft, FixedRight }
+    public enum ButtonOrientation { Auto, FixedTop }
     public enum ButtonEnabled { Container, True, False }
-    public enum ButtonCheckState { NotCheckButton, Unchecked, Checked }
+    public enum ButtonCheckState { NotCheckButton, Checked }
 }

@@ -66,7 +66,7 @@ namespace ComponentFactory.Krypton.Toolkit
         private PaletteStates Entry(string name) => _styles.Find(name);
 
         private static PaletteStyle StateOf(PaletteStates e, PaletteState state) =>
-            state == PaletteState.Disabled ? e.StateDisabled : state == PaletteState.Pressed ? e.StatePressed : state == PaletteState.Tracking ? e.StateTracking : e.StateNormal;
+            state == PaletteState.Disabled ? e.StateDisabled : e.StateNormal;
 
         private static Color Pick(params Color[] cs) { foreach (var c in cs) if (!c.IsEmpty) return c; return Color.Empty; }
 

@@ -39,21 +39,17 @@ namespace ComponentFactory.Krypton.Toolkit
         public float ColorAngle { get; set; } = -1f;
         public Image Image { get; set; }
         public PaletteImageStyle ImageStyle { get; set; }
-        public PaletteRectangleAlign ImageAlign { get; set; }
     }
 
     public class PaletteBack : PaletteFill
     {
-        public Color Color3 { get; set; } = Color.Empty;
-        public Color Color4 { get; set; } = Color.Empty;
-        public Color Color5 { get; set; } = Color.Empty;
         public InheritBool Draw { get; set; }
         public PaletteGraphicsHint GraphicsHint { get; set; }
     }
 
     public class PaletteBorder : PaletteBack
     {
-        public PaletteDrawBorders DrawBorders { get; set; } = PaletteDrawBorders.Inherit;
+        public PaletteDrawBorders DrawBorders { get; set; }
         public int Rounding { get; set; } = -1;
         public int Width { get; set; } = -1;
     }
@@ -91,16 +87,12 @@ namespace ComponentFactory.Krypton.Toolkit
         public InheritBool DrawFocus { get; set; }
         public InheritBool Draw { get; set; }
         public Color GetContentShortTextColor1(PaletteState state) => ShortText.Color1.IsEmpty ? SystemColors.ControlText : ShortText.Color1;
-        public Font GetContentShortTextFont(PaletteState state) => ShortText.Font ?? SystemFonts.DefaultFont;
     }
 
     public class PaletteDouble : PaletteStyleBase
     {
         public PaletteBack Back => Sub<PaletteBack>();
         public PaletteBorder Border => Sub<PaletteBorder>();
-        public Color GetBackColor1(PaletteState state) => Back.Color1.IsEmpty ? SystemColors.Control : Back.Color1;
-        public Color GetBackColor2(PaletteState state) => Back.Color2.IsEmpty ? GetBackColor1(state) : Back.Color2;
-        public Color GetBorderColor1(PaletteState state) => Border.Color1.IsEmpty ? SystemColors.ControlDark : Border.Color1;
     }
 
     public class PaletteTriple : PaletteDouble
@@ -121,7 +113,6 @@ namespace ComponentFactory.Krypton.Toolkit
     /// <summary>The state of a control or palette entry: every part that the callers reach.</summary>
     public class PaletteStyle : PaletteDataGridViewCells
     {
-        private Font _font;
         // label / heading / input parts
         public PaletteContentText ShortText => Sub<PaletteContentText>();
         public PaletteContentText LongText => Sub<PaletteContentText>();
@@ -152,7 +143,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public Color BackColor5 { get; set; } = Color.Empty;
         public Color TextColor { get; set; } = Color.Empty;
         public Padding Padding { get; set; } = new Padding(-1);
-        public Font Font { get => _font; set { _font = value; OnChanged(); } }
         public PaletteImageStyle ImageStyle { get; set; }
         public PaletteRectangleAlign ImageAlign { get; set; }
         public PaletteBackStyle BackStyle { get; set; }
