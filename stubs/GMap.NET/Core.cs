@@ -16,23 +16,19 @@ namespace GMap.NET
 
     public enum AccessMode
     {
-        ServerOnly,
-        ServerAndCache,
-        CacheOnly
+        ServerOnly
     }
 
     public enum MouseWheelZoomType
     {
-        MousePositionAndCenter,
-        MousePositionWithoutCenter,
-        ViewCenter
+        MousePositionWithoutCenter
     }
 
     public class GMaps
     {
         public static GMaps Instance { get; } = new GMaps();
 
-        public AccessMode Mode { get; set; } = AccessMode.ServerAndCache;
+        public AccessMode Mode { get; set; }
     }
 }
 

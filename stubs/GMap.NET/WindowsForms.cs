@@ -11,14 +11,12 @@ namespace GMap.NET.WindowsForms
     public enum HelperLineOptions
     {
         DontShow,
-        ShowAlways,
-        ShowOnModifierKey
+        ShowAlways
     }
 
     public enum ScaleModes
     {
-        Integer,
-        Fractional
+        Integer
     }
 
     public abstract class GMapMarker
@@ -30,8 +28,6 @@ namespace GMap.NET.WindowsForms
 
         public PointLatLng Position { get; set; }
 
-        public GMapOverlay Overlay { get; internal set; }
-
         public virtual void OnRender(Graphics g, Point local)
         {
         }
@@ -41,15 +37,10 @@ namespace GMap.NET.WindowsForms
     {
         public GMapOverlay(string id)
         {
-            Id = id;
             Markers = new ObservableCollection<GMapMarker>();
         }
 
-        public string Id { get; }
-
         public ObservableCollection<GMapMarker> Markers { get; }
-
-        public GMapControl Control { get; internal set; }
     }
 
     public class GMapControl : UserControl
@@ -60,11 +51,7 @@ namespace GMap.NET.WindowsForms
         public GMapControl()
         {
             Overlays = new ObservableCollection<GMapOverlay>();
-            Overlays.CollectionChanged += (s, e) =>
-            {
-                foreach (GMapOverlay o in Overlays) o.Control = this;
-                Invalidate();
-            };
+            Overlays.CollectionChanged += (s, e) => Invalidate();
             DoubleBuffered = true;
         }
 

@@ -90,8 +90,7 @@ namespace Google.Apis.Calendar.v3
 
             public enum OrderByEnum
             {
-                [StringValue("startTime")] StartTime = 0,
-                [StringValue("updated")] Updated = 1
+                [StringValue("startTime")] StartTime = 0
             }
 
             public override string MethodName => "list";

@@ -17,8 +17,6 @@ namespace Google.Apis.Calendar.v3.Data
         [JsonProperty("reminders")] public virtual RemindersData Reminders { get; set; }
         [JsonProperty("recurrence")] public virtual IList<string> Recurrence { get; set; }
         [JsonProperty("recurringEventId")] public virtual string RecurringEventId { get; set; }
-        [JsonProperty("status")] public virtual string Status { get; set; }
-        [JsonProperty("etag")] public virtual string ETag { get; set; }
 
         public class RemindersData
         {
@@ -55,8 +53,6 @@ namespace Google.Apis.Calendar.v3.Data
     public class Events
     {
         [JsonProperty("items")] public virtual IList<Event> Items { get; set; }
-        [JsonProperty("nextPageToken")] public virtual string NextPageToken { get; set; }
-        [JsonProperty("etag")] public virtual string ETag { get; set; }
     }
 
     public class CalendarListEntry
@@ -68,6 +64,5 @@ namespace Google.Apis.Calendar.v3.Data
     public class CalendarList
     {
         [JsonProperty("items")] public virtual IList<CalendarListEntry> Items { get; set; }
-        [JsonProperty("etag")] public virtual string ETag { get; set; }
     }
 }
