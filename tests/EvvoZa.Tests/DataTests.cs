@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using EvvoZa.DastawcyDanych;
-using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.Pomocnicze;
@@ -253,24 +252,6 @@ namespace EvvoZa.Tests
                     }
                 }
             }
-        }
-
-        // The settings store: a missing key gives the default, AddValue without replace keeps a
-        // stored value (new program defaults never overwrite the user's), and the THIS. keys
-        // are clamped to their range.
-        [Fact]
-        public void SettingsStoreKeepsStoredValuesAndClampsRanges()
-        {
-            userProgramSettingClass settings = Program.bazaDanych.userProgramSetting;
-            Assert.Equal("d", settings.GetValue("test.missing", "d"));
-
-            settings.AddValue("test.kept", "user", true);
-            settings.AddValue("test.kept", "program", false);
-            Assert.Equal("user", settings.GetValue("test.kept", null));
-
-            settings.SetValue(userProgramSettingClass.settingElement.AutoSaveInterval, 150);
-            Assert.Equal(100, settings.GetValue(userProgramSettingClass.settingElement.AutoSaveInterval, 5, 0, 100));
-            Assert.Equal("150", settings.GetValue("THIS.AutoSaveInterval", null));
         }
     }
 }

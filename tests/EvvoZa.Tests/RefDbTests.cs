@@ -356,9 +356,8 @@ namespace EvvoZa.Tests
             lista.SetItemChecked(i, true);
             frm.DialogResult = DialogResult.OK;
             frm.Close();
-            Assert.Contains(TableAndElements.TableR10, EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku);
-            EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku.Clear();
-            EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku.AddRange(wybrane);
+            Assert.Contains(TableAndElements.TableR10, frmSetKontrolki.listaWybranychTabel);
+            Assert.Equal(wybrane, EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku);
         }
 
         // frmAktyPrawnePreview and frmTeoriaPomiarowaPreview read Control.DeviceDpi, which Mono 6.8 lacks,

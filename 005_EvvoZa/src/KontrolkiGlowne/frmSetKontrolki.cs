@@ -1,5 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -7,10 +8,11 @@ namespace EvvoZa.KontrolkiGlowne
 {
     /// <summary>
     /// The measurement controls of the open protocol: which of its tables are checked for the
-    /// controls print. The choice is the print's table list (frmPrintOptions).
+    /// controls print. The choice is the window's own; the protocol print keeps its table list.
     /// </summary>
     public class frmSetKontrolki : KryptonForm
     {
+        internal static List<TableAndElements> listaWybranychTabel = new List<TableAndElements>();
         private CheckedListBox listaTabel;
 
         public frmSetKontrolki()
@@ -31,15 +33,15 @@ namespace EvvoZa.KontrolkiGlowne
                 foreach (TableAndElements tabela in ProtocolClassTableAndElements.GetOnlyTable())
                 {
                     if (Program.protokol.TableExist(tabela.ToString()))
-                        listaTabel.Items.Add(tabela, EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku.Contains(tabela));
+                        listaTabel.Items.Add(tabela, listaWybranychTabel.Contains(tabela));
                 }
             }
             FormClosing += (s, e) =>
             {
                 if (DialogResult != DialogResult.OK) return;
-                EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku.Clear();
+                listaWybranychTabel.Clear();
                 foreach (TableAndElements tabela in listaTabel.CheckedItems)
-                    EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku.Add(tabela);
+                    listaWybranychTabel.Add(tabela);
             };
         }
     }
