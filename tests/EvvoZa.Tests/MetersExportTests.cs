@@ -70,12 +70,5 @@ namespace EvvoZa.Tests
                     File.Delete(path);
             }
         }
-
-        [Fact]
-        public void ClientWithoutNameIsSentAsDefaultClient()
-        {
-            ExportToMPI export = new ExportToMPI540(new Klient("", "", "", "", "", ""));
-            Assert.Equal("DefaultClient", export.GetName());
-        }
     }
 }

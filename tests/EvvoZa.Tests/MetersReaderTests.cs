@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using EvvoZa.DastawcyDanych;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
@@ -19,38 +18,24 @@ namespace EvvoZa.Tests
     // Measurements from a meter (J33): the ribbon's "meter" button opens the reader window (the
     // Reader5 stand-in reads what the meter would send from a file); what is chosen there goes
     // through ClassDaneZMiernikaDostawca into the open table, and a meter's memory is built into
-    // the protocol. Which meter keys land in which table columns is set by the links
-    // (linksTelbetor.xml, attribute importFrom); the tests set their own.
+    // the protocol. Which meter keys land in which table columns is set by the shipped links
+    // (linksTelbetor.xml, attribute importFrom).
     public class MetersReaderTests : IClassFixture<StartFixture>, IDisposable
     {
         private readonly ViewsTestProtocol protokol;
-        private readonly Napisy powiazania;
         private readonly List<Form> okna = new List<Form>();
 
         public MetersReaderTests(StartFixture fixture)
         {
             protokol = new ViewsTestProtocol(fixture);
-            powiazania = Program.bazaDanych.powiazania;
         }
 
         public void Dispose()
         {
             Program.bazaDanych.oknoDanych.Dispose();
-            Program.bazaDanych.powiazania = powiazania;
             foreach (Form f in okna)
                 f.Dispose();
             protokol.Dispose();
-        }
-
-        private static void Links(string table, string meter, params string[] columnAndKeys)
-        {
-            var sb = new StringBuilder("<Settings><" + table + "><" + meter + ">");
-            for (int i = 0; i < columnAndKeys.Length; i += 2)
-                sb.Append("<" + columnAndKeys[i] + " importFrom=\"" + columnAndKeys[i + 1] + "\" />");
-            sb.Append("</" + meter + "></" + table + "></Settings>");
-            var doc = new XmlDocument();
-            doc.LoadXml(sb.ToString());
-            Program.bazaDanych.powiazania = new Napisy(doc);
         }
 
         private T OpenTable<T>(Func<long, T> create) where T : parentTableForm
@@ -92,37 +77,54 @@ namespace EvvoZa.Tests
             Application.DoEvents();
         }
 
-        private static string[] Names(parentTableForm tabela)
+        /// <summary>The column's values, row by row, as the table keeps them.</summary>
+        private static string[] Values(ProtocolTableBase tabela, string kolumna)
         {
-            string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
-            return Enumerable.Range(0, tabela.protocolTable.RowCount).Select(i => tabela.protocolTable.ValueNeed(i, kolumna)?.ToString()).ToArray();
+            return Enumerable.Range(0, tabela.RowCount).Select(i => tabela.ValueNeed(i, kolumna)?.ToString()).ToArray();
         }
 
-        private const string Gniazda = @"{ ""meter"": ""MPI540"", ""measurements"": [
-            { ""MIE_Function"": ""ZLPE"", ""MIE_Name"": ""Gniazdo 1"" },
-            { ""MIE_Function"": ""ZLPE"", ""MIE_Name"": ""Gniazdo 2"" },
-            { ""MIE_Function"": ""ZLPE"", ""MIE_Name"": ""Gniazdo 3"" } ] }";
+        // What an MPI540 sends: measurements of several kinds, each with its function and values.
+        private const string Pomiary = @"{ ""meter"": ""MPI540"", ""measurements"": [
+            { ""MIE_Function"": ""RCONT"", ""Rcont_R.formattedWithUnit"": ""0,12Ω"" },
+            { ""MIE_Function"": ""RCONT"", ""Rcont_R.formattedWithUnit"": ""0,35Ω"" },
+            { ""MIE_Function"": ""RCONT"", ""Rcont_R.formattedWithUnit"": ""0,20Ω"" },
+            { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,45Ω"" },
+            { ""MIE_Function"": ""RCDIa"", ""RCDIa_Ia.formattedWithUnit"": ""21,0mA"", ""RCDIa_Ub.formattedWithUnit"": ""1,2V"" },
+            { ""MIE_Function"": ""RCDta"", ""RCDta_ta.formattedWithUnit"": ""18ms"" } ] }";
 
         [Fact]
         public void MeasurementsAreAddedInsertedAndWrittenOverInTheOpenTable()
         {
-            tableR05Form tabela = OpenTable(id => new tableR05Form(id));
-            Links("TableR05", "MPI540", tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText, "MIE_Name");
-            ReaderForm reader = OpenReader(Gniazda);
+            tableR06Form tabela = OpenTable(id => new tableR06Form(id));
+            ReaderForm reader = OpenReader(Pomiary);
 
-            Choose(reader, 0, 1);
+            // A loop impedance chosen with them has no column in R06 and adds no row.
+            Choose(reader, 0, 1, 3);
             Press(reader, "buttonDodaj");
-            Assert.Equal(new[] { "Gniazdo 1", "Gniazdo 2" }, Names(tabela));
+            Assert.Equal(new[] { "0,12", "0,35" }, Values(tabela.protocolTable, "TAB_Rs"));
 
             tabela.dataGridView.CurrentCell = tabela.dataGridView.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Choose(reader, 2);
             Press(reader, "buttonWstaw");
-            Assert.Equal(new[] { "Gniazdo 1", "Gniazdo 3", "Gniazdo 2" }, Names(tabela));
+            Assert.Equal(new[] { "0,12", "0,20", "0,35" }, Values(tabela.protocolTable, "TAB_Rs"));
 
             tabela.dataGridView.CurrentCell = tabela.dataGridView.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Choose(reader, 1);
             Press(reader, "buttonNadpisz");
-            Assert.Equal(new[] { "Gniazdo 2", "Gniazdo 3", "Gniazdo 2" }, Names(tabela));
+            Assert.Equal(new[] { "0,35", "0,20", "0,35" }, Values(tabela.protocolTable, "TAB_Rs"));
+
+            tableR01Form r01 = OpenTable(id => new tableR01Form(id));
+            Choose(reader, 3);
+            Press(reader, "buttonDodaj");
+            Assert.Equal(new[] { "0,45" }, Values(r01.protocolTable, "TAB_Zs"));
+            Assert.Equal(new[] { "L-PE" }, Values(r01.protocolTable, "TAB_Pom"));
+
+            tableR05Form r05 = OpenTable(id => new tableR05Form(id));
+            Choose(reader, 4, 5);
+            Press(reader, "buttonDodaj");
+            Assert.Equal(new[] { "0,021", "" }, Values(r05.protocolTable, "TAB_Ia"));
+            Assert.Equal(new[] { "1,2", "" }, Values(r05.protocolTable, "TAB_Ud"));
+            Assert.Equal(new[] { "", "0,018" }, Values(r05.protocolTable, "TAB_trcd"));
         }
 
         /// <summary>Runs the action answering "Yes" to every question the program asks meanwhile.</summary>
@@ -139,14 +141,23 @@ namespace EvvoZa.Tests
             finally { timer.Stop(); timer.Dispose(); }
         }
 
+        private static ProtocolTableBase Table(TableAndElements typ, long id)
+        {
+            ProtocolTableBase tabela = ProtocolTableBase.CreateProtocolTable(typ, id);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, tabela);
+            tabela.ReLoadRow();
+            return tabela;
+        }
+
         [Fact]
         public void MetersMemoryIsBuiltIntoTheOpenProtocol()
         {
-            string tytul = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR01, 1).SpecyficzneKolumny.ColumnTitleText;
-            Links("TableR01", "MPI540", tytul, "MIE_Name");
             ReaderForm reader = OpenReader(@"{ ""meter"": ""MPI540"", ""protocol"": { ""client"": ""Szkoła Nr 1"", ""nodes"": [
                 { ""oldID"": ""10"", ""oldParentID"": ""0"", ""No"": 1, ""name"": ""Kuchnia"", ""tests"": [
-                    { ""MIE_Function"": ""ZLPE"", ""MIE_Name"": ""Gniazdo 1"", ""MIE_TREE_ID"": ""10"", ""MIE_MEASURE_ID"": ""1"" } ] },
+                    { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,45Ω"", ""MIE_TREE_ID"": ""10"", ""MIE_MEASURE_ID"": ""1"" },
+                    { ""MIE_Function"": ""RCONT"", ""Rcont_R.formattedWithUnit"": ""0,12Ω"", ""MIE_TREE_ID"": ""10"", ""MIE_MEASURE_ID"": ""2"" },
+                    { ""MIE_Function"": ""RCDIa"", ""RCDIa_Ia.formattedWithUnit"": ""21,0mA"", ""MIE_TREE_ID"": ""10"", ""MIE_MEASURE_ID"": ""3"" },
+                    { ""MIE_Function"": ""RCDta"", ""RCDta_ta.formattedWithUnit"": ""18ms"", ""MIE_TREE_ID"": ""10"", ""MIE_MEASURE_ID"": ""3"" } ] },
                 { ""oldID"": ""11"", ""oldParentID"": ""10"", ""No"": 1, ""name"": ""Blat"", ""tests"": [] } ] } }");
 
             // The program asks before it adds to an open protocol.
@@ -156,17 +167,18 @@ namespace EvvoZa.Tests
             TreeNode kuchnia = Program.protokol.ObiectTree.GetNodsChildFor(0).Single(n => ((ProtocolClassTree.TreeObject)n.Tag).name == "Kuchnia");
             int id = int.Parse(kuchnia.Name);
             Assert.Single(Program.protokol.ObiectTree.GetNodsChildFor(id), n => ((ProtocolClassTree.TreeObject)n.Tag).name == "Blat");
-            ProtocolTableBase r01 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR01, id);
-            Program.protokol.TableAndProtocolElements.LoadColumns(null, r01);
-            r01.ReLoadRow();
-            Assert.Equal(1, r01.RowCount);
-            Assert.Equal("Gniazdo 1", r01.ValueNeed(0, tytul)?.ToString());
+            Assert.Equal(new[] { "0,45" }, Values(Table(TableAndElements.TableR01, id), "TAB_Zs"));
+            Assert.Equal(new[] { "0,12" }, Values(Table(TableAndElements.TableR06, id), "TAB_Rs"));
+            // The trip current and time of one RCD make one row.
+            ProtocolTableBase r05 = Table(TableAndElements.TableR05, id);
+            Assert.Equal(new[] { "0,021" }, Values(r05, "TAB_Ia"));
+            Assert.Equal(new[] { "0,018" }, Values(r05, "TAB_trcd"));
         }
 
         [Fact]
         public void WithoutATableTakingDataTheReaderSendsNothing()
         {
-            ReaderForm reader = OpenReader(Gniazda);
+            ReaderForm reader = OpenReader(Pomiary);
             Choose(reader, 0);
 
             Assert.False(reader.Controls.OfType<ToolStrip>().Single().Items["buttonDodaj"].Enabled);
