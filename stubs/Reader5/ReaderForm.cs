@@ -19,7 +19,11 @@
 //       ]
 //     }
 //   }
-// Every value is read as text. The grid shows the measurements; the selected cells choose them.
+// Every value is read as text. An MPI540 names a result "<Function>_<value>.formattedWithUnit", e.g.
+// Zlpe_Zs (also Zln_, Zll_, ZlpeRCD_), Rcont_R, Re_Re, RCDIa_Ia, RCDIa_Ub, RCDta_ta,
+// RisoTwoWire2500_R_LN with RisoTwoWire2500_risoWirePair ("L1_PE"); the build also reads MIE_TREE_ID
+// and MIE_MEASURE_ID (the two rows of one RCD share them). The grid shows the measurements; the
+// selected cells choose them.
 // "Dodaj", "Wstaw", "Nadpisz" and the phase buttons send the whole measurements of the selected
 // cells' rows, "Kopiuj komórki" sends only the selected cells (in column order). Building a
 // protocol raises buildProtocol once with "protokol", once a node with "drzewo" (the node's tests
