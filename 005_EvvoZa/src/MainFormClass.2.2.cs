@@ -67,6 +67,7 @@ namespace EvvoZa
             // update window.
             About.About.CheckExistsNewWersion(About.About.Programs.EvvoZa, Application.ProductVersion, Program.interfaceLang.WczytajJezyk(), UpdateWindowShow);
             splash.Hide();
+            UpdateHarmonogramNotification();
             // The program expects a comma decimal separator; any other offers to open the Windows
             // regional settings.
             if (System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator != ",")
@@ -83,7 +84,7 @@ namespace EvvoZa
         private void MainFormClass_Load(object sender, EventArgs e)
         {
             this.BackColor = Program.kryptonManager.GlobalPalette.GetBackColor1(PaletteBackStyle.FormMain, PaletteState.Normal);
-            groupMPI530.Visible = Program.ShowMPI530;
+            groupMPI530.Visible = Program.bazaDanych.userProgramSetting.CompatibleWithMPI530 && Program.ShowMPI530;
         }
         /// <summary>
         /// Obsługa przycisków skrót programowych

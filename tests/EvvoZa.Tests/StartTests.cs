@@ -5,7 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.KontrolkiGlowne;
+using EvvoZa.KontrolkiGlowne.kontrolki;
 using EvvoZa.Pomocnicze;
 using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
@@ -28,6 +30,7 @@ namespace EvvoZa.Tests
             typeof(bazaDanychClass).GetField("dataPath", BindingFlags.NonPublic | BindingFlags.Static)
                 .SetValue(null, Path.Combine(Folder, "data") + Path.DirectorySeparatorChar);
             Program.bazaDanych = new bazaDanychClass();
+            bazaDanychClass.CreateAutoBackup();
             Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
             Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
             Registration2.CheckRegistration();
@@ -103,6 +106,99 @@ namespace EvvoZa.Tests
             Assert.True(form.Controls.ContainsKey("startControlClass"));
             Assert.Null(Program.protokol);
             Assert.Contains("DEMO !!!", form.Text);
+            // The week's backup of the data folder lies beside it.
+            Assert.Single(Directory.GetFiles(fixture.Folder, "auto_backup_*.pe6db", SearchOption.AllDirectories));
+            // The version the title and the update check are given is a plain version number.
+            Assert.True(Version.TryParse(typeof(Program).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion, out _));
+        }
+
+        [Fact]
+        public void StartAnnouncesOverdueTasksWithTheirCounts()
+        {
+            HarmonogramBase harmonogram = Program.bazaDanych.Harmonogram ?? (Program.bazaDanych.Harmonogram = new HarmonogramBase(bazaDanychClass.DataPath));
+            Assert.True(harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(-3), "", "", "late", "", ""));
+            MainFormClass start = null;
+            try
+            {
+                start = ViewsTestProtocol.MainWindow();
+                frmHarmonogramNotification tip = null;
+                for (int i = 0; i < 100 && tip == null; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                    tip = Application.OpenForms.OfType<frmHarmonogramNotification>().FirstOrDefault();
+                }
+                Assert.NotNull(tip);
+                // One overdue, none upcoming.
+                string counts = ViewsTestProtocol.Field<Control>(tip, "labelList").Text;
+                Assert.Contains("1", counts);
+                Assert.Contains("0", counts);
+            }
+            finally
+            {
+                harmonogram.ClearDataBase();
+                foreach (Form tip in Application.OpenForms.OfType<frmHarmonogramNotification>().ToList()) tip.Close();
+                start?.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Mpi530GroupShowsOnTheDefinitionWhenTheOptionIsTicked()
+        {
+            Assert.True(form.CreateNew(NewFile(), FileLocationType.None));
+            TreeView tree = (TreeView)form.Controls.Find("treeView", true).Single();
+            ComponentFactory.Krypton.Ribbon.KryptonRibbonGroup group = ViewsTestProtocol.Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroup>(form, "groupMPI530");
+            try
+            {
+                Program.bazaDanych.userProgramSetting.CompatibleWithMPI530 = true;
+                tree.SelectedNode = tree.Nodes[0];
+                Assert.True(group.Visible);
+                tree.SelectedNode = tree.Nodes[1];
+                Assert.False(group.Visible);
+
+                Program.bazaDanych.userProgramSetting.CompatibleWithMPI530 = false;
+                tree.SelectedNode = tree.Nodes[0];
+                Assert.False(group.Visible);
+            }
+            finally
+            {
+                Program.bazaDanych.userProgramSetting.CompatibleWithMPI530 = false;
+            }
+        }
+
+        [Fact]
+        public void ImportDataOpensAFileDialogForPE5Files()
+        {
+            string filter = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("CommonDialog") && f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    filter = FilterText(dialog);
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+
+            Click("startMenuImportData_Click");
+            timer.Dispose();
+
+            Assert.Contains("*.pe5", filter);
+            Assert.Null(Program.protokol);
+        }
+
+        private static string FilterText(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ComboBox combo && combo.Text.Contains("*.")) return combo.Text;
+                string found = FilterText(c);
+                if (found != null) return found;
+            }
+            return null;
         }
 
         [Fact]
