@@ -190,6 +190,19 @@ namespace EvvoZa.Tests
             Assert.Null(Program.protokol);
         }
 
+        [Fact]
+        public void VisualInspectionAttachmentOpensWithTheSecondEvaluationChosen()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = ((DastawcyDanych.Protocol.ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
+                using (Control z = DastawcyDanych.Protocol.ProtocolZalaczniki.UtworzKontrolkeZalacznika(DastawcyDanych.Protocol.ZalcznikiType.Ogledziny, id))
+                {
+                    Assert.Equal(1, ViewsTestProtocol.Field<ComboBox>(z, "comboBoxEvaluate").SelectedIndex);
+                }
+            }
+        }
+
         private static string FilterText(Control parent)
         {
             foreach (Control c in parent.Controls)
