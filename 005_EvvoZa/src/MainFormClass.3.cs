@@ -220,6 +220,7 @@ namespace EvvoZa
         internal void RefreshAfrerUndo()
         {
             NavigationBarUndoRefresch();
+            kontrolkaChild.oknoDziecka?.RefreshAfterUndo();
         }
         private void buttonUndo_Click(object sender, EventArgs e)
         {

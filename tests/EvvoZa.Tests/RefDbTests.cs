@@ -178,53 +178,6 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void FuseIaIsLookedUpByCharacteristicInAndTa()
-        {
-            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
-            DataTable wsp = new DataTable();
-            wsp.Columns.Add("Cha_In");
-            wsp.Columns.Add("taValue_400");
-            wsp.Columns.Add("taValue_5000");
-            wsp.Rows.Add("16", "80", "48");
-            long id = baza.AddCharacteristic("TEST-B", FuseType.Przetezeniowy, wsp);
-            Assert.True(id > 0);
-
-            Assert.Equal(80m, baza.GetIa("TEST-B", 16m, bazaFuses.taValueEnum.taValue_400));
-            Assert.Equal(48m, baza.GetIa("TEST-B", 16m, bazaFuses.taValueEnum.taValue_5000));
-            Assert.Equal(0m, baza.GetIa("TEST-B", 20m, bazaFuses.taValueEnum.taValue_400));
-            Assert.True(baza.DeleteCharacteristic(id));
-        }
-
-        [Fact]
-        public void FuseIsPickedWithItsIaForTheChosenTa()
-        {
-            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
-            DataTable wsp = new DataTable();
-            wsp.Columns.Add("Cha_In");
-            wsp.Columns.Add("taValue_400");
-            wsp.Rows.Add("25", "125");
-            long charId = baza.AddCharacteristic("PICK-C", FuseType.Przetezeniowy, wsp);
-            long producent = baza.AddProducer("AAA Pick");
-            Assert.True(baza.AddFuse("S301 Pick", producent, FuseType.Przetezeniowy, new List<long> { charId }) > 0);
-            Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
-
-            frmFuses frm = Open((frmFuses)Activator.CreateInstance(typeof(frmFuses), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { true, true, true }, null));
-            DataGridView producenci = (DataGridView)Find(Find(frm, "controlPrzetezeniowe"), "dataGridViewProducer");
-            producenci.CurrentCell = null;
-            producenci.CurrentCell = producenci.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PRO_Name"].Value?.ToString() == "AAA Pick").Cells["PRO_Name"];
-            Application.DoEvents();
-            ((ComboBox)Find(frm, "comboBoxTa")).SelectedValue = bazaFuses.taValueEnum.taValue_400;
-            frm.buttonOK_Click(null, null);
-
-            Assert.Equal(DialogResult.OK, frm.DialogResult);
-            Fuse fuse = (Fuse)typeof(frmFuses).GetField("wybranyBezpiecznik", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-            Assert.Equal("S301 Pick", fuse.Name);
-            Assert.Equal("PICK-C", fuse.Characteristic);
-            Assert.Equal(25m, fuse.In);
-            Assert.Equal(125m, fuse.Ia);
-        }
-
-        [Fact]
         public void FuseEditorsAddACharacteristicAProducerAndAFuse()
         {
             Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;

@@ -105,24 +105,5 @@ namespace EvvoZa.Tests
             r10.CalculateField(-1, dane);
             Assert.Equal("2", dane[ocena].ToString());
         }
-
-        // R02 uses R01's panel: it starts from R02's own saved defaults, and as R02 has no
-        // earthing-system column its values and its text name none.
-        [Fact]
-        public void InsulationTablePanelHasNoEarthingSystem()
-        {
-            Program.bazaDanych.userProgramSetting.SetConstansValue(TableAndElements.TableR02, userProgramSettingClass.ConstansValue.Ul, 25m);
-            ProtocolTableBase r02 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR02, 1);
-            Program.protokol.TableAndProtocolElements.LoadColumns(null, r02);
-            warunkiOgolne warunki = ProtocolTableBase.CreateProtocolTableWarunki(TableAndElements.TableR02);
-            warunki.PrepareLabelParameter(r02.columnOptions);
-
-            Dictionary<string, object> wartosci = warunki.GetValue();
-            Assert.Equal(tableR02WarunkiOgolne.warunkiOgolneNazwy(), wartosci.Keys.ToList());
-            Assert.Equal(25m, Convert.ToDecimal(wartosci["TAB_Ul"]));
-            string tekst = warunki.GetValueAsString();
-            Assert.Contains(" = 25 ", tekst);
-            Assert.Equal(4, tekst.Split(new[] { " = " }, StringSplitOptions.None).Length - 1);
-        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -128,6 +129,7 @@ namespace EvvoZa.Tests
         {
             tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
             tabela.AddNewDataRowInEndTable(3);
+            Assert.Equal("Dodanie wierszy na końcu tabeli: 3", Program.protokol.UNDOList.Last());
             SetNames(tabela, "A", "B", "C");
             Program.protokol.Save(FileLocationType.Local);
             Program.protokol.Close();
@@ -154,15 +156,28 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void TitleRowIsAddedAtTheEnd()
+        public void TitleRowIsAddedAtTheEndAndShowsItsText()
         {
-            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            // R03's title dialog holds a copy of its general-conditions panel.
+            tableR03Form tabela = Open(TableAndElements.TableR03, id => new tableR03Form(id));
             tabela.AddNewDataRowInEndTable(1);
             WithDialog<frmEditTitleRow>(d => { Find(d, "comboBoxTitle").Text = "Kuchnia"; d.DialogResult = DialogResult.OK; },
                 () => tabela.AddNewTitleRowInEndTable());
             Assert.Equal(2, tabela.protocolTable.RowCount);
             Assert.Equal(ProtocolTableBase.rowType.TitleRow, tabela.protocolTable.GetRowType(1));
             Assert.Equal("Kuchnia", Value(tabela, 1, tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText));
+            Assert.Equal("Dodanie tytułu na końcu tabeli: Kuchnia", Program.protokol.UNDOList.Last());
+
+            // The grid's row painter draws the title's text across the row.
+            DataGridView siatka = tabela.dataGridView;
+            using (Bitmap obraz = new Bitmap(1000, 40))
+            using (Graphics g = Graphics.FromImage(obraz))
+            {
+                Rectangle wiersz = new Rectangle(0, 0, obraz.Width, obraz.Height);
+                typeof(parentTableForm).GetMethod("dataGridView_RowPostPaint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tabela, new object[] { siatka,
+                    new DataGridViewRowPostPaintEventArgs(siatka, g, wiersz, wiersz, 1, DataGridViewElementStates.Visible, "", siatka.RowsDefaultCellStyle, false, true) });
+                Assert.Contains(Enumerable.Range(0, obraz.Width), x => Enumerable.Range(0, obraz.Height).Any(y => obraz.GetPixel(x, y).A > 0));
+            }
         }
 
         [Fact]
@@ -174,6 +189,7 @@ namespace EvvoZa.Tests
             Select(tabela, 0);
             tabela.DoubleRow(2, true, true, false);
             Assert.Equal(new[] { "A", "B", "A", "A" }, Names(tabela));
+            Assert.Equal("Powielenie wierszy", Program.protokol.UNDOList.Last());
         }
 
         [Fact]
@@ -198,33 +214,43 @@ namespace EvvoZa.Tests
         [Fact]
         public void DeletedRowsLeaveTheTableAndUndoBringsThemBack()
         {
-            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            // The table open in the main window's object view.
+            ColumnSetup(TableAndElements.TableR05);
+            Program.protokol.ObiectTree.CurrentTREk_1_ID = TreeID.ToString();
+            Application.DoEvents();
+            mainObiectBadania widok = Assert.IsType<mainObiectBadania>(form.kontrolkaChild.oknoDziecka);
+            Assert.True(widok.TryOpenElement(TableAndElements.TableR05));
+            parentTableForm tabela = Assert.IsAssignableFrom<parentTableForm>(widok.CurrentOpenElement());
             tabela.AddNewDataRowInEndTable(3);
             SetNames(tabela, "A", "B", "C");
             Select(tabela, 1);
             tabela.DeleteRows();
             Assert.Equal(new[] { "A", "C" }, Names(tabela));
+            Assert.Equal("Usunięcie wierszy", Program.protokol.UNDOList.Last());
 
-            Assert.True(Program.protokol.UNDORollbackLast());
-            tabela.RefreshAfterUndo();
+            ViewsTestProtocol.Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton>(form, "buttonUndo").PerformClick();
             Assert.Equal(new[] { "A", "B", "C" }, Names(tabela));
+            Assert.Equal(3, tabela.dataGridView.Rows.Count);
         }
 
         [Fact]
-        public void RowsCopiedFromOneTablePasteIntoAnother()
+        public void RowsCopiedFromOneTablePasteIntoAnotherAndAreEvaluatedThere()
         {
-            tableR05Form zrodlo = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tableR01Form zrodlo = Open(TableAndElements.TableR01, id => new tableR01Form(id));
             zrodlo.AddNewDataRowInEndTable(2);
             SetNames(zrodlo, "A", "B");
+            zrodlo.protocolTable.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_FuseIa", 80m }, { "TAB_Uo", 230m }, { "TAB_Zs", 2m } }, false, null, null);
             zrodlo.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             zrodlo.dataGridView.Rows[0].Selected = true;
             zrodlo.dataGridView.Rows[1].Selected = true;
             zrodlo.Copy();
             Assert.Equal("EvvoZa.protocolData.FullRowSelect", zrodlo.AnalizaSchowka());
 
-            tableR07Form cel = Open(TableAndElements.TableR07, id => new tableR07Form(id));
+            tableR03Form cel = Open(TableAndElements.TableR03, id => new tableR03Form(id));
             cel.Past(2);
             Assert.Equal(new[] { "A", "B" }, Names(cel));
+            // R03 grades the row by its own rule: without Ra and Rs it cannot be assessed.
+            Assert.Equal("0", Value(cel, 0, cel.protocolTable.SpecyficzneKolumny.ColumnOcena));
         }
 
         [Fact]
@@ -324,9 +350,11 @@ namespace EvvoZa.Tests
             // The table shown is the one of the object chosen in the tree.
             Program.protokol.ObiectTree.CurrentTREk_1_ID = TreeID.ToString();
             obwody.AddNewDataRowInEndTable(1);
-            obwody.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            obwody.dataGridView.ClearSelection();
-            obwody.dataGridView.Rows[0].Selected = true;
+            // A click on the row's header selects the whole row.
+            DataGridView siatka = obwody.dataGridView;
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(siatka,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, siatka.RowHeadersWidth / 2, siatka.ColumnHeadersHeight + siatka.Rows[0].Height / 2, 0) });
+            Assert.Equal(new[] { siatka.Rows[0] }, siatka.SelectedRows.Cast<DataGridViewRow>());
 
             WithDialog<frmLinkToTable>(d =>
             {
@@ -343,6 +371,7 @@ namespace EvvoZa.Tests
             petla.protocolTable.ReLoadRow();
             Assert.Equal(link, Value(petla, 0, "TAB_LinkID"));
         }
+
 
         // ---- evaluation rules ----
 
@@ -369,32 +398,41 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void FuseLookUpGivesTheTripCurrentAndTheLoopLimit()
+        public void FusePickedForARowGivesItsTripCurrentAndTheLoopLimit()
         {
             // The fuse database starts as the copy of the one the program ships.
-            string baza = Path.Combine(Path.GetDirectoryName(bazaDanychClass.DataPath), "Fuses.db6");
-            if (!File.Exists(baza))
+            string plikBazy = Path.Combine(Path.GetDirectoryName(bazaDanychClass.DataPath), "Fuses.db6");
+            if (!File.Exists(plikBazy))
             {
-                File.Copy(Path.Combine(Program.katalogEXE, "Data", "Fuses.db6"), baza);
+                File.Copy(Path.Combine(Program.katalogEXE, "Data", "Fuses.db6"), plikBazy);
                 Program.bazaDanych.Bezpieczniki = new bazaFuses(bazaDanychClass.DataPath);
             }
-            // Characteristic B: 16 A trips within 0.4 s at 80 A.
-            if (Program.bazaDanych.Bezpieczniki.GetCharID("B") < 0)
-            {
-                System.Data.DataTable wspolczynniki = new System.Data.DataTable();
-                wspolczynniki.Columns.Add("Cha_In");
-                wspolczynniki.Columns.Add("taValue_400");
-                wspolczynniki.Rows.Add("16", "80");
-                Program.bazaDanych.Bezpieczniki.AddCharacteristic("B", FuseType.Przetezeniowy, wspolczynniki);
-            }
+            // An overcurrent fuse of a characteristic that trips 16 A within 0.4 s at 80 A.
+            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
+            System.Data.DataTable wspolczynniki = new System.Data.DataTable();
+            wspolczynniki.Columns.Add("Cha_In");
+            wspolczynniki.Columns.Add("taValue_400");
+            wspolczynniki.Rows.Add("16", "80");
+            long charakterystyka = baza.AddCharacteristic("PICK-B", FuseType.Przetezeniowy, wspolczynniki);
+            Assert.True(baza.AddFuse("S301 Pick", baza.AddProducer("AAA Pick"), FuseType.Przetezeniowy, new List<long> { charakterystyka }) > 0);
+
             tableR01Form tabela = Open(TableAndElements.TableR01, id => new tableR01Form(id));
             tabela.AddNewDataRowInEndTable(1);
-            Fuse bezpiecznik = new Fuse { Name = "S301", Characteristic = "B", In = 16, Typ = FuseType.Przetezeniowy, ta = DastawcyDanych.BazaDanych.bazaFuses.taValueEnum.taValue_400 };
-            Assert.Equal(80m, bezpiecznik.RecalculateIa());
-
-            tabela.protocolTable.InsertFuseIntoField("TAB_FuseName", bezpiecznik, 0);
-            tabela.protocolTable.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 3m } }, false, null, null);
+            Select(tabela, 0);
+            WithDialog<DastawcyDanych.BazaDanych.Fuses.frmFuses>(d =>
+            {
+                DataGridView producenci = (DataGridView)Find(Find(d, "controlPrzetezeniowe"), "dataGridViewProducer");
+                producenci.CurrentCell = null;
+                producenci.CurrentCell = producenci.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PRO_Name"].Value?.ToString() == "AAA Pick").Cells["PRO_Name"];
+                Application.DoEvents();
+                ((ComboBox)Find(d, "comboBoxTa")).SelectedValue = bazaFuses.taValueEnum.taValue_400;
+                d.buttonOK_Click(null, null);
+            }, () => typeof(parentTableForm).GetMethod("EditFuse", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(tabela, new object[] { tabela.protocolTable.columnOptions["TAB_FuseName"] }));
+            Assert.Equal("S301 Pick", Value(tabela, 0, "TAB_FuseName"));
             Assert.Equal(80m, decimal.Parse(Value(tabela, 0, "TAB_FuseIa")));
+
+            tabela.protocolTable.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 3m } }, false, null, null);
             Assert.Equal(2.875m, decimal.Parse(Value(tabela, 0, "TAB_Za")));
             Assert.Equal("2", Value(tabela, 0, tabela.protocolTable.SpecyficzneKolumny.ColumnOcena));
         }

@@ -45,7 +45,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonGroupBox()
         {
-            Panel = new KryptonGroupPanel(); Controls.Add(Panel);
+            Panel = new KryptonGroupPanel { Name = "Panel" }; Controls.Add(Panel);
             Values = new KryptonValues { HeadingChanged = h => Text = h };
         }
         public KryptonGroupPanel Panel { get; }

@@ -24,6 +24,18 @@ namespace ComponentFactory.Krypton.Toolkit
         public bool AllowButtonSpecToolTips { get; set; }
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
+
+        // Mono raises CellMouseDown over cells only (its OnCellMouseDown takes no header cell); Windows raises it
+        // over the row and column headers too, before the click selects, so a handler can set the selection mode.
+        private DataGridViewCellMouseEventHandler _headerMouseDown;
+        public new event DataGridViewCellMouseEventHandler CellMouseDown { add { base.CellMouseDown += value; _headerMouseDown += value; } remove { base.CellMouseDown -= value; _headerMouseDown -= value; } }
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader || hit.Type == DataGridViewHitTestType.ColumnHeader)
+                _headerMouseDown?.Invoke(this, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X, e.Y, e));
+            base.OnMouseDown(e);
+        }
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn

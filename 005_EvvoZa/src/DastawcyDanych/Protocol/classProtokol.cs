@@ -314,6 +314,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
 		{
 			_Connection = dbConnection;
 			saveObject = new UndoEngine(_Connection);
+			saveObject.ChangeUndoList += saveObject_ChangeUndoList;
 			mainInformationData = new ProtocolClassMainSettings(this);
 			ObiectTree = new ProtocolClassTree(this, createDefaultTreeStructure);
 			// The structure version is always written as 2 here, whatever the file held before.

@@ -335,12 +335,12 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table {
         void CalculateU(int rowIndex, Dictionary<string, object> dane) {
             decimal Uo;
             if (dane.ContainsKey("TAB_Uo") && decimal.TryParse(dane["TAB_Uo"].ToString(), out Uo)) {
-                dane.Add("TAB_U", Uo * (decimal)Math.Sqrt(3));
+                dane["TAB_U"] = Uo * (decimal)Math.Sqrt(3);
                 return;
             }
             decimal U;
             if (dane.ContainsKey("TAB_U") && decimal.TryParse(dane["TAB_U"].ToString(), out U)) {
-                dane.Add("TAB_Uo", U / (decimal)Math.Sqrt(3));
+                dane["TAB_Uo"] = U / (decimal)Math.Sqrt(3);
                 return;
             }
         }

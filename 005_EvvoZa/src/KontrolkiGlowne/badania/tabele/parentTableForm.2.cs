@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using BraroRa;
 using BraroRa.Wydruki;
@@ -234,7 +235,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     // The rectangle runs from the right edge of the row headers across the visible
                     // width of all visible columns, less the scroll offset, with 1 px extra.
                     var prostokat = new Rectangle(dataGridView.RowHeadersWidth, e.RowBounds.Top,
-                        (dataGridView.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) -
+                        (dataGridView.Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).Sum(k => k.Width) -
                          dataGridView.HorizontalScrollingOffset) + 1, e.RowBounds.Height);
 
                     string tekstStworzony =
