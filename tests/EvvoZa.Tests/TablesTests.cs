@@ -372,7 +372,6 @@ namespace EvvoZa.Tests
             Assert.Equal(link, Value(petla, 0, "TAB_LinkID"));
         }
 
-
         // ---- evaluation rules ----
 
         [Fact]

@@ -27,6 +27,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         // Mono raises CellMouseDown over cells only (its OnCellMouseDown takes no header cell); Windows raises it
         // over the row and column headers too, before the click selects, so a handler can set the selection mode.
+        // Windows also makes the clicked row current; Mono leaves the current cell where it was.
         private DataGridViewCellMouseEventHandler _headerMouseDown;
         public new event DataGridViewCellMouseEventHandler CellMouseDown { add { base.CellMouseDown += value; _headerMouseDown += value; } remove { base.CellMouseDown -= value; _headerMouseDown -= value; } }
         protected override void OnMouseDown(MouseEventArgs e)
@@ -35,6 +36,8 @@ namespace ComponentFactory.Krypton.Toolkit
             if (hit.Type == DataGridViewHitTestType.RowHeader || hit.Type == DataGridViewHitTestType.ColumnHeader)
                 _headerMouseDown?.Invoke(this, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X, e.Y, e));
             base.OnMouseDown(e);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && CurrentCell != null && CurrentCell.RowIndex != hit.RowIndex)
+                SetCurrentCellAddressCore(CurrentCell.ColumnIndex, hit.RowIndex, true, false, true);
         }
     }
 
