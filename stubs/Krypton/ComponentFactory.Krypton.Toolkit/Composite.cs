@@ -21,6 +21,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         public HeaderStyle HeaderStyle { get; set; }
+        /// <summary>Control.DeviceDpi, which Mono lacks: the DPI of the form's graphics.</summary>
+        public new int DeviceDpi { get { using (Graphics g = CreateGraphics()) return (int)g.DpiX; } }
     }
 
     /// <summary>The client panel of groups, header groups and split containers.</summary>
