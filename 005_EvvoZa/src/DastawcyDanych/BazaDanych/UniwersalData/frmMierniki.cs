@@ -145,6 +145,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             lblSourceData.Text = Program.interfaceLang.ReadString("Other", "lblSourceData", "lblSourceData");
             DataGridView dg = this.dataGridView1;
             Program.bazaDanych.WczytajKolumny(ref dg, "MIERNIKI", this.Name);
+            for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                DecideAboutCalibrationCertificateImage(i);
 
             // Builds one cache entry per bound row, so the cache starts in step with the grid.
             RecreatePreviews();
@@ -325,6 +327,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             // grid. The current cell moves to the first displayed cell, or is cleared when no rows
             // match.
             dataGridView1.DataSource = Program.bazaDanych.Zasoby.DajMierniki(textBox1.Text);
+            for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                DecideAboutCalibrationCertificateImage(i);
             setControlsFromSource();
             if (dataGridView1.Rows.Count > 0)
             {
