@@ -39,6 +39,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
+        // Mono does not dock the panel of an AutoSize group: the panel follows the client area, and the group asks for the panel's size.
+        protected override void OnSizeChanged(EventArgs e) { Panel.Bounds = DisplayRectangle; base.OnSizeChanged(e); }
+        public override Size GetPreferredSize(Size proposedSize) => Panel.GetPreferredSize(proposedSize);
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -55,6 +58,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public LabelStyle CaptionStyle { get; set; }
         public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
+        /// <summary>AutoSize: the panel's size and the caption and border around it.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => Panel.GetPreferredSize(proposedSize) + (Size - DisplayRectangle.Size);
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -105,6 +110,8 @@ namespace ComponentFactory.Krypton.Toolkit
         private int _expandedHeight;
         public bool AutoCollapseArrow { get; set; }
         public bool AllowButtonSpecToolTips { get; set; }
+        /// <summary>AutoSize: the visible headers and the height the panel asks for at the group's width.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => new Size(Width, (_primary.Visible ? _primary.Height : 0) + (_secondary.Visible ? _secondary.Height : 0) + (Panel.Visible ? Panel.GetPreferredSize(new Size(Width, 0)).Height : 0));
         public void BeginInit() { }
         public void EndInit() { }
 
