@@ -16,6 +16,8 @@ using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.Import;
 using EvvoZa.KontrolkiGlowne;
+using EvvoZa.KontrolkiGlowne.AktyPrawne;
+using EvvoZa.KontrolkiGlowne.teoriaPomiarowa;
 using EvvoZa.KontrolkiGlowne.statystykiFaktury;
 using EvvoZa.Pomocnicze;
 using Xunit;
@@ -146,6 +148,13 @@ namespace EvvoZa.Tests
             Answer<frmDodajMiernik>(d => { d.producent = "Sonel"; d.nazwa = "MPI-540"; d.SN = "SN123"; d.DialogResult = DialogResult.OK; },
                 () => Call(frm, "ribbonButtonDodajMiernik_Click"));
             Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "MPI-540", "SN123") > 0);
+            // A meter without a certificate paints in the window and in one opened after it.
+            foreach (frmMierniki okno in new[] { frm, Open(new frmMierniki { trybWyboru = false }) })
+            {
+                DataGridView grid = (DataGridView)Find(okno, "dataGridView1");
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.IsType<byte[]>(r.Cells["MIE_CalibrationDocument"].Value));
+                grid.DrawToBitmap(new System.Drawing.Bitmap(grid.Width, grid.Height), grid.ClientRectangle);
+            }
 
             Answer<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.Yes, () => Call(frm, "ribbonButtonUsunOsobe_Click"));
             Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "MPI-540", "SN123") <= 0);
@@ -252,6 +261,12 @@ namespace EvvoZa.Tests
 
             Answer<frmEditFuse>(d =>
             {
+                Control grupa = ((KryptonGroup)Find(d, "kryptonGroup1")).Panel;
+                foreach (string nazwa in new[] { "textBoxName", "dataGridViewCharacteristic" })
+                {
+                    Control c = Find(d, nazwa);
+                    Assert.True(grupa.ClientRectangle.Contains(grupa.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), nazwa);
+                }
                 ((TextBox)Find(d, "textBoxName")).Text = "Fuse Edit";
                 ((DataTable)((DataGridView)Find(d, "dataGridViewCharacteristic")).DataSource).Rows.Add(charId, "EDIT-C");
                 d.DialogResult = DialogResult.OK;
@@ -284,6 +299,16 @@ namespace EvvoZa.Tests
         [Fact]
         public void FusesAreImportedFromAPE5FuseDatabase()
         {
+            Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
+            frmFuses frm = Open((frmFuses)Activator.CreateInstance(typeof(frmFuses), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { false, true, true }, null));
+            ImportFusesFromPE5 import = new ImportFusesFromPE5(frm);
+            // A text file offered as a fuse database is refused.
+            string tekst = Path.Combine(_data.DataFolder, "fuses.txt");
+            File.WriteAllText(tekst, "not a database");
+            PrepareImport(new ImportData(tekst) { DatabaseTableName = new List<string> { "Characteristic" } });
+            Call2(import, "CheckDataBaseAndThenImport");
+            Assert.False(import.FileCheckedResult);
+
             string plik = Path.Combine(_data.DataFolder, "fuses" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".db5");
             SQLiteConnection.CreateFile(plik);
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + plik))
@@ -304,19 +329,22 @@ namespace EvvoZa.Tests
             }
             SQLiteConnection.ClearAllPools();
 
-            Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
-            frmFuses frm = Open((frmFuses)Activator.CreateInstance(typeof(frmFuses), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { false, true, true }, null));
-            ImportFusesFromPE5 import = new ImportFusesFromPE5(frm);
             ImportData dane = new ImportData(plik) { DatabaseTableName = new List<string> { "Characteristic", "Config", "Fuses", "Merge", "Value" } };
             Assert.NotNull(dane.SqliteConnection);
-            typeof(ImportFusesFromPE5).GetField("importData", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, dane);
-            typeof(ImportFusesFromPE5).GetField("_sqliteConnection", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, dane.SqliteConnection);
+            PrepareImport(dane);
 
             Answer<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.OK, () => Call2(import, "CheckDataBaseAndThenImport"));
 
             Assert.True(import.FileCheckedResult);
             Assert.Equal(50m, Program.bazaDanych.Bezpieczniki.GetIa("PE5-X", 10m, bazaFuses.taValueEnum.taValue_400));
             Assert.True(Program.bazaDanych.Bezpieczniki.getFuseID("PE5 Fuse", FuseType.Przetezeniowy) > 0);
+        }
+
+        /// <summary>What StartImportFromPE5ToPE6 keeps of the file the user picked.</summary>
+        private static void PrepareImport(ImportData dane)
+        {
+            typeof(ImportFusesFromPE5).GetField("importData", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, dane);
+            typeof(ImportFusesFromPE5).GetField("_sqliteConnection", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, dane.SqliteConnection);
         }
 
         private static void Call2(object target, string method)
@@ -361,19 +389,23 @@ namespace EvvoZa.Tests
             EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku.AddRange(wybrane);
         }
 
-        // frmAktyPrawnePreview and frmTeoriaPomiarowaPreview read Control.DeviceDpi, which Mono 6.8 lacks,
-        // so their jobs are tested through the databases the windows call.
         [Fact]
-        public void LegalActsAreAddedEditedAndDeletedInTheirDatabase()
+        public void LegalActTypedInItsEditorReachesTheProtocolsPage()
         {
             var baza = Program.bazaDanych.aktyPrawne;
-            Func<DataRow> akt = () => baza.GetAktyPrawne().Rows.Cast<DataRow>().SingleOrDefault(r => r["AKT_Text"].ToString().StartsWith("PN-TEST"));
-            Assert.True(baza.AddAktyPrawne("PN-TEST 1"));
-            DataRow row = akt();
-            Assert.Equal((long)bazaFuses.Owners.User, Convert.ToInt64(row["AKT_Owner"]));
-            Assert.True(baza.UpdateAktyPrawne(Convert.ToInt64(row["AKTk_1_ID"]), "PN-TEST 2"));
-            Assert.Equal("PN-TEST 2", akt()["AKT_Text"]);
-            Assert.True(baza.DeleteAktyPrawne(Convert.ToInt64(row["AKTk_1_ID"])));
+            Func<DataRow> akt = () => baza.GetAktyPrawne().Rows.Cast<DataRow>().SingleOrDefault(r => r["AKT_Text"].ToString() == "PN-TEST 1");
+            // The ribbon offers the editor while a protocol is open.
+            NewProtocol(_data.DataFolder);
+            frmAktyPrawnePreview edytor = Open(new frmAktyPrawnePreview());
+            Answer<editAktyPrawne>(d => { d.Wpis = "PN-TEST 1"; d.DialogResult = DialogResult.OK; }, () => Call(edytor, "buttonAddToDataBase_Click"));
+            Assert.Equal((long)bazaFuses.Owners.User, Convert.ToInt64(akt()["AKT_Owner"]));
+
+            // A new protocol takes the acts of the database; its page lists them for the print.
+            Program.protokol.Dispose();
+            NewProtocol(_data.DataFolder);
+            DataGridView strona = (DataGridView)Find(Open(new frmAktyPrawnePreview(true)), "gridViewAktyFromProtocol");
+            Assert.Contains(strona.Rows.Cast<DataGridViewRow>(), r => r.Cells["AKT_Text"].Value?.ToString() == "PN-TEST 1");
+            Assert.True(baza.DeleteAktyPrawne(Convert.ToInt64(akt()["AKTk_1_ID"])));
             Assert.Null(akt());
         }
 
@@ -383,7 +415,10 @@ namespace EvvoZa.Tests
             var baza = Program.bazaDanych.teoriaPomiarowa;
             string pdf = Path.Combine(_data.DataFolder, "teoria.pdf");
             File.WriteAllText(pdf, "%PDF-1.4\n%%EOF\n");
-            Assert.True(baza.GetTeoriaPomiarowaFromDataBase().Rows.Count > 0);
+            NewProtocol(_data.DataFolder);
+            var okno = Open(new frmTeoriaPomiarowaPreview());
+            DataGridView tabele = (DataGridView)typeof(frmTeoriaPomiarowaPreview).GetField("gridViewAktyFromDataBase", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+            Assert.True(((DataTable)tabele.DataSource).Rows.Count > 0);
             Assert.True(baza.SetTeoriaCustom(TableAndElements.TableR10, pdf));
             Assert.True(baza.HaveCustomTeoria(TableAndElements.TableR10));
             Assert.Equal(File.ReadAllText(pdf), File.ReadAllText(baza.GetTeriaPomiarowaPlikPath(TableAndElements.TableR10)));

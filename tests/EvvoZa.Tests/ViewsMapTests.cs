@@ -1,6 +1,11 @@
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.KontrolkiGlowne.badania;
 using EvvoZa.KontrolkiGlowne.badania.tabele;
 using GMap.NET.WindowsForms;
 using Xunit;
@@ -41,6 +46,48 @@ namespace EvvoZa.Tests
                 Assert.Equal(13, mapa.Zoom);
                 Assert.Equal(2, mapa.Overlays[0].Markers.Count);
                 mapa.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void SelectedR10RowsShowAsMarkersOnItsMap()
+        {
+            using (ViewsTestProtocol protokol = ViewsTestProtocol.New(fixture))
+            {
+                Program.protokol.ObiectTree.CurrentTREk_1_ID = "1";
+                Application.DoEvents();
+                mainObiectBadania widok = Assert.IsType<mainObiectBadania>(protokol.Form.kontrolkaChild.oknoDziecka);
+                Assert.True(widok.TryOpenElement(TableAndElements.TableR10));
+                tableR10Form r10 = Assert.IsType<tableR10Form>(widok.CurrentOpenElement());
+                r10.AddNewDataRowInEndTable(new[] { "N52°30';E21°15'", "N52°31';E21°16'", "N50°00';E20°00'" }
+                    .Select(gps => new Dictionary<string, object> { { "TAB_Symbol", gps } }).ToList());
+                Application.DoEvents();
+
+                // The map button lies inside the top panel, on its second line.
+                Control przycisk = ViewsTestProtocol.Field<KryptonButton>(r10, "Button_Maps");
+                Control panel = ViewsTestProtocol.Field<KryptonHeaderGroup>(r10, "PanelGorny");
+                Assert.True(panel.ClientRectangle.Contains(panel.RectangleToClient(przycisk.RectangleToScreen(przycisk.ClientRectangle))));
+
+                DataGridView grid = ViewsTestProtocol.Field<DataGridView>(r10, "dataGridView");
+                grid.Rows[0].Selected = grid.Rows[1].Selected = true;
+                int markery = -1;
+                Stopwatch czas = Stopwatch.StartNew();
+                Timer odpowiedz = new Timer { Interval = 100 };
+                odpowiedz.Tick += (s, e) =>
+                {
+                    frmMaps okno = Application.OpenForms.OfType<frmMaps>().FirstOrDefault(f => f.Visible);
+                    GMapControl mapa = okno == null ? null : ViewsTestProtocol.Field<GMapControl>(okno, "_maps");
+                    if (mapa != null && (mapa.Overlays.Count > 0 || czas.ElapsedMilliseconds > 5000))
+                    {
+                        markery = mapa.Overlays.Count > 0 ? mapa.Overlays[0].Markers.Count : 0;
+                        okno.Close();
+                    }
+                };
+                odpowiedz.Start();
+                typeof(tableR10Form).GetMethod("Button_Maps_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(r10, new object[] { przycisk, System.EventArgs.Empty });
+                odpowiedz.Stop();
+                odpowiedz.Dispose();
+                Assert.Equal(2, markery);
             }
         }
 
