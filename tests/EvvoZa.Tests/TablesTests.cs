@@ -67,7 +67,8 @@ namespace EvvoZa.Tests
         private T Open<T>(TableAndElements typ, Func<long, T> create) where T : parentTableForm
         {
             ColumnSetup(typ);
-            Form okno = new Form();
+            // About the table area of the main window at its first size: the top panel takes its full height.
+            Form okno = new Form { ClientSize = new System.Drawing.Size(800, 350) };
             okna.Add(okno);
             T tabela = create(TreeID);
             tabela.Dock = DockStyle.Fill;
