@@ -17,6 +17,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public string TextExtra { get; set; } = string.Empty;
         public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
+        /// <summary>Control.DeviceDpi, which Mono lacks: the DPI of the form's graphics.</summary>
+        public new int DeviceDpi { get { using (Graphics g = CreateGraphics()) return (int)g.DpiX; } }
     }
 
     /// <summary>The client panel of groups, header groups and split containers.</summary>
@@ -32,6 +34,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         private PaletteStyle _stateCommon;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public PaletteStyle StateCommon => _stateCommon ?? (_stateCommon = StyleApply.Hook(this));
+        // Mono does not dock the panel of an AutoSize group: the panel follows the client area, and the group asks for the panel's size.
+        protected override void OnSizeChanged(EventArgs e) { Panel.Bounds = DisplayRectangle; base.OnSizeChanged(e); }
+        public override Size GetPreferredSize(Size proposedSize) => Panel.GetPreferredSize(proposedSize);
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -47,6 +52,8 @@ namespace ComponentFactory.Krypton.Toolkit
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)] public KryptonValues Values { get; }
         public LabelStyle CaptionStyle { get; set; }
         public PaletteBackStyle GroupBackStyle { get; set; }
+        /// <summary>AutoSize: the panel's size and the caption and border around it.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => Panel.GetPreferredSize(proposedSize) + (Size - DisplayRectangle.Size);
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -95,6 +102,8 @@ namespace ComponentFactory.Krypton.Toolkit
             }
         }
         private int _expandedHeight;
+        /// <summary>AutoSize: the visible headers and the height the panel asks for at the group's width.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => new Size(Width, (_primary.Visible ? _primary.Height : 0) + (_secondary.Visible ? _secondary.Height : 0) + (Panel.Visible ? Panel.GetPreferredSize(new Size(Width, 0)).Height : 0));
         public void BeginInit() { }
         public void EndInit() { }
 
