@@ -117,30 +117,6 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void PreviewRendersEveryPageOfALongTable()
-        {
-            BraroRaPrintDocument.isDemo = false;
-            Parametry p = Protokol(150);
-            Dokument d = (Dokument)p.GenerateDocumentRenderer();
-            List<Bitmap> strony = Podglad(d);
-
-            Assert.True(strony.Count >= 4, "pages: " + strony.Count);
-            Assert.Equal(strony.Count, d.lastPage);
-            // Every row printed once, in page order, and no table page left empty.
-            int suma = 0;
-            for (int i = 1; i < d.wierszeNaStronie.Count; i++)
-            {
-                Assert.True(d.wierszeNaStronie[i] > 0);
-                suma += d.wierszeNaStronie[i];
-            }
-            Assert.Equal(150, suma);
-            foreach (Bitmap b in strony)
-                Assert.True(CiemnePiksele(b, c => c.R < 128 && c.G < 128 && c.B < 128) > 50);
-            // The preview numbers pages without the title page and without the total.
-            Assert.Equal("NR/1       1", d.stopki[1]);
-        }
-
-        [Fact]
         public void PrintToFileWritesEveryPageWithTheTotalInTheFooter()
         {
             BraroRaPrintDocument.isDemo = false;

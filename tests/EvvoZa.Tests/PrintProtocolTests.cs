@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.Protocol;
@@ -138,11 +139,12 @@ namespace EvvoZa.Tests
             return widziany;
         }
 
-        /// <summary>The preview's document once it has rendered its pages.</summary>
+        /// <summary>The preview's document once it has rendered its pages (its Print is offered).</summary>
         private static BraroRaPrintDocument Dokument(frmPrintPrewiew podglad)
         {
             BraroRaPrintDocument d = (BraroRaPrintDocument)typeof(frmPrintPrewiew).GetField("document", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(podglad);
-            return d != null && d.lastPage > 0 ? d : null;
+            var drukuj = (ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton)typeof(frmPrintPrewiew).GetField("buttonPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(podglad);
+            return d != null && d.lastPage > 0 && drukuj.Enabled ? d : null;
         }
 
         private void Click(string handler)
@@ -159,20 +161,16 @@ namespace EvvoZa.Tests
             Protokol();
             BraroRaPrintDocument dokument = null;
             string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".ps");
-            string drukarka = null;
             DialogResult wynik = DialogResult.None;
             bool opcje = false;
-            // The options dialog is answered OK with the title page and the tables only.
+            // The options dialog is answered OK with the parts as offered (the works description
+            // of the new protocol is empty).
             Timer ok = new Timer { Interval = 100 };
             ok.Tick += (s, e) =>
             {
                 frmPrintOptions o = Application.OpenForms.OfType<frmPrintOptions>().FirstOrDefault(f => f.Visible);
                 if (o == null || opcje) return;
                 opcje = true;
-                CheckedListBox elementy = (CheckedListBox)o.Controls.Find("checkedListElementy", true)[0];
-                for (int i = 0; i < elementy.Items.Count; i++)
-                    elementy.SetItemChecked(i, i == 0 || elementy.Items[i].ToString() == Program.interfaceLang.ReadString(o.Name, "tabelePomiarowe", "tabelePomiarowe"));
-                ((Control)o.Controls.Find("buttonOK", true)[0]).Select();
                 typeof(frmPrintOptions).GetMethod("buttonOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
             };
             ok.Start();
@@ -180,28 +178,61 @@ namespace EvvoZa.Tests
             {
                 Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p =>
                 {
-                    // The preview's Print sends the whole document to the printer: the default
-                    // printer, told here to write a file.
                     dokument = Dokument(p);
-                    drukarka = dokument.PrinterSettings.PrinterName;
-                    dokument.PrinterSettings.PrintToFile = true;
-                    dokument.PrinterSettings.PrintFileName = plik;
-                    p.askAsPrinterBodelBeforPrint = false;
-                    typeof(frmPrintPrewiew).GetMethod("buttonPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { null, EventArgs.Empty });
-                    wynik = p.DialogResult;
+                    wynik = Drukuj(p, plik);
                 }, () => Click("buttonPrint_Click")));
             }
             finally { ok.Stop(); ok.Dispose(); }
-            Assert.Equal(new PrinterSettings().PrinterName, drukarka);
-            Assert.True(File.Exists(plik) && new FileInfo(plik).Length > 0);
             Assert.Equal(DialogResult.OK, wynik);
 
             Assert.True(opcje);
             PE5ParametryDrukuClass parametry = (PE5ParametryDrukuClass)dokument.parametry;
-            Assert.Equal(new List<string>() { "TitlePage", "tabelePomiarowe" }, parametry.elementydoDruku);
+            Assert.Equal(new List<string>() { "TitlePage", "Information", "spisTresci", "informacjeDodatkowe", "tabelePomiarowe", "zalacznikiOgolne", "teoriaPomiarowa" }, parametry.elementydoDruku);
             // The empty room is left out.
             Assert.Equal(2, parametry.protokoly.listaPomieszczen.Count);
-            Assert.True(dokument.lastPage >= 3, "pages: " + dokument.lastPage);
+            List<string> strony = Wydruk(plik);
+            Assert.Equal(dokument.lastPage, strony.Count);
+            // The protocol's own texts reach the printer: its number on the title page, the
+            // measurement rows, the last column of the (turned) table pages, the page totals.
+            string numer = Program.protokol.mainInformationData.NumerProtokoluValue;
+            Assert.Contains(numer, strony[0]);
+            Assert.Contains(numer + "       1/" + (strony.Count - 1), strony[1]);
+            int kuchnia = strony.FindIndex(t => t.Contains("Gniazdo 3"));
+            Assert.Contains("Uwagi", strony[kuchnia]);
+            // Each row of the long table is printed once, in page order.
+            Assert.Equal(Enumerable.Range(0, 70).Select(i => i.ToString()),
+                strony.SelectMany(t => Regex.Matches(t, @"Obw\\363d (\d+)").Cast<Match>().Select(m => m.Groups[1].Value)));
+            // The contents list the pages the parts are printed on (the title page not counted).
+            Assert.Contains("Kuchnia " + kuchnia, strony[2]);
+            Assert.Contains("zalacznikiOgolne " + (strony.Count - 1), strony[2]);
+            // The measurement theory has nothing to print and leaves no empty last page.
+            Assert.Contains("zalacznikiOgolne", strony[strony.Count - 1]);
+        }
+
+        /// <summary>
+        /// The preview's Print with the default printer, told here to write the file (as the
+        /// printer's driver writes it); returns how the preview closed.
+        /// </summary>
+        private static DialogResult Drukuj(frmPrintPrewiew p, string plik)
+        {
+            BraroRaPrintDocument d = Dokument(p);
+            Assert.Equal(new PrinterSettings().PrinterName, d.PrinterSettings.PrinterName);
+            d.PrinterSettings.PrintToFile = true;
+            d.PrinterSettings.PrintFileName = plik;
+            p.askAsPrinterBodelBeforPrint = false;
+            typeof(frmPrintPrewiew).GetMethod("buttonPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { null, EventArgs.Empty });
+            return p.DialogResult;
+        }
+
+        /// <summary>The texts of each page of a printed PostScript file, in the order drawn.</summary>
+        private static List<string> Wydruk(string plik)
+        {
+            Regex tekst = new Regex(@"\[(.*?)\]\s*TJ|(\(.*?\))\s*Tj", RegexOptions.Singleline);
+            Regex znaki = new Regex(@"\((.*?)\)");
+            return File.ReadAllText(plik).Split(new[] { "%%Page:" }, StringSplitOptions.None).Skip(1)
+                .Select(strona => string.Join(" ", tekst.Matches(strona).Cast<Match>()
+                    .Select(m => string.Concat(znaki.Matches(m.Groups[1].Value + m.Groups[2].Value).Cast<Match>().Select(z => z.Groups[1].Value)))))
+                .ToList();
         }
 
         [Fact]
@@ -251,21 +282,28 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void CircuitLabelsPreviewTheCheckedRows()
+        public void CircuitLabelsPrintTheCheckedRows()
         {
             long rozdzielnia = Protokol();
             ProtocolTableBase table = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, rozdzielnia);
             table.ReLoadRow();
             BraroRaPrintDocument dokument = null;
+            string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".ps");
             using (frmOpisObwodow opis = new frmOpisObwodow(table))
             {
-                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
+                // The second of the three circuits is not ticked.
+                ((DataGridView)opis.Controls.Find("dataGridViewObwody", true)[0]).Rows[1].Cells["columnPrint"].Value = false;
+                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); Drukuj(p, plik); },
                     () => typeof(frmOpisObwodow).GetMethod("buttonPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(opis, new object[] { null, EventArgs.Empty })));
             }
             PE5ParametryDrukuOpisObwodowClass parametry = (PE5ParametryDrukuOpisObwodowClass)dokument.parametry;
-            Assert.Equal(3, parametry.obowdy.Count);
-            Assert.Equal("Odbiornik 1", parametry.obowdy[1][0]);
-            Assert.True(dokument.lastPage >= 1);
+            Assert.Equal(2, parametry.obowdy.Count);
+            Assert.Equal("Odbiornik 2", parametry.obowdy[1][0]);
+            List<string> strony = Wydruk(plik);
+            Assert.Single(strony);
+            Assert.Contains("Odbiornik 0", strony[0]);
+            Assert.Contains("Odbiornik 2", strony[0]);
+            Assert.DoesNotContain("Odbiornik 1", strony[0]);
         }
 
         [Fact]

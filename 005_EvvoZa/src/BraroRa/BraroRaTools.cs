@@ -57,14 +57,29 @@ namespace EvvoZa
 
         /// <summary>
         /// Makes the printed page draw in hundredths of an inch at scale 1, the unit the label and
-        /// page layouts are worked out in, whatever the printer left set.
+        /// page layouts are worked out in, whatever the printer left set. Under Mono a printer's
+        /// graphics draw text a point a unit and lines a hundredth of an inch a unit, and every
+        /// sheet has the document's orientation: there the page draws in points scaled to
+        /// hundredths of an inch, where both agree, turned onto a sheet of the other orientation.
         /// </summary>
         internal static void CorectScaleForPrinting(PaperSize paperSize, bool landscape)
         {
             if (BraroRa.Wydruki.PrintInstruction.kartka == null) return;
             Graphics g = BraroRa.Wydruki.PrintInstruction.kartka.Graphics;
+            g.ResetTransform();
             g.PageUnit = GraphicsUnit.Display;
             g.PageScale = 1f;
+            PageSettings arkusz = BraroRa.Wydruki.BraroRaPrintDocument.arkuszDrukarki;
+            if (arkusz != null && Type.GetType("Mono.Runtime") != null)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                g.ScaleTransform(0.72f, 0.72f);
+                if (landscape != arkusz.Landscape)
+                {
+                    g.TranslateTransform(landscape ? paperSize.Width : 0, landscape ? 0 : paperSize.Width);
+                    g.RotateTransform(landscape ? 90 : -90);
+                }
+            }
         }
 
         /// <summary>1 → "I", 4 → "IV", 1999 → "MCMXCIX"; 0 and less give an empty text.</summary>

@@ -143,6 +143,7 @@ namespace EvvoZa.Wydruk
                 if (e == PE5ParametryDrukuClass.staleElementy.statystyki.ToString() && !PrintStatistic.PrepareData()) continue;
                 if (e == PE5ParametryDrukuClass.staleElementy.listSpecificDateNextTest.ToString() && !PrintNextTestData.PrepareData(parametry)) continue;
                 if (e == PE5ParametryDrukuClass.staleElementy.harmonogramy.ToString() && !parametry.harmonogramy.HasAnyHarmonogram) continue;
+                if (e == PE5ParametryDrukuClass.staleElementy.globalneInformacje.ToString() && !parametry.globalneRzeczy.printZalacznikiFromDefinition) continue;
                 parametry.elementydoDruku.Add(e);
             }
             if (parametry.elementydoDruku.Contains(PE5ParametryDrukuClass.staleElementy.TitlePage.ToString()))

@@ -14,6 +14,8 @@ namespace BraroRa.Wydruki
     public class BraroRaPrintDocument : PrintDocument
     {
         internal static bool isDemo = true;
+        /// <summary>The printer's sheet while a page is drawn for a printer (null for the preview).</summary>
+        internal static PageSettings arkuszDrukarki;
 
         internal ParametryDrukuClass parametry;
         /// <summary>True while the pages are rendered for the preview rather than a printer.</summary>
@@ -28,6 +30,8 @@ namespace BraroRa.Wydruki
         internal int previusIndexElement = -1;
         /// <summary>Pages the preview shows side by side (X) and one above another (Y).</summary>
         internal Point multiPageView = new Point(1, 1);
+        /// <summary>True while every page of the run has been landscape.</summary>
+        bool wszystkiePoziomo;
 
         internal BraroRaPrintDocument(ParametryDrukuClass _parametry)
         {
@@ -42,6 +46,11 @@ namespace BraroRa.Wydruki
         {
             base.OnBeginPrint(e);
             isPreview = PrintController != null && PrintController.IsPreview;
+            // Under Mono a printer page takes its orientation from DefaultPageSettings only, not
+            // from QueryPageSettings: pages that were all landscape in the last run are printed so.
+            if (!isPreview && lastPage > 0 && wszystkiePoziomo)
+                DefaultPageSettings.Landscape = true;
+            wszystkiePoziomo = true;
             PageCount = 0;
             PageCountExceptTitlePage = 0;
             previusIndexElement = -1;
@@ -68,12 +77,15 @@ namespace BraroRa.Wydruki
             PageCount++;
             if (!(parametry.HasTitlePage && PageCount == 1))
                 PageCountExceptTitlePage++;
+            wszystkiePoziomo &= e.PageSettings.Landscape;
             PrintInstruction.kartka = e;
             PrintInstruction.parametry = parametry;
             PrintInstruction.obszarZadruku = e.MarginBounds;
             PrintInstruction.CursorY = PrintInstruction.obszarZadruku.Y;
             PrintInstruction.pageNumber = PageCountExceptTitlePage;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            arkuszDrukarki = isPreview ? null : DefaultPageSettings;
+            EvvoZa.BraroRaTools.CorectScaleForPrinting(e.PageSettings.PaperSize, e.PageSettings.Landscape);
 
             PrintCurrentElement(e);
 

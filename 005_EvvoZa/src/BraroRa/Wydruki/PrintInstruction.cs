@@ -277,6 +277,8 @@ namespace BraroRa.Wydruki
                 // Only whole lines count as fitting.
                 sf.FormatFlags |= StringFormatFlags.LineLimit;
                 SizeF s = G.MeasureString(text, p.font, new SizeF(Math.Max(1, w - pad), wysokosc - pad), sf, out iloscZnakow, out lines);
+                // An empty text is measured as " " for its height, but none of it is there to print.
+                if (string.IsNullOrEmpty(p.text)) iloscZnakow = 0;
                 return s.Height + pad;
             }
         }
@@ -489,12 +491,12 @@ namespace BraroRa.Wydruki
         /// row of the visible columns' header texts, then one row a data row (the column's Name or
         /// DataPropertyName picks the field; a combo box column shows the item its value indexes).
         /// The columns share the width by their MinimumWidth (or Width). wysokoscWiersza above 0
-        /// is the least row height. lastPrintedRow is the last row drawn (startRow - 1 when none).
+        /// is the least row height. lastPrintedRow is the last row drawn (the row before the first when none).
         /// Returns the bottom of the table.
         /// </summary>
         internal static float PrintStaticTable2(List<DataGridViewColumn> kolumny, DataTable tabela, Dictionary<string, string[]> comboboxes, float x, float y, float width, float wysokoscWiersza, int startRow, out int lastPrintedRow)
         {
-            lastPrintedRow = startRow - 1;
+            lastPrintedRow = Math.Max(0, startRow) - 1;
             classTableStyle st = staticTableStyle ?? new classTableStyle();
             List<DataGridViewColumn> widoczne = new List<DataGridViewColumn>();
             List<int> wagi = new List<int>();

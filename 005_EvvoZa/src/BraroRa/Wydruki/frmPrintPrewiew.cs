@@ -108,6 +108,15 @@ namespace BraroRa.Wydruki
                 // the preview. Attaching it starts the rendering.
                 document.PrinterSettings = parametry.ustawieniaDrukarki;
                 document.DefaultPageSettings = parametry.ustawieniaStrony;
+                // A first run counts the pages, so the contents and the totals have their numbers
+                // when the preview draws them.
+                PrintController kontroler = document.PrintController;
+                PreviewPrintController liczenie = new PreviewPrintController();
+                document.PrintController = liczenie;
+                document.Print();
+                document.PrintController = kontroler;
+                foreach (PreviewPageInfo strona in liczenie.GetPreviewPageInfo())
+                    strona.Image.Dispose();
                 document.BeginPrint += new PrintEventHandler(document_BeginPrint);
                 document.EndPrint += new PrintEventHandler(document_EndPrint);
                 printPreviewControl1.ForeColor = Color.White;

@@ -233,7 +233,7 @@ namespace BraroRa.Wydruki
                                 canNext = true;
                                 break;
                         }
-                    } while (skipped);
+                    } while (skipped && parametry.currentElementIndex < parametry.elementydoDruku.Count);
                 }
                 catch (Exception ex)
                 {
@@ -246,6 +246,10 @@ namespace BraroRa.Wydruki
                 if (canNext)
                 {
                     PrintInstruction.parametry.currentElementIndex++;
+                    // Measurement theory with nothing to print is passed over before its page
+                    // starts, so as the last part it leaves no empty page.
+                    if (parametry.HasMoreElements() && parametry.elementydoDruku[parametry.currentElementIndex] == "teoriaPomiarowa" && !PrintMeasurementTheory.HasAnyTeoriaToPrint())
+                        PrintInstruction.parametry.currentElementIndex++;
                 }
             }
         }
