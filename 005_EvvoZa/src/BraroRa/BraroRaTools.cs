@@ -58,9 +58,10 @@ namespace EvvoZa
         /// <summary>
         /// Makes the printed page draw in hundredths of an inch at scale 1, the unit the label and
         /// page layouts are worked out in, whatever the printer left set. Under Mono a printer's
-        /// graphics draw text a point a unit and lines a hundredth of an inch a unit, and every
-        /// sheet has the document's orientation: there the page draws in points scaled to
-        /// hundredths of an inch, where both agree, turned onto a sheet of the other orientation.
+        /// graphics draw text a point a unit and lines a hundredth of an inch a unit, and the sheet
+        /// keeps one orientation (the printer's that of the document, the preview's upright):
+        /// there the page draws in points scaled to hundredths of an inch, where both agree,
+        /// turned onto a sheet of the other orientation.
         /// </summary>
         internal static void CorectScaleForPrinting(PaperSize paperSize, bool landscape)
         {
@@ -69,16 +70,17 @@ namespace EvvoZa
             g.ResetTransform();
             g.PageUnit = GraphicsUnit.Display;
             g.PageScale = 1f;
+            if (Type.GetType("Mono.Runtime") == null) return;
             PageSettings arkusz = BraroRa.Wydruki.BraroRaPrintDocument.arkuszDrukarki;
-            if (arkusz != null && Type.GetType("Mono.Runtime") != null)
+            if (arkusz != null)
             {
                 g.PageUnit = GraphicsUnit.Point;
                 g.ScaleTransform(0.72f, 0.72f);
-                if (landscape != arkusz.Landscape)
-                {
-                    g.TranslateTransform(landscape ? paperSize.Width : 0, landscape ? 0 : paperSize.Width);
-                    g.RotateTransform(landscape ? 90 : -90);
-                }
+            }
+            if (landscape != (arkusz != null && arkusz.Landscape))
+            {
+                g.TranslateTransform(landscape ? paperSize.Width : 0, landscape ? 0 : paperSize.Width);
+                g.RotateTransform(landscape ? 90 : -90);
             }
         }
 
