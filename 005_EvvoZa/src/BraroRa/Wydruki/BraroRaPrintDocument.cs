@@ -110,7 +110,7 @@ namespace BraroRa.Wydruki
         {
             Graphics g = e.Graphics;
             GraphicsState state = g.Save();
-            RectangleF page = e.PageBounds;
+            RectangleF page = e.PageSettings.Bounds;
             g.TranslateTransform(page.Width / 2f, page.Height / 2f);
             g.RotateTransform(-45);
             using (Font f = new Font("Arial", 120, FontStyle.Bold))
