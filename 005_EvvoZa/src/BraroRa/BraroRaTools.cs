@@ -100,15 +100,15 @@ namespace EvvoZa
             return wynik;
         }
 
-        /// <summary>Loads the image file, scaled down to fit maxSize when it is larger.</summary>
+        /// <summary>Loads the image file, scaled down to fit maxSize when it is larger, with the file's resolution.</summary>
         internal static Image LoadImageWithMaxSize(string path, Size maxSize)
         {
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             using (Image image = Image.FromStream(fs))
             {
-                if (image.Width <= maxSize.Width && image.Height <= maxSize.Height)
-                    return new Bitmap(image);
-                return ResizeProportionalImage(image, maxSize);
+                Bitmap wynik = image.Width <= maxSize.Width && image.Height <= maxSize.Height ? new Bitmap(image) : (Bitmap)ResizeProportionalImage(image, maxSize);
+                wynik.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                return wynik;
             }
         }
     }

@@ -59,6 +59,12 @@ namespace EvvoZa.KontrolkiGlowne
             this.dataGridViewInspectors = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.labelMierniki = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.dataGridViewMierniki = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
+            this.panelInspectors = new System.Windows.Forms.FlowLayoutPanel();
+            this.buttonDodajInspektora = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.buttonUsunInspektora = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.panelMierniki = new System.Windows.Forms.FlowLayoutPanel();
+            this.buttonDodajMiernik = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.buttonUsunMiernik = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewInspectors)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMierniki)).BeginInit();
@@ -107,9 +113,9 @@ namespace EvvoZa.KontrolkiGlowne
             this.tableLayoutPanel1.Controls.Add(this.textBoxNonCompliance, 1, 18);
             this.tableLayoutPanel1.Controls.Add(this.labelUwagiGlobalne, 0, 19);
             this.tableLayoutPanel1.Controls.Add(this.textBoxUwagiGlobalne, 1, 19);
-            this.tableLayoutPanel1.Controls.Add(this.labelInspector, 0, 20);
+            this.tableLayoutPanel1.Controls.Add(this.panelInspectors, 0, 20);
             this.tableLayoutPanel1.Controls.Add(this.dataGridViewInspectors, 1, 20);
-            this.tableLayoutPanel1.Controls.Add(this.labelMierniki, 0, 21);
+            this.tableLayoutPanel1.Controls.Add(this.panelMierniki, 0, 21);
             this.tableLayoutPanel1.Controls.Add(this.dataGridViewMierniki, 1, 21);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
@@ -429,6 +435,29 @@ namespace EvvoZa.KontrolkiGlowne
             this.labelInspector.Name = "labelInspector";
             this.labelInspector.Values.Text = "labelInspector";
             // 
+            // panelInspectors
+            // 
+            this.panelInspectors.Controls.Add(this.labelInspector);
+            this.panelInspectors.Controls.Add(this.buttonDodajInspektora);
+            this.panelInspectors.Controls.Add(this.buttonUsunInspektora);
+            this.panelInspectors.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelInspectors.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.panelInspectors.Name = "panelInspectors";
+            // 
+            // buttonDodajInspektora
+            // 
+            this.buttonDodajInspektora.AutoSize = true;
+            this.buttonDodajInspektora.Name = "buttonDodajInspektora";
+            this.buttonDodajInspektora.Values.Text = "buttonDodajInspektora";
+            this.buttonDodajInspektora.Click += new System.EventHandler(this.buttonDodajInspektora_Click);
+            // 
+            // buttonUsunInspektora
+            // 
+            this.buttonUsunInspektora.AutoSize = true;
+            this.buttonUsunInspektora.Name = "buttonUsunInspektora";
+            this.buttonUsunInspektora.Values.Text = "buttonUsunInspektora";
+            this.buttonUsunInspektora.Click += new System.EventHandler(this.buttonUsunInspektora_Click);
+            // 
             // dataGridViewInspectors
             // 
             this.dataGridViewInspectors.AllowUserToAddRows = false;
@@ -443,6 +472,29 @@ namespace EvvoZa.KontrolkiGlowne
             this.labelMierniki.Dock = System.Windows.Forms.DockStyle.Fill;
             this.labelMierniki.Name = "labelMierniki";
             this.labelMierniki.Values.Text = "labelMierniki";
+            // 
+            // panelMierniki
+            // 
+            this.panelMierniki.Controls.Add(this.labelMierniki);
+            this.panelMierniki.Controls.Add(this.buttonDodajMiernik);
+            this.panelMierniki.Controls.Add(this.buttonUsunMiernik);
+            this.panelMierniki.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelMierniki.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.panelMierniki.Name = "panelMierniki";
+            // 
+            // buttonDodajMiernik
+            // 
+            this.buttonDodajMiernik.AutoSize = true;
+            this.buttonDodajMiernik.Name = "buttonDodajMiernik";
+            this.buttonDodajMiernik.Values.Text = "buttonDodajMiernik";
+            this.buttonDodajMiernik.Click += new System.EventHandler(this.buttonDodajMiernik_Click);
+            // 
+            // buttonUsunMiernik
+            // 
+            this.buttonUsunMiernik.AutoSize = true;
+            this.buttonUsunMiernik.Name = "buttonUsunMiernik";
+            this.buttonUsunMiernik.Values.Text = "buttonUsunMiernik";
+            this.buttonUsunMiernik.Click += new System.EventHandler(this.buttonUsunMiernik_Click);
             // 
             // dataGridViewMierniki
             // 
@@ -511,5 +563,11 @@ namespace EvvoZa.KontrolkiGlowne
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridView dataGridViewInspectors;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelMierniki;
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridView dataGridViewMierniki;
+        private System.Windows.Forms.FlowLayoutPanel panelInspectors;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton buttonDodajInspektora;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton buttonUsunInspektora;
+        private System.Windows.Forms.FlowLayoutPanel panelMierniki;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton buttonDodajMiernik;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton buttonUsunMiernik;
     }
 }

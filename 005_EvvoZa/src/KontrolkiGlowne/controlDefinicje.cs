@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
 
 namespace EvvoZa.KontrolkiGlowne
@@ -8,7 +10,8 @@ namespace EvvoZa.KontrolkiGlowne
     /// Protocol definitions: the number, title, dates, owner, object, contractor, reason and
     /// conditions of the measurements, the state of the installation, the verdict and remarks.
     /// The values are kept in the protocol's main settings (ProtocolClassMainSettings); the
-    /// inspectors and meters of the protocol are listed below them.
+    /// inspectors and meters of the protocol are listed below them, added from the measurers and
+    /// meters databases and removed there.
     /// </summary>
     internal partial class controlDefinicje : childUserControl
     {
@@ -55,10 +58,54 @@ namespace EvvoZa.KontrolkiGlowne
             textBoxLimitations.Text = dane.LimitationsDuringMeasurements;
             textBoxNonCompliance.Text = dane.NonComplianceWithCurrentStandards;
             textBoxUwagiGlobalne.Text = dane.UwagiGlobalne;
-            dataGridViewInspectors.DataSource = dane.InstalatorzyGet();
-            dataGridViewMierniki.DataSource = dane.MiernikiGet();
+            LoadInspektorzyIMierniki();
             isModified = false;
             isLoad = false;
+        }
+
+        private void LoadInspektorzyIMierniki()
+        {
+            dataGridViewInspectors.DataSource = Program.protokol.mainInformationData.InstalatorzyGet();
+            dataGridViewMierniki.DataSource = Program.protokol.mainInformationData.MiernikiGet();
+        }
+
+        private string UndoLabel
+        {
+            get { return Program.interfaceLang.ReadString("Undo", "EditDefinition", "EditDefinition"); }
+        }
+
+        /// <summary>Adds the measurer picked from the measurers database to the protocol's inspectors.</summary>
+        private void buttonDodajInspektora_Click(object sender, EventArgs e)
+        {
+            if (frmPomiarowcy.WybierzPomiarowca(out long id) && Program.bazaDanych.Zasoby.DajOsobe(id, out string imie, out string nazwisko, out string adres,
+                out string nrUprawnien, out string stanowisko, out DateTime _, out byte[] podpis, out byte[] skanUprawnien))
+                Program.protokol.mainInformationData.InstalatorzyAdd(imie, nazwisko, adres, nrUprawnien, stanowisko, podpis, skanUprawnien, UndoLabel, out _);
+            LoadInspektorzyIMierniki();
+        }
+
+        private void buttonUsunInspektora_Click(object sender, EventArgs e)
+        {
+            string id = frmFirmy.Id(dataGridViewInspectors, "OSOk_1_ID");
+            if (id != null)
+                Program.protokol.mainInformationData.InstalatorzyDelete(Convert.ToInt64(id));
+            LoadInspektorzyIMierniki();
+        }
+
+        /// <summary>Adds the meters picked from the meters database to the protocol.</summary>
+        private void buttonDodajMiernik_Click(object sender, EventArgs e)
+        {
+            if (frmMierniki.WybierzMiernik(out List<frmMierniki.miernikTyp> mierniki))
+                foreach (frmMierniki.miernikTyp miernik in mierniki)
+                    Program.protokol.mainInformationData.MiernikiAdd(miernik.producent, miernik.nazwa, miernik.sn, miernik.swiadectwo, UndoLabel, out _);
+            LoadInspektorzyIMierniki();
+        }
+
+        private void buttonUsunMiernik_Click(object sender, EventArgs e)
+        {
+            string id = frmFirmy.Id(dataGridViewMierniki, "MIEk_1_ID");
+            if (id != null)
+                Program.protokol.mainInformationData.MiernikiDelete(Convert.ToInt64(id));
+            LoadInspektorzyIMierniki();
         }
 
         private void ValueChanged(object sender, EventArgs e)
@@ -68,6 +115,12 @@ namespace EvvoZa.KontrolkiGlowne
         }
 
         public override void SaveData(bool AutoCreateUndo)
+        {
+            ZapiszDane();
+        }
+
+        /// <summary>What was typed is kept in the protocol when the page is left.</summary>
+        public override void Zamknij()
         {
             ZapiszDane();
         }

@@ -407,6 +407,7 @@ namespace EvvoZa.KontrolkiGlowne.badania
                 case TableAndElements.ZalacznikH:
                 case TableAndElements.ZalacznikI:
                 case TableAndElements.ZalacznikJ:
+                case TableAndElements.PVM_Cat2:
                     ret = TryOpenZalacznik(ProtocolClassTableAndElements.ConvertToZalacznikTyp(typ));
                     break;
                 default:
@@ -440,6 +441,7 @@ namespace EvvoZa.KontrolkiGlowne.badania
                 case TableAndElements.ZalacznikI:
                 case TableAndElements.ZalacznikJ:
                 case TableAndElements.ZalacznikK:
+                case TableAndElements.PVM_Cat2:
                     ret = TryOpenZalacznik(ProtocolClassTableAndElements.ConvertToZalacznikTyp(typ));
                     break;
                 default:

@@ -159,7 +159,15 @@ namespace EvvoZa.KontrolkiGlowne.navigationBar
                 return false;
             obiekt.name = newName;
             node.Text = newName;
+            OdswiezWidok();
             return true;
+        }
+
+        /// <summary>Opens the selected object's view anew, so it shows the object's new name and path.</summary>
+        private void OdswiezWidok()
+        {
+            Program.protokol.ObiectTree.CurrentTREk_1_ID = null;
+            Program.protokol.ObiectTree.CurrentTREk_1_ID = treeView.SelectedNode?.Name;
         }
 
         private void buttonEdit_Click(object sender, EventArgs e)
@@ -170,7 +178,10 @@ namespace EvvoZa.KontrolkiGlowne.navigationBar
             Rectangle bounds = treeView.SelectedNode.Bounds;
             Point start = treeView.PointToScreen(new Point(bounds.Left, bounds.Bottom));
             if (frmEditTreeObject.EditObject(obiekt.TREk_1_ID, start))
+            {
                 LoadTree(obiekt.TREk_1_ID.ToString());
+                OdswiezWidok();
+            }
         }
 
         private void treeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -343,6 +354,7 @@ namespace EvvoZa.KontrolkiGlowne.navigationBar
         {
             Program.protokol.ObiectTree.moveTo(node, target, target.Nodes.Count, false);
             LoadTree(node.Name);
+            OdswiezWidok();
         }
 
         #endregion

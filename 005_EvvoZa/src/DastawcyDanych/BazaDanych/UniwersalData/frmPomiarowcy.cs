@@ -12,12 +12,32 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
     {
         private KryptonTextBox textBoxFiltr;
         private KryptonDataGridView grid;
+        private FlowLayoutPanel panel;
 
         public static void OtworzOknoPomiarowcow()
         {
             using (frmPomiarowcy frm = new frmPomiarowcy())
             {
                 frm.ShowDialog(Program.mainForm);
+            }
+        }
+
+        /// <summary>
+        /// Opens the measurers to pick one (as frmMierniki.WybierzMiernik picks meters); true, with
+        /// the person's id, only when the user confirms a row with the Select button.
+        /// </summary>
+        internal static bool WybierzPomiarowca(out long id)
+        {
+            id = -1;
+            using (frmPomiarowcy frm = new frmPomiarowcy())
+            {
+                KryptonButton wybierz = new KryptonButton { Name = "buttonSelect", AutoSize = true, DialogResult = DialogResult.OK };
+                wybierz.Values.Text = Program.interfaceLang?.ReadString(frm.Name, wybierz.Name, wybierz.Name);
+                frm.panel.Controls.Add(wybierz);
+                if (frm.ShowDialog(Program.mainForm) != DialogResult.OK || frm.Pole("OSOk_1_ID") == null)
+                    return false;
+                id = Convert.ToInt64(frm.Pole("OSOk_1_ID"));
+                return true;
             }
         }
 
@@ -31,7 +51,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             textBoxFiltr.TextChanged += (s, e) => LoadData();
             grid = frmFirmy.Grid("grid");
             grid.CellDoubleClick += (s, e) => buttonEdytuj_Click(s, e);
-            FlowLayoutPanel panel = frmFirmy.Przyciski("", buttonDodaj_Click, buttonEdytuj_Click, buttonUsun_Click);
+            panel = frmFirmy.Przyciski("", buttonDodaj_Click, buttonEdytuj_Click, buttonUsun_Click);
             Controls.Add(grid);
             Controls.Add(panel);
             Controls.Add(textBoxFiltr);
