@@ -27,11 +27,13 @@ namespace EvvoZa.Tests
             {
                 int id = ((ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
                 string plik = Path.ChangeExtension(p.File, ".jpg");
+                string png = Path.ChangeExtension(p.File, ".png");
                 using (Bitmap obraz = new Bitmap(400, 300))
                 {
                     using (Graphics g = Graphics.FromImage(obraz))
                         g.Clear(Color.Orange);
                     obraz.Save(plik, ImageFormat.Jpeg);
+                    obraz.Save(png, ImageFormat.Png);
                 }
 
                 using (frmAttachmentGallery galeria = new frmAttachmentGallery(id))
@@ -40,20 +42,34 @@ namespace EvvoZa.Tests
                     // What the Add button does with a chosen JPG file.
                     typeof(frmAttachmentGallery).GetMethod("AddNewImage", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null)
                         .Invoke(galeria, new object[] { plik });
+                    // The Add button with a PNG file chosen in (Mono's) file dialog.
+                    OpenFileDialog dialog = ViewsTestProtocol.Field<OpenFileDialog>(galeria, "openFileDialog1");
+                    using (Timer wybor = new Timer { Interval = 100 })
+                    {
+                        wybor.Tick += (s, e) =>
+                        {
+                            if (!ViewsTestProtocol.Field<Form>(dialog, "form").Visible) return;
+                            wybor.Stop();
+                            ViewsTestProtocol.Field<ComboBox>(dialog, "fileNameComboBox").Text = png;
+                            ViewsTestProtocol.Field<Button>(dialog, "openSaveButton").PerformClick();
+                        };
+                        wybor.Start();
+                        ViewsTestProtocol.Field<KryptonButton>(galeria, "buttonAdd").PerformClick();
+                    }
                 }
-                Assert.Equal(1, Program.protokol.Zasoby.ZalacznikiCount(id));
+                Assert.Equal(2, Program.protokol.Zasoby.ZalacznikiCount(id));
 
                 using (frmAttachmentGallery galeria = new frmAttachmentGallery(id))
                 {
                     galeria.Show();
-                    Assert.Single(ViewsTestProtocol.Field<Control>(galeria, "additionPanelList").Controls);
+                    Assert.Equal(2, ViewsTestProtocol.Field<Control>(galeria, "additionPanelList").Controls.Count);
                     Assert.NotNull(ViewsTestProtocol.Field<PictureBox>(galeria, "pictureBox1").Image);
 
                     p.Answer = DialogResult.Yes;
                     ViewsTestProtocol.Field<KryptonButton>(galeria, "buttonDelete").PerformClick();
-                    Assert.Empty(ViewsTestProtocol.Field<Control>(galeria, "additionPanelList").Controls);
+                    Assert.Single(ViewsTestProtocol.Field<Control>(galeria, "additionPanelList").Controls);
                 }
-                Assert.Equal(0, Program.protokol.Zasoby.ZalacznikiCount(id));
+                Assert.Equal(1, Program.protokol.Zasoby.ZalacznikiCount(id));
             }
         }
     }

@@ -107,7 +107,9 @@ namespace EvvoZa
             using (Image image = Image.FromStream(fs))
             {
                 Bitmap wynik = image.Width <= maxSize.Width && image.Height <= maxSize.Height ? new Bitmap(image) : (Bitmap)ResizeProportionalImage(image, maxSize);
-                wynik.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                // A file that gives no resolution (libgdiplus reads 0 there) leaves the copy's own.
+                if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                    wynik.SetResolution(image.HorizontalResolution, image.VerticalResolution);
                 return wynik;
             }
         }
