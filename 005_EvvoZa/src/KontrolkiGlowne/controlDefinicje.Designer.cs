@@ -440,7 +440,7 @@ namespace EvvoZa.KontrolkiGlowne
             this.panelInspectors.Controls.Add(this.labelInspector);
             this.panelInspectors.Controls.Add(this.buttonDodajInspektora);
             this.panelInspectors.Controls.Add(this.buttonUsunInspektora);
-            this.panelInspectors.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelInspectors.Size = new System.Drawing.Size(250, 126);
             this.panelInspectors.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.panelInspectors.Name = "panelInspectors";
             // 
@@ -478,7 +478,7 @@ namespace EvvoZa.KontrolkiGlowne
             this.panelMierniki.Controls.Add(this.labelMierniki);
             this.panelMierniki.Controls.Add(this.buttonDodajMiernik);
             this.panelMierniki.Controls.Add(this.buttonUsunMiernik);
-            this.panelMierniki.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelMierniki.Size = new System.Drawing.Size(250, 126);
             this.panelMierniki.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.panelMierniki.Name = "panelMierniki";
             // 
