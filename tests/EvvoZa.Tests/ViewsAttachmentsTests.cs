@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.KontrolkiGlowne.badania;
 using EvvoZa.KontrolkiGlowne.zalaczniki;
 using EvvoZa.KontrolkiGlowne.zalaczniki.PVM_Cat2.MeasurmentControl;
 using EvvoZa.KontrolkiGlowne.zalaczniki.elv_point_properties_control;
@@ -30,6 +31,26 @@ namespace EvvoZa.Tests
         private static ControlZalacznik Open(ZalcznikiType typ, int id)
         {
             return ProtocolZalaczniki.UtworzKontrolkeZalacznika(typ, id);
+        }
+
+        [Fact]
+        public void EveryAttachmentIsOfferedInTheAddMenuAndOpensInTheObjectView()
+        {
+            using (ViewsTestProtocol p = ViewsTestProtocol.New(fixture))
+            {
+                Program.protokol.ObiectTree.CurrentTREk_1_ID = FirstObject().ToString();
+                Application.DoEvents();
+                mainObiectBadania widok = Assert.IsType<mainObiectBadania>(p.Form.kontrolkaChild.oknoDziecka);
+                // The Add menu lists the not yet added elements of the groups the protocol knows.
+                Dictionary<TableAndElements, int> oferta = widok.badaniaNieZrobione.listaBadan.ToDictionary(b => b.typ, b => b.Group);
+                foreach (ZalcznikiType typ in ProtocolZalaczniki.GetOnlyWorkAttachmet())
+                {
+                    TableAndElements element = ProtocolZalaczniki.ConvertToTableAndObjecElements(typ);
+                    Assert.True(Program.protokol.TableAndProtocolElements.grupyPomiarow.ContainsKey(oferta[element]), typ + " group " + oferta[element]);
+                    Assert.True(widok.TryOpenElement(element), typ.ToString());
+                    Assert.IsAssignableFrom<ControlZalacznik>(widok.CurrentOpenElement());
+                }
+            }
         }
 
         [Fact]

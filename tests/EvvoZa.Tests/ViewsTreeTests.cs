@@ -33,6 +33,9 @@ namespace EvvoZa.Tests
                 // The definitions node comes first, then the object the new protocol starts with.
                 Assert.Equal(obiektTreeView.DefinitionNodeName, view.Nodes[0].Name);
                 int first = ((ProtocolClassTree.TreeObject)view.Nodes[1].Tag).TREk_1_ID;
+                // The objects the main window is told to show (its view of the object, name and path).
+                System.Collections.Generic.List<ProtocolClassTree.TreeObject> widok = new System.Collections.Generic.List<ProtocolClassTree.TreeObject>();
+                drzewo.ChangeCurrentTREk_1_ID += o => widok.Add(o);
 
                 view.SelectedNode = Node(tree, first);
                 Assert.Equal(first.ToString(), drzewo.CurrentTREk_1_ID);
@@ -41,13 +44,16 @@ namespace EvvoZa.Tests
 
                 Assert.True(tree.RenameObject(Node(tree, room), "Room 1"));
                 Assert.Equal("Room 1", drzewo.GetObjectFromTree(room).name);
+                Assert.Equal("Room 1", widok.Last().name);
 
                 view.SelectedNode = view.Nodes[0];
                 int second = tree.AddObject();
                 Assert.Equal(0, drzewo.GetObjectFromTree(second).OwnerID);
 
+                view.SelectedNode = Node(tree, room);
                 tree.MoveObject(Node(tree, room), Node(tree, second));
                 Assert.Equal(second, drzewo.GetObjectFromTree(room).OwnerID);
+                Assert.Equal(second, widok.Last().OwnerID);
                 Assert.Empty(drzewo.GetNodsChildFor(first));
 
                 tree.CopyObject(Node(tree, second));
