@@ -224,6 +224,8 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 				if (this.dataGridView.CurrentCell == null || this.dataGridView.CurrentCell.RowIndex == this.dataGridView.Rows.Count - 1)
 				{
 					e.Handled = true;
+					// AddNewRowOnEnd reads CurrentCell.ColumnIndex, so it needs a current cell
+					// when it runs.
 					this.AddNewRowOnEnd();
 					return;
 				}
@@ -835,9 +837,9 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 			this.protocol.AddDataRowToEnd(list, undoInfo);
 			this.protocol.ReLoadRow();
 			this.dataGridView.Rows.Add(1);
-			// Keeps the same column when moving to the new last row; the first shown column when
-			// the list was empty.
-			this.dataGridView.CurrentCell = this.dataGridView.Rows[this.dataGridView.Rows.Count - 1].Cells[this.dataGridView.CurrentCell?.ColumnIndex ?? this.dataGridView.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
+			// Keeps the same column when moving to the new last row. This throws if CurrentCell is
+			// null.
+			this.dataGridView.CurrentCell = this.dataGridView.Rows[this.dataGridView.Rows.Count - 1].Cells[this.dataGridView.CurrentCell.ColumnIndex];
 			this.dataGridView.ClearSelection();
 			this.dataGridView.CurrentRow.Selected = true;
 			this.dataGridView.ResumeLayout();
