@@ -28,8 +28,11 @@ namespace ComponentFactory.Krypton.Toolkit
         // Windows also makes the clicked row current; Mono leaves the current cell where it was.
         private DataGridViewCellMouseEventHandler _headerMouseDown;
         public new event DataGridViewCellMouseEventHandler CellMouseDown { add { base.CellMouseDown += value; _headerMouseDown += value; } remove { base.CellMouseDown -= value; _headerMouseDown -= value; } }
+        // Windows focuses the grid on a left button press; Mono only makes it its container's active control, which
+        // leaves the keys elsewhere while the main window is not Mono's active form.
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && !Focused) Focus();
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (hit.Type == DataGridViewHitTestType.RowHeader || hit.Type == DataGridViewHitTestType.ColumnHeader)
                 _headerMouseDown?.Invoke(this, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X, e.Y, e));
@@ -37,6 +40,10 @@ namespace ComponentFactory.Krypton.Toolkit
             if (hit.Type == DataGridViewHitTestType.RowHeader && CurrentCell != null && CurrentCell.RowIndex != hit.RowIndex)
                 SetCurrentCellAddressCore(CurrentCell.ColumnIndex, hit.RowIndex, true, false, true);
         }
+        // Mono begins editing the current cell when it is clicked again, whatever the EditMode; Windows leaves a grid
+        // that is edited programmatically alone, so its double-click and keys reach the grid, not an editing box.
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            => base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && EditMode != DataGridViewEditMode.EditProgrammatically);
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn

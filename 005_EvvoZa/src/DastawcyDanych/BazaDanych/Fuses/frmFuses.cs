@@ -64,6 +64,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
                 {
                     frm.StartPosition = FormStartPosition.Manual;
                     frm.Location = new Point(cellRectangle.Left, cellRectangle.Bottom);
+                    frm.Shown += (s, e) => Program.FixDisplay(frm);
                 }
                 if (oldFuse != null)
                 {
