@@ -446,12 +446,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         for (int coll = 0; coll < dataGridView.Columns.Count; coll++)
                         {
                             ColumnSetup cl = dataGridView.Columns[coll].Tag as ColumnSetup;
-                            // Key, order, row type, rating and tree columns are never copied. Each
-                            // target row keeps its own identity and position.
+                            // Key, order, rating and tree columns are never copied. Each target row
+                            // keeps its own identity and position; the row type goes along, as
+                            // UpdateDataRow compares it with the target row's type.
                             if (cl.columnName == protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index) continue;
                             if (cl.columnName == protocolTable.SpecyficzneKolumny.ColumnNameTABk_1_ID) continue;
                             if (cl.columnName == protocolTable.SpecyficzneKolumny.ColumnNo) continue;
-                            if (cl.columnName == protocolTable.SpecyficzneKolumny.ColumnNameRowTyp) continue;
                             if (cl.columnName == protocolTable.SpecyficzneKolumny.ColumnOcena) continue;
                             if (cl.columnName == protocolTable.SpecyficzneKolumny.ColumnTreeID) continue;
                             object obiekt = protocolTable.ValueNeed(wierszeZ[findex], cl.columnName);
