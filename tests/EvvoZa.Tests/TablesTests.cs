@@ -191,6 +191,10 @@ namespace EvvoZa.Tests
             tabela.DoubleRow(2, true, true, false);
             Assert.Equal(new[] { "A", "B", "A", "A" }, Names(tabela));
             Assert.Equal("Powielenie wierszy", Program.protokol.UNDOList.Last());
+            // Not as a new row: the copy goes into the next row.
+            Select(tabela, 0);
+            tabela.DoubleRow(1, false, false, false);
+            Assert.Equal(new[] { "A", "A", "A", "A" }, Names(tabela));
         }
 
         [Fact]
@@ -419,6 +423,12 @@ namespace EvvoZa.Tests
             tableR01Form tabela = Open(TableAndElements.TableR01, id => new tableR01Form(id));
             tabela.AddNewDataRowInEndTable(1);
             Select(tabela, 0);
+            // A click on the current cell starts no edit, so the cell's double-click and keys reach the table.
+            DataGridView siatka = tabela.dataGridView;
+            Rectangle komorka = siatka.GetCellDisplayRectangle(siatka.CurrentCell.ColumnIndex, 0, false);
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(siatka,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, komorka.X + 2, komorka.Y + 2, 0) });
+            Assert.False(siatka.IsCurrentCellInEditMode);
             WithDialog<DastawcyDanych.BazaDanych.Fuses.frmFuses>(d =>
             {
                 DataGridView producenci = (DataGridView)Find(Find(d, "controlPrzetezeniowe"), "dataGridViewProducer");
