@@ -322,7 +322,8 @@ namespace ComponentFactory.Krypton.Ribbon
 
         internal Control BuildView()
         {
-            var table = new TableLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, ColumnCount = 1, RowCount = 2, Margin = new Padding(1, 0, 1, 0), Padding = new Padding(1), CellBorderStyle = TableLayoutPanelCellBorderStyle.None, Tag = this };
+            // a top-down flow: under Mono an AutoSize TableLayoutPanel takes all the width the ribbon offers it
+            var table = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, FlowDirection = FlowDirection.TopDown, WrapContents = false, Margin = new Padding(1, 0, 1, 0), Padding = new Padding(1), Tag = this };
             table.Paint += (s, e) => { var c = (Control)s; e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, c.Width - 1, c.Height - 1); };
             var body = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, MinimumSize = new Size(0, 76) };
             foreach (var c in Items)
@@ -337,8 +338,8 @@ namespace ComponentFactory.Krypton.Ribbon
                 launcher.Click += (s, e) => PerformDialogBoxLauncherClick();
                 titleRow.Controls.Add(launcher);
             }
-            table.Controls.Add(body, 0, 0);
-            table.Controls.Add(titleRow, 0, 1);
+            table.Controls.Add(body);
+            table.Controls.Add(titleRow);
             return table;
         }
     }
