@@ -80,6 +80,26 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
+        public void Attachment5EmptyListGetsItsFirstRowByDownOnTheClickedGrid()
+        {
+            using (new ViewsTestProtocol(fixture))
+            using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Zalacznik5, FirstObject())))
+            {
+                DataGridView siatka = ViewsTestProtocol.Field<DataGridView>(z, "dataGridView");
+                Assert.Equal(0, siatka.RowCount);
+                TextBox inne = new TextBox();
+                z.FindForm().Controls.Add(inne);
+                inne.Focus();
+                // A click on the empty list takes the keys to the grid; Down there adds the first row.
+                System.Reflection.BindingFlags chronione = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(Control).GetMethod("OnMouseDown", chronione).Invoke(siatka, new object[] { new MouseEventArgs(MouseButtons.Left, 1, siatka.Width / 2, siatka.Height - 5, 0) });
+                Assert.True(siatka.Focused);
+                typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
+                Assert.Equal(1, siatka.RowCount);
+            }
+        }
+
+        [Fact]
         public void Attachment6KeepsItsTableAndMarks()
         {
             using (new ViewsTestProtocol(fixture))

@@ -30,6 +30,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public new event DataGridViewCellMouseEventHandler CellMouseDown { add { base.CellMouseDown += value; _headerMouseDown += value; } remove { base.CellMouseDown -= value; _headerMouseDown -= value; } }
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            // Windows focuses a clicked grid; Mono does not when the grid is already its container's active control.
+            if (!Focused && CanFocus) Focus();
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (hit.Type == DataGridViewHitTestType.RowHeader || hit.Type == DataGridViewHitTestType.ColumnHeader)
                 _headerMouseDown?.Invoke(this, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X, e.Y, e));

@@ -224,8 +224,6 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 				if (this.dataGridView.CurrentCell == null || this.dataGridView.CurrentCell.RowIndex == this.dataGridView.Rows.Count - 1)
 				{
 					e.Handled = true;
-					// AddNewRowOnEnd reads CurrentCell.ColumnIndex, so it needs a current cell
-					// when it runs.
 					this.AddNewRowOnEnd();
 					return;
 				}
@@ -837,8 +835,8 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 			this.protocol.AddDataRowToEnd(list, undoInfo);
 			this.protocol.ReLoadRow();
 			this.dataGridView.Rows.Add(1);
-			// Keeps the same column when moving to the new last row. This throws if CurrentCell is
-			// null.
+			// Keeps the same column when moving to the new last row; on an empty grid Rows.Add has
+			// made the first cell current.
 			this.dataGridView.CurrentCell = this.dataGridView.Rows[this.dataGridView.Rows.Count - 1].Cells[this.dataGridView.CurrentCell.ColumnIndex];
 			this.dataGridView.ClearSelection();
 			this.dataGridView.CurrentRow.Selected = true;
