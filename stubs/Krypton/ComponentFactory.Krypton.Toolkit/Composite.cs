@@ -19,6 +19,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         /// <summary>Control.DeviceDpi, which Mono lacks: the DPI of the form's graphics.</summary>
         public new int DeviceDpi { get { using (Graphics g = CreateGraphics()) return (int)g.DpiX; } }
+        /// <summary>Windows keeps a form no smaller than its MinimumSize when its size is set; Mono leaves that to a window manager.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) =>
+            base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
     }
 
     /// <summary>The client panel of groups, header groups and split containers.</summary>
