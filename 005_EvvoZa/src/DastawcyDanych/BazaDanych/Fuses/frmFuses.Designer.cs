@@ -18,8 +18,10 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
             this.navigator = new ComponentFactory.Krypton.Navigator.KryptonNavigator();
             this.pagePrzetezeniowe = new ComponentFactory.Krypton.Navigator.KryptonPage();
             this.pageRCD = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.pageCharakterystyki = new ComponentFactory.Krypton.Navigator.KryptonPage();
             this.controlPrzetezeniowe = new EvvoZa.DastawcyDanych.BazaDanych.Fuses.controlFusesTable(EvvoZa.DastawcyDanych.BazaDanych.FuseType.Przetezeniowy);
             this.controlRCD = new EvvoZa.DastawcyDanych.BazaDanych.Fuses.controlFusesTable(EvvoZa.DastawcyDanych.BazaDanych.FuseType.RCD);
+            this.controlCharakterystyki = new EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.controlCharacteristicFuseTable();
             this.panelDol = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.panelWybor = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.labelTa = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -43,9 +45,14 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
             this.pageRCD.Controls.Add(this.controlRCD);
             this.pageRCD.Name = "pageRCD";
             this.pageRCD.Text = "pageRCD";
+            this.controlCharakterystyki.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.controlCharakterystyki.Name = "controlCharakterystyki";
+            this.pageCharakterystyki.Controls.Add(this.controlCharakterystyki);
+            this.pageCharakterystyki.Name = "pageCharakterystyki";
+            this.pageCharakterystyki.Text = "pageCharakterystyki";
             this.navigator.Dock = System.Windows.Forms.DockStyle.Fill;
             this.navigator.Name = "navigator";
-            this.navigator.Pages.AddRange(new ComponentFactory.Krypton.Navigator.KryptonPage[] { this.pagePrzetezeniowe, this.pageRCD });
+            this.navigator.Pages.AddRange(new ComponentFactory.Krypton.Navigator.KryptonPage[] { this.pagePrzetezeniowe, this.pageRCD, this.pageCharakterystyki });
             // 
             // panelWybor: the trip time of the chosen fuse
             // 
@@ -104,6 +111,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
         private ComponentFactory.Krypton.Navigator.KryptonPage pageRCD;
         private EvvoZa.DastawcyDanych.BazaDanych.Fuses.controlFusesTable controlPrzetezeniowe;
         private EvvoZa.DastawcyDanych.BazaDanych.Fuses.controlFusesTable controlRCD;
+        private ComponentFactory.Krypton.Navigator.KryptonPage pageCharakterystyki;
+        private EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.controlCharacteristicFuseTable controlCharakterystyki;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel panelDol;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel panelWybor;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelTa;

@@ -22,6 +22,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
             InitializeComponent();
             if (!acceptRCD) navigator.Pages.Remove(pageRCD);
             if (!acceptPrzetezeniowe) navigator.Pages.Remove(pagePrzetezeniowe);
+            if (wybor) navigator.Pages.Remove(pageCharakterystyki);
             comboBoxTa.DataSource = new BindingSource(GetTaList(), null);
             comboBoxTa.DisplayMember = "Value";
             comboBoxTa.ValueMember = "Key";
