@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
@@ -44,6 +45,12 @@ namespace ComponentFactory.Krypton.Toolkit
         // that is edited programmatically alone, so its double-click and keys reach the grid, not an editing box.
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             => base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && EditMode != DataGridViewEditMode.EditProgrammatically);
+        // Mono's FirstDisplayedCell only returns a cell set through it; Windows gives the top-left cell on display.
+        public new DataGridViewCell FirstDisplayedCell
+        {
+            get { DataGridViewColumn c = Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).OrderBy(k => k.DisplayIndex).FirstOrDefault(); return base.FirstDisplayedCell ?? (c == null || FirstDisplayedScrollingRowIndex < 0 ? null : this[c.Index, FirstDisplayedScrollingRowIndex]); }
+            set { base.FirstDisplayedCell = value; }
+        }
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
