@@ -191,10 +191,10 @@ namespace EvvoZa.Tests
         {
             Program.kryptonManager = Program.kryptonManager ?? Program.mainForm.kryptonManager;
             bazaFuses baza = Program.bazaDanych.Bezpieczniki;
-            Form host = Open(new Form { Width = 900, Height = 600 });
-            controlCharacteristicFuseTable charakterystyki = new controlCharacteristicFuseTable { Dock = DockStyle.Fill };
-            host.Controls.Add(charakterystyki);
-            Application.DoEvents();
+            frmFuses frm = Open((frmFuses)Activator.CreateInstance(typeof(frmFuses), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { false, true, true }, null));
+            var navigator = (ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(frm, "navigator");
+            navigator.SelectedPage = navigator.Pages.First(p => p.Name == "pageCharakterystyki");
+            Control charakterystyki = Find(frm, "controlCharakterystyki");
             Answer<frmEditInCharacteristic>(d =>
             {
                 ((TextBox)Find(d, "textBoxName")).Text = "EDIT-C";
@@ -204,8 +204,9 @@ namespace EvvoZa.Tests
             long charId = baza.GetCharID("EDIT-C");
             Assert.True(charId > 0);
             Assert.Equal(160m, baza.GetIa("EDIT-C", 32m, bazaFuses.taValueEnum.taValue_200));
+            Assert.Equal(1, ((DataGridView)Find(charakterystyki, "dataGridViewCharacteristicDetail")).RowCount);
 
-            frmFuses frm = Open((frmFuses)Activator.CreateInstance(typeof(frmFuses), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { false, true, true }, null));
+            navigator.SelectedPage = navigator.Pages[0];
             Control tabela = Find(frm, "controlPrzetezeniowe");
             Answer<frmEditFusesProducer>(d => { ((TextBox)Find(d, "textBoxName")).Text = "Producent Edit"; d.DialogResult = DialogResult.OK; },
                 () => Call(tabela, "buttonAddProducer_Click"));
@@ -221,7 +222,12 @@ namespace EvvoZa.Tests
                     Assert.True(grupa.ClientRectangle.Contains(grupa.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), nazwa);
                 }
                 ((TextBox)Find(d, "textBoxName")).Text = "Fuse Edit";
-                ((DataTable)((DataGridView)Find(d, "dataGridViewCharacteristic")).DataSource).Rows.Add(charId, "EDIT-C");
+                Answer<EvvoZa.KontrolkiGlowne.badania.tabele.comboBoxForm>(c =>
+                {
+                    DataGridView lista = (DataGridView)Find(c, "kryptonDataGridView1");
+                    lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => "EDIT-C".Equals(r.Cells["Value"].Value)).Cells["Value"];
+                    c.DialogResult = DialogResult.OK;
+                }, () => typeof(frmEditFuse).GetMethod("buttonAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { Find(d, "buttonAdd"), EventArgs.Empty }));
                 d.DialogResult = DialogResult.OK;
             }, () => Call(tabela, "buttonAddFuses_Click"));
             long fuse = baza.getFuseID("Fuse Edit", FuseType.Przetezeniowy);

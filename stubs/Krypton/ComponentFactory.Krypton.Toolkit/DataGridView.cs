@@ -48,7 +48,7 @@ namespace ComponentFactory.Krypton.Toolkit
         // Mono's FirstDisplayedCell only returns a cell set through it; Windows gives the top-left cell on display.
         public new DataGridViewCell FirstDisplayedCell
         {
-            get { DataGridViewColumn c = Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).OrderBy(k => k.DisplayIndex).FirstOrDefault(); return base.FirstDisplayedCell ?? (c == null || FirstDisplayedScrollingRowIndex < 0 ? null : this[c.Index, FirstDisplayedScrollingRowIndex]); }
+            get { DataGridViewColumn c = Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).OrderBy(k => k.DisplayIndex).FirstOrDefault(); int r = FirstDisplayedScrollingRowIndex; return base.FirstDisplayedCell ?? (c == null || r < 0 || r >= RowCount ? null : this[c.Index, r]); }
             set { base.FirstDisplayedCell = value; }
         }
     }
