@@ -6,10 +6,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.FileManager;
-using GoogleMicrosoftAPI.GMA.Dictionary;
 using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager;
 using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
+using GoogleMicrosoftWinFormsUI.GMWFU.Controls;
 
 namespace EvvoZa.KontrolkiGlowne
 {
@@ -29,7 +29,7 @@ namespace EvvoZa.KontrolkiGlowne
         }
 
         /// <summary>
-        /// The Drive's folders, the Drive itself first, as the new-file dialog lists them. Failures
+        /// The Drive's folders as the new-file dialog lists them. Failures
         /// are logged.
         /// </summary>
         private async void frmOpenFileProtocol_Load(object sender, EventArgs e)
@@ -37,14 +37,9 @@ namespace EvvoZa.KontrolkiGlowne
             try
             {
                 _googleDriveManager = await GoogleDriveManager.CreateGoogleDriveManager();
-                var folders = new List<GoogleDriveFile>
-                {
-                    new GoogleDriveFile { Id = "root", Name = GoogleMicrosoftApiDictionary.GetFileLocation(FileLocationType.GoogleDrive), FileLocationType = FileLocationType.GoogleDrive, IsFolder = true }
-                };
-                folders.AddRange(await _googleDriveManager.GetFolders());
                 comboBoxFolder.DisplayMember = "Name";
                 comboBoxFolder.ValueMember = "Id";
-                comboBoxFolder.DataSource = folders;
+                comboBoxFolder.DataSource = await CreateNewFileProtocol.DriveFolders(_googleDriveManager, FileLocationType.GoogleDrive);
             }
             catch (Exception ex)
             {

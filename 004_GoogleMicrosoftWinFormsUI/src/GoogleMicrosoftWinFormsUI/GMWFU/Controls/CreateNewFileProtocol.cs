@@ -49,12 +49,18 @@ namespace GoogleMicrosoftWinFormsUI.GMWFU.Controls
             _googleDriveManager = googleDriveManager ?? await GoogleDriveManager.CreateGoogleDriveManager();
             if (_googleDriveManager.DriveService == null)
                 return new BindingSource();
+            return new BindingSource { DataSource = await DriveFolders(_googleDriveManager, fileLocationType) };
+        }
+
+        /// <summary>The drive's folders, the drive itself first.</summary>
+        public static async Task<List<GoogleDriveFile>> DriveFolders(GoogleDriveManager googleDriveManager, FileLocationType fileLocationType)
+        {
             var folders = new List<GoogleDriveFile>
             {
                 new GoogleDriveFile { Id = "root", Name = GoogleMicrosoftApiDictionary.GetFileLocation(fileLocationType), FileLocationType = fileLocationType, IsFolder = true }
             };
-            folders.AddRange(await _googleDriveManager.GetFolders());
-            return new BindingSource { DataSource = folders };
+            folders.AddRange(await googleDriveManager.GetFolders());
+            return folders;
         }
 
         private string FileExtension()
