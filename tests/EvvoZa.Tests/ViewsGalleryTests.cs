@@ -44,6 +44,8 @@ namespace EvvoZa.Tests
                         .Invoke(galeria, new object[] { plik });
                     // The Add button with a PNG file chosen in (Mono's) file dialog.
                     OpenFileDialog dialog = ViewsTestProtocol.Field<OpenFileDialog>(galeria, "openFileDialog1");
+                    // The user goes to the folder of the file (a new user's Desktop, where Mono's dialog starts, may be missing).
+                    dialog.InitialDirectory = Path.GetDirectoryName(png);
                     using (Timer wybor = new Timer { Interval = 100 })
                     {
                         wybor.Tick += (s, e) =>
