@@ -198,7 +198,7 @@ namespace EvvoZa.Tests
             Answer<frmEditInCharacteristic>(d =>
             {
                 ((TextBox)Find(d, "textBoxName")).Text = "EDIT-C";
-                d.CharacteristicTable.Rows.Add("32", null, null, "160");
+                ((DataGridView)Find(d, "dataGridView")).Rows.Add("32", null, null, "160");
                 Call(d, "buttonOK_Click");
             }, () => Call(charakterystyki, "kryptonButton1_Click"));
             long charId = baza.GetCharID("EDIT-C");
