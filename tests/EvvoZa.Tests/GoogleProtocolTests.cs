@@ -160,6 +160,26 @@ namespace EvvoZa.Tests
             var recent = new ComponentFactory.Krypton.Ribbon.KryptonRibbonRecentDoc { Tag = Program.bazaDanych.LastOpenedLocalFiles[0] };
             typeof(MainFormClass).GetMethod("recentDocument_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { recent, EventArgs.Empty });
             Assert.Equal("zapisany ponownie", Program.protokol.mainInformationData.TytulProtokolu);
+
+            // Save As on Drive puts the open protocol, with its edit, into a new Drive file and
+            // goes on with that file.
+            string copy = "kopia_" + name;
+            Program.protokol.mainInformationData.TytulProtokolu = "kopia";
+            using (Timer timer = ChooseGoogleDriveAndName(copy))
+            {
+                typeof(MainFormClass).GetMethod("buttonSaveAs_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(copy, Path.GetFileName(Program.protokol.FileName));
+            Assert.Equal(Program.protokol.LastOpenFile.Id, Run(() => manager.GetAllFiles()).Single(x => x.Name == copy).Id);
+            Program.protokol.Close();
+            Program.protokol = null;
+            File.Delete(Path.Combine(Path.GetTempPath(), copy));
+            using (Timer timer = ChooseGoogleDriveAndName(copy))
+            {
+                form.startMenuOpen_Click(null, EventArgs.Empty);
+            }
+            Assert.Equal("kopia", Program.protokol.mainInformationData.TytulProtokolu);
         }
 
         /// <summary>

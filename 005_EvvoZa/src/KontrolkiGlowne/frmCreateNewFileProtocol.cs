@@ -130,13 +130,20 @@ namespace EvvoZa.KontrolkiGlowne
         }
 
         /// <summary>
-        /// Any file already at the path is deleted first so that the new protocol starts empty.
+        /// Save As writes the open protocol to the path and goes on with it there. Otherwise any file
+        /// already at the path is deleted first so that the new protocol starts empty.
         /// Failures are logged.
         /// </summary>
         private void createNewFileProtocol1_CreateFileOnTemp(string filePath, FileLocationType fileLocalType)
         {
             try
             {
+                if (createNewFileProtocol1.FileOperation == FileOperation.SaveAs && Program.protokol != null)
+                {
+                    Program.protokol.SaveAs(filePath, fileLocalType);
+                    Program.fileLocationType = fileLocalType;
+                    return;
+                }
                 if (File.Exists(filePath) == true)
                 {
                     File.Delete(filePath);

@@ -12,8 +12,8 @@ using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 namespace GoogleMicrosoftWinFormsUI.GMWFU.Controls
 {
     /// <summary>
-    /// Picks a drive folder and a file name, makes the protocol file in the temp folder (a new one,
-    /// or for Save As a copy of the given file) and uploads it into that folder.
+    /// Picks a drive folder and a file name, has the owner make the protocol file in the temp folder
+    /// (a new one, or for Save As the open one) and uploads it into that folder.
     /// </summary>
     public partial class CreateNewFileProtocol : UserControl
     {
@@ -89,16 +89,8 @@ namespace GoogleMicrosoftWinFormsUI.GMWFU.Controls
                 return;
 
             string path = Path.Combine(Path.GetTempPath(), name);
-            if (FileOperation == FileOperation.SaveAs)
-            {
-                string source = GetFileName?.Invoke();
-                if (File.Exists(source))
-                    File.Copy(source, path, true);
-            }
-            else
-            {
-                CreateFileOnTemp?.Invoke(path, FileLocationType);
-            }
+            // For Save As the owner writes the open protocol there and goes on with that file.
+            CreateFileOnTemp?.Invoke(path, FileLocationType);
             if (!File.Exists(path))
                 return;
 
