@@ -37,6 +37,7 @@ namespace EvvoZa.Strategy
             {
 
                 Program.protokol.SaveAs(saveFileDialog.FileName, FileLocationType.Local);
+                Program.fileLocationType = FileLocationType.Local;
                 Program.protokol.isModified = true;
             }
 
