@@ -336,6 +336,9 @@ namespace EvvoZa.Tests
         {
             tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
             string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
+            // A column without a tab (locked) keeps its place, and so does the edited one.
+            Program.protokol.ustawienia.SetValue("TableR05.TABk_1_ID.lock", "0");
+            int miejsce = tabela.protocolTable.columnOptions[kolumna].index;
             WithDialog<KontrolkiGlowne.OpcjeTabel.frmConfigTable>(d =>
             {
                 Control strona = ((ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(d, "navigatiorColumns")).Pages[kolumna];
@@ -344,6 +347,7 @@ namespace EvvoZa.Tests
             }, () => tabela.EditTableColumnOptions());
             Assert.Equal("Punkt", tabela.dataGridView.Columns[kolumna].HeaderText);
             Assert.Equal("Punkt", Program.protokol.TableAndProtocolElements.LoadColumnsOptions(TableAndElements.TableR05).First(c => c.columnName == kolumna).headerText);
+            Assert.Equal(miejsce, tabela.protocolTable.columnOptions[kolumna].index);
         }
 
         [Fact]

@@ -156,6 +156,8 @@ namespace EvvoZa.KontrolkiGlowne.OpcjeTabel
 
             // %1% in the undo text is replaced with the current table title.
             var undo_txt = Program.interfaceLang.ReadString("Undo", "changeColumnOptions", "changeColumnOptions").Replace("%1%", textBoxProtocolName.Text);
+            // The places the columns with a tab hold, in order; a column without a tab keeps its place.
+            List<int> miejsca = listaOpcji.FindAll(o => navigatiorColumns.Pages[o.columnName] != null).ConvertAll(o => o.index);
 
             for (int i = 0; i < listaOpcji.Count; i++)
             {
@@ -166,9 +168,9 @@ namespace EvvoZa.KontrolkiGlowne.OpcjeTabel
                 KryptonPage page = navigatiorColumns.Pages[opcje.columnName];
                 if (page != null)
                 {
-                    // The tab position becomes the column's index, so dragging tabs reorders the
+                    // The tab position picks the column's place, so dragging tabs reorders the
                     // table columns.
-                    long index = navigatiorColumns.Pages.IndexOf(page);
+                    long index = miejsca[navigatiorColumns.Pages.IndexOf(page)];
 
                     if (index != opcje.index)
                     {
