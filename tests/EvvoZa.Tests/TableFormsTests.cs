@@ -67,6 +67,10 @@ namespace EvvoZa.Tests
             TableAndElements typ = (TableAndElements)Enum.Parse(typeof(TableAndElements), nazwa);
             parentTableForm tabela = OpenFromObjectView(typ);
             Assert.Equal(typ, tabela.protocolTable.TypProtokolu);
+            // The auto-fill panel (R08, R20, R29) is as wide as the buttons it holds.
+            Control autoFill = tabela.Controls.Find("headerGroupAutoFill", true).FirstOrDefault();
+            Control f1 = autoFill?.Controls.Find("buttonF1", true).FirstOrDefault();
+            if (f1 != null) Assert.True(autoFill.Width >= f1.Right, autoFill.Width + " < " + f1.Right);
             long id = tabela.protocolTable.TREk_1_ID;
             tabela.AddNewDataRowInEndTable(1);
             string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;

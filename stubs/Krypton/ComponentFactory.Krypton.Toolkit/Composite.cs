@@ -105,8 +105,12 @@ namespace ComponentFactory.Krypton.Toolkit
             }
         }
         private int _expandedHeight;
-        /// <summary>AutoSize: the visible headers and the height the panel asks for at the group's width.</summary>
-        public override Size GetPreferredSize(Size proposedSize) => new Size(Width, (_primary.Visible ? _primary.Height : 0) + (_secondary.Visible ? _secondary.Height : 0) + (Panel.Visible ? Panel.GetPreferredSize(new Size(Width, 0)).Height : 0));
+        /// <summary>AutoSize: grows (never shrinks) to the width the panel asks for; the visible headers and the height the panel asks for at that width.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            int width = Panel.Visible ? Math.Max(Width, Panel.GetPreferredSize(Size.Empty).Width) : Width;
+            return new Size(width, (_primary.Visible ? _primary.Height : 0) + (_secondary.Visible ? _secondary.Height : 0) + (Panel.Visible ? Panel.GetPreferredSize(new Size(width, 0)).Height : 0));
+        }
         public void BeginInit() { }
         public void EndInit() { }
 
