@@ -73,6 +73,9 @@ namespace ComponentFactory.Krypton.Toolkit
             Panel = new KryptonGroupPanel();
             Controls.Add(Panel); Controls.Add(_secondary); Controls.Add(_primary);
             _primary.Controls.Add(_buttons);
+            // As in Windows Forms, a child docked to fill the panel asks for the size it was given, not the one docking gives it.
+            Panel.ControlAdded += (s, e) => _specified[e.Control] = e.Control.Size;
+            Panel.ControlRemoved += (s, e) => _specified.Remove(e.Control);
             ValuesPrimary = new KryptonValues { HeadingChanged = h => _primary.Text = h, ImageChanged = i => { _primary.Image = i; _primary.Padding = new Padding(i != null ? i.Width + 2 : 0, 0, 0, 0); } };
             ValuesSecondary = new KryptonValues { HeadingChanged = h => { _secondary.Text = h; _secondary.Visible = HeaderVisibleSecondary && h.Length > 0; } };
             ButtonSpecs = new ButtonSpecCollection { Changed = RebuildButtons };
@@ -105,11 +108,15 @@ namespace ComponentFactory.Krypton.Toolkit
             }
         }
         private int _expandedHeight;
+        private readonly Dictionary<Control, Size> _specified = new Dictionary<Control, Size>();
         /// <summary>AutoSize: grows (never shrinks) to the width the panel asks for; the visible headers and the height the panel asks for at that width.</summary>
         public override Size GetPreferredSize(Size proposedSize)
         {
             int width = Panel.Visible ? Math.Max(Width, Panel.GetPreferredSize(Size.Empty).Width) : Width;
-            return new Size(width, (_primary.Visible ? _primary.Height : 0) + (_secondary.Visible ? _secondary.Height : 0) + (Panel.Visible ? Panel.GetPreferredSize(new Size(width, 0)).Height : 0));
+            int height = Panel.GetPreferredSize(new Size(width, 0)).Height;
+            foreach (Control c in Panel.Controls)
+                if (c.Dock == DockStyle.Fill && _specified.TryGetValue(c, out Size size)) height = Math.Max(height, size.Height);
+            return new Size(width, (_primary.Visible ? _primary.Height : 0) + (_secondary.Visible ? _secondary.Height : 0) + (Panel.Visible ? height : 0));
         }
         public void BeginInit() { }
         public void EndInit() { }
