@@ -452,6 +452,25 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
+        public void KeysStillReachTheTableAfterACellEditorFails()
+        {
+            tableR01Form tabela = Open(TableAndElements.TableR01, id => new tableR01Form(id));
+            // The verdict has the state editor, as the program's defaults give it (with no source column set).
+            Program.protokol.ustawienia.SetValue("TableR01.TAB_Evaluate.typ", "StateAndEvaluation");
+            Program.protokol.ustawienia.SetValue("TableR01.TAB_User1.typ", "CheckBox");
+            tabela.LoadData();
+            tabela.AddNewDataRowInEndTable(1);
+            DataGridView siatka = tabela.dataGridView;
+            System.Reflection.MethodInfo klawisz = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            siatka.CurrentCell = siatka.Rows[0].Cells["TAB_Evaluate"];
+            klawisz.Invoke(siatka, new object[] { new KeyPressEventArgs('\r') });
+            // The table still takes the next key: Space ticks a check-box cell.
+            siatka.CurrentCell = siatka.Rows[0].Cells["TAB_User1"];
+            klawisz.Invoke(siatka, new object[] { new KeyPressEventArgs(' ') });
+            Assert.Equal("\u2714", Value(tabela, 0, "TAB_User1"));
+        }
+
+        [Fact]
         public void ManualVerdictIsNotOverwrittenByTheAssessment()
         {
             ProtocolTableBase r22 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR22, TreeID);
