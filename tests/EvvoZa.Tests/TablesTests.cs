@@ -336,6 +336,9 @@ namespace EvvoZa.Tests
         {
             tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
             string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
+            // A column without a tab (locked) keeps its place, and so does the edited one.
+            Program.protokol.ustawienia.SetValue("TableR05.TABk_1_ID.lock", "0");
+            int miejsce = tabela.protocolTable.columnOptions[kolumna].index;
             WithDialog<KontrolkiGlowne.OpcjeTabel.frmConfigTable>(d =>
             {
                 Control strona = ((ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(d, "navigatiorColumns")).Pages[kolumna];
@@ -344,6 +347,7 @@ namespace EvvoZa.Tests
             }, () => tabela.EditTableColumnOptions());
             Assert.Equal("Punkt", tabela.dataGridView.Columns[kolumna].HeaderText);
             Assert.Equal("Punkt", Program.protokol.TableAndProtocolElements.LoadColumnsOptions(TableAndElements.TableR05).First(c => c.columnName == kolumna).headerText);
+            Assert.Equal(miejsce, tabela.protocolTable.columnOptions[kolumna].index);
         }
 
         [Fact]
@@ -445,6 +449,25 @@ namespace EvvoZa.Tests
             tabela.protocolTable.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 3m } }, false, null, null);
             Assert.Equal(2.875m, decimal.Parse(Value(tabela, 0, "TAB_Za")));
             Assert.Equal("2", Value(tabela, 0, tabela.protocolTable.SpecyficzneKolumny.ColumnOcena));
+        }
+
+        [Fact]
+        public void KeysStillReachTheTableAfterACellEditorFails()
+        {
+            tableR01Form tabela = Open(TableAndElements.TableR01, id => new tableR01Form(id));
+            // The verdict has the state editor, as the program's defaults give it (with no source column set).
+            Program.protokol.ustawienia.SetValue("TableR01.TAB_Evaluate.typ", "StateAndEvaluation");
+            Program.protokol.ustawienia.SetValue("TableR01.TAB_User1.typ", "CheckBox");
+            tabela.LoadData();
+            tabela.AddNewDataRowInEndTable(1);
+            DataGridView siatka = tabela.dataGridView;
+            System.Reflection.MethodInfo klawisz = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            siatka.CurrentCell = siatka.Rows[0].Cells["TAB_Evaluate"];
+            klawisz.Invoke(siatka, new object[] { new KeyPressEventArgs('\r') });
+            // The table still takes the next key: Space ticks a check-box cell.
+            siatka.CurrentCell = siatka.Rows[0].Cells["TAB_User1"];
+            klawisz.Invoke(siatka, new object[] { new KeyPressEventArgs(' ') });
+            Assert.Equal("\u2714", Value(tabela, 0, "TAB_User1"));
         }
 
         [Fact]
