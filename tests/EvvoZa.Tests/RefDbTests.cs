@@ -233,6 +233,11 @@ namespace EvvoZa.Tests
             long fuse = baza.getFuseID("Fuse Edit", FuseType.Przetezeniowy);
             Assert.True(fuse > 0);
             Assert.Equal("EDIT-C", baza.GetChar(fuse, null).Rows[0]["CHA_Name"]);
+            // A first pick into a table cell starts at the tables' default ta, so the fuse comes back with an Ia.
+            object ta = null;
+            Answer<frmFuses>(d => { ta = ((ComboBox)Find(d, "comboBoxTa")).SelectedValue; d.DialogResult = DialogResult.Cancel; },
+                () => frmFuses.ShowGetFuse(null, System.Drawing.Rectangle.Empty, false, true));
+            Assert.Equal(bazaFuses.taValueEnum.taValue_400, ta);
         }
 
         [Fact]
@@ -325,6 +330,7 @@ namespace EvvoZa.Tests
             Assert.True(((DataGridView)Find(stat, "dataGridView")).Rows.Count > 0);
             frmStatystyki faktury = Open(new EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Faktury.frmBazaFaktur());
             Assert.NotNull(((DataGridView)Find(faktury, "dataGridView")).DataSource);
+            Assert.False(((DataGridView)Find(faktury, "dataGridView")).Columns["TAB_RowTyp"].Visible);
         }
 
         [Fact]

@@ -20,12 +20,16 @@ namespace EvvoZa.KontrolkiGlowne.statystykiFaktury
             ClientSize = new Size(640, 480);
             StartPosition = FormStartPosition.CenterParent;
             Program.interfaceLang?.WczytajAutoDlaKontenera(this.Controls, true, this.Name);
-            dataGridView.DataSource = Dane();
-            foreach (DataGridViewColumn column in dataGridView.Columns)
+            // The columns are made when the grid binds (under Mono only once it is shown), so they are set up then.
+            dataGridView.DataBindingComplete += (s, e) =>
             {
-                column.HeaderText = Program.interfaceLang?.ReadString(Name, column.Name, column.Name) ?? column.Name;
-                column.Visible = column.Name != "TAB_RowTyp" && column.Name != "TAB_TableTyp" && column.Name != "TAB_InfoTyp";
-            }
+                foreach (DataGridViewColumn column in dataGridView.Columns)
+                {
+                    column.HeaderText = Program.interfaceLang?.ReadString(Name, column.Name, column.Name) ?? column.Name;
+                    column.Visible = column.Name != "TAB_RowTyp" && column.Name != "TAB_TableTyp" && column.Name != "TAB_InfoTyp";
+                }
+            };
+            dataGridView.DataSource = Dane();
         }
 
         protected virtual System.Data.DataTable Dane()

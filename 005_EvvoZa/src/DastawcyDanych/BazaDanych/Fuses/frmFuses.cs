@@ -67,9 +67,11 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
                     frm.Location = new Point(cellRectangle.Left, cellRectangle.Bottom);
                     frm.Shown += (s, e) => Program.FixDisplay(frm);
                 }
+                // Without an earlier ta the picker starts at the default ta of the tables (R01 setting, 0.4 s).
+                frm.comboBoxTa.SelectedValue = oldFuse != null && oldFuse.ta != bazaFuses.taValueEnum.taValue_NaN ? oldFuse.ta
+                    : (bazaFuses.taValueEnum)BraroraUnit.ConvertFromTo(Program.bazaDanych.userProgramSetting.GetConstansValue(Protocol.TableAndElements.TableR01, UniwersalData.userProgramSettingClass.ConstansValue.ta, 0.4m), EnumPrefix.NaN, EnumPrefix.m);
                 if (oldFuse != null)
                 {
-                    frm.comboBoxTa.SelectedValue = oldFuse.ta;
                     if (oldFuse.Typ == FuseType.RCD && frm.navigator.Pages.Contains(frm.pageRCD))
                         frm.navigator.SelectedPage = frm.pageRCD;
                 }
