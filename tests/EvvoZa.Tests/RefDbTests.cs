@@ -14,6 +14,7 @@ using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
+using EvvoZa.Enums;
 using EvvoZa.Import;
 using EvvoZa.KontrolkiGlowne;
 using EvvoZa.KontrolkiGlowne.AktyPrawne;
@@ -302,6 +303,30 @@ namespace EvvoZa.Tests
             Assert.True(import.FileCheckedResult);
             Assert.Equal(50m, Program.bazaDanych.Bezpieczniki.GetIa("PE5-X", 10m, bazaFuses.taValueEnum.taValue_400));
             Assert.True(Program.bazaDanych.Bezpieczniki.getFuseID("PE5 Fuse", FuseType.Przetezeniowy) > 0);
+        }
+
+        [Fact]
+        public void DataOfAPE5FolderIsImportedAndAFileThatIsNoDatabaseRefused()
+        {
+            string pe5 = Path.Combine(_data.DataFolder, "pe5-" + Guid.NewGuid().ToString("N"));
+            MetersImportTests.MakeDatabase(Path.Combine(pe5, "uniwersalData.db5"),
+                "CREATE TABLE MIERNIKI (MIEk_1_ID INTEGER PRIMARY KEY, MIE_Producent TEXT, MIE_Nazwa TEXT, MIE_SN TEXT, MIE_PIN TEXT, MIE_DateCalibration TEXT, MIE_CalibrationDocument BLOB)",
+                "INSERT INTO MIERNIKI (MIE_Producent, MIE_Nazwa, MIE_SN) VALUES ('Sonel', 'PE5-MPI', 'SN-PE5')");
+            string zly = Path.Combine(_data.DataFolder, "pe5bad-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zly);
+            File.WriteAllText(Path.Combine(zly, "uniwersalData.db5"), "not a database");
+            var frm = Open(new EvvoZa.KontrolkiGlowne.importDanych.frmImportDataFromPE5());
+            CheckedListBox lista = (CheckedListBox)Find(frm, "listElements");
+            Func<EnumImportElements, string> wynik = e => lista.Items.Cast<EvvoZa.KontrolkiGlowne.importDanych.frmImportDataFromPE5.ElementItem>().Single(i => i.Element == e).Result;
+
+            frm.SetPath(zly);
+            frm.ImportChecked();
+            Assert.Equal(" ✘ ", wynik(EnumImportElements.Meter));
+            // A meter of PE5 without a calibration date is imported without one.
+            frm.SetPath(pe5);
+            frm.ImportChecked();
+            Assert.Equal(" ✔ ", wynik(EnumImportElements.Meter));
+            Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "PE5-MPI", "SN-PE5") > 0);
         }
 
         /// <summary>What StartImportFromPE5ToPE6 keeps of the file the user picked.</summary>

@@ -253,9 +253,9 @@ namespace EvvoZa.Import
                     string Name = MiernikiTable.Rows[i]["MIE_Nazwa"].ToString();
                     string SerialNumber = MiernikiTable.Rows[i]["MIE_SN"].ToString();
                     string Pin = MiernikiTable.Rows[i]["MIE_PIN"].ToString();
-                    // Convert.ToDateTime throws on DBNull or unparsable text, which fails the
-                    // whole meter import.
-                    DateTime Data_Kalibr = Convert.ToDateTime(MiernikiTable.Rows[i]["MIE_DateCalibration"]);
+                    // A meter without a calibration date keeps none (MinValue); unparsable text
+                    // fails the whole meter import.
+                    DateTime Data_Kalibr = MiernikiTable.Rows[i]["MIE_DateCalibration"] is DBNull ? DateTime.MinValue : Convert.ToDateTime(MiernikiTable.Rows[i]["MIE_DateCalibration"]);
                     Program.bazaDanych.Zasoby.DodajMiernik(
                         Producent,
                         Name,
