@@ -185,6 +185,19 @@ namespace EvvoZa.Tests
             Assert.NotNull(wynik);
             Assert.Equal(1, wynik.metodSelect);
             Assert.Equal("Gniazdo testowe", wynik.punktName);
+
+            // A point of the database window (for all tables) is offered by a table's picker, its name the one column shown.
+            baza.PunktyPomiarowe_DodajPunkt(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.All, "Punkt ogolny");
+            int wiersze = -1, kolumny = -1;
+            Answer<Punkty.frmPunktyPomiarowe>(f =>
+            {
+                DataGridView punkty = (DataGridView)Find(f, "gridPunkty");
+                wiersze = punkty.Rows.Cast<DataGridViewRow>().Count(r => "Punkt ogolny".Equals(r.Cells["PUN_Name"].Value));
+                kolumny = punkty.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
+                Call(f, "buttonOK_Click");
+            }, () => baza.PunktyPomiarowe_ShowSelectPunkty(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody, "Punkt ogolny", null, System.Drawing.Rectangle.Empty, false));
+            Assert.Equal(1, wiersze);
+            Assert.Equal(1, kolumny);
         }
 
         [Fact]

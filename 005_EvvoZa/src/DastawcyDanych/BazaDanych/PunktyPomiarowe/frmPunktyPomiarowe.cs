@@ -38,6 +38,12 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe
         {
             InitializeComponent();
             Program.interfaceLang?.WczytajAutoDlaKontenera(this.Controls, true, this.Name);
+            // The grids make their columns when they bind (under Mono only once shown), so they are hidden then too.
+            gridPunkty.DataBindingComplete += (s, e) => UkryjKolumny(gridPunkty, "PUN_Name");
+            gridGrupy.DataBindingComplete += (s, e) => UkryjKolumny(gridGrupy, "GRU_Name");
+            gridElementy.DataBindingComplete += (s, e) => UkryjKolumny(gridElementy, "GRM_Name");
+            // Opened beside a table cell, the window stays on the screen.
+            Shown += (s, e) => Program.FixDisplay(this);
         }
 
         /// <summary>
@@ -88,8 +94,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe
 
         private void LoadData()
         {
-            gridPunkty.DataSource = Baza.PunktyPomiarowe_DajPunkty(filtr, !trybWyboru, textBoxFiltr.Text.Length > 0 ? textBoxFiltr.Text : null);
-            gridGrupy.DataSource = Baza.PunktyPomiarowe_DajGrupyPomiarowe(filtr, !trybWyboru);
+            gridPunkty.DataSource = Baza.PunktyPomiarowe_DajPunkty(filtr, trybWyboru, textBoxFiltr.Text.Length > 0 ? textBoxFiltr.Text : null);
+            gridGrupy.DataSource = Baza.PunktyPomiarowe_DajGrupyPomiarowe(filtr, trybWyboru);
             UkryjKolumny(gridPunkty, "PUN_Name");
             UkryjKolumny(gridGrupy, "GRU_Name");
             gridGrupy_SelectionChanged(null, null);
@@ -125,7 +131,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe
 
         private void textBoxFiltr_TextChanged(object sender, EventArgs e)
         {
-            gridPunkty.DataSource = Baza.PunktyPomiarowe_DajPunkty(filtr, !trybWyboru, textBoxFiltr.Text.Length > 0 ? textBoxFiltr.Text : null);
+            gridPunkty.DataSource = Baza.PunktyPomiarowe_DajPunkty(filtr, trybWyboru, textBoxFiltr.Text.Length > 0 ? textBoxFiltr.Text : null);
             UkryjKolumny(gridPunkty, "PUN_Name");
         }
 
