@@ -14,6 +14,7 @@ using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
+using EvvoZa.Enums;
 using EvvoZa.Import;
 using EvvoZa.KontrolkiGlowne;
 using EvvoZa.KontrolkiGlowne.AktyPrawne;
@@ -184,6 +185,19 @@ namespace EvvoZa.Tests
             Assert.NotNull(wynik);
             Assert.Equal(1, wynik.metodSelect);
             Assert.Equal("Gniazdo testowe", wynik.punktName);
+
+            // A point of the database window (for all tables) is offered by a table's picker, its name the one column shown.
+            baza.PunktyPomiarowe_DodajPunkt(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.All, "Punkt ogolny");
+            int wiersze = -1, kolumny = -1;
+            Answer<Punkty.frmPunktyPomiarowe>(f =>
+            {
+                DataGridView punkty = (DataGridView)Find(f, "gridPunkty");
+                wiersze = punkty.Rows.Cast<DataGridViewRow>().Count(r => "Punkt ogolny".Equals(r.Cells["PUN_Name"].Value));
+                kolumny = punkty.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
+                Call(f, "buttonOK_Click");
+            }, () => baza.PunktyPomiarowe_ShowSelectPunkty(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody, "Punkt ogolny", null, System.Drawing.Rectangle.Empty, false));
+            Assert.Equal(1, wiersze);
+            Assert.Equal(1, kolumny);
         }
 
         [Fact]
@@ -233,6 +247,11 @@ namespace EvvoZa.Tests
             long fuse = baza.getFuseID("Fuse Edit", FuseType.Przetezeniowy);
             Assert.True(fuse > 0);
             Assert.Equal("EDIT-C", baza.GetChar(fuse, null).Rows[0]["CHA_Name"]);
+            // A first pick into a table cell starts at the tables' default ta, so the fuse comes back with an Ia.
+            object ta = null;
+            Answer<frmFuses>(d => { ta = ((ComboBox)Find(d, "comboBoxTa")).SelectedValue; d.DialogResult = DialogResult.Cancel; },
+                () => frmFuses.ShowGetFuse(null, System.Drawing.Rectangle.Empty, false, true));
+            Assert.Equal(bazaFuses.taValueEnum.taValue_400, ta);
         }
 
         [Fact]
@@ -299,6 +318,30 @@ namespace EvvoZa.Tests
             Assert.True(Program.bazaDanych.Bezpieczniki.getFuseID("PE5 Fuse", FuseType.Przetezeniowy) > 0);
         }
 
+        [Fact]
+        public void DataOfAPE5FolderIsImportedAndAFileThatIsNoDatabaseRefused()
+        {
+            string pe5 = Path.Combine(_data.DataFolder, "pe5-" + Guid.NewGuid().ToString("N"));
+            MetersImportTests.MakeDatabase(Path.Combine(pe5, "uniwersalData.db5"),
+                "CREATE TABLE MIERNIKI (MIEk_1_ID INTEGER PRIMARY KEY, MIE_Producent TEXT, MIE_Nazwa TEXT, MIE_SN TEXT, MIE_PIN TEXT, MIE_DateCalibration TEXT, MIE_CalibrationDocument BLOB)",
+                "INSERT INTO MIERNIKI (MIE_Producent, MIE_Nazwa, MIE_SN) VALUES ('Sonel', 'PE5-MPI', 'SN-PE5')");
+            string zly = Path.Combine(_data.DataFolder, "pe5bad-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zly);
+            File.WriteAllText(Path.Combine(zly, "uniwersalData.db5"), "not a database");
+            var frm = Open(new EvvoZa.KontrolkiGlowne.importDanych.frmImportDataFromPE5());
+            CheckedListBox lista = (CheckedListBox)Find(frm, "listElements");
+            Func<EnumImportElements, string> wynik = e => lista.Items.Cast<EvvoZa.KontrolkiGlowne.importDanych.frmImportDataFromPE5.ElementItem>().Single(i => i.Element == e).Result;
+
+            frm.SetPath(zly);
+            frm.ImportChecked();
+            Assert.Equal(" ✘ ", wynik(EnumImportElements.Meter));
+            // A meter of PE5 without a calibration date is imported without one.
+            frm.SetPath(pe5);
+            frm.ImportChecked();
+            Assert.Equal(" ✔ ", wynik(EnumImportElements.Meter));
+            Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "PE5-MPI", "SN-PE5") > 0);
+        }
+
         /// <summary>What StartImportFromPE5ToPE6 keeps of the file the user picked.</summary>
         private static void PrepareImport(ImportData dane)
         {
@@ -325,6 +368,7 @@ namespace EvvoZa.Tests
             Assert.True(((DataGridView)Find(stat, "dataGridView")).Rows.Count > 0);
             frmStatystyki faktury = Open(new EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Faktury.frmBazaFaktur());
             Assert.NotNull(((DataGridView)Find(faktury, "dataGridView")).DataSource);
+            Assert.False(((DataGridView)Find(faktury, "dataGridView")).Columns["TAB_RowTyp"].Visible);
         }
 
         [Fact]
