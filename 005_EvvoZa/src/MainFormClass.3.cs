@@ -359,6 +359,7 @@ namespace EvvoZa
 
         private void buttonAddToHarmonogram_Click(object sender, EventArgs e)
         {
+            AcceptChangeInChildrenControl();
             string wlasciciel = protokol.mainInformationData.Wlasciciel;
             string obiekt = protokol.mainInformationData.Obiekt;
             string numer = protokol.mainInformationData.manualProtocolNumber;
@@ -388,9 +389,6 @@ namespace EvvoZa
                     dataKolejnegoPomiaru = DateTime.Now;
             }
 
-            // Child edits are committed after the protocol data has been read, so the task uses
-            // the values as they were before that save.
-            AcceptChangeInChildrenControl();
             frmEditTask.AddNewTaskProtocolTest(this, dataKolejnegoPomiaru, wlasciciel, obiekt, tytul, "", nazwaPliku);
         }
 

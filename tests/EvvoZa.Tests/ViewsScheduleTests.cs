@@ -45,6 +45,8 @@ namespace EvvoZa.Tests
 
                 using (frmHarmonogram harmonogram = new frmHarmonogram())
                 {
+                    harmonogram.Show();
+                    Assert.False(ViewsTestProtocol.Field<DataGridView>(harmonogram, "dataGridView").Columns["HARk_1_ID"].Visible);
                     Assert.True(harmonogram.DeleteTask(id, false));
                 }
                 Assert.False(p.Harmonogram.GetTask(id, out _, out _, out _, out _, out _, out _, out _));

@@ -25,6 +25,9 @@ namespace Reader5.Wydruki
             using (var preview = new PrintPreviewDialog { Document = doc })
             {
                 doc.BeginPrint += (s, e) => next = 0;
+                // Mono's preview leaves its controller on the document: Print would render into the preview again.
+                var own = doc.PrintController;
+                doc.EndPrint += (s, e) => doc.PrintController = own;
                 doc.PrintPage += (s, e) =>
                 {
                     float y = e.MarginBounds.Top;

@@ -25,7 +25,8 @@ namespace EvvoZa.KontrolkiGlowne.Harmonogram
             InitializeComponent();
             Program.interfaceLang.WczytajAutoDlaKontenera(this.Controls, true, this.Name);
             AddGoogleCalendarEvents();
-            LoadData();
+            // Under Mono the grid makes its columns from the data only once it is shown.
+            Load += (s, e) => LoadData();
         }
 
         /// <summary>
