@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
@@ -25,9 +26,11 @@ namespace Reader5.Wydruki
             using (var preview = new PrintPreviewDialog { Document = doc })
             {
                 doc.BeginPrint += (s, e) => next = 0;
-                // Mono's preview leaves its controller on the document: Print would render into the preview again.
+                // Mono's preview dialog does not print from its Print button (tag 0) and leaves its own
+                // controller on the document: the button prints through the document's controller.
                 var own = doc.PrintController;
-                doc.EndPrint += (s, e) => doc.PrintController = own;
+                foreach (ToolBar bar in preview.Controls.OfType<ToolBar>())
+                    bar.ButtonClick += (s, e) => { if (e.Button.Tag is int i && i == 0) { doc.PrintController = own; doc.Print(); } };
                 doc.PrintPage += (s, e) =>
                 {
                     float y = e.MarginBounds.Top;
