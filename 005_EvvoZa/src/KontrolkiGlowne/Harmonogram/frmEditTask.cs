@@ -75,18 +75,18 @@ namespace EvvoZa.KontrolkiGlowne.Harmonogram
         /// </summary>
         internal static bool AddNewTaskProtocolTest(IWin32Window owner, DateTime date, string user, string adres, string description, string comments, string path)
         {
+            if (Program.bazaDanych.Harmonogram.LocaliseTask(HarmonogramBase.TaskTyp.NewTestProtocol, date, user ?? "", adres ?? "", description ?? "", comments ?? "", path ?? "") > -1)
+            {
+                MyKryptonMessageBox.Show(owner, Program.interfaceLang.ReadString("frmEditTask", "taskExists", "taskExists"), Application.ProductName,
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
             return AddNewTask(owner, HarmonogramBase.TaskTyp.NewTestProtocol, date, user, adres, description, comments, path);
         }
 
         internal static bool AddNewTask(IWin32Window owner, HarmonogramBase.TaskTyp typ, DateTime date, string user, string adres, string description, string comments, string path)
         {
             HarmonogramBase harmonogram = Program.bazaDanych.Harmonogram;
-            if (harmonogram.LocaliseTask(typ, date, user ?? "", adres ?? "", description ?? "", comments ?? "", path ?? "") > -1)
-            {
-                MyKryptonMessageBox.Show(owner, Program.interfaceLang.ReadString("frmEditTask", "taskExists", "taskExists"), Application.ProductName,
-                    MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return false;
-            }
             using (frmEditTask frm = new frmEditTask())
             {
                 frm.SetData(typ, date, user, adres, description, comments, path);
