@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.KontrolkiGlowne.Harmonogram;
@@ -32,6 +34,8 @@ namespace EvvoZa.Tests
                 }
                 long id = p.Harmonogram.LocaliseTask(HarmonogramBase.TaskTyp.NewTestProtocol, next, "Owner", "Hall 2", "Protocol 12/2026", "", p.File);
                 Assert.True(id > -1);
+                Assert.True(p.Harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today, "", "", "", "", ""));
+                Assert.Equal(DateTime.Today, ShownTaskDate(() => frmEditTask.AddNewTask(p.Form, HarmonogramBase.TaskTyp.Other, DateTime.Now, "", "", "", "", "")));
 
                 using (frmEditTask frm = new frmEditTask())
                 {
@@ -51,6 +55,40 @@ namespace EvvoZa.Tests
                 }
                 Assert.False(p.Harmonogram.GetTask(id, out _, out _, out _, out _, out _, out _, out _));
             }
+        }
+
+        /// <summary>J49: the next-test date just typed in the definitions is the new task's date.</summary>
+        [Fact]
+        public void NextTestDateTypedInTheDefinitionsIsTheTaskDate()
+        {
+            using (ViewsTestProtocol p = ViewsTestProtocol.New(fixture))
+            {
+                p.Harmonogram.ClearDataBase();
+                p.Form.OpenDefinicionOfProtocol();
+                ViewsTestProtocol.Field<Control>(p.Form.kontrolkaChild.oknoDziecka, "textBoxDataKolejnychPomiarow").Text = "2027-06-01";
+                Assert.Equal(new DateTime(2027, 6, 1), ShownTaskDate(() => typeof(MainFormClass)
+                    .GetMethod("buttonAddToHarmonogram_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Form, new object[] { null, EventArgs.Empty })));
+            }
+        }
+
+        /// <summary>The date the task dialog opened by the action shows; the dialog is cancelled.</summary>
+        private static DateTime? ShownTaskDate(Action open)
+        {
+            DateTime? shown = null;
+            using (Timer close = new Timer { Interval = 100 })
+            {
+                close.Tick += (s, e) =>
+                {
+                    frmEditTask task = Application.OpenForms.OfType<frmEditTask>().FirstOrDefault(f => f.Visible);
+                    if (task == null)
+                        return;
+                    shown = ViewsTestProtocol.Field<DateTimePicker>(task, "dateTimePicker").Value.Date;
+                    task.DialogResult = DialogResult.Cancel;
+                };
+                close.Start();
+                open();
+            }
+            return shown;
         }
 
         [Fact]
