@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BraroRa.Wydruki;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.KontrolkiGlowne.badania;
@@ -98,6 +99,18 @@ namespace EvvoZa.Tests
             d.PrintController = c;
             d.Print();
             return c.GetPreviewPageInfo().Select(i => new Bitmap(i.Image)).ToList();
+        }
+
+        private class PodgladDo10Stron : PreviewPrintController
+        {
+            private int strony;
+
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                if (++strony > 10)
+                    throw new InvalidOperationException("pages without end");
+                return base.OnStartPage(document, e);
+            }
         }
 
         private static bool Rozne(Bitmap a, Bitmap b)
@@ -255,6 +268,15 @@ namespace EvvoZa.Tests
             List<Bitmap> po = Podglad(parametry.GenerateDocumentRenderer());
             Assert.Equal(strony.Count, po.Count);
             Assert.Equal(new[] { 1 }, Enumerable.Range(0, po.Count).Where(i => Rozne(strony[i], po[i])).ToArray());
+
+            // The schedules part prints the schedule's tasks on a page of their own (a part that
+            // fails on every page would render pages without end: the preview stops at 10).
+            Assert.True(protokol.Harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today, "", "", "Przegląd", "", ""));
+            BraroRaPrintDocument harmonogram = frmPrintOptions.UtworzParametry(new List<string>() { "harmonogramy" }, frmPrintOptions.listaWybranychTabelDoDruku, -1, "").GenerateDocumentRenderer();
+            PodgladDo10Stron podglad = new PodgladDo10Stron();
+            harmonogram.PrintController = podglad;
+            harmonogram.Print();
+            Assert.Single(podglad.GetPreviewPageInfo());
         }
 
         [Fact]

@@ -479,6 +479,10 @@ namespace EvvoZa.Wydruk
         private static void LoadColumnsSetup()
         {
             listaKolumn = Program.protokol.TableAndProtocolElements.LoadColumnsOptions("Harmonogram");
+            // A protocol keeps no column setup of the schedule: the schedule window's columns are printed.
+            if (listaKolumn.Count == 0)
+                foreach (string kolumna in new[] { "HAR_Date", "HAR_Description", "HAR_User", "HAR_Adres", "HAR_Comments" })
+                    listaKolumn.Add(new ColumnSetup { columnName = kolumna, text = kolumna, headerText = Program.interfaceLang.ReadString("frmHarmonogram", kolumna, kolumna), width = 110, print = true });
         }
     }
 }
