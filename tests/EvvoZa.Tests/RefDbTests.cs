@@ -405,7 +405,11 @@ namespace EvvoZa.Tests
             // A new protocol takes the acts of the database; its page lists them for the print.
             Program.protokol.Dispose();
             NewProtocol(_data.DataFolder);
-            DataGridView strona = (DataGridView)Find(Open(new frmAktyPrawnePreview(true)), "gridViewAktyFromProtocol");
+            frmAktyPrawnePreview okno = Open(new frmAktyPrawnePreview(true));
+            DataGridView strona = (DataGridView)Find(okno, "gridViewAktyFromProtocol");
+            // The page fills its (auto-sized) window, so its "load default" button is reachable.
+            Control zaladuj = Find(okno, "buttonLoadDefault");
+            Assert.True(zaladuj.Parent.ClientRectangle.Contains(zaladuj.Bounds));
             Assert.Contains(strona.Rows.Cast<DataGridViewRow>(), r => r.Cells["AKT_Text"].Value?.ToString() == "PN-TEST 1");
             Assert.True(baza.DeleteAktyPrawne(Convert.ToInt64(akt()["AKTk_1_ID"])));
             Assert.Null(akt());

@@ -22,6 +22,12 @@ namespace ComponentFactory.Krypton.Toolkit
         /// <summary>Windows keeps a form no smaller than its MinimumSize when its size is set; Mono leaves that to a window manager.</summary>
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) =>
             base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
+        /// <summary>Mono docks no child of an AutoSize form; Windows fills the client area with its Fill child.</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (AutoSize) foreach (Control c in Controls) if (c.Dock == DockStyle.Fill) c.Bounds = DisplayRectangle;
+        }
     }
 
     /// <summary>The client panel of groups, header groups and split containers.</summary>
