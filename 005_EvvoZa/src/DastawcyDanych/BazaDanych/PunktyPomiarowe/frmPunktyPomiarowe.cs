@@ -38,7 +38,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe
         {
             InitializeComponent();
             Program.interfaceLang?.WczytajAutoDlaKontenera(this.Controls, true, this.Name);
-            // The grids make their columns when they bind (under Mono only once shown), so they are hidden then too.
+            // The grids make their columns when they bind (under Mono only once shown), so they are hidden then.
             gridPunkty.DataBindingComplete += (s, e) => UkryjKolumny(gridPunkty, "PUN_Name");
             gridGrupy.DataBindingComplete += (s, e) => UkryjKolumny(gridGrupy, "GRU_Name");
             gridElementy.DataBindingComplete += (s, e) => UkryjKolumny(gridElementy, "GRM_Name");
@@ -96,8 +96,6 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe
         {
             gridPunkty.DataSource = Baza.PunktyPomiarowe_DajPunkty(filtr, trybWyboru, textBoxFiltr.Text.Length > 0 ? textBoxFiltr.Text : null);
             gridGrupy.DataSource = Baza.PunktyPomiarowe_DajGrupyPomiarowe(filtr, trybWyboru);
-            UkryjKolumny(gridPunkty, "PUN_Name");
-            UkryjKolumny(gridGrupy, "GRU_Name");
             gridGrupy_SelectionChanged(null, null);
         }
 
@@ -126,13 +124,11 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe
         {
             long? id = Id(gridGrupy, "GRUk_1_ID");
             gridElementy.DataSource = id.HasValue ? Baza.PunktyPomiarowe_DajElementyGrupy(id.Value) : null;
-            UkryjKolumny(gridElementy, "GRM_Name");
         }
 
         private void textBoxFiltr_TextChanged(object sender, EventArgs e)
         {
             gridPunkty.DataSource = Baza.PunktyPomiarowe_DajPunkty(filtr, trybWyboru, textBoxFiltr.Text.Length > 0 ? textBoxFiltr.Text : null);
-            UkryjKolumny(gridPunkty, "PUN_Name");
         }
 
         private void wybor_Changed(object sender, EventArgs e)
