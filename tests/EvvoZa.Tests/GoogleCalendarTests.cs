@@ -73,12 +73,14 @@ namespace EvvoZa.Tests
                 Assert.False(manager.CheckGoogleEventExist(stored.Id));
 
                 string fromCalendar = "Z kalendarza " + Guid.NewGuid().ToString("N");
-                manager.UploadEvent(Task(fromCalendar, DateTime.Today.AddMonths(2)));
+                manager.UploadEvent(Task(fromCalendar, DateTime.Today.AddDays(20)));
+                // One further ahead than the schedule reads back stays out (else it came in twice).
+                manager.UploadEvent(Task(fromCalendar + " dalej", DateTime.Today.AddMonths(2)));
                 new frmHarmonogram().Dispose();
                 new frmHarmonogram().Dispose();
                 DataTable tasks = harmonogram.GetHarmonogram(DateTime.MinValue, DateTime.MaxValue, DateTime.MinValue, HarmonogramBase.TaskTyp.All, "", "", fromCalendar, "", "");
                 Assert.Single(tasks.Rows);
-                Assert.Equal(DateTime.Today.AddMonths(2), DateTime.Parse(tasks.Rows[0]["HAR_Date"].ToString()));
+                Assert.Equal(DateTime.Today.AddDays(20), DateTime.Parse(tasks.Rows[0]["HAR_Date"].ToString()));
                 Assert.Equal("Kraków, ul. Długa 1", tasks.Rows[0]["HAR_Adres"]);
             }
         }

@@ -30,8 +30,9 @@ namespace EvvoZa.KontrolkiGlowne.Harmonogram
         }
 
         /// <summary>
-        /// Events on the calendar that the schedule doesn't hold (by event id) come in as Google
-        /// Calendar tasks; failures are logged.
+        /// Events on the calendar up to a month ahead (the window GetAllGoogleEvent reads back)
+        /// that the schedule doesn't hold (by event id) come in as Google Calendar tasks; failures
+        /// are logged.
         /// </summary>
         internal void AddGoogleCalendarEvents()
         {
@@ -41,7 +42,7 @@ namespace EvvoZa.KontrolkiGlowne.Harmonogram
                 if (calendar == null)
                     return;
                 HarmonogramBase harmonogram = Program.bazaDanych.Harmonogram;
-                var events = calendar.GetGoogleEvents(".pe6").Select(x => new GoogleEventDto { Id = x.Id, Name = x.Name ?? "", Date = DateTime.Parse(x.Date), FileLocationType = x.Location ?? "" }).ToList();
+                var events = calendar.GetGoogleEvents(".pe6").Select(x => new GoogleEventDto { Id = x.Id, Name = x.Name ?? "", Date = DateTime.Parse(x.Date), FileLocationType = x.Location ?? "" }).Where(x => x.Date < DateTime.Today.AddMonths(1)).ToList();
                 foreach (GoogleEventDto item in events.ExceptList(harmonogram.GetAllGoogleEvent().Select(x => x.Id)))
                     harmonogram.AddTask(HarmonogramBase.TaskTyp.GoogleCalendar, item.Date, "", item.FileLocationType, item.Name, "", "", item.Id);
             }

@@ -730,8 +730,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             previousMonth = DateTime.ParseExact(previousMonth.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             string dateFrom = previousMonth.ToString("yyyy-MM-dd");
 
-            // The calendar's listing (GetEvents) reaches three months ahead, and so does this one.
-            var nextMonth = DateTime.Today.AddMonths(3);
+            var nextMonth = DateTime.Today.AddMonths(1);
             nextMonth = DateTime.ParseExact(nextMonth.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             string dateTo = nextMonth.ToString("yyyy-MM-dd");
 
@@ -740,8 +739,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             {
                 myCommand.Connection = _connection;
 
-                // The window runs from one month before today to three months after, compared as
-                // "yyyy-MM-dd" text, e.g. today 15 March gives 15 February to 15 June with both
+                // The window runs from one month before today to one month after, compared as
+                // "yyyy-MM-dd" text, e.g. today 15 March gives 15 February to 15 April with both
                 // ends included.
                 myCommand.CommandText = String.Format("SELECT * FROM {0} WHERE HAR_Typ = {1} AND HAR_Date BETWEEN '{2}' AND '{3}'", tableSchedule, (int)TaskTyp.GoogleCalendar, dateFrom, dateTo);
                 var myReader = myCommand.ExecuteReader();
