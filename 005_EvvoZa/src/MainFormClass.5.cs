@@ -488,24 +488,20 @@ namespace EvvoZa
             frmImportDataFromPE5.ImportDataFromPE5();
         }
 
-        private async void recentDocument_Click(object sender, EventArgs e)
+        private void recentDocument_Click(object sender, EventArgs e)
         {
             if (sender is KryptonRibbonRecentDoc)
             {
                 // The item is cast with as, so a tag that is not a LastOpenFile gives null, and
                 // the next line then throws.
                 LastOpenFile lastOpenFile = ((KryptonRibbonRecentDoc)sender).Tag as LastOpenFile;
-                // Only entries whose path exists on the local disk are opened, and Drive entries,
-                // downloaded again when their copy is gone; others are ignored silently.
+                // Only entries whose path exists on the local disk are opened; others are ignored
+                // silently.
                 if (System.IO.File.Exists(lastOpenFile.Path))
                 {
                     // Opened as uncompressed and without the waitToEnd flag, so the load goes
                     // through the wait dialog.
                     Program.mainForm.OtworzProtokol(lastOpenFile.Path, lastOpenFile.FileLocationType, lastOpenFile, false, false);
-                    Program.mainForm.EnableControls();
-                }
-                else if (lastOpenFile.FileLocationType == FileLocationType.GoogleDrive && await KontrolkiGlowne.frmOpenFileProtocol.OpenFromDrive(lastOpenFile))
-                {
                     Program.mainForm.EnableControls();
                 }
             }

@@ -114,8 +114,8 @@ namespace EvvoZa.Tests
         /// <summary>
         /// J6/J9/J7 on Drive: "New" on Google Drive makes the protocol and puts it into the chosen
         /// Drive folder; Save sends the edit over that Drive file; "Open" from Google Drive brings
-        /// the edit back, and a save then goes over the same Drive file, which the recent list
-        /// downloads again when its copy is gone.
+        /// the edit back, and a save then goes over the same Drive file, whose copy the recent list
+        /// opens.
         /// </summary>
         [Fact]
         public void NewProtocolOnDriveIsSavedOverAndOpenedFromDrive()
@@ -156,7 +156,6 @@ namespace EvvoZa.Tests
             Program.protokol = null;
             Assert.Equal(id, Run(() => manager.GetAllFiles()).Single(x => x.Name == name).Id);
 
-            File.Delete(Path.Combine(Path.GetTempPath(), name));
             var recent = new ComponentFactory.Krypton.Ribbon.KryptonRibbonRecentDoc { Tag = Program.bazaDanych.LastOpenedLocalFiles[0] };
             typeof(MainFormClass).GetMethod("recentDocument_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { recent, EventArgs.Empty });
             Assert.Equal("zapisany ponownie", Program.protokol.mainInformationData.TytulProtokolu);

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using GoogleMicrosoftAPI.GMA.Model;
-using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 
 namespace EvvoZa.KontrolkiGlowne
 {
@@ -39,18 +38,13 @@ namespace EvvoZa.KontrolkiGlowne
             labelNoRecent.Visible = panelRecent.Controls.Count == 0;
         }
 
-        private async void recentDocument_Click(object sender, EventArgs e)
+        private void recentDocument_Click(object sender, EventArgs e)
         {
             LastOpenFile lastOpenFile = ((KryptonButton)sender).Tag as LastOpenFile;
-            // As in the ribbon's recent list, a file that still exists is opened; a Drive file
-            // whose copy is gone is downloaded again.
+            // As in the ribbon's recent list, only a file that still exists is opened.
             if (lastOpenFile != null && File.Exists(lastOpenFile.Path))
             {
                 Program.mainForm.OtworzProtokol(lastOpenFile.Path, lastOpenFile.FileLocationType, lastOpenFile, false, false);
-                Program.mainForm.EnableControls();
-            }
-            else if (lastOpenFile?.FileLocationType == FileLocationType.GoogleDrive && await frmOpenFileProtocol.OpenFromDrive(lastOpenFile))
-            {
                 Program.mainForm.EnableControls();
             }
         }
