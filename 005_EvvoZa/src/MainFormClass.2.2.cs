@@ -84,7 +84,7 @@ namespace EvvoZa
         private void MainFormClass_Load(object sender, EventArgs e)
         {
             this.BackColor = Program.kryptonManager.GlobalPalette.GetBackColor1(PaletteBackStyle.FormMain, PaletteState.Normal);
-            groupMPI530.Visible = Program.bazaDanych.userProgramSetting.CompatibleWithMPI530 && Program.ShowMPI530;
+            groupMPI530.Visible = Program.ShowMPI530;
         }
         /// <summary>
         /// Obsługa przycisków skrót programowych
