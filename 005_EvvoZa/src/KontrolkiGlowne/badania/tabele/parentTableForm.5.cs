@@ -198,7 +198,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             catch (Exception m)
             {
                 Logger.WriteError("parentTableForm.dataGridView1_KeyPress: " + m.Message, true);
-                dataGridView.KeyPress -= dataGridView1_KeyPress; dataGridView.KeyPress += dataGridView1_KeyPress;
+                dataGridView.KeyPress -= dataGridView1_KeyPress;
+                dataGridView.KeyPress += dataGridView1_KeyPress;
                 return;
             }
         }
