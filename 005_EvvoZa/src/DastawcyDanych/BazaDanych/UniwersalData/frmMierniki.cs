@@ -271,12 +271,13 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
 
         private void dataGridView1_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            // Calibration dates earlier than today get a warning icon, placed 2 px from the cell's
-            // right edge and centred vertically. For example, a 22 px cell with a 16 px icon gives
-            // a top offset of 3. Setting Handled here skips the rest of this handler for the date
-            // column.
+            // The date cell is painted first; calibration dates earlier than today then get a
+            // warning icon over it, placed 2 px from the cell's right edge and centred vertically.
+            // For example, a 22 px cell with a 16 px icon gives a top offset of 3. Setting Handled
+            // here skips the rest of this handler for the date column.
             if (dataGridView1.Columns[e.ColumnIndex].Name == "MIE_DateCalibration" && e.Value is DateTime epidate)
             {
+                e.Paint(e.CellBounds, DataGridViewPaintParts.All);
                 if (DateTime.Now.Date > epidate.Date && warning16 != null)
                 {
                     Rectangle warningCellBounds = new Rectangle();
