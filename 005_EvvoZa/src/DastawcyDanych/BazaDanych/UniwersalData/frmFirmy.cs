@@ -38,6 +38,9 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             gridFirmy = Grid("gridFirmy");
             gridFirmy.SelectionChanged += (s, e) => LoadObiekty();
             gridObiekty = Grid("gridObiekty");
+            // The grids make their columns when they bind (under Mono only once shown), so they are hidden then.
+            gridFirmy.DataBindingComplete += (s, e) => Ukryj(gridFirmy);
+            gridObiekty.DataBindingComplete += (s, e) => Ukryj(gridObiekty);
             SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             split.Panel1.Controls.Add(gridFirmy);
             split.Panel1.Controls.Add(Przyciski("Firma", buttonDodajFirme_Click, buttonEdytujFirme_Click, buttonUsunFirme_Click));
@@ -74,7 +77,6 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
         private void LoadFirmy()
         {
             gridFirmy.DataSource = Baza.DajFirmy(textBoxFiltr.Text);
-            Ukryj(gridFirmy);
             LoadObiekty();
         }
 
@@ -82,7 +84,6 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
         {
             string id = Id(gridFirmy, "WLAk_1_ID");
             gridObiekty.DataSource = id != null ? Baza.DajObiektyFirmy(Convert.ToInt32(id), "") : null;
-            Ukryj(gridObiekty);
         }
 
         private static void Ukryj(DataGridView grid)

@@ -51,6 +51,12 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             textBoxFiltr.TextChanged += (s, e) => LoadData();
             grid = frmFirmy.Grid("grid");
             grid.CellDoubleClick += (s, e) => buttonEdytuj_Click(s, e);
+            // The grid makes its columns when it binds (under Mono only once shown), so they are hidden then.
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewColumn column in grid.Columns)
+                    column.Visible = column.Name != "OSOk_1_ID" && column.ValueType != typeof(byte[]);
+            };
             panel = frmFirmy.Przyciski("", buttonDodaj_Click, buttonEdytuj_Click, buttonUsun_Click);
             Controls.Add(grid);
             Controls.Add(panel);
@@ -64,8 +70,6 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
         private void LoadData()
         {
             grid.DataSource = Baza.DajOsoby(textBoxFiltr.Text);
-            foreach (DataGridViewColumn column in grid.Columns)
-                column.Visible = column.Name != "OSOk_1_ID" && column.ValueType != typeof(byte[]);
         }
 
         private string Pole(string column)
