@@ -287,6 +287,11 @@ namespace EvvoZa.Tests
             Call2(import, "CheckDataBaseAndThenImport");
             Assert.False(import.FileCheckedResult);
 
+            // The file's characteristic has the id of another characteristic of the library.
+            DataTable wsp = new DataTable();
+            wsp.Columns.Add("Cha_In");
+            wsp.Rows.Add("10");
+            long inna = Program.bazaDanych.Bezpieczniki.AddCharacteristic("PE5-LIB", FuseType.Przetezeniowy, wsp);
             string plik = Path.Combine(_data.DataFolder, "fuses" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".db5");
             SQLiteConnection.CreateFile(plik);
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + plik))
@@ -298,10 +303,10 @@ namespace EvvoZa.Tests
                         "CREATE TABLE Config (CFG TEXT); CREATE TABLE Fuses (FUSk_1_ID INTEGER PRIMARY KEY, FUS_Name TEXT, FUS_Typ INTEGER);" +
                         "CREATE TABLE Merge (FUS_ID INTEGER, CHA_ID INTEGER);" +
                         "CREATE TABLE Value (CHA_ID INTEGER, CHA_In TEXT, CHA_400 TEXT, CHA_5000 TEXT);" +
-                        "INSERT INTO Characteristic VALUES (1, 'PE5-X', " + (int)FuseType.Przetezeniowy + ", 0);" +
-                        "INSERT INTO Value VALUES (1, '10', '50', '30');" +
+                        "INSERT INTO Characteristic VALUES (" + inna + ", 'PE5-X', " + (int)FuseType.Przetezeniowy + ", 0);" +
+                        "INSERT INTO Value VALUES (" + inna + ", '10', '50', '30');" +
                         "INSERT INTO Fuses VALUES (1, 'PE5 Fuse', " + (int)FuseType.Przetezeniowy + ");" +
-                        "INSERT INTO Merge VALUES (1, 1);";
+                        "INSERT INTO Merge VALUES (1, " + inna + ");";
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -315,7 +320,10 @@ namespace EvvoZa.Tests
 
             Assert.True(import.FileCheckedResult);
             Assert.Equal(50m, Program.bazaDanych.Bezpieczniki.GetIa("PE5-X", 10m, bazaFuses.taValueEnum.taValue_400));
-            Assert.True(Program.bazaDanych.Bezpieczniki.getFuseID("PE5 Fuse", FuseType.Przetezeniowy) > 0);
+            long fuse = Program.bazaDanych.Bezpieczniki.getFuseID("PE5 Fuse", FuseType.Przetezeniowy);
+            Assert.True(fuse > 0);
+            // The fuse is linked to the characteristic imported with it, not to the library's row with the file's id.
+            Assert.Equal("PE5-X", Program.bazaDanych.Bezpieczniki.GetChar(fuse, null).Rows.Cast<DataRow>().Single()["CHA_Name"]);
         }
 
         [Fact]

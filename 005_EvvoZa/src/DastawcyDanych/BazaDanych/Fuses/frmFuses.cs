@@ -125,6 +125,9 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
         {
             ImportFusesFromPE5 import = new ImportFusesFromPE5(this);
             import.StartImportFromPE5ToPE6();
+            // A picked file that is no fuse database is refused without importing; the user is told so.
+            if (import.DialogResult == DialogResult.OK && !import.FileCheckedResult)
+                Pomocnicze.MyKryptonMessageBox.Show(this, Program.interfaceLang.ReadString(Name, "importWrongFile", "importWrongFile"), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             controlRCD.UpdateFuseView();
             controlPrzetezeniowe.UpdateFuseView();
         }

@@ -22,12 +22,12 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import
         public DialogResult DialogResult { get { return _dialogResult; } }
         private bool _fileCheckedResult;
         public bool FileCheckedResult { get { return _fileCheckedResult; } }
+        private static Dictionary<int, int> IdConnection = new Dictionary<int, int>();
+        private List<string> _pe5tableNameInFuses = new List<string>() { "Characteristic", "Config", "Fuses", "Merge", "Value" };
         /// <summary>
         /// Maps table names to handlers. The lambdas read the static dataReader and i at call time,
         /// so they always see the current row and counter.
         /// </summary>
-        private Dictionary<int, int> IdConnection = new Dictionary<int, int>();
-        private List<string> _pe5tableNameInFuses = new List<string>() { "Characteristic", "Config", "Fuses", "Merge", "Value" };
         private readonly Dictionary<string, System.Action> ImportDictionary = new Dictionary<string, System.Action>()
         {
             { "Characteristic", () => {ImportCharacteristic(dataReader, i)  ; } },
@@ -131,8 +131,9 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import
                     }
                 }
             }
-            // The static counter and flag are reset so the next import starts clean.
+            // The static counter, id map and flag are reset so the next import starts clean.
             i = 0;
+            IdConnection.Clear();
             ComunicateAboutImportResult(breakByUser);
             importProgressView.Close();
             importProgressView.Dispose();
@@ -200,13 +201,18 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import
 
                 // The first add uses false and returns -1 on a name conflict. The repeat with true
                 // runs only when the user picks the file's version.
-                if (Program.bazaDanych.Bezpieczniki.AddCharacteristic(name, (FuseType)typ, sourceDt, (bazaFuses.Owners)owner,false) == -1)
+                // IdConnection maps the file's id to the id in the library: the added row, or the
+                // library's characteristic of that name when the user keeps it.
+                long id = Program.bazaDanych.Bezpieczniki.AddCharacteristic(name, (FuseType)typ, sourceDt, (bazaFuses.Owners)owner,false);
+                if (id == -1)
                 {
                     if (ResolveConflict(name, step) == ImportConfilctDecision.TelbetorPE5)
                     {
-                        Program.bazaDanych.Bezpieczniki.AddCharacteristic(name, (FuseType)typ, sourceDt, (bazaFuses.Owners)owner,true);
+                        id = Program.bazaDanych.Bezpieczniki.AddCharacteristic(name, (FuseType)typ, sourceDt, (bazaFuses.Owners)owner,true);
                     }
+                    else id = Program.bazaDanych.Bezpieczniki.GetCharID(name);
                 }
+                IdConnection[CHAk_1_ID] = (int)id;
             }
         }
         /// <summary>
@@ -226,12 +232,12 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import
                     int typ = System.Convert.ToInt32(dr["FUS_Typ"]);
 
                     int FUSk_1_ID = System.Convert.ToInt32(dr["FUSk_1_ID"]);
-                    // Passes the file's own characteristic ids, not ids from the current library.
-                    // A LEFT JOIN row with a missing characteristic makes Field<long> throw on the
-                    // null.
+                    // The file's characteristic ids become library ids through IdConnection; one
+                    // not imported gives -1, which AddFuse skips. A LEFT JOIN row with a missing
+                    // characteristic makes Field<long> throw on the null.
                     characteristic = GetElements("SELECT `Characteristic`.`CHAk_1_ID` FROM `Merge` LEFT JOIN `Characteristic` ON " +
                         "`Characteristic`.`CHAk_1_ID` = `Merge`.`CHA_ID` WHERE `Merge`.`FUS_ID`= " + FUSk_1_ID.ToString()
-                            ).AsEnumerable().Select(x => x.Field<long>("CHAk_1_ID")).ToList();
+                            ).AsEnumerable().Select(x => IdConnection.TryGetValue((int)x.Field<long>("CHAk_1_ID"), out int id) ? (long)id : -1).ToList();
 
                     if (Program.bazaDanych.Bezpieczniki.AddFuse(name,-1, (FuseType)typ, characteristic,false) == -1)
                     {
