@@ -34,16 +34,13 @@ namespace GMap.NET
 
 namespace GMap.NET.MapProviders
 {
-    /// <summary>A tile source; the stand-in only keeps its name (no tiles are fetched).</summary>
+    /// <summary>A tile source; the stand-in fetches no tiles.</summary>
     public abstract class GMapProvider
     {
-        public abstract string Name { get; }
     }
 
     public class MapTilerProvider : GMapProvider
     {
         public static MapTilerProvider Instance { get; } = new MapTilerProvider();
-
-        public override string Name => "MapTiler";
     }
 }

@@ -152,7 +152,7 @@ namespace GMap.NET.WindowsForms
 
 namespace GMap.NET.WindowsForms.Markers
 {
-    /// <summary>A marker drawn with the given bitmap, its tip at the point.</summary>
+    /// <summary>A marker drawn with the given bitmap, its tip at the point, over a plain red mark at the point.</summary>
     public class GMarkerGoogle : GMapMarker
     {
         private readonly Bitmap bitmap;
@@ -166,8 +166,7 @@ namespace GMap.NET.WindowsForms.Markers
         {
             if (bitmap != null)
                 g.DrawImage(bitmap, local.X - bitmap.Width / 2, local.Y - bitmap.Height, bitmap.Width, bitmap.Height);
-            else
-                g.FillEllipse(Brushes.Red, local.X - 4, local.Y - 4, 8, 8);
+            g.FillEllipse(Brushes.Red, local.X - 4, local.Y - 4, 8, 8);
         }
     }
 }
