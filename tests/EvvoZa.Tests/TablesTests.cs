@@ -479,5 +479,21 @@ namespace EvvoZa.Tests
             r22.CalculateField(-1, dane);
             Assert.Equal("3", dane[ocena]);
         }
+
+        [Fact]
+        public void CellEditIsAnUndoPointOfItsOwn()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(2);
+            SetNames(tabela, "A", "B");
+            string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
+            tabela.dataGridView.Rows[1].Cells[kolumna].Value = "Gniazda";
+            Assert.Equal("Edycja komórki: Gniazda", Program.protokol.UNDOList.Last());
+            // Undo takes back the edit alone: the rows added before stay.
+            ViewsTestProtocol.Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton>(form, "buttonUndo").PerformClick();
+            ProtocolTableBase zapisana = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR05, TreeID);
+            zapisana.ReLoadRow();
+            Assert.Equal(new[] { "A", "B" }, Enumerable.Range(0, zapisana.RowCount).Select(i => zapisana.ValueNeed(i, kolumna)?.ToString()).ToArray());
+        }
     }
 }

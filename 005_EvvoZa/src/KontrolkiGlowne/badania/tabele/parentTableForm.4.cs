@@ -537,7 +537,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             columnNameandVisibleValue = EditTableRowForm.ShowEditTableRowForm(Program.mainForm, GetCellRectangleOnScreen(), columnNameandVisibleValue);
             if (columnNameandVisibleValue != null)
             {
-                protocolTable.UpdateDataRow(dataGridView.CurrentCell.RowIndex, new List<Dictionary<string, object>>() { columnNameandVisibleValue }, false, Program.interfaceLang.ReadString("Undo", "editCell", ""));
+                protocolTable.UpdateDataRow(dataGridView.CurrentCell.RowIndex, new List<Dictionary<string, object>>() { columnNameandVisibleValue }, false, Program.interfaceLang.ReadString("Undo", "editCell", "").Replace("%1%", dataGridView.Columns[dataGridView.CurrentCell.ColumnIndex].HeaderText));
                 RecalculateRowHeight(dataGridView.CurrentCell.RowIndex, 1);
                 // The row height is recomputed explicitly because the edited settings can change
                 // how much text the row shows.
