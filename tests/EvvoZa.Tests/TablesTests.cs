@@ -495,5 +495,26 @@ namespace EvvoZa.Tests
             zapisana.ReLoadRow();
             Assert.Equal(new[] { "A", "B" }, Enumerable.Range(0, zapisana.RowCount).Select(i => zapisana.ValueNeed(i, kolumna)?.ToString()).ToArray());
         }
+
+        [Fact]
+        public void ColumnSetupOffersTheStandardColumnsWithTheProgramDefaults()
+        {
+            // The table as a new protocol gets it, without the test's own column setup.
+            Form okno = new Form { ClientSize = new System.Drawing.Size(800, 350) };
+            okna.Add(okno);
+            tableR05Form tabela = new tableR05Form(TreeID) { Dock = DockStyle.Fill };
+            okno.Controls.Add(tabela);
+            okno.Show();
+            List<string> strony = null;
+            WithDialog<KontrolkiGlowne.OpcjeTabel.frmConfigTable>(d =>
+            {
+                strony = ((ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(d, "navigatiorColumns")).Pages.Cast<Control>().Select(p => p.Name).ToList();
+                ((Button)Find(d, "buttonCancel")).PerformClick();
+            }, () => tabela.EditTableColumnOptions());
+            Assert.Contains("TAB_Symbol", strony);
+            Assert.Contains("TAB_Evaluate", strony);
+            Assert.DoesNotContain("TABk_1_ID", strony);
+            Assert.DoesNotContain("TAB_RowTyp", strony);
+        }
     }
 }
