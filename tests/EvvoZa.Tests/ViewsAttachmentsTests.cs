@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.KontrolkiGlowne.badania;
 using EvvoZa.KontrolkiGlowne.zalaczniki;
 using EvvoZa.KontrolkiGlowne.zalaczniki.PVM_Cat2.MeasurmentControl;
@@ -243,6 +244,36 @@ namespace EvvoZa.Tests
                 {
                     Assert.Equal("9.1", z.textBoxMIsc.Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void Attachment5RowEditorStoresTheEvaluationChosenFromTheList()
+        {
+            using (new ViewsTestProtocol(fixture))
+            using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Zalacznik5, FirstObject())))
+            {
+                DataGridView siatka = ViewsTestProtocol.Field<DataGridView>(z, "dataGridView");
+                System.Reflection.BindingFlags chronione = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
+                // A double click on the row opens its editor; the evaluation is picked by its text.
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    frmEditZalacznik5 okno = Application.OpenForms.OfType<frmEditZalacznik5>().FirstOrDefault();
+                    if (okno == null || !okno.Visible)
+                        return;
+                    timer.Stop();
+                    ComboBox ocena = ViewsTestProtocol.Field<ComboBox>(okno, "comboBoxOcena");
+                    ocena.SelectedIndex = ocena.FindStringExact("Negatywna");
+                    okno.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                typeof(ControlZalacznik5).GetMethod("dataGridView_CellDoubleClick", chronione).Invoke(z, new object[] { siatka, new DataGridViewCellEventArgs(1, 0) });
+                timer.Dispose();
+                ProtocolTableE tabela = new ProtocolTableE(FirstObject());
+                tabela.ReLoadRow();
+                Assert.Equal("2", tabela.ValueNeed(0, tabela.SpecyficzneKolumny.ColumnOcena)?.ToString());
             }
         }
     }
