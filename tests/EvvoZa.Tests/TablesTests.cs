@@ -479,5 +479,42 @@ namespace EvvoZa.Tests
             r22.CalculateField(-1, dane);
             Assert.Equal("3", dane[ocena]);
         }
+
+        [Fact]
+        public void CellEditIsAnUndoPointOfItsOwn()
+        {
+            tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
+            tabela.AddNewDataRowInEndTable(2);
+            SetNames(tabela, "A", "B");
+            string kolumna = tabela.protocolTable.SpecyficzneKolumny.ColumnTitleText;
+            tabela.dataGridView.Rows[1].Cells[kolumna].Value = "Gniazda";
+            Assert.Equal("Edycja komórki: Gniazda", Program.protokol.UNDOList.Last());
+            // Undo takes back the edit alone: the rows added before stay.
+            ViewsTestProtocol.Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton>(form, "buttonUndo").PerformClick();
+            ProtocolTableBase zapisana = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR05, TreeID);
+            zapisana.ReLoadRow();
+            Assert.Equal(new[] { "A", "B" }, Enumerable.Range(0, zapisana.RowCount).Select(i => zapisana.ValueNeed(i, kolumna)?.ToString()).ToArray());
+        }
+
+        [Fact]
+        public void ColumnSetupOffersTheStandardColumnsWithTheProgramDefaults()
+        {
+            // The table as a new protocol gets it, without the test's own column setup.
+            Form okno = new Form { ClientSize = new System.Drawing.Size(800, 350) };
+            okna.Add(okno);
+            tableR05Form tabela = new tableR05Form(TreeID) { Dock = DockStyle.Fill };
+            okno.Controls.Add(tabela);
+            okno.Show();
+            List<string> strony = null;
+            WithDialog<KontrolkiGlowne.OpcjeTabel.frmConfigTable>(d =>
+            {
+                strony = ((ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(d, "navigatiorColumns")).Pages.Cast<Control>().Select(p => p.Name).ToList();
+                ((Button)Find(d, "buttonCancel")).PerformClick();
+            }, () => tabela.EditTableColumnOptions());
+            Assert.Contains("TAB_Symbol", strony);
+            Assert.Contains("TAB_Evaluate", strony);
+            Assert.DoesNotContain("TABk_1_ID", strony);
+            Assert.DoesNotContain("TAB_RowTyp", strony);
+        }
     }
 }
