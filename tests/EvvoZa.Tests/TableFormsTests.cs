@@ -67,10 +67,11 @@ namespace EvvoZa.Tests
             TableAndElements typ = (TableAndElements)Enum.Parse(typeof(TableAndElements), nazwa);
             parentTableForm tabela = OpenFromObjectView(typ);
             Assert.Equal(typ, tabela.protocolTable.TypProtokolu);
-            // The auto-fill panel of a table (R07, R08, R20, R29) is as wide as the buttons it holds.
+            // The auto-fill panel of a table (R07, R08, R20, R29) is as wide and as tall as the controls it holds.
             Control autoFill = tabela.Controls.Find("headerGroupAutoFill", true).FirstOrDefault();
             Control f1 = autoFill?.Controls.Find("buttonF1", true).FirstOrDefault();
             if (f1 != null) Assert.True(autoFill.Width >= f1.Right, autoFill.Width + " < " + f1.Right);
+            if (f1 != null) Assert.True(autoFill.Height >= f1.Parent.Parent.Top + f1.Parent.Bottom, autoFill.Height + " < " + f1.Parent.Bottom);
             // The top panel of the 2016 table is as tall as the description fields it holds.
             Control opis = tabela.Controls.Find("table2016PanelGorny", true).FirstOrDefault();
             if (opis != null) Assert.True(opis.Height >= 200, opis.Height.ToString());

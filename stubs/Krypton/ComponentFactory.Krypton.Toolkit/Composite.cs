@@ -124,6 +124,14 @@ namespace ComponentFactory.Krypton.Toolkit
                 if (c.Dock == DockStyle.Fill && _specified.TryGetValue(c, out Size size)) height = Math.Max(height, size.Height);
             return new Size(width, (_primary.Visible ? _primary.Height : 0) + (_secondary.Visible ? _secondary.Height : 0) + (Panel.Visible ? height : 0));
         }
+        /// <summary>Mono's table layout sizes no row for a control spanning a table's last rows and cuts the control to the rows
+        /// the others need; Windows grows the rows to hold it. An auto-sized header group so placed keeps its table that tall.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (AutoSize && Parent is TableLayoutPanel table && table.GetRowSpan(this) > 1)
+                table.MinimumSize = new Size(table.MinimumSize.Width, Top + GetPreferredSize(Size.Empty).Height + Margin.Bottom + table.Padding.Bottom);
+        }
         public void BeginInit() { }
         public void EndInit() { }
 
