@@ -113,5 +113,18 @@ namespace EvvoZa.Tests
             r10.CalculateField(-1, dane);
             Assert.Equal("2", dane[ocena].ToString());
         }
+
+        // Enter on a cell that is not being edited leaves that cell current (the table takes the key in KeyDown), so the
+        // editor the key then opens, the fuse picker on Ia, is the one of the clicked row, not of the row below.
+        [Fact]
+        public void EnterOnACellKeepsItsRowForTheEditorItOpens()
+        {
+            parentTableForm tabela = OpenFromObjectView(TableAndElements.TableR01);
+            tabela.AddNewDataRowInEndTable(3);
+            DataGridView siatka = ViewsTestProtocol.Field<DataGridView>(tabela, "dataGridView");
+            siatka.CurrentCell = siatka.Rows[0].Cells["TAB_FuseIa"];
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(0, siatka.CurrentCell.RowIndex);
+        }
     }
 }

@@ -45,6 +45,9 @@ namespace ComponentFactory.Krypton.Toolkit
         // that is edited programmatically alone, so its double-click and keys reach the grid, not an editing box.
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             => base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && EditMode != DataGridViewEditMode.EditProgrammatically);
+        // Windows leaves a key that a KeyDown handler has handled to that handler; Mono processes it all the same (Enter moves
+        // the current cell down before KeyPress comes).
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.Handled || base.ProcessDataGridViewKey(e);
         // Mono's FirstDisplayedCell only returns a cell set through it; Windows gives the top-left cell on display.
         public new DataGridViewCell FirstDisplayedCell
         {
