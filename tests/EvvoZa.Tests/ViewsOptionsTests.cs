@@ -75,5 +75,38 @@ namespace EvvoZa.Tests
                 Assert.True(frm.ImportFromPE5);
             }
         }
+
+        // An autosave interval typed into its box (not set with the arrows) is what OK stores once the box is left.
+        [Fact]
+        public void TypedAutosaveIntervalIsStored()
+        {
+            using (new ViewsTestProtocol(fixture, false))
+            {
+                var ustawienia = Program.bazaDanych.userProgramSetting;
+                var klucz = DastawcyDanych.BazaDanych.UniwersalData.userProgramSettingClass.settingElement.AutoSaveInterval;
+                try
+                {
+                    ustawienia.SetValue(klucz, 120);
+                    using (frmProgramOptions frm = new frmProgramOptions())
+                    {
+                        frm.Show();
+                        KryptonNumericUpDown pole = ViewsTestProtocol.Field<KryptonNumericUpDown>(frm, "numericUpDownAutoSaveInterval");
+                        // Typed, left, then corrected: each typed number counts once the box is left.
+                        foreach (string wpisana in new[] { "7", "1" })
+                        {
+                            pole.Focus();
+                            foreach (Control c in pole.Controls) if (c is TextBox) c.Text = wpisana;
+                            ViewsTestProtocol.Field<KryptonButton>(frm, "buttonCancel").Focus();
+                        }
+                        PressOk(frm);
+                    }
+                    Assert.Equal(1, ustawienia.GetValue(klucz, -1));
+                }
+                finally
+                {
+                    ustawienia.SetValue(klucz, -1);
+                }
+            }
+        }
     }
 }

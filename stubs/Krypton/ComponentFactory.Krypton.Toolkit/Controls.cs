@@ -107,6 +107,9 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonNumericUpDown : NumericUpDown, ISupportInitialize
     {
         public InputControlStyle InputControlStyle { get; set; }
+        // Windows clears ChangingText once the box has set its text (the text box raises no TextChanged when the text
+        // stays the same); Mono leaves it set, so the next text the user types is not taken as an edit and Value keeps the old number.
+        public override string Text { get => base.Text; set { base.Text = value; ChangingText = false; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
