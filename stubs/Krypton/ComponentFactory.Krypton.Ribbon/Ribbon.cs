@@ -349,7 +349,6 @@ namespace ComponentFactory.Krypton.Ribbon
     {
         private bool _visible = true;
         object IRibbonElement.Parent { get; set; }
-        internal object Owner => ((IRibbonElement)this).Parent;
         public KryptonRibbon Ribbon => RibbonHelp.FindRibbon(this);
         public bool Visible { get => _visible; set { if (_visible == value) return; _visible = value; RibbonHelp.FindRibbon(this)?.RequestRebuild(); } }
         public object Tag { get; set; }

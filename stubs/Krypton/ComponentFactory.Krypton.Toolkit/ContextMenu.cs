@@ -54,19 +54,6 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public void Close() => _strip?.Close();
 
-        /// <summary>Raises Opening and, unless cancelled, fills the given items (a drop-down of a ribbon button).</summary>
-        internal bool FillForShow(object caller, ToolStripItemCollection target)
-        {
-            target.Clear();
-            if (!Enabled) return false;
-            Caller = caller;
-            var ce = new CancelEventArgs();
-            Opening?.Invoke(this, ce);
-            if (ce.Cancel) return false;
-            Items.Build(target, this);
-            return true;
-        }
-
         /// <summary>Builds the ContextMenuStrip that shows the items as they are now.</summary>
         public ContextMenuStrip BuildStrip()
         {
