@@ -67,10 +67,11 @@ namespace EvvoZa.Tests
             TableAndElements typ = (TableAndElements)Enum.Parse(typeof(TableAndElements), nazwa);
             parentTableForm tabela = OpenFromObjectView(typ);
             Assert.Equal(typ, tabela.protocolTable.TypProtokolu);
-            // The auto-fill panel of a table (R07, R08, R20, R29) is as wide as the buttons it holds.
+            // The auto-fill panel of a table (R07, R08, R20, R29) is as wide and as tall as the controls it holds.
             Control autoFill = tabela.Controls.Find("headerGroupAutoFill", true).FirstOrDefault();
             Control f1 = autoFill?.Controls.Find("buttonF1", true).FirstOrDefault();
             if (f1 != null) Assert.True(autoFill.Width >= f1.Right, autoFill.Width + " < " + f1.Right);
+            if (f1 != null) Assert.True(autoFill.Height >= f1.Parent.Parent.Top + f1.Parent.Bottom, autoFill.Height + " < " + f1.Parent.Bottom);
             // The top panel of the 2016 table is as tall as the description fields it holds.
             Control opis = tabela.Controls.Find("table2016PanelGorny", true).FirstOrDefault();
             if (opis != null) Assert.True(opis.Height >= 200, opis.Height.ToString());
@@ -111,6 +112,19 @@ namespace EvvoZa.Tests
             dane = new Dictionary<string, object>(limit) { { "TAB_Rs", "9" }, { "TAB_Kg", "1,2" } };
             r10.CalculateField(-1, dane);
             Assert.Equal("2", dane[ocena].ToString());
+        }
+
+        // Enter on a cell that is not being edited leaves that cell current (the table takes the key in KeyDown), so the
+        // editor the key then opens, the fuse picker on Ia, is the one of the clicked row, not of the row below.
+        [Fact]
+        public void EnterOnACellKeepsItsRowForTheEditorItOpens()
+        {
+            parentTableForm tabela = OpenFromObjectView(TableAndElements.TableR01);
+            tabela.AddNewDataRowInEndTable(3);
+            DataGridView siatka = ViewsTestProtocol.Field<DataGridView>(tabela, "dataGridView");
+            siatka.CurrentCell = siatka.Rows[0].Cells["TAB_FuseIa"];
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(0, siatka.CurrentCell.RowIndex);
         }
     }
 }
