@@ -30,20 +30,6 @@ namespace EvvoZa.Tests
             form.Dispose();
         }
 
-        /// <summary>Runs the action answering "Yes" to every question the program asks meanwhile.</summary>
-        private static void AnsweringYes(Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    dialog.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
         [Fact]
         public void OldProtocolIsConvertedAndOpened()
         {
@@ -62,7 +48,7 @@ namespace EvvoZa.Tests
 
             // The old file's table settings are older than the program's: it asks to update them.
             bool otwarty = false;
-            AnsweringYes(() => otwarty = form.OtworzProtokol(pe5, FileLocationType.None));
+            ViewsTestProtocol.AnsweringYes(() => otwarty = form.OtworzProtokol(pe5, FileLocationType.None));
             Assert.True(otwarty);
 
             string pe6 = Path.ChangeExtension(pe5, ".pe6");

@@ -127,20 +127,6 @@ namespace EvvoZa.Tests
             Assert.Equal(new[] { "", "0,018" }, Values(r05.protocolTable, "TAB_trcd"));
         }
 
-        /// <summary>Runs the action answering "Yes" to every question the program asks meanwhile.</summary>
-        private static void AnsweringYes(Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    dialog.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
         private static ProtocolTableBase Table(TableAndElements typ, long id)
         {
             ProtocolTableBase tabela = ProtocolTableBase.CreateProtocolTable(typ, id);
@@ -161,7 +147,7 @@ namespace EvvoZa.Tests
                 { ""oldID"": ""11"", ""oldParentID"": ""10"", ""No"": 1, ""name"": ""Blat"", ""tests"": [] } ] } }");
 
             // The program asks before it adds to an open protocol.
-            AnsweringYes(() => Press(reader, "buttonBuildProtocol"));
+            ViewsTestProtocol.AnsweringYes(() => Press(reader, "buttonBuildProtocol"));
 
             Assert.Equal("Szkoła Nr 1", Program.protokol.mainInformationData.Obiekt);
             TreeNode kuchnia = Program.protokol.ObiectTree.GetNodsChildFor(0).Single(n => ((ProtocolClassTree.TreeObject)n.Tag).name == "Kuchnia");

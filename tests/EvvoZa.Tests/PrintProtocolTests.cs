@@ -18,6 +18,7 @@ using EvvoZa.Wydruk;
 using EvvoZa.Wydruk.OpisObwodow;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Xunit;
+using static EvvoZa.Tests.ViewsTestProtocol;
 
 namespace EvvoZa.Tests
 {
@@ -121,49 +122,12 @@ namespace EvvoZa.Tests
             return false;
         }
 
-        /// <summary>
-        /// Runs the action; when a visible window of type T opens and is ready, onReady reads it and
-        /// closes it. After 20 s the window is closed anyway.
-        /// </summary>
-        private static bool WithDialog<T>(Func<T, bool> ready, Action<T> onReady, Action action) where T : Form
-        {
-            bool widziany = false;
-            DateTime koniec = DateTime.Now.AddSeconds(20);
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null) return;
-                if (ready(dialog))
-                {
-                    timer.Stop();
-                    widziany = true;
-                    onReady(dialog);
-                }
-                else if (DateTime.Now > koniec)
-                {
-                    timer.Stop();
-                    dialog.DialogResult = DialogResult.Abort;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return widziany;
-        }
-
         /// <summary>The preview's document once it has rendered its pages (its Print is offered).</summary>
         private static BraroRaPrintDocument Dokument(frmPrintPrewiew podglad)
         {
             BraroRaPrintDocument d = (BraroRaPrintDocument)typeof(frmPrintPrewiew).GetField("document", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(podglad);
             var drukuj = (ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton)typeof(frmPrintPrewiew).GetField("buttonPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(podglad);
             return d != null && d.lastPage > 0 && drukuj.Enabled ? d : null;
-        }
-
-        private void Click(string handler)
-        {
-            typeof(MainFormClass).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         // ---- jobs ----
@@ -189,11 +153,11 @@ namespace EvvoZa.Tests
             ok.Start();
             try
             {
-                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p =>
+                WithDialog<frmPrintPrewiew>(p =>
                 {
                     dokument = Dokument(p);
                     wynik = Drukuj(p, plik);
-                }, () => Click("buttonPrint_Click")));
+                }, () => Click(form, "buttonPrint_Click"), p => Dokument(p) != null);
             }
             finally { ok.Stop(); ok.Dispose(); }
             Assert.Equal(DialogResult.OK, wynik);
@@ -291,8 +255,8 @@ namespace EvvoZa.Tests
             form.ShowZakladkaEditProtocolTable(tabela);
             BraroRaPrintDocument dokument = null;
 
-            Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
-                () => Click("buttonPrintTable_Click")));
+            WithDialog<frmPrintPrewiew>(p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
+                () => Click(form, "buttonPrintTable_Click"), p => Dokument(p) != null);
 
             PE5ParametryDrukuClass parametry = (PE5ParametryDrukuClass)dokument.parametry;
             Assert.Equal(new List<string>() { "tabelePomiarowe" }, parametry.elementydoDruku);
@@ -315,8 +279,8 @@ namespace EvvoZa.Tests
             {
                 // The second of the three circuits is not ticked.
                 ((DataGridView)opis.Controls.Find("dataGridViewObwody", true)[0]).Rows[1].Cells["columnPrint"].Value = false;
-                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); Drukuj(p, plik); },
-                    () => typeof(frmOpisObwodow).GetMethod("buttonPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(opis, new object[] { null, EventArgs.Empty })));
+                WithDialog<frmPrintPrewiew>(p => { dokument = Dokument(p); Drukuj(p, plik); },
+                    () => Click(opis, "buttonPrint_Click"), p => Dokument(p) != null);
             }
             PE5ParametryDrukuOpisObwodowClass parametry = (PE5ParametryDrukuOpisObwodowClass)dokument.parametry;
             Assert.Equal(2, parametry.obowdy.Count);
@@ -333,8 +297,8 @@ namespace EvvoZa.Tests
         {
             Protokol();
             string dokument = null;
-            Assert.True(WithDialog<PrintPreviewDialog>(p => p.Document != null, p => { dokument = p.Document.DocumentName; p.DialogResult = DialogResult.Cancel; },
-                () => Click("buttonPrinStructureOnMPI530_Click")));
+            WithDialog<PrintPreviewDialog>(p => { dokument = p.Document.DocumentName; p.DialogResult = DialogResult.Cancel; },
+                () => Click(form, "buttonPrinStructureOnMPI530_Click"), p => p.Document != null);
             Assert.NotNull(dokument);
         }
     }

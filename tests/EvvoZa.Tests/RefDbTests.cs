@@ -22,6 +22,7 @@ using EvvoZa.KontrolkiGlowne.teoriaPomiarowa;
 using EvvoZa.KontrolkiGlowne.statystykiFaktury;
 using EvvoZa.Pomocnicze;
 using Xunit;
+using static EvvoZa.Tests.ViewsTestProtocol;
 using Punkty = EvvoZa.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 
 namespace EvvoZa.Tests
@@ -56,43 +57,6 @@ namespace EvvoZa.Tests
             return form;
         }
 
-        private static void Call(object target, string handler)
-        {
-            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(target, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs the action; the first modal T it opens gets answered. A modal left open after 5 s
-        /// is cancelled so the suite never hangs.
-        /// </summary>
-        private static void Answer<T>(Action<T> onDialog, Action action, Func<T, bool> which = null) where T : Form
-        {
-            DateTime start = DateTime.Now;
-            bool done = false;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && (which == null || which(f)));
-                if (dialog != null && !done)
-                {
-                    done = true;
-                    onDialog(dialog);
-                }
-                else if ((DateTime.Now - start).TotalSeconds > 5)
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        f.DialogResult = DialogResult.Cancel;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            Assert.True(done, typeof(T).Name + " not shown");
-        }
-
-        private static Control Find(Control parent, string name) => parent.Controls.Find(name, true).First();
-
         private static long NewProtocol(string folder)
         {
             Program.protokol = new classProtokol(Path.Combine(folder, "r" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pe6"));
@@ -104,12 +68,12 @@ namespace EvvoZa.Tests
         public void MeasurersAreAddedEditedAndDeletedInTheirWindow()
         {
             frmPomiarowcy frm = Open(new frmPomiarowcy());
-            Answer<frmDodajPomiarowca>(d => { d.nazwisko = "Kowalski"; d.imie = "Jan"; d.nrUprawnien = "E/1"; d.DialogResult = DialogResult.OK; },
+            WithDialog<frmDodajPomiarowca>(d => { d.nazwisko = "Kowalski"; d.imie = "Jan"; d.nrUprawnien = "E/1"; d.DialogResult = DialogResult.OK; },
                 () => Call(frm, "buttonDodaj_Click"));
             Assert.Equal(1, Program.bazaDanych.Zasoby.DajOsoby("Kowalski").Rows.Count);
 
             ((TextBox)Find(frm, "textBoxFiltr")).Text = "Kowalski";
-            Answer<frmDodajPomiarowca>(d => { Assert.Equal("Jan", d.imie); d.nazwisko = "Nowak"; d.DialogResult = DialogResult.OK; },
+            WithDialog<frmDodajPomiarowca>(d => { Assert.Equal("Jan", d.imie); d.nazwisko = "Nowak"; d.DialogResult = DialogResult.OK; },
                 () => Call(frm, "buttonEdytuj_Click"));
             Assert.Equal(0, Program.bazaDanych.Zasoby.DajOsoby("Kowalski").Rows.Count);
             Assert.Equal(1, Program.bazaDanych.Zasoby.DajOsoby("Nowak").Rows.Count);
@@ -123,17 +87,17 @@ namespace EvvoZa.Tests
         public void CompaniesAndTheirObjectsAreAddedEditedAndDeleted()
         {
             frmFirmy frm = Open(new frmFirmy());
-            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Firma Testowa"; d.DialogResult = DialogResult.OK; },
+            WithDialog<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Firma Testowa"; d.DialogResult = DialogResult.OK; },
                 () => Call(frm, "buttonDodajFirme_Click"), f => f.Name == "frmFirmyEdit");
             Assert.Equal(1, Program.bazaDanych.Zasoby.DajFirmy("Firma Testowa").Rows.Count);
 
             ((TextBox)Find(frm, "textBoxFiltr")).Text = "Firma Testowa";
-            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Hala A"; d.DialogResult = DialogResult.OK; },
+            WithDialog<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Hala A"; d.DialogResult = DialogResult.OK; },
                 () => Call(frm, "buttonDodajObiekt_Click"), f => f.Name == "frmFirmyEdit");
             int firma = Convert.ToInt32(Program.bazaDanych.Zasoby.DajFirmy("Firma Testowa").Rows[0]["WLAk_1_ID"]);
             Assert.Equal("Hala A", Program.bazaDanych.Zasoby.DajObiektyFirmy(firma, "").Rows[0]["MIE_Nazwa"]);
 
-            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Firma Testowa 2"; d.DialogResult = DialogResult.OK; },
+            WithDialog<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().First().Text = "Firma Testowa 2"; d.DialogResult = DialogResult.OK; },
                 () => Call(frm, "buttonEdytujFirme_Click"), f => f.Name == "frmFirmyEdit");
             Assert.Equal(1, Program.bazaDanych.Zasoby.DajFirmy("Firma Testowa 2").Rows.Count);
 
@@ -146,7 +110,7 @@ namespace EvvoZa.Tests
         public void MetersAreAddedAndDeletedInTheirWindow()
         {
             frmMierniki frm = Open(new frmMierniki { trybWyboru = false });
-            Answer<frmDodajMiernik>(d => { d.producent = "Sonel"; d.nazwa = "MPI-540"; d.SN = "SN123"; d.DialogResult = DialogResult.OK; },
+            WithDialog<frmDodajMiernik>(d => { d.producent = "Sonel"; d.nazwa = "MPI-540"; d.SN = "SN123"; d.DialogResult = DialogResult.OK; },
                 () => Call(frm, "ribbonButtonDodajMiernik_Click"));
             Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "MPI-540", "SN123") > 0);
             // A meter without a certificate paints in the window and in one opened after it.
@@ -157,7 +121,7 @@ namespace EvvoZa.Tests
                 grid.DrawToBitmap(new System.Drawing.Bitmap(grid.Width, grid.Height), grid.ClientRectangle);
             }
 
-            Answer<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.Yes, () => Call(frm, "ribbonButtonUsunOsobe_Click"));
+            WithDialog<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.Yes, () => Call(frm, "ribbonButtonUsunOsobe_Click"));
             Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "MPI-540", "SN123") <= 0);
         }
 
@@ -167,20 +131,20 @@ namespace EvvoZa.Tests
             Punkty.classPunktyPomiarowe baza = Program.bazaDanych.PunktyPomiarowe;
             var okno = Open(new Punkty.frmPunktyPomiarowe());
             typeof(Punkty.frmPunktyPomiarowe).GetField("filtr", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(okno, Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody);
-            Call2(okno, "LoadData");
+            Call(okno, "LoadData");
             Func<Form, bool> pytanie = f => !(f is Punkty.frmPunktyPomiarowe);
-            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().Single().Text = "Gniazdo tymczasowe"; d.DialogResult = DialogResult.OK; },
+            WithDialog<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().Single().Text = "Gniazdo tymczasowe"; d.DialogResult = DialogResult.OK; },
                 () => Call(okno, "buttonDodaj_Click"), pytanie);
             Func<string, int> ile = n => baza.PunktyPomiarowe_DajPunkty(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody, true, n).Rows.Count;
             Assert.Equal(1, ile("Gniazdo tymczasowe"));
             ((TextBox)Find(okno, "textBoxFiltr")).Text = "Gniazdo tymczasowe";
-            Answer<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().Single().Text = "Gniazdo testowe"; d.DialogResult = DialogResult.OK; },
+            WithDialog<KryptonForm>(d => { d.Controls.OfType<KryptonTextBox>().Single().Text = "Gniazdo testowe"; d.DialogResult = DialogResult.OK; },
                 () => Call(okno, "buttonEdytuj_Click"), pytanie);
             Assert.Equal(0, ile("Gniazdo tymczasowe"));
             Assert.Equal(1, ile("Gniazdo testowe"));
 
             Punkty.classPunktyPomiarowe.CallbackPunktyPomiarowe wynik = null;
-            Answer<Punkty.frmPunktyPomiarowe>(f => Call(f, "buttonOK_Click"),
+            WithDialog<Punkty.frmPunktyPomiarowe>(f => Call(f, "buttonOK_Click"),
                 () => wynik = baza.PunktyPomiarowe_ShowSelectPunkty(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.Obwody, "Gniazdo testowe", null, System.Drawing.Rectangle.Empty, false));
             Assert.NotNull(wynik);
             Assert.Equal(1, wynik.metodSelect);
@@ -189,7 +153,7 @@ namespace EvvoZa.Tests
             // A point of the database window (for all tables) is offered by a table's picker, its name the one column shown.
             baza.PunktyPomiarowe_DodajPunkt(Punkty.classPunktyPomiarowe.enumFiltryPunktowPomirowych.All, "Punkt ogolny");
             int wiersze = -1, kolumny = -1;
-            Answer<Punkty.frmPunktyPomiarowe>(f =>
+            WithDialog<Punkty.frmPunktyPomiarowe>(f =>
             {
                 DataGridView punkty = (DataGridView)Find(f, "gridPunkty");
                 wiersze = punkty.Rows.Cast<DataGridViewRow>().Count(r => "Punkt ogolny".Equals(r.Cells["PUN_Name"].Value));
@@ -209,7 +173,7 @@ namespace EvvoZa.Tests
             var navigator = (ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(frm, "navigator");
             navigator.SelectedPage = navigator.Pages.First(p => p.Name == "pageCharakterystyki");
             Control charakterystyki = Find(frm, "controlCharakterystyki");
-            Answer<frmEditInCharacteristic>(d =>
+            WithDialog<frmEditInCharacteristic>(d =>
             {
                 ((TextBox)Find(d, "textBoxName")).Text = "EDIT-C";
                 ((DataGridView)Find(d, "dataGridView")).Rows.Add("32", null, null, "160");
@@ -222,12 +186,12 @@ namespace EvvoZa.Tests
 
             navigator.SelectedPage = navigator.Pages[0];
             Control tabela = Find(frm, "controlPrzetezeniowe");
-            Answer<frmEditFusesProducer>(d => { ((TextBox)Find(d, "textBoxName")).Text = "Producent Edit"; d.DialogResult = DialogResult.OK; },
+            WithDialog<frmEditFusesProducer>(d => { ((TextBox)Find(d, "textBoxName")).Text = "Producent Edit"; d.DialogResult = DialogResult.OK; },
                 () => Call(tabela, "buttonAddProducer_Click"));
             long producent = baza.GetProducerID("Producent Edit");
             Assert.True(producent > 0);
 
-            Answer<frmEditFuse>(d =>
+            WithDialog<frmEditFuse>(d =>
             {
                 Control grupa = ((KryptonGroup)Find(d, "kryptonGroup1")).Panel;
                 foreach (string nazwa in new[] { "textBoxName", "dataGridViewCharacteristic" })
@@ -236,7 +200,7 @@ namespace EvvoZa.Tests
                     Assert.True(grupa.ClientRectangle.Contains(grupa.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), nazwa);
                 }
                 ((TextBox)Find(d, "textBoxName")).Text = "Fuse Edit";
-                Answer<EvvoZa.KontrolkiGlowne.badania.tabele.comboBoxForm>(c =>
+                WithDialog<EvvoZa.KontrolkiGlowne.badania.tabele.comboBoxForm>(c =>
                 {
                     DataGridView lista = (DataGridView)Find(c, "kryptonDataGridView1");
                     lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => "EDIT-C".Equals(r.Cells["Value"].Value)).Cells["Value"];
@@ -249,7 +213,7 @@ namespace EvvoZa.Tests
             Assert.Equal("EDIT-C", baza.GetChar(fuse, null).Rows[0]["CHA_Name"]);
             // A first pick into a table cell starts at the tables' default ta, so the fuse comes back with an Ia.
             object ta = null;
-            Answer<frmFuses>(d => { ta = ((ComboBox)Find(d, "comboBoxTa")).SelectedValue; d.DialogResult = DialogResult.Cancel; },
+            WithDialog<frmFuses>(d => { ta = ((ComboBox)Find(d, "comboBoxTa")).SelectedValue; d.DialogResult = DialogResult.Cancel; },
                 () => frmFuses.ShowGetFuse(null, System.Drawing.Rectangle.Empty, false, true));
             Assert.Equal(bazaFuses.taValueEnum.taValue_400, ta);
         }
@@ -270,7 +234,7 @@ namespace EvvoZa.Tests
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CHA_Name"].Value?.ToString() == "DASL-C");
             grid.CurrentCell = row.Cells["CHA_Name"];
 
-            Answer<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.OK, () => Call(control, "buttonDelete_Click"));
+            WithDialog<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.OK, () => Call(control, "buttonDelete_Click"));
             Assert.True(Program.bazaDanych.Bezpieczniki.GetCharID("DASL-C") > 0);
         }
 
@@ -284,7 +248,7 @@ namespace EvvoZa.Tests
             string tekst = Path.Combine(_data.DataFolder, "fuses.txt");
             File.WriteAllText(tekst, "not a database");
             PrepareImport(new ImportData(tekst) { DatabaseTableName = new List<string> { "Characteristic" } });
-            Call2(import, "CheckDataBaseAndThenImport");
+            Call(import, "CheckDataBaseAndThenImport");
             Assert.False(import.FileCheckedResult);
 
             string plik = Path.Combine(_data.DataFolder, "fuses" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".db5");
@@ -311,7 +275,7 @@ namespace EvvoZa.Tests
             Assert.NotNull(dane.SqliteConnection);
             PrepareImport(dane);
 
-            Answer<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.OK, () => Call2(import, "CheckDataBaseAndThenImport"));
+            WithDialog<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.OK, () => Call(import, "CheckDataBaseAndThenImport"));
 
             Assert.True(import.FileCheckedResult);
             Assert.Equal(50m, Program.bazaDanych.Bezpieczniki.GetIa("PE5-X", 10m, bazaFuses.taValueEnum.taValue_400));
@@ -347,11 +311,6 @@ namespace EvvoZa.Tests
         {
             typeof(ImportFusesFromPE5).GetField("importData", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, dane);
             typeof(ImportFusesFromPE5).GetField("_sqliteConnection", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, dane.SqliteConnection);
-        }
-
-        private static void Call2(object target, string method)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, null);
         }
 
         [Fact]
@@ -399,7 +358,7 @@ namespace EvvoZa.Tests
             // The ribbon offers the editor while a protocol is open.
             NewProtocol(_data.DataFolder);
             frmAktyPrawnePreview edytor = Open(new frmAktyPrawnePreview());
-            Answer<editAktyPrawne>(d => { d.Wpis = "PN-TEST 1"; d.DialogResult = DialogResult.OK; }, () => Call(edytor, "buttonAddToDataBase_Click"));
+            WithDialog<editAktyPrawne>(d => { d.Wpis = "PN-TEST 1"; d.DialogResult = DialogResult.OK; }, () => Call(edytor, "buttonAddToDataBase_Click"));
             Assert.Equal((long)bazaFuses.Owners.User, Convert.ToInt64(akt()["AKT_Owner"]));
 
             // A new protocol takes the acts of the database; its page lists them for the print.

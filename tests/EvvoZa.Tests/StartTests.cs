@@ -12,6 +12,7 @@ using EvvoZa.Pomocnicze;
 using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Xunit;
+using static EvvoZa.Tests.ViewsTestProtocol;
 
 namespace EvvoZa.Tests
 {
@@ -46,49 +47,24 @@ namespace EvvoZa.Tests
     public class StartTests : IClassFixture<StartFixture>, IDisposable
     {
         private readonly StartFixture fixture;
+        private readonly ViewsTestProtocol protokol;
         private readonly MainFormClass form;
 
         public StartTests(StartFixture fixture)
         {
             this.fixture = fixture;
-            form = ViewsTestProtocol.MainWindow();
+            protokol = new ViewsTestProtocol(fixture, false);
+            form = protokol.Form;
         }
 
         public void Dispose()
         {
-            Program.protokol?.Close();
-            Program.protokol = null;
-            form.Dispose();
+            protokol.Dispose();
         }
 
         private string NewFile()
         {
             return Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
-        }
-
-        /// <summary>The ribbon's handler, as the button runs it.</summary>
-        private void Click(string handler)
-        {
-            typeof(MainFormClass).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
-            Application.DoEvents();
-        }
-
-        /// <summary>Answers the next message box the program shows.</summary>
-        private static void Answer(DialogResult answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                MyKryptonMessageBox box = Application.OpenForms.OfType<MyKryptonMessageBox>().FirstOrDefault(f => f.Visible);
-                if (box != null)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    box.DialogResult = answer;
-                }
-            };
-            timer.Start();
         }
 
         private string CreateEdited(string title)
@@ -183,7 +159,7 @@ namespace EvvoZa.Tests
             };
             timer.Start();
 
-            Click("startMenuImportData_Click");
+            Click(form, "startMenuImportData_Click");
             timer.Dispose();
 
             Assert.Contains("*.pe5", filter);
@@ -233,7 +209,7 @@ namespace EvvoZa.Tests
             string file = CreateEdited("not saved");
             byte[] before = File.ReadAllBytes(file);
 
-            Click("buttonSave_Click");
+            Click(form, "buttonSave_Click");
 
             Assert.True(Program.protokol.isModified);
             Assert.Equal(before, File.ReadAllBytes(file));
@@ -244,8 +220,8 @@ namespace EvvoZa.Tests
         {
             string file = CreateEdited("saved title");
 
-            Answer(DialogResult.Yes);
-            Click("buttonCloseProtocol_Click");
+            protokol.Answer = DialogResult.Yes;
+            Click(form, "buttonCloseProtocol_Click");
 
             Assert.Null(Program.protokol);
             Assert.True(form.Controls.ContainsKey("startControlClass"));
@@ -259,8 +235,8 @@ namespace EvvoZa.Tests
         {
             string file = CreateEdited("dropped title");
 
-            Answer(DialogResult.No);
-            Click("buttonCloseProtocol_Click");
+            protokol.Answer = DialogResult.No;
+            Click(form, "buttonCloseProtocol_Click");
             Assert.Null(Program.protokol);
 
             Assert.True(form.OtworzProtokol(file, FileLocationType.None));
@@ -272,7 +248,7 @@ namespace EvvoZa.Tests
         {
             CreateEdited("kept");
 
-            Answer(DialogResult.Cancel);
+            protokol.Answer = DialogResult.Cancel;
             form.Close();
             Application.DoEvents();
 
@@ -287,9 +263,9 @@ namespace EvvoZa.Tests
             Assert.True(form.CreateNew(file, FileLocationType.None));
             if (Program.protokol.isModified)
             {
-                Answer(DialogResult.No);
+                protokol.Answer = DialogResult.No;
             }
-            Click("buttonCloseProtocol_Click");
+            Click(form, "buttonCloseProtocol_Click");
 
             startControlClass start = (startControlClass)form.Controls["startControlClass"];
             Button recent = null;

@@ -13,6 +13,7 @@ using EvvoZa.KontrolkiGlowne.badania.tabele;
 using EvvoZa.Pomocnicze;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Xunit;
+using static EvvoZa.Tests.ViewsTestProtocol;
 
 namespace EvvoZa.Tests
 {
@@ -76,29 +77,6 @@ namespace EvvoZa.Tests
             okno.Controls.Add(tabela);
             okno.Show();
             return tabela;
-        }
-
-        /// <summary>Acts on the first dialog of type T that opens while the action runs.</summary>
-        private static void WithDialog<T>(Action<T> onDialog, Action action) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialog != null && dialog.Visible)
-                {
-                    timer.Stop();
-                    onDialog(dialog);
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        private static Control Find(Control form, string name)
-        {
-            return form.Controls.Find(name, true)[0];
         }
 
         private static string Value(parentTableForm tabela, int row, string column)

@@ -109,6 +109,67 @@ namespace EvvoZa.Tests
             return (T)field.GetValue(owner);
         }
 
+        /// <summary>A control of the window by its name, however deep it lies.</summary>
+        internal static Control Find(Control parent, string name) => parent.Controls.Find(name, true).First();
+
+        /// <summary>Runs a method the window keeps to itself: a handler as its control runs it, or one without parameters.</summary>
+        internal static void Call(object target, string method)
+        {
+            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            m.Invoke(target, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>The window's handler, as its button runs it, and the window updated after it.</summary>
+        internal static void Click(object target, string handler)
+        {
+            Call(target, handler);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs the action; the first shown modal T it opens (once ready, when ready is given) is handed
+        /// to onDialog. A modal window still open after 20 s is cancelled, so no test waits on it.
+        /// </summary>
+        internal static void WithDialog<T>(Action<T> onDialog, Action action, Func<T, bool> ready = null) where T : Form
+        {
+            bool widziany = false;
+            DateTime koniec = DateTime.Now.AddSeconds(20);
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && (ready == null || ready(f)));
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    widziany = true;
+                    onDialog(dialog);
+                }
+                else if (DateTime.Now > koniec)
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.True(widziany, typeof(T).Name + " not shown");
+        }
+
+        /// <summary>Runs the action answering "Yes" to every question the program asks meanwhile.</summary>
+        internal static void AnsweringYes(Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    dialog.DialogResult = DialogResult.Yes;
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
         public void Dispose()
         {
             answer.Stop();
