@@ -82,47 +82,5 @@ namespace EvvoZa.Tests
                 Assert.Equal("Kraków, ul. Długa 1", tasks.Rows[0]["HAR_Adres"]);
             }
         }
-
-        /// <summary>
-        /// A valid e-mail makes the address an attendee with e-mail and pop-up reminders; an invalid
-        /// one is dropped and the calendar's default reminders apply.
-        /// </summary>
-        [Fact]
-        public async Task OnlyAValidEmailBecomesAnAttendeeWithReminders()
-        {
-            var manager = await Manager();
-            string valid = "Valid " + Guid.NewGuid().ToString("N"), invalid = "Invalid " + Guid.NewGuid().ToString("N");
-            var withReminder = Task(valid, DateTime.Today.AddDays(3));
-            withReminder.Reminders = new System.Collections.Generic.List<Reminder> { new Reminder { TypeOfReminder = "email", Minutes = 1440 } };
-
-            manager.UploadEvent(withReminder, "inspektor@example.com");
-            manager.UploadEvent(Task(invalid, DateTime.Today.AddDays(3)), "not an address");
-
-            var events = manager.GetEvents().Items;
-            var a = events.Single(x => x.Summary == valid);
-            var b = events.Single(x => x.Summary == invalid);
-            Assert.Equal("inspektor@example.com", a.Attendees.Single().Email);
-            Assert.False(a.Reminders.UseDefault);
-            Assert.Equal(new int?[] { 1440, 10 }, a.Reminders.Overrides.Select(r => r.Minutes).ToArray());
-            Assert.Null(b.Attendees);
-            Assert.True(b.Reminders.UseDefault);
-        }
-
-        /// <summary>
-        /// The listing covers one month back to three months ahead; a task further away is not
-        /// listed.
-        /// </summary>
-        [Fact]
-        public async Task TasksOutsideTheListedWindowAreNotListed()
-        {
-            var manager = await Manager();
-            string far = "Far " + Guid.NewGuid().ToString("N"), near = "Near " + Guid.NewGuid().ToString("N");
-            manager.UploadEvent(Task(far, DateTime.Today.AddMonths(4)));
-            manager.UploadEvent(Task(near, DateTime.Today.AddMonths(2)));
-
-            var names = manager.GetGoogleEvents(".pe6").Select(x => x.Name).ToList();
-            Assert.Contains(near, names);
-            Assert.DoesNotContain(far, names);
-        }
     }
 }

@@ -224,6 +224,13 @@ namespace EvvoZa.Tests
             Assert.True(strony.Count >= 3, "pages: " + strony.Count);
             Assert.Equal(strony.Count, dokument.lastPage);
 
+            // Without a licence every page carries the DEMO mark: each page differs from the licensed one.
+            BraroRaPrintDocument.isDemo = true;
+            List<Bitmap> demo = Podglad(frmPrintOptions.UtworzParametry(new List<string>() { "TitlePage", "tabelePomiarowe" }, frmPrintOptions.listaWybranychTabelDoDruku, -1, "").GenerateDocumentRenderer());
+            BraroRaPrintDocument.isDemo = false;
+            Assert.Equal(strony.Count, demo.Count);
+            Assert.All(Enumerable.Range(0, demo.Count), i => Assert.True(Rozne(strony[i], demo[i]), "page " + i));
+
             // A changed value text changes the table page it is drawn on and no other page.
             ProtocolTableBase kuchnia = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR05, parametry.protokoly.listaPomieszczen[0].pomieszczenieInfo.TREk_1_ID);
             kuchnia.ReLoadRow();

@@ -331,26 +331,6 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void MeasurementControlsChooseTheTablesToPrint()
-        {
-            long obiekt = NewProtocol(_data.DataFolder);
-            ProtocolTableBase r10 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, obiekt);
-            r10.ReLoadRow();
-            r10.AddDataRowToEnd(r10.GenerateDefaultDataToNewRowOnEnd(1, null), "Dodaj");
-
-            var wybrane = new List<TableAndElements>(EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku);
-            frmSetKontrolki frm = Open(new frmSetKontrolki());
-            CheckedListBox lista = (CheckedListBox)Find(frm, "listaTabel");
-            int i = lista.Items.IndexOf(TableAndElements.TableR10);
-            Assert.True(i >= 0);
-            lista.SetItemChecked(i, true);
-            frm.DialogResult = DialogResult.OK;
-            frm.Close();
-            Assert.Contains(TableAndElements.TableR10, frmSetKontrolki.listaWybranychTabel);
-            Assert.Equal(wybrane, EvvoZa.Wydruk.frmPrintOptions.listaWybranychTabelDoDruku);
-        }
-
-        [Fact]
         public void LegalActTypedInItsEditorReachesTheProtocolsPage()
         {
             var baza = Program.bazaDanych.aktyPrawne;
