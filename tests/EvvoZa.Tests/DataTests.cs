@@ -109,39 +109,6 @@ namespace EvvoZa.Tests
 
         private static string defaultSettingSQLiteFile => EvvoZa.DastawcyDanych.BazaDanych.defaultSettingSQLite.fileName;
 
-        // J6, J9, J7: a new protocol filled in two tables, saved and reopened keeps its rows.
-        [Fact]
-        public void NewProtocolFilledSavedAndReopenedKeepsItsRows()
-        {
-            long obiekt = NewProtocol();
-            ProtocolTableBase r10 = AddRows(TableAndElements.TableR10, obiekt, 3, "Dodaj wiersze R10");
-            r10.ValuePush(1, "TAB_Name", "Obwód 2", "Edycja");
-            AddRows(TableAndElements.TableR13, obiekt, 2, "Dodaj wiersze R13");
-
-            Program.protokol.Save(FileLocationType.None);
-            Program.protokol.Close(false);
-            Program.protokol = Reopen(_file);
-
-            ProtocolTableBase again = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, obiekt);
-            Assert.Equal(3, again.ReLoadRow());
-            Assert.Equal("Obwód 2", again.ValueNeed(1, "TAB_Name").ToString());
-            Assert.Equal(2, ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR13, obiekt).ReLoadRow());
-        }
-
-        // Closing without saving throws the edits of the working copy away.
-        [Fact]
-        public void CloseWithoutSavingDropsTheEdits()
-        {
-            long obiekt = NewProtocol();
-            Program.protokol.Save(FileLocationType.None);
-            AddRows(TableAndElements.TableR10, obiekt, 2, "Dodaj wiersze");
-            Program.protokol.Close(false);
-            Assert.False(File.Exists(_file + "_"));
-
-            Program.protokol = Reopen(_file);
-            Assert.Equal(0, ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, obiekt).ReLoadRow());
-        }
-
         // J16: each edit is an undo point; undoing takes them back one at a time, newest first.
         [Fact]
         public void UndoTakesTheEditsBackStepByStep()

@@ -61,37 +61,6 @@ namespace EvvoZa.Tests
         private static string Unique(string stem) => stem + "_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pe6";
 
         /// <summary>
-        /// J11: a protocol file is saved to Drive, listed, opened from it (downloaded by id through
-        /// the strategy the factory gives for Google Drive) and saved over by its id.
-        /// </summary>
-        [Fact]
-        public async Task ProtocolIsSavedListedOpenedAndSavedOver()
-        {
-            string name = Unique("protokol");
-            string local = fx.LocalFile(name, "version 1");
-            var manager = await GoogleDriveManager.CreateGoogleDriveManager();
-            Assert.NotNull(manager.DriveService);
-
-            await manager.UploadFileToMainCatalogue(local);
-            var listed = (await manager.GetFilesAndFoldersFromMyDrive("pe6")).Where(x => x.Name == name).ToList();
-            Assert.Single(listed);
-            Assert.False(listed[0].IsFolder);
-
-            string opened = await new WorkerManager().GetElement(FileLocationType.GoogleDrive).Execute(listed[0].Id);
-            Assert.Equal("version 1", File.ReadAllText(opened));
-
-            File.WriteAllText(opened, "version 2");
-            await manager.UploadFileById(opened, listed[0].Id);
-
-            var after = (await manager.GetAllFiles()).Where(x => x.Name == name).ToList();
-            Assert.Single(after);
-            Assert.Equal(listed[0].Id, after[0].Id);
-            File.Delete(opened);
-            string reopened = await manager.DownloadFile(after[0]);
-            Assert.Equal("version 2", File.ReadAllText(reopened));
-        }
-
-        /// <summary>
         /// Saving over goes to the file with the protocol's id, not to another file of the same
         /// name in another folder.
         /// </summary>

@@ -93,6 +93,8 @@ namespace EvvoZa.Tests
         {
             HarmonogramBase harmonogram = Program.bazaDanych.Harmonogram ?? (Program.bazaDanych.Harmonogram = new HarmonogramBase(bazaDanychClass.DataPath));
             Assert.True(harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(-3), "", "", "late", "", ""));
+            Assert.True(harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(2), "", "", "soon", "", ""));
+            Assert.True(harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(30), "", "", "later", "", ""));
             MainFormClass start = null;
             try
             {
@@ -105,10 +107,9 @@ namespace EvvoZa.Tests
                     tip = Application.OpenForms.OfType<frmHarmonogramNotification>().FirstOrDefault();
                 }
                 Assert.NotNull(tip);
-                // One overdue, none upcoming.
+                // One overdue, then one in the coming week (the one a month ahead is not counted).
                 string counts = ViewsTestProtocol.Field<Control>(tip, "labelList").Text;
-                Assert.Contains("1", counts);
-                Assert.Contains("0", counts);
+                Assert.Equal("11", new string(counts.Where(char.IsDigit).ToArray()));
             }
             finally
             {
@@ -238,6 +239,8 @@ namespace EvvoZa.Tests
             protokol.Answer = DialogResult.No;
             Click(form, "buttonCloseProtocol_Click");
             Assert.Null(Program.protokol);
+            // The working copy beside the file goes with the edit.
+            Assert.False(File.Exists(file + "_"));
 
             Assert.True(form.OtworzProtokol(file, FileLocationType.None));
             Assert.NotEqual("dropped title", Program.protokol.mainInformationData.TytulProtokolu);

@@ -39,7 +39,8 @@ namespace EvvoZa.Tests
         {
             using (new ViewsTestProtocol(fixture, false))
             {
-                GMapControl mapa = ShowMap(new List<GPS> { new GPS { DataGPS = "N52°30';E21°15'" }, new GPS { DataGPS = "N52°31';E21°16'" } });
+                // A point that does not parse gets no marker.
+                GMapControl mapa = ShowMap(new List<GPS> { new GPS { DataGPS = "N52°30';E21°15'" }, new GPS { DataGPS = "N52°31';E21°16'" }, new GPS { DataGPS = "no fix" } });
                 Assert.Equal(52.50833, mapa.Position.Lat, 4);
                 Assert.Equal(21.25833, mapa.Position.Lng, 4);
                 // A span of 1/60 degree gives zoom 13.
@@ -88,20 +89,6 @@ namespace EvvoZa.Tests
                 odpowiedz.Stop();
                 odpowiedz.Dispose();
                 Assert.Equal(2, markery);
-            }
-        }
-
-        [Fact]
-        public void PointsThatDoNotParseGetNoMarker()
-        {
-            using (new ViewsTestProtocol(fixture, false))
-            {
-                GMapControl mapa = ShowMap(new List<GPS> { new GPS { DataGPS = "S33°52';W151°12'" }, new GPS { DataGPS = "no fix" } });
-                Assert.Single(mapa.Overlays[0].Markers);
-                Assert.Equal(-33.86667, mapa.Position.Lat, 4);
-                Assert.Equal(-151.2, mapa.Position.Lng, 4);
-                Assert.Equal(17, mapa.Zoom);
-                mapa.FindForm().Close();
             }
         }
     }

@@ -9,8 +9,7 @@ using Xunit;
 
 namespace EvvoZa.Tests
 {
-    // The schedule (Harmonogram.db5): tasks added, edited and deleted through its dialogs, and
-    // the notification of tasks due.
+    // The schedule (Harmonogram.db5): tasks added, edited and deleted through its dialogs.
     public class ViewsScheduleTests : IClassFixture<StartFixture>
     {
         private readonly StartFixture fixture;
@@ -89,30 +88,6 @@ namespace EvvoZa.Tests
                 open();
             }
             return shown;
-        }
-
-        [Fact]
-        public void DueTasksAreCountedAndShownInTheNotification()
-        {
-            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture, false))
-            {
-                p.Harmonogram.ClearDataBase();
-                Assert.True(p.Harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(-3), "", "", "late", "", ""));
-                Assert.True(p.Harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(2), "", "", "soon", "", ""));
-                Assert.True(p.Harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(30), "", "", "later", "", ""));
-                p.Harmonogram.GetNotification(out long offTime, out long inTime);
-                Assert.Equal(1, offTime);
-                Assert.Equal(1, inTime);
-
-                using (frmHarmonogramNotification tip = new frmHarmonogramNotification())
-                {
-                    tip.InfoText = "%1% overdue, %2% ahead";
-                    tip.SetTexst(offTime, inTime);
-                    tip.Show();
-                    Assert.Equal("1 overdue, 1 ahead", ViewsTestProtocol.Field<Control>(tip, "labelList").Text);
-                    tip.Close();
-                }
-            }
         }
     }
 }
