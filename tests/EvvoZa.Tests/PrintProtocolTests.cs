@@ -303,10 +303,20 @@ namespace EvvoZa.Tests
         public void StructurePrintForTheMeterPreviewsTheObjectTree()
         {
             Protokol();
-            string dokument = null;
-            WithDialog<PrintPreviewDialog>(p => { dokument = p.Document.DocumentName; p.DialogResult = DialogResult.Cancel; },
-                () => Click(form, "buttonPrinStructureOnMPI530_Click"), p => p.Document != null);
-            Assert.NotNull(dokument);
+            string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".ps");
+            // The previewed document, printed to a file as the printer's driver writes it (and then
+            // no longer, or a preview still to render it would ask for a file name).
+            WithDialog<PrintPreviewDialog>(p =>
+            {
+                p.Document.PrintController = new StandardPrintController();
+                p.Document.PrinterSettings.PrintToFile = true;
+                p.Document.PrinterSettings.PrintFileName = plik;
+                p.Document.Print();
+                p.Document.PrinterSettings.PrintToFile = false;
+                p.DialogResult = DialogResult.Cancel;
+            }, () => Click(form, "buttonPrinStructureOnMPI530_Click"), p => p.Document != null);
+            // The rooms of the tree in its order, with their short names, each with its measured points.
+            Assert.Matches(@"Kuchnia \[K\]\s+- Gniazdo 0.*Gniazdo 3\s+Rozdzielnia \[R\]\s+- Obw\\363d 0.*Odbiornik 2\s+Piwnica \[P\]", string.Join(" ", Wydruk(plik)));
         }
     }
 }

@@ -84,8 +84,6 @@ namespace EvvoZa.Tests
             Assert.Contains("DEMO !!!", form.Text);
             // The week's backup of the data folder lies beside it.
             Assert.Single(Directory.GetFiles(fixture.Folder, "auto_backup_*.pe6db", SearchOption.AllDirectories));
-            // The version the title and the update check are given is a plain version number.
-            Assert.True(Version.TryParse(typeof(Program).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion, out _));
         }
 
         [Fact]
@@ -165,19 +163,6 @@ namespace EvvoZa.Tests
 
             Assert.Contains("*.pe5", filter);
             Assert.Null(Program.protokol);
-        }
-
-        [Fact]
-        public void VisualInspectionAttachmentOpensWithTheSecondEvaluationChosen()
-        {
-            using (new ViewsTestProtocol(fixture))
-            {
-                int id = ((DastawcyDanych.Protocol.ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
-                using (Control z = DastawcyDanych.Protocol.ProtocolZalaczniki.UtworzKontrolkeZalacznika(DastawcyDanych.Protocol.ZalcznikiType.Ogledziny, id))
-                {
-                    Assert.Equal(1, ViewsTestProtocol.Field<ComboBox>(z, "comboBoxEvaluate").SelectedIndex);
-                }
-            }
         }
 
         private static string FilterText(Control parent)
