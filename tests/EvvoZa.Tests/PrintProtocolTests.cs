@@ -18,6 +18,7 @@ using EvvoZa.Wydruk;
 using EvvoZa.Wydruk.OpisObwodow;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Xunit;
+using static EvvoZa.Tests.ViewsTestProtocol;
 
 namespace EvvoZa.Tests
 {
@@ -121,49 +122,12 @@ namespace EvvoZa.Tests
             return false;
         }
 
-        /// <summary>
-        /// Runs the action; when a visible window of type T opens and is ready, onReady reads it and
-        /// closes it. After 20 s the window is closed anyway.
-        /// </summary>
-        private static bool WithDialog<T>(Func<T, bool> ready, Action<T> onReady, Action action) where T : Form
-        {
-            bool widziany = false;
-            DateTime koniec = DateTime.Now.AddSeconds(20);
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null) return;
-                if (ready(dialog))
-                {
-                    timer.Stop();
-                    widziany = true;
-                    onReady(dialog);
-                }
-                else if (DateTime.Now > koniec)
-                {
-                    timer.Stop();
-                    dialog.DialogResult = DialogResult.Abort;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return widziany;
-        }
-
         /// <summary>The preview's document once it has rendered its pages (its Print is offered).</summary>
         private static BraroRaPrintDocument Dokument(frmPrintPrewiew podglad)
         {
             BraroRaPrintDocument d = (BraroRaPrintDocument)typeof(frmPrintPrewiew).GetField("document", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(podglad);
             var drukuj = (ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton)typeof(frmPrintPrewiew).GetField("buttonPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(podglad);
             return d != null && d.lastPage > 0 && drukuj.Enabled ? d : null;
-        }
-
-        private void Click(string handler)
-        {
-            typeof(MainFormClass).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         // ---- jobs ----
@@ -189,11 +153,11 @@ namespace EvvoZa.Tests
             ok.Start();
             try
             {
-                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p =>
+                WithDialog<frmPrintPrewiew>(p =>
                 {
                     dokument = Dokument(p);
                     wynik = Drukuj(p, plik);
-                }, () => Click("buttonPrint_Click")));
+                }, () => Click(form, "buttonPrint_Click"), p => Dokument(p) != null);
             }
             finally { ok.Stop(); ok.Dispose(); }
             Assert.Equal(DialogResult.OK, wynik);
@@ -260,6 +224,13 @@ namespace EvvoZa.Tests
             Assert.True(strony.Count >= 3, "pages: " + strony.Count);
             Assert.Equal(strony.Count, dokument.lastPage);
 
+            // Without a licence every page carries the DEMO mark: each page differs from the licensed one.
+            BraroRaPrintDocument.isDemo = true;
+            List<Bitmap> demo = Podglad(frmPrintOptions.UtworzParametry(new List<string>() { "TitlePage", "tabelePomiarowe" }, frmPrintOptions.listaWybranychTabelDoDruku, -1, "").GenerateDocumentRenderer());
+            BraroRaPrintDocument.isDemo = false;
+            Assert.Equal(strony.Count, demo.Count);
+            Assert.All(Enumerable.Range(0, demo.Count), i => Assert.True(Rozne(strony[i], demo[i]), "page " + i));
+
             // A changed value text changes the table page it is drawn on and no other page.
             ProtocolTableBase kuchnia = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR05, parametry.protokoly.listaPomieszczen[0].pomieszczenieInfo.TREk_1_ID);
             kuchnia.ReLoadRow();
@@ -291,8 +262,8 @@ namespace EvvoZa.Tests
             form.ShowZakladkaEditProtocolTable(tabela);
             BraroRaPrintDocument dokument = null;
 
-            Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
-                () => Click("buttonPrintTable_Click")));
+            WithDialog<frmPrintPrewiew>(p => { dokument = Dokument(p); p.DialogResult = DialogResult.Cancel; },
+                () => Click(form, "buttonPrintTable_Click"), p => Dokument(p) != null);
 
             PE5ParametryDrukuClass parametry = (PE5ParametryDrukuClass)dokument.parametry;
             Assert.Equal(new List<string>() { "tabelePomiarowe" }, parametry.elementydoDruku);
@@ -315,8 +286,8 @@ namespace EvvoZa.Tests
             {
                 // The second of the three circuits is not ticked.
                 ((DataGridView)opis.Controls.Find("dataGridViewObwody", true)[0]).Rows[1].Cells["columnPrint"].Value = false;
-                Assert.True(WithDialog<frmPrintPrewiew>(p => Dokument(p) != null, p => { dokument = Dokument(p); Drukuj(p, plik); },
-                    () => typeof(frmOpisObwodow).GetMethod("buttonPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(opis, new object[] { null, EventArgs.Empty })));
+                WithDialog<frmPrintPrewiew>(p => { dokument = Dokument(p); Drukuj(p, plik); },
+                    () => Click(opis, "buttonPrint_Click"), p => Dokument(p) != null);
             }
             PE5ParametryDrukuOpisObwodowClass parametry = (PE5ParametryDrukuOpisObwodowClass)dokument.parametry;
             Assert.Equal(2, parametry.obowdy.Count);
@@ -332,10 +303,20 @@ namespace EvvoZa.Tests
         public void StructurePrintForTheMeterPreviewsTheObjectTree()
         {
             Protokol();
-            string dokument = null;
-            Assert.True(WithDialog<PrintPreviewDialog>(p => p.Document != null, p => { dokument = p.Document.DocumentName; p.DialogResult = DialogResult.Cancel; },
-                () => Click("buttonPrinStructureOnMPI530_Click")));
-            Assert.NotNull(dokument);
+            string plik = Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".ps");
+            // The previewed document, printed to a file as the printer's driver writes it (and then
+            // no longer, or a preview still to render it would ask for a file name).
+            WithDialog<PrintPreviewDialog>(p =>
+            {
+                p.Document.PrintController = new StandardPrintController();
+                p.Document.PrinterSettings.PrintToFile = true;
+                p.Document.PrinterSettings.PrintFileName = plik;
+                p.Document.Print();
+                p.Document.PrinterSettings.PrintToFile = false;
+                p.DialogResult = DialogResult.Cancel;
+            }, () => Click(form, "buttonPrinStructureOnMPI530_Click"), p => p.Document != null);
+            // The rooms of the tree in its order, with their short names, each with its measured points.
+            Assert.Matches(@"Kuchnia \[K\]\s+- Gniazdo 0.*Gniazdo 3\s+Rozdzielnia \[R\]\s+- Obw\\363d 0.*Odbiornik 2\s+Piwnica \[P\]", string.Join(" ", Wydruk(plik)));
         }
     }
 }

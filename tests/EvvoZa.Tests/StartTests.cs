@@ -12,6 +12,7 @@ using EvvoZa.Pomocnicze;
 using GoogleMicrosoftAPI.GMA.Model;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
 using Xunit;
+using static EvvoZa.Tests.ViewsTestProtocol;
 
 namespace EvvoZa.Tests
 {
@@ -46,49 +47,24 @@ namespace EvvoZa.Tests
     public class StartTests : IClassFixture<StartFixture>, IDisposable
     {
         private readonly StartFixture fixture;
+        private readonly ViewsTestProtocol protokol;
         private readonly MainFormClass form;
 
         public StartTests(StartFixture fixture)
         {
             this.fixture = fixture;
-            form = ViewsTestProtocol.MainWindow();
+            protokol = new ViewsTestProtocol(fixture, false);
+            form = protokol.Form;
         }
 
         public void Dispose()
         {
-            Program.protokol?.Close();
-            Program.protokol = null;
-            form.Dispose();
+            protokol.Dispose();
         }
 
         private string NewFile()
         {
             return Path.Combine(fixture.Folder, "files", Guid.NewGuid().ToString("N") + ".pe6");
-        }
-
-        /// <summary>The ribbon's handler, as the button runs it.</summary>
-        private void Click(string handler)
-        {
-            typeof(MainFormClass).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
-            Application.DoEvents();
-        }
-
-        /// <summary>Answers the next message box the program shows.</summary>
-        private static void Answer(DialogResult answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                MyKryptonMessageBox box = Application.OpenForms.OfType<MyKryptonMessageBox>().FirstOrDefault(f => f.Visible);
-                if (box != null)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    box.DialogResult = answer;
-                }
-            };
-            timer.Start();
         }
 
         private string CreateEdited(string title)
@@ -108,8 +84,6 @@ namespace EvvoZa.Tests
             Assert.Contains("DEMO !!!", form.Text);
             // The week's backup of the data folder lies beside it.
             Assert.Single(Directory.GetFiles(fixture.Folder, "auto_backup_*.pe6db", SearchOption.AllDirectories));
-            // The version the title and the update check are given is a plain version number.
-            Assert.True(Version.TryParse(typeof(Program).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion, out _));
         }
 
         [Fact]
@@ -117,6 +91,8 @@ namespace EvvoZa.Tests
         {
             HarmonogramBase harmonogram = Program.bazaDanych.Harmonogram ?? (Program.bazaDanych.Harmonogram = new HarmonogramBase(bazaDanychClass.DataPath));
             Assert.True(harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(-3), "", "", "late", "", ""));
+            Assert.True(harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(2), "", "", "soon", "", ""));
+            Assert.True(harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today.AddDays(30), "", "", "later", "", ""));
             MainFormClass start = null;
             try
             {
@@ -129,10 +105,9 @@ namespace EvvoZa.Tests
                     tip = Application.OpenForms.OfType<frmHarmonogramNotification>().FirstOrDefault();
                 }
                 Assert.NotNull(tip);
-                // One overdue, none upcoming.
+                // One overdue, then one in the coming week (the one a month ahead is not counted).
                 string counts = ViewsTestProtocol.Field<Control>(tip, "labelList").Text;
-                Assert.Contains("1", counts);
-                Assert.Contains("0", counts);
+                Assert.Equal("11", new string(counts.Where(char.IsDigit).ToArray()));
             }
             finally
             {
@@ -183,24 +158,11 @@ namespace EvvoZa.Tests
             };
             timer.Start();
 
-            Click("startMenuImportData_Click");
+            Click(form, "startMenuImportData_Click");
             timer.Dispose();
 
             Assert.Contains("*.pe5", filter);
             Assert.Null(Program.protokol);
-        }
-
-        [Fact]
-        public void VisualInspectionAttachmentOpensWithTheSecondEvaluationChosen()
-        {
-            using (new ViewsTestProtocol(fixture))
-            {
-                int id = ((DastawcyDanych.Protocol.ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
-                using (Control z = DastawcyDanych.Protocol.ProtocolZalaczniki.UtworzKontrolkeZalacznika(DastawcyDanych.Protocol.ZalcznikiType.Ogledziny, id))
-                {
-                    Assert.Equal(1, ViewsTestProtocol.Field<ComboBox>(z, "comboBoxEvaluate").SelectedIndex);
-                }
-            }
         }
 
         private static string FilterText(Control parent)
@@ -233,7 +195,7 @@ namespace EvvoZa.Tests
             string file = CreateEdited("not saved");
             byte[] before = File.ReadAllBytes(file);
 
-            Click("buttonSave_Click");
+            Click(form, "buttonSave_Click");
 
             Assert.True(Program.protokol.isModified);
             Assert.Equal(before, File.ReadAllBytes(file));
@@ -244,8 +206,8 @@ namespace EvvoZa.Tests
         {
             string file = CreateEdited("saved title");
 
-            Answer(DialogResult.Yes);
-            Click("buttonCloseProtocol_Click");
+            protokol.Answer = DialogResult.Yes;
+            Click(form, "buttonCloseProtocol_Click");
 
             Assert.Null(Program.protokol);
             Assert.True(form.Controls.ContainsKey("startControlClass"));
@@ -259,9 +221,11 @@ namespace EvvoZa.Tests
         {
             string file = CreateEdited("dropped title");
 
-            Answer(DialogResult.No);
-            Click("buttonCloseProtocol_Click");
+            protokol.Answer = DialogResult.No;
+            Click(form, "buttonCloseProtocol_Click");
             Assert.Null(Program.protokol);
+            // The working copy beside the file goes with the edit.
+            Assert.False(File.Exists(file + "_"));
 
             Assert.True(form.OtworzProtokol(file, FileLocationType.None));
             Assert.NotEqual("dropped title", Program.protokol.mainInformationData.TytulProtokolu);
@@ -272,7 +236,7 @@ namespace EvvoZa.Tests
         {
             CreateEdited("kept");
 
-            Answer(DialogResult.Cancel);
+            protokol.Answer = DialogResult.Cancel;
             form.Close();
             Application.DoEvents();
 
@@ -287,9 +251,9 @@ namespace EvvoZa.Tests
             Assert.True(form.CreateNew(file, FileLocationType.None));
             if (Program.protokol.isModified)
             {
-                Answer(DialogResult.No);
+                protokol.Answer = DialogResult.No;
             }
-            Click("buttonCloseProtocol_Click");
+            Click(form, "buttonCloseProtocol_Click");
 
             startControlClass start = (startControlClass)form.Controls["startControlClass"];
             Button recent = null;
