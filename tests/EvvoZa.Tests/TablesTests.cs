@@ -516,5 +516,48 @@ namespace EvvoZa.Tests
             Assert.DoesNotContain("TABk_1_ID", strony);
             Assert.DoesNotContain("TAB_RowTyp", strony);
         }
+
+        [Fact]
+        public void FusePickedForRowsLinkedToAnRcdRowIsStoredAndShown()
+        {
+            string plikBazy = Path.Combine(Path.GetDirectoryName(bazaDanychClass.DataPath), "Fuses.db6");
+            if (!File.Exists(plikBazy))
+            {
+                File.Copy(Path.Combine(Program.katalogEXE, "Data", "Fuses.db6"), plikBazy);
+                Program.bazaDanych.Bezpieczniki = new bazaFuses(bazaDanychClass.DataPath);
+            }
+            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
+            System.Data.DataTable wspolczynniki = new System.Data.DataTable();
+            wspolczynniki.Columns.Add("Cha_In");
+            wspolczynniki.Columns.Add("taValue_400");
+            wspolczynniki.Rows.Add("20", "100");
+            long charakterystyka = baza.AddCharacteristic("LINK-B", FuseType.Przetezeniowy, wspolczynniki);
+            baza.AddFuse("PL6 Link", baza.AddProducer("AAA Link"), FuseType.Przetezeniowy, new List<long> { charakterystyka });
+            // Two R01 rows linked to one R05 row, as the link window joins them.
+            Program.protokol.ObiectTree.CurrentTREk_1_ID = TreeID.ToString();
+            Open(TableAndElements.TableR05, id => new tableR05Form(id)).AddNewDataRowInEndTable(1);
+            tableR01Form tabela = Open(TableAndElements.TableR01, id => new tableR01Form(id));
+            tabela.AddNewDataRowInEndTable(2);
+            tabela.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            tabela.dataGridView.Rows[0].Selected = tabela.dataGridView.Rows[1].Selected = true;
+            WithDialog<frmLinkToTable>(d => { ((DataGridView)Find(d, "dataGridViewRows")).Rows[0].Selected = true; d.DialogResult = DialogResult.OK; }, () => tabela.addLinkToTable());
+
+            // A fuse picked for the first row; the linked fuses follow it (the question answered Yes).
+            Select(tabela, 0);
+            protokol.Answer = DialogResult.Yes;
+            WithDialog<DastawcyDanych.BazaDanych.Fuses.frmFuses>(d =>
+            {
+                DataGridView producenci = (DataGridView)Find(Find(d, "controlPrzetezeniowe"), "dataGridViewProducer");
+                producenci.CurrentCell = producenci.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PRO_Name"].Value?.ToString() == "AAA Link").Cells["PRO_Name"];
+                Application.DoEvents();
+                d.buttonOK_Click(null, null);
+            }, () => typeof(parentTableForm).GetMethod("EditFuse", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(tabela, new object[] { tabela.protocolTable.columnOptions["TAB_FuseIa"] }));
+            ProtocolTableBase zapisana = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR01, TreeID);
+            zapisana.ReLoadRow();
+            Assert.Equal(new[] { "PL6 Link", "PL6 Link" }, new[] { zapisana.ValueNeed(0, "TAB_FuseName").ToString(), zapisana.ValueNeed(1, "TAB_FuseName").ToString() });
+            // The grid shows what is stored, the other linked row too.
+            Assert.Equal("PL6 Link", tabela.dataGridView.Rows[1].Cells["TAB_FuseName"].Value?.ToString());
+        }
     }
 }

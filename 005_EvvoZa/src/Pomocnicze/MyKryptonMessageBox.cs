@@ -49,6 +49,8 @@ namespace EvvoZa.Pomocnicze
                     CancelButton = przyciski[i];
                 }
             }
+            // Without either (Yes/No) the box has no close box, as the system's: a button answers it.
+            ControlBox = CancelButton != null;
         }
 
         private static DialogResult[] ResultsFor(MessageBoxButtons buttons)

@@ -406,6 +406,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                 // Runs after the insert so that linked tables read the new fuse.
                 refreshFuses();
+                // The linked fuse is written back into this table's rows, so they are read anew.
+                protocolTable.ReLoadRow();
 
                 dataGridView.ResumeLayout();
                 dataGridView.Refresh();
