@@ -276,5 +276,30 @@ namespace EvvoZa.Tests
                 Assert.Equal("2", tabela.ValueNeed(0, tabela.SpecyficzneKolumny.ColumnOcena)?.ToString());
             }
         }
+
+        [Fact]
+        public void Attachment1RowsTypedAfterAddAreTheTableRowsAndDeleteTakesTheCurrentOne()
+        {
+            using (new ViewsTestProtocol(fixture))
+            using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Ogledziny, FirstObject())))
+            {
+                DataGridView siatka = ViewsTestProtocol.Field<DataGridView>(z, "dataGridView1");
+                System.Reflection.BindingFlags chronione = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                // Add, type the value, Return: three times.
+                foreach (string wartosc in new[] { "1", "2", "3" })
+                {
+                    typeof(ControlZalacznik1).GetMethod("buttonAdd_Click", chronione).Invoke(z, new object[] { null, System.EventArgs.Empty });
+                    siatka.EditingControl.Text = wartosc;
+                    typeof(DataGridView).GetMethod("ProcessDataGridViewKey", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Enter) });
+                }
+                DataTable tabela = (DataTable)siatka.DataSource;
+                Assert.Equal(new[] { "1", "2", "3" }, tabela.Rows.Cast<DataRow>().Select(r => r["A_Value"].ToString()).ToArray());
+                siatka.CurrentCell = siatka.Rows[1].Cells["A_Name"];
+                typeof(ControlZalacznik1).GetMethod("buttonDelete_Click", chronione).Invoke(z, new object[] { null, System.EventArgs.Empty });
+                typeof(Control).GetMethod("OnMouseDown", chronione).Invoke(siatka, new object[] { new MouseEventArgs(MouseButtons.Left, 1, siatka.Width / 2, siatka.ColumnHeadersHeight + 5, 0) });
+                Assert.Equal(new[] { "1", "3" }, tabela.Rows.Cast<DataRow>().Select(r => r["A_Value"].ToString()).ToArray());
+                Assert.Equal(3, siatka.RowCount);
+            }
+        }
     }
 }

@@ -2,6 +2,7 @@
 // built on the Windows Forms DataGridView, written from the project's callers.
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -43,11 +44,42 @@ namespace ComponentFactory.Krypton.Toolkit
         }
         // Mono begins editing the current cell when it is clicked again, whatever the EditMode; Windows leaves a grid
         // that is edited programmatically alone, so its double-click and keys reach the grid, not an editing box.
+        // Mono also sets a bound table's position to the new row, which it takes as the last row, moving the current cell there.
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
-            => base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && EditMode != DataGridViewEditMode.EditProgrammatically);
+        {
+            if (DataSource is DataTable && rowIndex > 0 && rowIndex == NewRowIndex) BindingContext[DataSource, DataMember].Position = rowIndex - 1;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && EditMode != DataGridViewEditMode.EditProgrammatically);
+        }
         // Windows leaves a key that a KeyDown handler has handled to that handler; Mono processes it all the same (Enter moves
         // the current cell down before KeyPress comes).
         protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.Handled || base.ProcessDataGridViewKey(e);
+        // Mono adds a row to a bound table's list as soon as the new row is made current and swaps the rows under the current
+        // cell: a value typed there is lost, rows the table lacks stay, and a later focus throws "The specified cell does not
+        // belong to this DataGridView". As on Windows, the new row stays until an edit begins in it; then a table row is
+        // added above it and the edit goes there.
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (!(DataSource is DataTable)) base.OnUserAddedRow(e);
+        }
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            DataTable tabela = DataSource as DataTable;
+            if (tabela == null || e.RowIndex != NewRowIndex) { base.OnCellBeginEdit(e); return; }
+            e.Cancel = true;
+            tabela.Rows.Add(tabela.NewRow());
+            SetCurrentCellAddressCore(e.ColumnIndex, e.RowIndex, true, false, false);
+            BeginEdit(true);
+        }
+        // Mono moves the current cell to the table's new position before the bound row is in, so it stays on the new row.
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (DataSource is DataTable tabela) tabela.RowChanged += (s, a) =>
+            {
+                if (a.Action == DataRowAction.Add && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && BindingContext[tabela].Position == NewRowIndex - 1)
+                    SetCurrentCellAddressCore(CurrentCell.ColumnIndex, NewRowIndex - 1, true, false, false);
+            };
+        }
         // Mono's FirstDisplayedCell only returns a cell set through it; Windows gives the top-left cell on display.
         public new DataGridViewCell FirstDisplayedCell
         {
