@@ -386,21 +386,8 @@ namespace EvvoZa.Tests
         [Fact]
         public void FusePickedForARowGivesItsTripCurrentAndTheLoopLimit()
         {
-            // The fuse database starts as the copy of the one the program ships.
-            string plikBazy = Path.Combine(Path.GetDirectoryName(bazaDanychClass.DataPath), "Fuses.db6");
-            if (!File.Exists(plikBazy))
-            {
-                File.Copy(Path.Combine(Program.katalogEXE, "Data", "Fuses.db6"), plikBazy);
-                Program.bazaDanych.Bezpieczniki = new bazaFuses(bazaDanychClass.DataPath);
-            }
             // An overcurrent fuse of a characteristic that trips 16 A within 0.4 s at 80 A.
-            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
-            System.Data.DataTable wspolczynniki = new System.Data.DataTable();
-            wspolczynniki.Columns.Add("Cha_In");
-            wspolczynniki.Columns.Add("taValue_400");
-            wspolczynniki.Rows.Add("16", "80");
-            long charakterystyka = baza.AddCharacteristic("PICK-B", FuseType.Przetezeniowy, wspolczynniki);
-            Assert.True(baza.AddFuse("S301 Pick", baza.AddProducer("AAA Pick"), FuseType.Przetezeniowy, new List<long> { charakterystyka }) > 0);
+            Assert.True(AddOvercurrentFuse("PICK-B", "S301 Pick", "AAA Pick", "16", "80") > 0);
 
             tableR01Form tabela = Open(TableAndElements.TableR01, id => new tableR01Form(id));
             tabela.AddNewDataRowInEndTable(1);
@@ -498,19 +485,7 @@ namespace EvvoZa.Tests
         [Fact]
         public void FusePickedForRowsLinkedToAnRcdRowIsStoredAndShown()
         {
-            string plikBazy = Path.Combine(Path.GetDirectoryName(bazaDanychClass.DataPath), "Fuses.db6");
-            if (!File.Exists(plikBazy))
-            {
-                File.Copy(Path.Combine(Program.katalogEXE, "Data", "Fuses.db6"), plikBazy);
-                Program.bazaDanych.Bezpieczniki = new bazaFuses(bazaDanychClass.DataPath);
-            }
-            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
-            System.Data.DataTable wspolczynniki = new System.Data.DataTable();
-            wspolczynniki.Columns.Add("Cha_In");
-            wspolczynniki.Columns.Add("taValue_400");
-            wspolczynniki.Rows.Add("20", "100");
-            long charakterystyka = baza.AddCharacteristic("LINK-B", FuseType.Przetezeniowy, wspolczynniki);
-            baza.AddFuse("PL6 Link", baza.AddProducer("AAA Link"), FuseType.Przetezeniowy, new List<long> { charakterystyka });
+            AddOvercurrentFuse("LINK-B", "PL6 Link", "AAA Link", "20", "100");
             // Two R01 rows linked to one R05 row, as the link window joins them.
             Program.protokol.ObiectTree.CurrentTREk_1_ID = TreeID.ToString();
             Open(TableAndElements.TableR05, id => new tableR05Form(id)).AddNewDataRowInEndTable(1);
@@ -536,6 +511,25 @@ namespace EvvoZa.Tests
             Assert.Equal(new[] { "PL6 Link", "PL6 Link" }, new[] { zapisana.ValueNeed(0, "TAB_FuseName").ToString(), zapisana.ValueNeed(1, "TAB_FuseName").ToString() });
             // The grid shows what is stored, the other linked row too.
             Assert.Equal("PL6 Link", tabela.dataGridView.Rows[1].Cells["TAB_FuseName"].Value?.ToString());
+        }
+
+        // Adds to the fuse database (a copy of the one the program ships) an overcurrent fuse whose characteristic
+        // trips In within 0.4 s at Ia; gives the fuse's id.
+        private static long AddOvercurrentFuse(string characteristic, string fuse, string producer, string In, string Ia)
+        {
+            string plikBazy = Path.Combine(Path.GetDirectoryName(bazaDanychClass.DataPath), "Fuses.db6");
+            if (!File.Exists(plikBazy))
+            {
+                File.Copy(Path.Combine(Program.katalogEXE, "Data", "Fuses.db6"), plikBazy);
+                Program.bazaDanych.Bezpieczniki = new bazaFuses(bazaDanychClass.DataPath);
+            }
+            bazaFuses baza = Program.bazaDanych.Bezpieczniki;
+            System.Data.DataTable wspolczynniki = new System.Data.DataTable();
+            wspolczynniki.Columns.Add("Cha_In");
+            wspolczynniki.Columns.Add("taValue_400");
+            wspolczynniki.Rows.Add(In, Ia);
+            long charakterystyka = baza.AddCharacteristic(characteristic, FuseType.Przetezeniowy, wspolczynniki);
+            return baza.AddFuse(fuse, baza.AddProducer(producer), FuseType.Przetezeniowy, new List<long> { charakterystyka });
         }
     }
 }
