@@ -71,14 +71,19 @@ namespace ComponentFactory.Krypton.Toolkit
             BeginEdit(true);
         }
         // Mono moves the current cell to the table's new position before the bound row is in, so it stays on the new row.
+        // The table bound now is the one watched; a table bound before is left.
+        private DataTable boundTable;
         protected override void OnDataSourceChanged(EventArgs e)
         {
             base.OnDataSourceChanged(e);
-            if (DataSource is DataTable tabela) tabela.RowChanged += (s, a) =>
-            {
-                if (a.Action == DataRowAction.Add && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && BindingContext[tabela].Position == NewRowIndex - 1)
-                    SetCurrentCellAddressCore(CurrentCell.ColumnIndex, NewRowIndex - 1, true, false, false);
-            };
+            if (boundTable != null) boundTable.RowChanged -= BoundTable_RowChanged;
+            boundTable = DataSource as DataTable;
+            if (boundTable != null) boundTable.RowChanged += BoundTable_RowChanged;
+        }
+        private void BoundTable_RowChanged(object sender, DataRowChangeEventArgs a)
+        {
+            if (a.Action == DataRowAction.Add && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && BindingContext[boundTable].Position == NewRowIndex - 1)
+                SetCurrentCellAddressCore(CurrentCell.ColumnIndex, NewRowIndex - 1, true, false, false);
         }
         // Mono's FirstDisplayedCell only returns a cell set through it; Windows gives the top-left cell on display.
         public new DataGridViewCell FirstDisplayedCell

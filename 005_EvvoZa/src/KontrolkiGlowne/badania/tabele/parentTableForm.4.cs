@@ -406,8 +406,6 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                 // Runs after the insert so that linked tables read the new fuse.
                 refreshFuses();
-                // The linked fuse is written back into this table's rows, so they are read anew.
-                protocolTable.ReLoadRow();
 
                 dataGridView.ResumeLayout();
                 dataGridView.Refresh();
@@ -455,6 +453,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     // The break means only the first linked ID is processed.
                     break;
                 }
+                // The linked fuse is written back into this table's rows, so they are read anew.
+                protocolTable.ReLoadRow();
             }
             catch (Exception)
             {
