@@ -211,11 +211,15 @@ namespace EvvoZa.Tests
             long fuse = baza.getFuseID("Fuse Edit", FuseType.Przetezeniowy);
             Assert.True(fuse > 0);
             Assert.Equal("EDIT-C", baza.GetChar(fuse, null).Rows[0]["CHA_Name"]);
-            // A first pick into a table cell starts at the tables' default ta, so the fuse comes back with an Ia.
+            // A first pick into a table cell starts at the tables' default ta, so the fuse comes back with an Ia; it lists the stored fuses on open.
             object ta = null;
-            WithDialog<frmFuses>(d => { ta = ((ComboBox)Find(d, "comboBoxTa")).SelectedValue; d.DialogResult = DialogResult.Cancel; },
+            bool listed = false;
+            WithDialog<frmFuses>(d => { ta = ((ComboBox)Find(d, "comboBoxTa")).SelectedValue;
+                listed = ((DataGridView)Find(Find(d, "controlPrzetezeniowe"), "dataGridViewName")).Rows.Cast<DataGridViewRow>().Any(r => "Fuse Edit".Equals(r.Cells["FUS_Name"].Value));
+                d.DialogResult = DialogResult.Cancel; },
                 () => frmFuses.ShowGetFuse(null, System.Drawing.Rectangle.Empty, false, true));
             Assert.Equal(bazaFuses.taValueEnum.taValue_400, ta);
+            Assert.True(listed);
         }
 
         [Fact]

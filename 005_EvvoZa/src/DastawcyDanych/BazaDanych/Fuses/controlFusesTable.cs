@@ -1001,6 +1001,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
 			// refreshes the fuse names.
 			textBoxProducer.TextChanged += textBoxProducer_TextChanged;
 			dataGridViewProducer.CurrentCellChanged += dataGridViewProducer_CurrentCellChanged;
+			// The binding above ran before this handler, so the stored fuses are listed here once.
+			textBoxName_TextChanged(null, null);
 		}
 
 		/// <summary>
