@@ -317,15 +317,27 @@ namespace EvvoZa.Tests
             // A column without a tab (locked) keeps its place, and so does the edited one.
             Program.protokol.ustawienia.SetValue("TableR05.TABk_1_ID.lock", "0");
             int miejsce = tabela.protocolTable.columnOptions[kolumna].index;
+            int pierwsze = tabela.protocolTable.columnOptions["TAB_TreID"].index;
             WithDialog<KontrolkiGlowne.OpcjeTabel.frmConfigTable>(d =>
             {
-                Control strona = ((ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(d, "navigatiorColumns")).Pages[kolumna];
+                var nawigator = (ComponentFactory.Krypton.Navigator.KryptonNavigator)Find(d, "navigatiorColumns");
+                Control strona = nawigator.Pages[kolumna];
                 Find(strona, "textBoxHeader").Text = "Punkt";
+                // The Lp. tab dragged onto the first tab.
+                ToolStrip pasek = nawigator.Controls.OfType<ToolStrip>().Single();
+                foreach (var (zdarzenie, tab) in new[] { ("OnMouseDown", "TAB_1"), ("OnMouseUp", "TAB_TreID") })
+                {
+                    Rectangle r = pasek.Items.Cast<ToolStripItem>().Single(i => (i.Tag as Control)?.Name == tab).Bounds;
+                    typeof(ToolStrip).GetMethod(zdarzenie, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pasek,
+                        new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
+                }
                 ((Button)Find(d, "buttonOK")).PerformClick();
             }, () => tabela.EditTableColumnOptions());
             Assert.Equal("Punkt", tabela.dataGridView.Columns[kolumna].HeaderText);
             Assert.Equal("Punkt", Program.protokol.TableAndProtocolElements.LoadColumnsOptions(TableAndElements.TableR05).First(c => c.columnName == kolumna).headerText);
             Assert.Equal(miejsce, tabela.protocolTable.columnOptions[kolumna].index);
+            Assert.Equal(pierwsze, tabela.protocolTable.columnOptions["TAB_1"].index);
+            Assert.True(tabela.dataGridView.Columns["TAB_1"].DisplayIndex < tabela.dataGridView.Columns["TAB_TreID"].DisplayIndex);
         }
 
         [Fact]

@@ -78,6 +78,14 @@ namespace ComponentFactory.Krypton.Navigator
             base.RemoveItem(index);
             _owner.PagesChanged();
         }
+        /// <summary>Moves a page to the index (a tab dragged onto another tab) and raises Reordered.</summary>
+        internal void Move(KryptonPage page, int index)
+        {
+            Items.Remove(page);
+            Items.Insert(index, page);
+            _owner.PagesChanged();
+            Reordered?.Invoke(this, EventArgs.Empty);
+        }
         protected override void ClearItems()
         {
             foreach (var p in this) p.Navigator = null;
@@ -138,6 +146,7 @@ namespace ComponentFactory.Krypton.Navigator
         private readonly ToolStrip _bar;
         private readonly Panel _client;
         private KryptonPage _selected;
+        private KryptonPage _dragged;
         private int _init;
 
         public KryptonNavigator()
@@ -147,6 +156,14 @@ namespace ComponentFactory.Krypton.Navigator
             _bar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System, CanOverflow = true };
             _client = new Panel { Dock = DockStyle.Fill };
             Controls.Add(_client); Controls.Add(_bar);
+            // A tab pressed and let go over another tab moves its page there; the moved page stays selected.
+            _bar.MouseDown += (s, e) => _dragged = _bar.GetItemAt(e.Location)?.Tag as KryptonPage;
+            _bar.MouseUp += (s, e) =>
+            {
+                var to = _bar.GetItemAt(e.Location)?.Tag as KryptonPage;
+                if (AllowPageReorder && _dragged != null && to != null && to != _dragged) { Pages.Move(_dragged, Pages.IndexOf(to)); SelectedPage = _dragged; }
+                _dragged = null;
+            };
             Size = new Size(250, 150);
         }
 
@@ -157,7 +174,7 @@ namespace ComponentFactory.Krypton.Navigator
         public NavigatorGroup Group { get; } = new NavigatorGroup();
         public NavigatorPanel Panel { get; } = new NavigatorPanel();
         public PaletteBackStyle PageBackStyle { get; set; }
-        public bool AllowPageReorder { get; set; }
+        public bool AllowPageReorder { get; set; } = true;
         public bool AllowPageDrag { get; set; }
         private NavigatorMode _mode = NavigatorMode.BarTabGroup;
         public NavigatorMode NavigatorMode { get => _mode; set { _mode = value; PagesChanged(); } }
