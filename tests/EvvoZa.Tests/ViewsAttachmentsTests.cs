@@ -166,11 +166,20 @@ namespace EvvoZa.Tests
                 }
                 Assert.Equal(1, Program.protokol.TableAndProtocolElements.CheckCountDataInTableForTRE_ID(TableAndElements.ZalacznikK, id));
                 Assert.True(Program.protokol.Zalaczniki.CzyDodanoZalacznik(ZalcznikiType.Zalacznik9, id));
-                using (ControlZalacznik9 z = (ControlZalacznik9)Open(ZalcznikiType.Zalacznik9, id))
+                using (ControlZalacznik9 z = ViewsTestProtocol.Shown((ControlZalacznik9)Open(ZalcznikiType.Zalacznik9, id)))
                 {
                     DataTable tabela = (DataTable)z.dataGridView.DataSource;
                     Assert.Equal("Earthing", tabela.Rows[0]["TAB_Name"]);
+                    // A rating picked in the grid is stored as its key and shown as its text.
+                    z.dataGridView.CurrentCell = z.dataGridView.Rows[0].Cells["TAB_Evaluate"];
+                    z.dataGridView.BeginEdit(false);
+                    ((ComboBox)z.dataGridView.EditingControl).SelectedIndex = 2;
+                    z.dataGridView.EndEdit();
+                    Assert.Equal("Negatywna", z.dataGridView.Rows[0].Cells["TAB_Evaluate"].FormattedValue);
                 }
+                ProtocolTableK zapisana = new ProtocolTableK(id);
+                zapisana.ReLoadRow();
+                Assert.Equal("2", zapisana.ValueNeed(0, zapisana.SpecyficzneKolumny.ColumnOcena)?.ToString());
             }
         }
 

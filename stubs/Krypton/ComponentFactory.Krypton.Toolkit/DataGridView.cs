@@ -85,6 +85,42 @@ namespace ComponentFactory.Krypton.Toolkit
             if (a.Action == DataRowAction.Add && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && BindingContext[boundTable].Position == NewRowIndex - 1)
                 SetCurrentCellAddressCore(CurrentCell.ColumnIndex, NewRowIndex - 1, true, false, false);
         }
+        // Mono's combo cell with a list (DataSource, ValueMember, DisplayMember) shows its value as it is, opens its editor on
+        // the list's first item and stores the text picked. As on Windows, the cell shows the DisplayMember of the item whose
+        // ValueMember is its value and the editor opens on that item; the text picked is set again as its item's ValueMember,
+        // and only that change is raised.
+        private object ListItem(int columnIndex, object value, bool toDisplay)
+        {
+            DataGridViewComboBoxColumn c = columnIndex < 0 ? null : Columns[columnIndex] as DataGridViewComboBoxColumn;
+            DataTable list = c?.DataSource as DataTable;
+            if (list == null || !list.Columns.Contains(c.ValueMember) || !list.Columns.Contains(c.DisplayMember)) return null;
+            DataRow item = list.Rows.Cast<DataRow>().FirstOrDefault(r => r[toDisplay ? c.ValueMember : c.DisplayMember].ToString() == Convert.ToString(value));
+            return item?[toDisplay ? c.DisplayMember : c.ValueMember];
+        }
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            e.Value = ListItem(e.ColumnIndex, e.Value, true) ?? e.Value;
+            base.OnCellFormatting(e);
+        }
+        // Mono's list box set to no item moves the list's position to the first item and takes it; set again, it stays at none.
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox box = e.Control as ComboBox;
+            if (box?.DataSource != null)
+            {
+                int item = box.FindStringExact(Convert.ToString(CurrentCell.FormattedValue));
+                box.SelectedIndex = item;
+                box.SelectedIndex = item;
+            }
+            base.OnEditingControlShowing(e);
+        }
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 || !(Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) ? null : this[e.ColumnIndex, e.RowIndex];
+            object key = cell == null ? null : ListItem(e.ColumnIndex, cell.Value, false);
+            if (key != null && key.ToString() != Convert.ToString(cell.Value)) cell.Value = key;
+            else base.OnCellValueChanged(e);
+        }
         // Mono's FirstDisplayedCell only returns a cell set through it; Windows gives the top-left cell on display.
         public new DataGridViewCell FirstDisplayedCell
         {

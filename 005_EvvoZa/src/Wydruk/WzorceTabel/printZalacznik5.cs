@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.Protocol;
@@ -9,13 +10,15 @@ using EvvoZa.DastawcyDanych.Protocol.Table;
 namespace EvvoZa.Wydruk
 {
     /// <summary>
-    /// Prints annex 5 (table ZalacznikE of the element: description, rating, remarks) as a table
-    /// that runs on over pages; Print returns true once the last row is printed.
+    /// Prints annex 5 (table ZalacznikE of the element: name, description, rating, remarks) as a
+    /// table that runs on over pages; Print returns true once the last row is printed. The rating
+    /// is printed as its text from the control's rating list.
     /// </summary>
     class printZalacznik5 : IDisposable
     {
         DataTable tabela;
         List<DataGridViewColumn> kolumny = new List<DataGridViewColumn>();
+        Dictionary<string, string[]> ocenaText;
         int startRow;
 
         internal printZalacznik5(long idElement)
@@ -23,9 +26,11 @@ namespace EvvoZa.Wydruk
             ProtocolTableE protocol = new ProtocolTableE(idElement);
             tabela = protocol.ReLoadRowDataSource();
             SpecificColumnNameClass specyficzne = new SpecificColumnNameClass(TableAndElements.ZalacznikE);
+            DodajKolumne("TAB_Name", 30);
             DodajKolumne("TAB_Description", 60);
             DodajKolumne(specyficzne.ColumnOcena, 15);
             DodajKolumne(specyficzne.ColumnUwagi, 25);
+            ocenaText = new Dictionary<string, string[]> { { specyficzne.ColumnOcena, Program.bazaDanych.LoadFunctionDataToComboBoxColumn("ControlZalacznik5", specyficzne.ColumnOcena).Rows.Cast<DataRow>().Select(r => r["Value"].ToString()).ToArray() } };
         }
 
         void DodajKolumne(string nazwa, int waga)
@@ -42,7 +47,7 @@ namespace EvvoZa.Wydruk
         {
             if (tabela == null || tabela.Rows.Count == 0) return true;
             int ostatni;
-            PrintInstruction.CursorY = PrintInstruction.PrintStaticTable2(kolumny, tabela, null, PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, PrintInstruction.obszarZadruku.Width, -1f, startRow, out ostatni);
+            PrintInstruction.CursorY = PrintInstruction.PrintStaticTable2(kolumny, tabela, ocenaText, PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, PrintInstruction.obszarZadruku.Width, -1f, startRow, out ostatni);
             if (ostatni < tabela.Rows.Count - 1)
             {
                 startRow = ostatni + 1;
