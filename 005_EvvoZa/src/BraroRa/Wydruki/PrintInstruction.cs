@@ -76,6 +76,8 @@ namespace BraroRa.Wydruki
 
         internal static SizeF TextSize(string text, Font font, SizeF area, StringFormat format)
         {
+            // A text padded with spaces (column widths of annex 9) keeps the room they give.
+            if (!string.IsNullOrWhiteSpace(text) && text.EndsWith(" ")) { format = new StringFormat(format ?? StringFormat.GenericDefault); format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces; }
             if (string.IsNullOrEmpty(text)) text = " ";
             if (kartka != null)
                 return kartka.Graphics.MeasureString(text, font, area, format);
