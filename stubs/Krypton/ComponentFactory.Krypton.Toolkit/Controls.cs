@@ -39,6 +39,15 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonWrapLabel() { AutoSize = true; }
         public LabelStyle LabelStyle { get; set; }
+        /// <summary>A docked label takes the bounds of its dock and wraps its text in them, as on Windows; Mono sizes an
+        /// AutoSize label to one line of its text even there.</summary>
+        public override bool AutoSize { get => base.AutoSize && Dock == DockStyle.None; set => base.AutoSize = value; }
+        /// <summary>Elsewhere the text wraps to the width up to the parent's right edge, the label growing in height.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (Parent != null) proposedSize.Width = Parent.DisplayRectangle.Right - Left - Margin.Right;
+            return base.GetPreferredSize(proposedSize);
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -106,6 +115,9 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonNumericUpDown : NumericUpDown, ISupportInitialize
     {
+        // Mono docks the inner text box first and fills the whole box with it, the buttons over its right end, where a
+        // right-aligned number is then hidden; the buttons come last in the controls, so they are docked first.
+        public KryptonNumericUpDown() { Controls[0].SendToBack(); }
         public InputControlStyle InputControlStyle { get; set; }
         // Windows clears ChangingText once the box has set its text (the text box raises no TextChanged when the text
         // stays the same); Mono leaves it set, so the next text the user types is not taken as an edit and Value keeps the old number.
