@@ -20,6 +20,9 @@ namespace EvvoZa.Pomocnicze
         {
             Text = caption ?? string.Empty;
             labelText.Text = text ?? string.Empty;
+            // The box grows so that the whole text, wrapped to the label's width, can be read.
+            int brakuje = TextRenderer.MeasureText(labelText.Text, labelText.Font, new Size(labelText.Width, 0), TextFormatFlags.WordBreak).Height - labelText.Height;
+            if (brakuje > 0) ClientSize = new Size(ClientSize.Width, ClientSize.Height + brakuje);
             pictureBoxIcon.Image = IconFor(icon);
             pictureBoxIcon.Visible = pictureBoxIcon.Image != null;
 
