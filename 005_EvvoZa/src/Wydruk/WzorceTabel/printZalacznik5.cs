@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using BraroRa.Wydruki;
 using EvvoZa.DastawcyDanych.Protocol;
@@ -30,7 +29,7 @@ namespace EvvoZa.Wydruk
             DodajKolumne("TAB_Description", 60);
             DodajKolumne(specyficzne.ColumnOcena, 15);
             DodajKolumne(specyficzne.ColumnUwagi, 25);
-            ocenaText = new Dictionary<string, string[]> { { specyficzne.ColumnOcena, Program.bazaDanych.LoadFunctionDataToComboBoxColumn("ControlZalacznik5", specyficzne.ColumnOcena).Rows.Cast<DataRow>().Select(r => r["Value"].ToString()).ToArray() } };
+            ocenaText = new Dictionary<string, string[]> { { specyficzne.ColumnOcena, Program.interfaceLang.ReadStringFromValue("ControlZalacznik5", specyficzne.ColumnOcena, "ComboBox", "").Split(';') } };
         }
 
         void DodajKolumne(string nazwa, int waga)
