@@ -81,7 +81,7 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void Attachment5EmptyListGetsItsFirstRowByDownOnTheClickedGrid()
+        public void Attachment5EmptyListGetsItsFirstRowByDownOnTheClickedGridAndDeleteRemovesIt()
         {
             using (new ViewsTestProtocol(fixture))
             using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Zalacznik5, FirstObject())))
@@ -97,6 +97,9 @@ namespace EvvoZa.Tests
                 Assert.True(siatka.Focused);
                 typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
                 Assert.Equal(1, siatka.RowCount);
+                ViewsTestProtocol.AnsweringYes(() => ViewsTestProtocol.Click(z, "buttonDelete_Click"));
+                Assert.Equal(0, siatka.RowCount);
+                Assert.Equal(0, new ProtocolTableE(FirstObject()).ReLoadRow());
             }
         }
 
