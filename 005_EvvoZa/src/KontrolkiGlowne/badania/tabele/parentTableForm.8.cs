@@ -444,8 +444,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     if (protocolTable.GetRowType(startRow) == ProtocolTableBase.rowType.TitleRow)
                     {
                         MyKryptonMessageBox.Show(this.FindForm(),
-                        Application.ProductName,
                         Program.interfaceLang.ReadString("parentTableForm", "cantPastInTitleRow", "cantPastInTitleRow"),
+                        Application.ProductName,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk,
                         MessageBoxDefaultButton.Button1);
