@@ -101,6 +101,24 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
+        public void Attachment5HandledLetterDoesNotReachTheEditorItOpens()
+        {
+            using (new ViewsTestProtocol(fixture))
+            using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Zalacznik5, FirstObject())))
+            {
+                DataGridView siatka = ViewsTestProtocol.Field<DataGridView>(z, "dataGridView");
+                System.Reflection.BindingFlags chronione = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
+                siatka.CurrentCell = siatka[2, 0];
+                // The key as the message loop hands it to the grid; the letter itself comes from the handler's SendKeys.
+                foreach (int komunikat in new[] { 0x100, 0x102 })
+                    typeof(Control).GetMethod("ProcessKeyEventArgs", chronione).Invoke(siatka, new object[] { Message.Create(siatka.Handle, komunikat, (System.IntPtr)'O', System.IntPtr.Zero) });
+                Assert.True(siatka.IsCurrentCellInEditMode);
+                Assert.Equal("", siatka.EditingControl.Text);
+            }
+        }
+
+        [Fact]
         public void Attachment6KeepsItsTableAndMarks()
         {
             using (new ViewsTestProtocol(fixture))

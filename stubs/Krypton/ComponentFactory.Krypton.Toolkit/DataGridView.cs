@@ -53,6 +53,22 @@ namespace ComponentFactory.Krypton.Toolkit
         // Windows leaves a key that a KeyDown handler has handled to that handler; Mono processes it all the same (Enter moves
         // the current cell down before KeyPress comes).
         protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.Handled || base.ProcessDataGridViewKey(e);
+        // Mono begins editing on any key the current cell takes (a letter, a digit, Space), whatever the EditMode, and hands the
+        // key to the editor before KeyDown and KeyPress are raised, so a handled key still reached the editor (Załącznik 5,
+        // which begins the edit and sends the key again, typed it twice). As on Windows, a key begins no edit of a grid edited
+        // programmatically: the BeginEdit that Mono's key handling makes for it is refused.
+        private bool keyEdit;
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            keyEdit = EditMode == DataGridViewEditMode.EditProgrammatically && CurrentCell != null && CurrentCell.KeyEntersEditMode(new KeyEventArgs((Keys)m.WParam.ToInt32() | ModifierKeys));
+            return base.ProcessKeyEventArgs(ref m);
+        }
+        public override bool BeginEdit(bool selectAll)
+        {
+            if (!keyEdit) return base.BeginEdit(selectAll);
+            keyEdit = false;
+            return false;
+        }
         // Mono adds a row to a bound table's list as soon as the new row is made current and swaps the rows under the current
         // cell: a value typed there is lost, rows the table lacks stay, and a later focus throws "The specified cell does not
         // belong to this DataGridView". As on Windows, the new row stays until an edit begins in it; then a table row is
