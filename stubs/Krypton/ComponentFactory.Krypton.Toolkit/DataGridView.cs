@@ -63,11 +63,18 @@ namespace ComponentFactory.Krypton.Toolkit
             keyEdit = EditMode == DataGridViewEditMode.EditProgrammatically && CurrentCell != null && CurrentCell.KeyEntersEditMode(new KeyEventArgs((Keys)m.WParam.ToInt32() | ModifierKeys));
             return base.ProcessKeyEventArgs(ref m);
         }
+        // Mono's text box selects all its text when it first takes the focus: an edit begun without selecting keeps the text,
+        // the caret at its end, as on Windows (Space on a Załącznik 5 cell, then typing, adds to the text).
         public override bool BeginEdit(bool selectAll)
         {
-            if (!keyEdit) return base.BeginEdit(selectAll);
-            keyEdit = false;
-            return false;
+            if (keyEdit)
+            {
+                keyEdit = false;
+                return false;
+            }
+            bool begun = base.BeginEdit(selectAll);
+            if (begun && !selectAll && EditingControl is TextBoxBase box) box.Select(box.TextLength, 0);
+            return begun;
         }
         // Mono adds a row to a bound table's list as soon as the new row is made current and swaps the rows under the current
         // cell: a value typed there is lost, rows the table lacks stay, and a later focus throws "The specified cell does not
