@@ -165,6 +165,9 @@ namespace BraroRa.Wydruki
             float h = pionowo
                 ? TextSize(p.text, p.font, new SizeF(wymaganaWysokosc > 0 ? wymaganaWysokosc : 10000, 0), p.format).Width + 2 * padding
                 : PrintTextHeight(x, p, border) + 2 * margines;
+            // A height below the padded text's is the text measured at the box's full width: it gets that room, unpadded.
+            bool bezOdstepu = !pionowo && wymaganaWysokosc > 0 && wymaganaWysokosc < h;
+            if (bezOdstepu) h = PrintTextHeight(x, p) + 2 * margines;
             if (wymaganaWysokosc > h) h = wymaganaWysokosc;
             RectangleF box = new RectangleF(x, y, w, h);
             if (!tylkoPomiar)
@@ -173,9 +176,10 @@ namespace BraroRa.Wydruki
                 if (!tlo.IsEmpty && tlo.A > 0)
                     using (SolidBrush b = new SolidBrush(tlo)) G.FillRectangle(b, box);
                 RectangleF txt = box;
-                if (border != BorderTyp.Empty) txt.Inflate(-padding, -padding);
+                if (border != BorderTyp.Empty && !bezOdstepu) txt.Inflate(-padding, -padding);
                 txt.Y += margines;
                 txt.Height -= 2 * margines;
+                PrintBorder(box, border); // before the text, which may reach the border
                 using (SolidBrush b = new SolidBrush(p.color.IsEmpty ? Color.Black : p.color))
                 {
                     if (p.angle != 0)
@@ -188,10 +192,10 @@ namespace BraroRa.Wydruki
                         G.DrawString(p.text ?? "", p.font, b, r, p.format);
                         G.Restore(stan);
                     }
-                    else
-                        G.DrawString(p.text ?? "", p.font, b, txt, p.format);
+                    else // the box holds the whole text: drawn untrimmed, as Mono's printer cuts lines that fit to an ellipsis
+                        using (StringFormat f = new StringFormat(p.format ?? StringFormat.GenericDefault) { Trimming = StringTrimming.None })
+                            G.DrawString(p.text ?? "", p.font, b, txt, f);
                 }
-                PrintBorder(box, border);
             }
             return y + h;
         }
