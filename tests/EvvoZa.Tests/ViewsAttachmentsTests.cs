@@ -81,7 +81,7 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void Attachment5EmptyListGetsItsFirstRowByDownOnTheClickedGridAndDeleteRemovesIt()
+        public void Attachment5EmptyListGetsItsFirstRowByDownOnTheClickedGridWhichTakesATypedLetterOnceAndIsDeleted()
         {
             using (new ViewsTestProtocol(fixture))
             using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Zalacznik5, FirstObject())))
@@ -97,27 +97,18 @@ namespace EvvoZa.Tests
                 Assert.True(siatka.Focused);
                 typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
                 Assert.Equal(1, siatka.RowCount);
-                ViewsTestProtocol.AnsweringYes(() => ViewsTestProtocol.Click(z, "buttonDelete_Click"));
-                Assert.Equal(0, siatka.RowCount);
-                Assert.Equal(0, new ProtocolTableE(FirstObject()).ReLoadRow());
-            }
-        }
-
-        [Fact]
-        public void Attachment5HandledLetterDoesNotReachTheEditorItOpens()
-        {
-            using (new ViewsTestProtocol(fixture))
-            using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Zalacznik5, FirstObject())))
-            {
-                DataGridView siatka = ViewsTestProtocol.Field<DataGridView>(z, "dataGridView");
-                System.Reflection.BindingFlags chronione = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
-                siatka.CurrentCell = siatka[2, 0];
-                // The key as the message loop hands it to the grid; the letter itself comes from the handler's SendKeys.
+                siatka.CurrentCell = siatka["TAB_Name", 0];
+                // A letter as the message loop hands it to the grid: the handler begins the edit and sends the letter
+                // again (SendKeys), so the editor it opens takes none itself.
                 foreach (int komunikat in new[] { 0x100, 0x102 })
                     typeof(Control).GetMethod("ProcessKeyEventArgs", chronione).Invoke(siatka, new object[] { Message.Create(siatka.Handle, komunikat, (System.IntPtr)'O', System.IntPtr.Zero) });
                 Assert.True(siatka.IsCurrentCellInEditMode);
                 Assert.Equal("", siatka.EditingControl.Text);
+                siatka.CancelEdit();
+                siatka.EndEdit();
+                ViewsTestProtocol.AnsweringYes(() => ViewsTestProtocol.Click(z, "buttonDelete_Click"));
+                Assert.Equal(0, siatka.RowCount);
+                Assert.Equal(0, new ProtocolTableE(FirstObject()).ReLoadRow());
             }
         }
 
