@@ -222,6 +222,8 @@ namespace EvvoZa.Tests
             tableR01Form zrodlo = Open(TableAndElements.TableR01, id => new tableR01Form(id));
             zrodlo.AddNewDataRowInEndTable(2);
             SetNames(zrodlo, "A", "B");
+            Clipboard.Clear();
+            zrodlo.Past(1);
             zrodlo.protocolTable.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_FuseIa", 80m }, { "TAB_Uo", 230m }, { "TAB_Zs", 2m } }, false, null, null);
             zrodlo.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             zrodlo.dataGridView.Rows[0].Selected = true;

@@ -204,7 +204,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             Cursor = Cursors.WaitCursor;
             dataGridView.SuspendLayout();
-            IDataObject myDataObject = Clipboard.GetDataObject();
+            IDataObject myDataObject = Clipboard.GetDataObject() ?? new DataObject();
             string[] formats = myDataObject.GetFormats();
             // The "paste only if empty" user setting applies to every paste path below. It
             // defaults to false.
