@@ -260,7 +260,7 @@ namespace EvvoZa.Wydruk.WzorceTabel
                 if (wymaganaWysokosc1 < size.Height)
                     wymaganaWysokosc1 = size.Height;
                 // komorka uwagi
-                size = PrintInstruction.TextSize(tDataUwagi, styleTabeli.CzcionkaPomiarow, new System.Drawing.SizeF(PrintInstruction.obszarZadruku.Width, 0f), drawFormat);
+                size = PrintInstruction.TextSize(tDataUwagi, styleTabeli.CzcionkaPomiarow, new System.Drawing.SizeF(PrintInstruction.obszarZadruku.Width - szerokoscKolumn[0], 0f), drawFormat);
                 // Band 2 is measured on its own. Its height adds to band 1, it does not compete
                 // with it.
                 wymaganaWysokosc2 = size.Height;
