@@ -109,6 +109,10 @@ namespace EvvoZa.Tests
                 ViewsTestProtocol.AnsweringYes(() => ViewsTestProtocol.Click(z, "buttonDelete_Click"));
                 Assert.Equal(0, siatka.RowCount);
                 Assert.Equal(0, new ProtocolTableE(FirstObject()).ReLoadRow());
+                // The emptied list is as a fresh one: its buttons are off, and Down adds the first row again.
+                Assert.False(ViewsTestProtocol.Field<Control>(z, "buttonAdd").Enabled);
+                typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
+                Assert.Equal(1, siatka.RowCount);
             }
         }
 

@@ -144,6 +144,13 @@ namespace ComponentFactory.Krypton.Toolkit
             if (key != null && key.ToString() != Convert.ToString(cell.Value)) cell.Value = key;
             else base.OnCellValueChanged(e);
         }
+        // Windows raises SelectionChanged when the rows removed held the current cell; Mono raises it when the current cell moves to
+        // a row left, but not when no row is left (Załącznik 5's buttons stayed on for a list emptied by Delete).
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            base.OnRowsRemoved(e);
+            if (RowCount == 0 && e.RowCount > 0) OnSelectionChanged(EventArgs.Empty);
+        }
         // Mono's FirstDisplayedCell only returns a cell set through it; Windows gives the top-left cell on display.
         public new DataGridViewCell FirstDisplayedCell
         {

@@ -310,7 +310,16 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 				{
 					text = text.ToLower();
 				}
-				SendKeys.Send(text);
+				// Mono's SendKeys sends a letter as the X key of its code, which it knows only for ASCII ('ó' came as 'o', 'Ś'
+				// threw): a letter past ASCII goes into the editor as typed.
+				if (text[0] < 128)
+				{
+					SendKeys.Send(text);
+				}
+				else if (this.dataGridView.EditingControl is TextBoxBase box)
+				{
+					box.SelectedText = e.KeyChar.ToString();
+				}
 			}
 		}
 
