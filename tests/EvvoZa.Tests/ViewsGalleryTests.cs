@@ -1,8 +1,10 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Toolkit;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.KontrolkiGlowne;
@@ -72,6 +74,29 @@ namespace EvvoZa.Tests
                     Assert.Single(ViewsTestProtocol.Field<Control>(galeria, "additionPanelList").Controls);
                 }
                 Assert.Equal(1, Program.protokol.Zasoby.ZalacznikiCount(id));
+            }
+        }
+
+        [Fact]
+        public void AttachmentNameIsAddedAndKept()
+        {
+            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture))
+            {
+                int id = ((ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
+                using (frmAttachmentGallery galeria = new frmAttachmentGallery(id))
+                {
+                    galeria.Show();
+                    KryptonNavigator strony = ViewsTestProtocol.Field<KryptonNavigator>(galeria, "kryptonNavigator1");
+                    strony.SelectedPage = ViewsTestProtocol.Field<KryptonPage>(galeria, "pageAttachment");
+                    Application.DoEvents();
+                    // The user adds a name with the page's Add button, types it and leaves the page.
+                    ViewsTestProtocol.Field<KryptonButton>(galeria, "buttonAddAttachment").PerformClick();
+                    KryptonDataGridView nazwy = ViewsTestProtocol.Field<KryptonDataGridView>(galeria, "dataGridViewAttachments");
+                    nazwy.EditingControl.Text = "Schemat rozdzielnicy";
+                    Application.DoEvents();
+                    strony.SelectedPage = ViewsTestProtocol.Field<KryptonPage>(galeria, "pageGallery");
+                }
+                Assert.Equal(new[] { "Schemat rozdzielnicy" }, Program.protokol.mainInformationData.AttachmentsGet().Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
             }
         }
     }

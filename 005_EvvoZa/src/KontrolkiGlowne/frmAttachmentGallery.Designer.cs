@@ -411,6 +411,7 @@ namespace EvvoZa.KontrolkiGlowne
 			this.dataGridViewAttachments.Size = new System.Drawing.Size(1042, 516);
 			this.dataGridViewAttachments.TabIndex = 1;
 			this.dataGridViewAttachments.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridViewAttachments_CellPainting);
+			this.dataGridViewAttachments.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewAttachments_CellValueChanged);
 			this.dataGridViewAttachments.CurrentCellChanged += new System.EventHandler(this.dataGridViewAttachments_CurrentCellChanged);
 			this.dataGridViewAttachments.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridViewAttachments_RowsAdded);
 			this.dataGridViewAttachments.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dataGridViewAttachments_UserDeletingRow);

@@ -631,8 +631,8 @@ namespace EvvoZa.KontrolkiGlowne
 					dataGridViewAttachments.Rows[i].Cells[1].Value = data.Rows[i][0].ToString();
 				}
 			}
-			// Adding rows above raised RowsAdded, which sets Tag; it is reset so that a fresh load
-			// alone does not trigger a save.
+			// Adding rows and their names above raised RowsAdded and CellValueChanged, which set Tag;
+			// it is reset so that a fresh load alone does not trigger a save.
 			dataGridViewAttachments.Tag = null;
 		}
 
@@ -650,6 +650,11 @@ namespace EvvoZa.KontrolkiGlowne
 		}
 
 		private void dataGridViewAttachments_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e) {
+			this._isModified = true;
+			dataGridViewAttachments.Tag = true;
+		}
+
+		private void dataGridViewAttachments_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
 			this._isModified = true;
 			dataGridViewAttachments.Tag = true;
 		}

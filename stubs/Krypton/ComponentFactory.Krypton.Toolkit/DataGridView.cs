@@ -144,6 +144,21 @@ namespace ComponentFactory.Krypton.Toolkit
             if (key != null && key.ToString() != Convert.ToString(cell.Value)) cell.Value = key;
             else base.OnCellValueChanged(e);
         }
+        // Mono sizes the columns to their cells on adding a column before the new row has the added column's cell (it makes
+        // that row again only after), so a second column added to a grid sized to all its cells threw "Index was out of
+        // range" (the gallery's attachment-name page). As on Windows, the new row has the cell before the columns are sized.
+        protected override DataGridViewColumnCollection CreateColumnsInstance() => new NewRowColumns(this);
+        private class NewRowColumns : DataGridViewColumnCollection
+        {
+            public NewRowColumns(DataGridView grid) : base(grid) { }
+            protected override void OnCollectionChanged(CollectionChangeEventArgs e)
+            {
+                DataGridViewColumn c = e.Element as DataGridViewColumn;
+                DataGridViewRow row = e.Action != CollectionChangeAction.Add || DataGridView.NewRowIndex < 0 ? null : DataGridView.Rows[DataGridView.NewRowIndex];
+                if (c?.CellTemplate != null && row?.Cells.Count < Count) row.Cells.Insert(c.Index, (DataGridViewCell)c.CellTemplate.Clone());
+                base.OnCollectionChanged(e);
+            }
+        }
         // Mono's FirstDisplayedCell only returns a cell set through it; Windows gives the top-left cell on display.
         public new DataGridViewCell FirstDisplayedCell
         {
