@@ -150,6 +150,7 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             base.OnRowsRemoved(e);
             if (RowCount == 0 && e.RowCount > 0) OnSelectionChanged(EventArgs.Empty);
+        }
         // Mono sizes the columns to their cells on adding a column before the new row has the added column's cell (it makes
         // that row again only after), so a second column added to a grid sized to all its cells threw "Index was out of
         // range" (the gallery's attachment-name page). As on Windows, the new row has the cell before the columns are sized.
