@@ -80,7 +80,7 @@ namespace EvvoZa.Tests
         [Fact]
         public void AttachmentNameIsAddedAndKept()
         {
-            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture))
+            using (new ViewsTestProtocol(fixture))
             {
                 int id = ((ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
                 using (frmAttachmentGallery galeria = new frmAttachmentGallery(id))
