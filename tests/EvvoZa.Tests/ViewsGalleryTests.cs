@@ -80,23 +80,39 @@ namespace EvvoZa.Tests
         [Fact]
         public void AttachmentNameIsAddedAndKept()
         {
-            using (new ViewsTestProtocol(fixture))
+            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture))
             {
                 int id = ((ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
                 using (frmAttachmentGallery galeria = new frmAttachmentGallery(id))
                 {
                     galeria.Show();
-                    KryptonNavigator strony = ViewsTestProtocol.Field<KryptonNavigator>(galeria, "kryptonNavigator1");
-                    strony.SelectedPage = ViewsTestProtocol.Field<KryptonPage>(galeria, "pageAttachment");
+                    ViewsTestProtocol.Field<KryptonNavigator>(galeria, "kryptonNavigator1").SelectedPage = ViewsTestProtocol.Field<KryptonPage>(galeria, "pageAttachment");
                     Application.DoEvents();
-                    // The user adds a name with the page's Add button, types it and leaves the page.
+                    // The user adds a name with the page's Add button, types it and closes the window.
                     ViewsTestProtocol.Field<KryptonButton>(galeria, "buttonAddAttachment").PerformClick();
-                    KryptonDataGridView nazwy = ViewsTestProtocol.Field<KryptonDataGridView>(galeria, "dataGridViewAttachments");
-                    nazwy.EditingControl.Text = "Schemat rozdzielnicy";
+                    ViewsTestProtocol.Field<KryptonDataGridView>(galeria, "dataGridViewAttachments").EditingControl.Text = "Schemat rozdzielnicy";
                     Application.DoEvents();
-                    strony.SelectedPage = ViewsTestProtocol.Field<KryptonPage>(galeria, "pageGallery");
+                    galeria.Close();
                 }
                 Assert.Equal(new[] { "Schemat rozdzielnicy" }, Program.protokol.mainInformationData.AttachmentsGet().Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+
+                using (frmAttachmentGallery galeria = new frmAttachmentGallery(id))
+                {
+                    galeria.Show();
+                    ViewsTestProtocol.Field<KryptonNavigator>(galeria, "kryptonNavigator1").SelectedPage = ViewsTestProtocol.Field<KryptonPage>(galeria, "pageAttachment");
+                    Application.DoEvents();
+                    // The Delete key on the name asks first: No keeps it, Yes removes it for good.
+                    KryptonDataGridView nazwy = ViewsTestProtocol.Field<KryptonDataGridView>(galeria, "dataGridViewAttachments");
+                    nazwy.CurrentCell = nazwy.Rows[0].Cells[1];
+                    foreach (DialogResult odpowiedz in new[] { DialogResult.No, DialogResult.Yes })
+                    {
+                        Assert.Equal(2, nazwy.RowCount);
+                        p.Answer = odpowiedz;
+                        typeof(Control).GetMethod("ProcessKeyEventArgs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nazwy, new object[] { Message.Create(nazwy.Handle, 0x100, (System.IntPtr)Keys.Delete, System.IntPtr.Zero) });
+                    }
+                    galeria.Close();
+                }
+                Assert.Empty(Program.protokol.mainInformationData.AttachmentsGet().Rows);
             }
         }
     }

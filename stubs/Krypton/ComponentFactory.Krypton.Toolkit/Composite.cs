@@ -22,6 +22,16 @@ namespace ComponentFactory.Krypton.Toolkit
         /// <summary>Windows keeps a form no smaller than its MinimumSize when its size is set; Mono leaves that to a window manager.</summary>
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) =>
             base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
+        /// <summary>Windows validates the active control before a form closes, and a grid commits the edit typed in it then; Mono
+        /// validates nothing (a name typed in the gallery was lost when its window was closed by the X).</summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            Control active = ActiveControl;
+            while (active is ContainerControl inner && inner.ActiveControl != null) active = inner.ActiveControl;
+            while (active != null && !(active is DataGridView)) active = active.Parent;
+            if (active is DataGridView grid && !grid.EndEdit()) e.Cancel = true;
+            base.OnFormClosing(e);
+        }
         /// <summary>Mono docks no child of an AutoSize form; Windows fills the client area with its Fill child.</summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {

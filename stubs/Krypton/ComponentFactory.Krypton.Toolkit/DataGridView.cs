@@ -52,7 +52,24 @@ namespace ComponentFactory.Krypton.Toolkit
         }
         // Windows leaves a key that a KeyDown handler has handled to that handler; Mono processes it all the same (Enter moves
         // the current cell down before KeyPress comes).
-        protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.Handled || base.ProcessDataGridViewKey(e);
+        // Mono's Delete key removes the selected rows and raises neither UserDeletingRow nor UserDeletedRow (the gallery's names went
+        // without its question and the removal was not saved). As on Windows, a row goes only when its UserDeletingRow is not
+        // cancelled, and UserDeletedRow follows.
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.Handled) return true;
+            if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
+            foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList())
+            {
+                DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(deleting);
+                if (deleting.Cancel) continue;
+                if (DataSource != null) BindingContext[DataSource, DataMember].RemoveAt(row.Index);
+                else Rows.Remove(row);
+                OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            }
+            return true;
+        }
         // Mono begins editing on any key the current cell takes (a letter, a digit, Space), whatever the EditMode, and hands the
         // key to the editor before KeyDown and KeyPress are raised, so a handled key still reached the editor (Załącznik 5,
         // which begins the edit and sends the key again, typed it twice). As on Windows, a key begins no edit of a grid edited
