@@ -139,7 +139,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
             foreach (TableManager.Table item in _listOfGeneralConditions) {
                 // The label's unit is appended to the text so the value is converted back to the
                 // default unit.
-                BraroraUnit.ParseToDefaultUnit(item.TextBox.Text + ((ColumnSetup)item.Label.Tag).getUnit, out decimal value);
+                if (!BraroraUnit.ParseToDefaultUnit(item.TextBox.Text + ((ColumnSetup)item.Label.Tag).getUnit, out decimal value)) {
+                    continue;
+                }
                 // Add throws on a repeated key, so ColumnName must be unique across the list.
                 columns.Add(item.ColumnName, value);
             }
