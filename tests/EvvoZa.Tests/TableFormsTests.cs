@@ -112,6 +112,10 @@ namespace EvvoZa.Tests
             dane = new Dictionary<string, object>(limit) { { "TAB_Rs", "9" }, { "TAB_Kg", "1,2" } };
             r10.CalculateField(-1, dane);
             Assert.Equal("2", dane[ocena].ToString());
+
+            // A box left empty gives no limit, rather than a limit of 0 Ω.
+            warunki.Controls.Find("textBoxRa", true)[0].Text = "";
+            Assert.False(warunki.GetValue().ContainsKey("TAB_Ra"));
         }
 
         // Enter on a cell that is not being edited leaves that cell current (the table takes the key in KeyDown), so the

@@ -74,11 +74,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // The text box holds a number in the column's unit, so the unit is appended before
             // parsing back to the default unit.
             BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out f);
-            // If parsing fails, f still gets a value from the out parameter and that value is
-            // added.
             retD.Add("TAB_Ra", f);
-            BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out f);
-            retD.Add("TAB_Uiso", f);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out f))
+                retD.Add("TAB_Uiso", f);
             return retD;
         }
         /// <summary>

@@ -49,8 +49,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 // The column unit is appended so the typed number is read in the column's prefix
                 // and returned in the default unit.
-                BraroraUnit.ParseToDefaultUnit(item.TextBox.Text + ((ColumnSetup)item.Label.Tag).getUnit, out decimal value);
-                values.Add(item.ColumnName, value);
+                if (BraroraUnit.ParseToDefaultUnit(item.TextBox.Text + ((ColumnSetup)item.Label.Tag).getUnit, out decimal value))
+                    values.Add(item.ColumnName, value);
             }
             return values;
         }

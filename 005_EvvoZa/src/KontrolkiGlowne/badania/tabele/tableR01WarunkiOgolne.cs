@@ -116,19 +116,19 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal kwota;
             // Field text, prefix and unit are joined into one string so the parser returns the
             // value in the default unit.
-            BraroraUnit.ParseToDefaultUnit(textBoxUn.Text + ((ColumnSetup)labelUn.Tag).prefix.ToString() + ((ColumnSetup)labelUn.Tag).unit.ToString(), out kwota);
-            value.Add("TAB_Un", kwota);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUn.Text + ((ColumnSetup)labelUn.Tag).prefix.ToString() + ((ColumnSetup)labelUn.Tag).unit.ToString(), out kwota))
+                value.Add("TAB_Un", kwota);
 
 
-            BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).prefix.ToString() + ((ColumnSetup)labelUl.Tag).unit.ToString(), out kwota);
-            value.Add("TAB_Ul", kwota);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).prefix.ToString() + ((ColumnSetup)labelUl.Tag).unit.ToString(), out kwota))
+                value.Add("TAB_Ul", kwota);
 
-            BraroraUnit.ParseToDefaultUnit(textBoxKo.Text + ((ColumnSetup)labelKo.Tag).prefix.ToString() + ((ColumnSetup)labelKo.Tag).unit.ToString(), out kwota);
-            value.Add("TAB_Ko", kwota);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxKo.Text + ((ColumnSetup)labelKo.Tag).prefix.ToString() + ((ColumnSetup)labelKo.Tag).unit.ToString(), out kwota))
+                value.Add("TAB_Ko", kwota);
 
             // ta is parsed from the displayed combo text, not from the selected Key.
-            BraroraUnit.ParseToDefaultUnit((textBoxta.Text), out kwota);
-            value.Add("TAB_Ta", kwota);
+            if (BraroraUnit.ParseToDefaultUnit((textBoxta.Text), out kwota))
+                value.Add("TAB_Ta", kwota);
 
             // The earthing system is stored as its display text. Its label holds a ColumnSetup
             // only when the table has the column.

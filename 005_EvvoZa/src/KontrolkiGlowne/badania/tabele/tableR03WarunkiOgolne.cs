@@ -84,7 +84,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
         /// <summary>
         /// Text fields get the column unit appended before parsing, so the values come back in the
-        /// default unit. A failed parse still adds whatever val was set to.
+        /// default unit. A field that does not parse is left out.
         /// </summary>
         internal override Dictionary<string, object> GetValue()
         {
@@ -92,15 +92,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal val;
 
 
-            BraroraUnit.ParseToDefaultUnit(textBoxUo.Text + ((ColumnSetup)labelUo.Tag).getUnit, out val);
-            returnVal.Add("TAB_Uo", val);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUo.Text + ((ColumnSetup)labelUo.Tag).getUnit, out val))
+                returnVal.Add("TAB_Uo", val);
 
-            BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).getUnit, out val);
-            returnVal.Add("TAB_Ul", val);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).getUnit, out val))
+                returnVal.Add("TAB_Ul", val);
 
             // The ta combo text is parsed as shown, with no unit appended.
-            BraroraUnit.ParseToDefaultUnit(textBoxta.Text, out val);
-            returnVal.Add("TAB_Ta", val);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxta.Text, out val))
+                returnVal.Add("TAB_Ta", val);
 
             return returnVal;
         }

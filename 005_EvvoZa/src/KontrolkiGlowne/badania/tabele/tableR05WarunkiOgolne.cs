@@ -76,14 +76,13 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             Dictionary<string, object> retDict = new Dictionary<string, object>();
             decimal valToSet;
             // The column unit is appended so the parser reads the typed number in the column's
-            // unit and returns it in the base unit; if parsing fails, valToSet holds whatever the
-            // parser leaves there.
-            BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).getUnit, out valToSet);
-            retDict.Add("TAB_Ul", valToSet);
+            // unit and returns it in the base unit.
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).getUnit, out valToSet))
+                retDict.Add("TAB_Ul", valToSet);
             // No unit is appended here, so the text is read as plain milliseconds and divided by
             // 1000 below, e.g. 40 becomes 0.04 s.
-            BraroraUnit.ParseToDefaultUnit(textBoxta.Text, out valToSet);
-            retDict.Add("TAB_Ta", valToSet / 1000); //czas trwania pomiaru jest zawsze prezentowany jako ms, ale w rzeczywistości przypisywanych jest mu wymagana jednostka = s
+            if (BraroraUnit.ParseToDefaultUnit(textBoxta.Text, out valToSet))
+                retDict.Add("TAB_Ta", valToSet / 1000); //czas trwania pomiaru jest zawsze prezentowany jako ms, ale w rzeczywistości przypisywanych jest mu wymagana jednostka = s
             return retDict;
         }
 

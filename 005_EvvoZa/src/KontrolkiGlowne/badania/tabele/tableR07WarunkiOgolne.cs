@@ -69,10 +69,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal valToSet;
             // Appending the column unit lets the parser apply the prefix and return base-unit
             // values, matching the base unit of the stored defaults.
-            BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out valToSet);
-            retDict.Add("TAB_Ra", valToSet);
-            BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out valToSet);
-            retDict.Add("TAB_Uiso", (valToSet));
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out valToSet))
+                retDict.Add("TAB_Ra", valToSet);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out valToSet))
+                retDict.Add("TAB_Uiso", (valToSet));
             return retDict;
         }
 

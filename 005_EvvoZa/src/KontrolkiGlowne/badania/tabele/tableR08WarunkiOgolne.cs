@@ -63,12 +63,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             Dictionary<string, object> value = new Dictionary<string, object>();
             decimal result;
             // The unit is appended so the parser can resolve the typed number against the column's
-            // unit and prefix. The parse outcome is ignored, so whatever it writes to result is
-            // stored.
-            BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)(labelRa.Tag)).getUnit, out result);
-            value.Add("TAB_Ra", result);
-            BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)(labelUiso.Tag)).getUnit, out result);
-            value.Add("TAB_Uiso", result);
+            // unit and prefix.
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)(labelRa.Tag)).getUnit, out result))
+                value.Add("TAB_Ra", result);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)(labelUiso.Tag)).getUnit, out result))
+                value.Add("TAB_Uiso", result);
             return value;
         }
 

@@ -119,10 +119,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             
             decimal Ra;
             // The column unit is appended so the parser reads the typed prefix and returns Ra in
-            // the base unit; if parsing fails, Ra stays at its out default of zero and zero is
-            // stored.
-            BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup) labelRa.Tag).getUnit, out Ra);
-            list.Add("TAB_Ra", Ra);
+            // the base unit.
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup) labelRa.Tag).getUnit, out Ra))
+                list.Add("TAB_Ra", Ra);
             // Unlike Ra, Uiso goes back as raw text in the displayed prefix, not converted to the
             // base unit.
             list.Add("TAB_Uiso", textBoxUiso.Text);

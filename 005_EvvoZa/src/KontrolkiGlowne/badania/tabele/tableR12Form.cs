@@ -111,21 +111,21 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
 
         /// <summary>
-        /// Each box's text has the column unit appended and is parsed back to the default unit. The
-        /// parse result is ignored, so whatever the out value holds after a failed parse is stored.
+        /// Each box's text has the column unit appended and is parsed back to the default unit; a
+        /// box that does not parse is left out.
         /// </summary>
         internal override Dictionary<string, object> GetValue()
         {
             Dictionary<string, object> outString = new Dictionary<string, object>();
             decimal wart;
-            BraroraUnit.ParseToDefaultUnit(textBoxRoa.Text + ((DastawcyDanych.Protocol.ColumnSetup)labelRoa.Tag).getUnit, out wart);
-            outString.Add("TAB_Roa", wart);
-            BraroraUnit.ParseToDefaultUnit(textBoxRpoa.Text + ((DastawcyDanych.Protocol.ColumnSetup)labelRpoa.Tag).getUnit, out wart);
-            outString.Add("TAB_Rpoa", wart);
-            BraroraUnit.ParseToDefaultUnit(textBoxRra.Text + ((DastawcyDanych.Protocol.ColumnSetup)labelRra.Tag).getUnit, out wart);
-            outString.Add("TAB_Rra", wart);
-            BraroraUnit.ParseToDefaultUnit(textBoxRpea.Text + ((DastawcyDanych.Protocol.ColumnSetup)labelRpea.Tag).getUnit, out wart);
-            outString.Add("TAB_Rpea", wart);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRoa.Text + ((DastawcyDanych.Protocol.ColumnSetup)labelRoa.Tag).getUnit, out wart))
+                outString.Add("TAB_Roa", wart);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRpoa.Text + ((DastawcyDanych.Protocol.ColumnSetup)labelRpoa.Tag).getUnit, out wart))
+                outString.Add("TAB_Rpoa", wart);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRra.Text + ((DastawcyDanych.Protocol.ColumnSetup)labelRra.Tag).getUnit, out wart))
+                outString.Add("TAB_Rra", wart);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRpea.Text + ((DastawcyDanych.Protocol.ColumnSetup)labelRpea.Tag).getUnit, out wart))
+                outString.Add("TAB_Rpea", wart);
             return outString;
         }
 

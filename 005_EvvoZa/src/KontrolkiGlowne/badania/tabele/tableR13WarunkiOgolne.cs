@@ -47,8 +47,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             Dictionary<string, object> result = new Dictionary<string, object>();
             string unitWithPrefix = this.textBoxRa.Text + ((ColumnSetup)(this.labelRa.Tag)).getUnit;
-            BraroraUnit.ParseToDefaultUnit(unitWithPrefix, out decimal value);
-            result.Add("TAB_Rauvw", value);
+            if (BraroraUnit.ParseToDefaultUnit(unitWithPrefix, out decimal value))
+                result.Add("TAB_Rauvw", value);
             return result;
         }
 

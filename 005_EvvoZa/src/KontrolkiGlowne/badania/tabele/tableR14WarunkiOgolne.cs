@@ -47,10 +47,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // The unit text is appended to the typed number so the parser sees the prefix with the
             // number and can reduce it to the base unit.
             string unitWithPrefix = this.textBoxRa.Text + ((ColumnSetup)(this.labelRa.Tag)).getUnit;
-            // The parse result is not checked, so unparseable text still produces an entry,
-            // carrying whatever value the out parameter receives.
-            BraroraUnit.ParseToDefaultUnit(unitWithPrefix, out decimal value);
-            result.Add("TAB_Rauvw", value);
+            if (BraroraUnit.ParseToDefaultUnit(unitWithPrefix, out decimal value))
+                result.Add("TAB_Rauvw", value);
             return result;
         }
 

@@ -73,13 +73,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
             decimal temp;
             // The unit text is appended so ParseToDefaultUnit can scale the number from the
-            // column's prefix back to the base unit. Its return value is ignored, so text that
-            // fails to parse still adds whatever temp holds to the result.
-            BraroraUnit.ParseToDefaultUnit(textBoxRaMIN.Text + (labelRaMIN.Tag as ColumnSetup).getUnit, out temp);
-            trrr.Add("TAB_RaMIN", temp);
+            // column's prefix back to the base unit.
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRaMIN.Text + (labelRaMIN.Tag as ColumnSetup).getUnit, out temp))
+                trrr.Add("TAB_RaMIN", temp);
 
-            BraroraUnit.ParseToDefaultUnit(textBoxRaMAX.Text + (labelRaMAX.Tag as ColumnSetup).getUnit, out temp);
-            trrr.Add("TAB_RaMAX", temp);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRaMAX.Text + (labelRaMAX.Tag as ColumnSetup).getUnit, out temp))
+                trrr.Add("TAB_RaMAX", temp);
 
             return trrr;
         }

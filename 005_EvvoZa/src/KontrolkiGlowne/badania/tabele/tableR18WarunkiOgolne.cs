@@ -105,14 +105,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal wartoscBazowaDlugoscN;
             // Appending the column's unit lets the parser apply the prefix the text is shown in,
             // so the result is in the base unit.
-            BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out wartoscBazowaDlugoscN);
-
-            kolumnyIWartosciN.Add("TAB_Ra", wartoscBazowaDlugoscN);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out wartoscBazowaDlugoscN))
+                kolumnyIWartosciN.Add("TAB_Ra", wartoscBazowaDlugoscN);
 
             // The same out variable is reused for Uiso.
-            BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out wartoscBazowaDlugoscN);
-
-            kolumnyIWartosciN.Add("TAB_Uiso", wartoscBazowaDlugoscN);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out wartoscBazowaDlugoscN))
+                kolumnyIWartosciN.Add("TAB_Uiso", wartoscBazowaDlugoscN);
 
             return kolumnyIWartosciN;
         }

@@ -43,9 +43,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal lVal;
 
             // The text box value is in the column's prefix, so the unit is appended before parsing
-            // back to the default unit; the key is always added.
-            BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((ColumnSetup)this.labelRa.Tag).getUnit, out lVal);
-            ret.Add("TAB_Ra", lVal);
+            // back to the default unit.
+            if (BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((ColumnSetup)this.labelRa.Tag).getUnit, out lVal))
+                ret.Add("TAB_Ra", lVal);
 
             return ret;
         }

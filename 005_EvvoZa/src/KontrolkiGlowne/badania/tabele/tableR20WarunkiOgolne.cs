@@ -56,14 +56,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal lVal;
 
             // The text box holds the value in the column's prefix, so the column's unit is
-            // appended before parsing back to the default unit. The return value of
-            // ParseToDefaultUnit is ignored, so the key is always added, whatever lVal holds after
-            // a failed parse.
-            BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((ColumnSetup)this.labelRa.Tag).getUnit, out lVal);
-            ret.Add("TAB_Ra", lVal);
+            // appended before parsing back to the default unit.
+            if (BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((ColumnSetup)this.labelRa.Tag).getUnit, out lVal))
+                ret.Add("TAB_Ra", lVal);
 
-            BraroraUnit.ParseToDefaultUnit(this.textBoxUiso.Text + ((ColumnSetup)this.labelUiso.Tag).getUnit, out lVal);
-            ret.Add("TAB_Uiso", lVal);
+            if (BraroraUnit.ParseToDefaultUnit(this.textBoxUiso.Text + ((ColumnSetup)this.labelUiso.Tag).getUnit, out lVal))
+                ret.Add("TAB_Uiso", lVal);
 
             return ret;
         }

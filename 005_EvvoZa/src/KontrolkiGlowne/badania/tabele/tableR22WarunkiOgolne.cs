@@ -115,25 +115,23 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
             decimal wynik;
             // Each field is parsed as text plus the column's prefix and unit, so the protocol
-            // receives the value in the default unit whatever prefix the column displays. If
-            // parsing fails, the value added is whatever ParseToDefaultUnit left in wynik.
-            BraroraUnit.ParseToDefaultUnit(textBoxUn.Text + ((ColumnSetup)labelUn.Tag).prefix.ToString() + ((ColumnSetup)labelUn.Tag).unit.ToString(), out wynik);
+            // receives the value in the default unit whatever prefix the column displays.
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUn.Text + ((ColumnSetup)labelUn.Tag).prefix.ToString() + ((ColumnSetup)labelUn.Tag).unit.ToString(), out wynik))
+                dict.Add("TAB_Un", wynik);
 
-            dict.Add("TAB_Un", wynik);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUo.Text + ((ColumnSetup)labelUo.Tag).prefix.ToString() + ((ColumnSetup)labelUo.Tag).unit.ToString(), out wynik))
+                dict.Add("TAB_Uo", wynik);
 
-            BraroraUnit.ParseToDefaultUnit(textBoxUo.Text + ((ColumnSetup)labelUo.Tag).prefix.ToString() + ((ColumnSetup)labelUo.Tag).unit.ToString(), out wynik);
-            dict.Add("TAB_Uo", wynik);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).prefix.ToString() + ((ColumnSetup)labelUl.Tag).unit.ToString(), out wynik))
+                dict.Add("TAB_Ul", wynik);
 
-            BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).prefix.ToString() + ((ColumnSetup)labelUl.Tag).unit.ToString(), out wynik);
-            dict.Add("TAB_Ul", wynik);
-
-            BraroraUnit.ParseToDefaultUnit(textBoxKo.Text + ((ColumnSetup)labelKo.Tag).prefix.ToString() + ((ColumnSetup)labelKo.Tag).unit.ToString(), out wynik);
-            dict.Add("TAB_Ko", wynik);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxKo.Text + ((ColumnSetup)labelKo.Tag).prefix.ToString() + ((ColumnSetup)labelKo.Tag).unit.ToString(), out wynik))
+                dict.Add("TAB_Ko", wynik);
 
             // The time combo's display text is parsed on its own, with no prefix or unit from
             // labelta.Tag appended.
-            BraroraUnit.ParseToDefaultUnit(textBoxta.Text, out wynik);
-            dict.Add("TAB_ta", wynik);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxta.Text, out wynik))
+                dict.Add("TAB_ta", wynik);
 
             dict.Add("TAB_TypSieci", comboBoxTypScieci.Text);
            

@@ -60,8 +60,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 // The label's Tag must already hold a ColumnSetup (set by PrepareLabelParameter),
                 // or this cast fails; the designer Tag is only a string. The column unit is
                 // appended so the typed number is read in that unit and converted to the default
-                // unit. The parse result is ignored, so unparsable text yields 0.
-                BraroraUnit.ParseToDefaultUnit(position.TextBox.Text + ((ColumnSetup)position.Label.Tag).getUnit, out tempValue);
+                // unit; text that does not parse leaves the column out.
+                if (!BraroraUnit.ParseToDefaultUnit(position.TextBox.Text + ((ColumnSetup)position.Label.Tag).getUnit, out tempValue))
+                    continue;
 
                 // Add throws on a repeated column name, so each ColumnName may appear only once in
                 // the list.

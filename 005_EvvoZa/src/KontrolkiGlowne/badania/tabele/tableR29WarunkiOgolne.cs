@@ -42,10 +42,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
             decimal value;
             // The unit is appended so the parser can convert the text to the default unit before
             // it is stored in the row.
-            BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out value);
-            newRowColumn.Add("TAB_Ra", value);
-            BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out value);
-            newRowColumn.Add("TAB_Uiso", value);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out value))
+                newRowColumn.Add("TAB_Ra", value);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out value))
+                newRowColumn.Add("TAB_Uiso", value);
             return (newRowColumn);
         }
         internal override string GetValueAsString() {

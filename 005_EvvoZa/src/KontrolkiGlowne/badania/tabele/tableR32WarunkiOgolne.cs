@@ -96,12 +96,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
             decimal tmpDecimal;
 
-            // If parsing fails, the returned value is whatever the parse leaves in tmpDecimal, and
-            // it is still added to the result.
-            BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((EvvoZa.DastawcyDanych.Protocol.ColumnSetup)this.labelRaPV.Tag).getUnit, out tmpDecimal);
-            result.Add("TAB_RaPV", tmpDecimal);
-            BraroraUnit.ParseToDefaultUnit(this.textBoxUiso.Text + ((EvvoZa.DastawcyDanych.Protocol.ColumnSetup)this.labelUiso.Tag).getUnit, out tmpDecimal);
-            result.Add("TAB_Uiso", tmpDecimal);
+            if (BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((EvvoZa.DastawcyDanych.Protocol.ColumnSetup)this.labelRaPV.Tag).getUnit, out tmpDecimal))
+                result.Add("TAB_RaPV", tmpDecimal);
+            if (BraroraUnit.ParseToDefaultUnit(this.textBoxUiso.Text + ((EvvoZa.DastawcyDanych.Protocol.ColumnSetup)this.labelUiso.Tag).getUnit, out tmpDecimal))
+                result.Add("TAB_Uiso", tmpDecimal);
 
             return result;
         }

@@ -51,8 +51,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             Dictionary<string, object> value = new Dictionary<string, object>();
             decimal kwota;
-            BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).getUnit, out kwota);
-            value.Add("TAB_Ul", kwota);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUl.Text + ((ColumnSetup)labelUl.Tag).getUnit, out kwota))
+                value.Add("TAB_Ul", kwota);
             // The earthing system is stored as its display text.
             value.Add("TAB_TypSieci", comboBoxTypScieci.Text);
             return value;
