@@ -53,11 +53,11 @@ namespace EvvoZa
             // Painting is suspended while the start control is added so the form does not flicker
             // through partial layouts.
             this.SuspendPaint();
-            startControlClass kcst = new startControlClass();
-            kcst.Dock = DockStyle.Fill;
-            this.Controls.Add(kcst);
+            startControlClass ekranStartowy = new startControlClass();
+            ekranStartowy.Dock = DockStyle.Fill;
+            this.Controls.Add(ekranStartowy);
             // Index 0 puts the new control in front, above other docked controls.
-            this.Controls.SetChildIndex(kcst, 0);
+            this.Controls.SetChildIndex(ekranStartowy, 0);
             Application.DoEvents();
             this.ResumePaint();
             Refresh();

@@ -1705,30 +1705,30 @@ namespace EvvoZa.Wydruk
 						}
 						// When the count is missing or not an integer, no points are printed and
 						// the section is skipped.
-						if (int.TryParse(GetString(dane, "ChargingPointsCount.Value", "---"), out var gaz))
+						if (int.TryParse(GetString(dane, "ChargingPointsCount.Value", "---"), out var liczbaPunktow))
 						{
 							if (lastI == -1)
 							{
 								title2.text = Program.interfaceLang.ReadStringFromValue("ControlZalacznikelv", "pagePlugPointers", "Text", "pagePlugPointers").Replace('\n', ' ');
 								PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, title2);
 								PrintInstruction.CursorY += 10f;
-								warotsc.text = Program.interfaceLang.ReadString("ControlZalacznikelv", "labelChargingPointsCount", "labelChargingPointsCount") + "  " + gaz.ToString();
+								warotsc.text = Program.interfaceLang.ReadString("ControlZalacznikelv", "labelChargingPointsCount", "labelChargingPointsCount") + "  " + liczbaPunktow.ToString();
 								PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X + 10f, PrintInstruction.CursorY, warotsc);
 								PrintInstruction.CursorY += 10f;
 								lastI = 0;
 							}
 							// Each point needs 150 px. On a page break, lastI records the point to
 							// restart from, so no point is printed twice.
-							for (int gazx = lastI; gazx < gaz; gazx++)
+							for (int nrPunktu = lastI; nrPunktu < liczbaPunktow; nrPunktu++)
 							{
 								if (!CalculateFreeSpace(150))
 								{
-									lastI = gazx;
+									lastI = nrPunktu;
 									return false;
 								}
 								// Points are stored under keys numbered from 0 but printed
 								// numbered from 1.
-								PrintInstruction.CursorY = PrintelectrikParameterForPoint(GetString(dane, "elv_point_properties_control_" + gazx, ""), gazx + 1);
+								PrintInstruction.CursorY = PrintelectrikParameterForPoint(GetString(dane, "elv_point_properties_control_" + nrPunktu, ""), nrPunktu + 1);
 								PrintInstruction.CursorY += 10f;
 							}
 						}

@@ -1000,19 +1000,19 @@ namespace EvvoZa.DastawcyDanych.Protocol
                 int w = Program.interfaceLang.langfile.GetSectionItemsCount(Name);
                 for (int i = 0; i < w; i++)
                 {
-                    DataRow ss0 = odp.NewRow();
+                    DataRow wiersz = odp.NewRow();
                     Dictionary<string, string> ss = Program.interfaceLang.langfile.ReadeAllValues(Name, i);
                     if (ss != null)
                     {
                         // Key is the item's position in the language section (0, 1, 2 ...), so
                         // stored cell values are positions, not texts.
-                        ss0["Key"] = i;
-                        ss0["Value"] = ss["value"];
+                        wiersz["Key"] = i;
+                        wiersz["Value"] = ss["value"];
                         if (ss.ContainsKey("description"))
                         {
-                            ss0["Description"] = ss["description"];
+                            wiersz["Description"] = ss["description"];
                         }
-                        odp.Rows.Add(ss0);
+                        odp.Rows.Add(wiersz);
                     }
                 }
                 tabeleComboBox.Add(Name, odp);
@@ -2183,8 +2183,8 @@ namespace EvvoZa.DastawcyDanych.Protocol
             for (int i = 0; i < dzieci.Length; i++)
             {
                 GetUwagiDlaObiektu((ProtocolClassTree.TreeObject)dzieci[i].Tag, tabelaUwagi, tabele);
-                var nody = Program.protokol.ObiectTree.GetNodsChildFor(((ProtocolClassTree.TreeObject)dzieci[i].Tag).TREk_1_ID);
-                AnalizeUwagiForChildren(nody, tabelaUwagi, tabele);
+                var dzieciWezla = Program.protokol.ObiectTree.GetNodsChildFor(((ProtocolClassTree.TreeObject)dzieci[i].Tag).TREk_1_ID);
+                AnalizeUwagiForChildren(dzieciWezla, tabelaUwagi, tabele);
             }
         }
 

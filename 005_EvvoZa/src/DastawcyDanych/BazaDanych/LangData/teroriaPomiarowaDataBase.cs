@@ -53,10 +53,10 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.LangData
 
 
 
-            var fib = ProtocolClassTableAndElements.GetOnlyTable();
-            for (int i = 0; i < fib.Length; i++)
+            var tabele = ProtocolClassTableAndElements.GetOnlyTable();
+            for (int i = 0; i < tabele.Length; i++)
             {
-                switch (fib[i])
+                switch (tabele[i])
                 {
                     // These tables share a description PDF with another table's row, so they get
                     // no row of their own. Their names are appended to that row below.
@@ -72,11 +72,11 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.LangData
                 }
 
                 DataRow dr = dtResult.NewRow();
-                dr["COL_Print"] = this.GetPrint(fib[i]);
-                dr["COL_Type"] = fib[i];
+                dr["COL_Print"] = this.GetPrint(tabele[i]);
+                dr["COL_Type"] = tabele[i];
 
 
-                switch (fib[i])
+                switch (tabele[i])
                 {
                    
                     case TableAndElements.TableR01:
@@ -92,18 +92,18 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.LangData
                         dr["COL_TableName"] = $"{Program.Lang.ReadString("TableAndElements", "TableR20", "TableR20")}\n{Program.Lang.ReadString("TableAndElements", "TableR21", "TableR21")}";
                         break;
                     default:
-                        dr["COL_TableName"] = Program.Lang.ReadString("TableAndElements", fib[i].ToString(), fib[i].ToString());
+                        dr["COL_TableName"] = Program.Lang.ReadString("TableAndElements", tabele[i].ToString(), tabele[i].ToString());
                         break;
 
                 }
 
                 // _path is concatenated directly, so it must end with a directory separator.
-                var uri = this._path + fib[i].ToString() + ".pdf";
+                var uri = this._path + tabele[i].ToString() + ".pdf";
                 if (File.Exists(uri) == true)
                     dr["COL_CustomFile"] = uri;
 
                 // COL_Fabrical is left as DBNull, not false, when no built-in PDF exists.
-                if (Zasoby.ExistsTeoriaPomiarowa(fib[i].ToString()))
+                if (Zasoby.ExistsTeoriaPomiarowa(tabele[i].ToString()))
                     dr["COL_Fabrical"] = true;
 
                 dtResult.Rows.Add(dr);

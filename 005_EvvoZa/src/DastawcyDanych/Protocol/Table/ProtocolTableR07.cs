@@ -124,13 +124,13 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                         {
                             // A reading that does not parse is skipped, so it neither fails the
                             // row nor turns a '0' into '1'.
-                            if (!decimal.TryParse(tmp.TrimStart('>', '<'), out decimal xxx)) continue;
-                            testValue = xxx;
+                            if (!decimal.TryParse(tmp.TrimStart('>', '<'), out decimal odczyt)) continue;
+                            testValue = odczyt;
                         }
                         else
                         {
-                            if (!decimal.TryParse(dane[pola[i]].ToString(), out decimal xxx)) continue;
-                            testValue = xxx;
+                            if (!decimal.TryParse(dane[pola[i]].ToString(), out decimal odczyt)) continue;
+                            testValue = odczyt;
                         }
                     }
                     else if (rowIndex > -1)
@@ -138,20 +138,20 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                         object cell = ValueNeed(rowIndex, pola[i]);
                         if (cell == null) continue;
                         // A stored cell may already hold a decimal, which is used without parsing.
-                        if (cell is decimal xxx) testValue = xxx;
+                        if (cell is decimal odczyt) testValue = odczyt;
                         else
                         {
 
                             string tmp = cell.ToString().Trim();
                             if (tmp.StartsWith(">") || tmp.StartsWith("<"))
                             {
-                                if (!decimal.TryParse(tmp.TrimStart('>', '<'), out decimal xxx2)) continue;
-                                testValue = xxx2;
+                                if (!decimal.TryParse(tmp.TrimStart('>', '<'), out decimal odczytZTekstu)) continue;
+                                testValue = odczytZTekstu;
                             }
                             else
                             {
-                                if (!decimal.TryParse(cell.ToString(), out decimal xxx2)) continue;
-                                testValue = xxx2;
+                                if (!decimal.TryParse(cell.ToString(), out decimal odczytZTekstu)) continue;
+                                testValue = odczytZTekstu;
                             }
                         }
                     }

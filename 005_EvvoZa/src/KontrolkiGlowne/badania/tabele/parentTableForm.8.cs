@@ -431,9 +431,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     else
                     {
                         // Without a current row, the grid is rebuilt to the table's row count.
-                        int wew = protocolTable.ReLoadRow();
+                        int liczbaWierszy = protocolTable.ReLoadRow();
                         dataGridView.Rows.Clear();
-                        dataGridView.Rows.Add(wew);
+                        dataGridView.Rows.Add(liczbaWierszy);
                     }
                 }
                 else

@@ -348,12 +348,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         // rows as one insert, and then a title row is copied. Example: for
                         // selected rows 4, 5 and 6, with 5 a title row, row 4 is inserted at 7,
                         // the title at 8, and row 6 at 9.
-                        for (int fff = 0; fff < wierszeZ.Count; fff++)
+                        for (int pozycja = 0; pozycja < wierszeZ.Count; pozycja++)
                         {
-                            long rt = (long)protocolTable.ValueNeed(wierszeZ[fff], protocolTable.SpecyficzneKolumny.ColumnNameRowTyp);
+                            long rt = (long)protocolTable.ValueNeed(wierszeZ[pozycja], protocolTable.SpecyficzneKolumny.ColumnNameRowTyp);
                             if (rt == 1)//znajdź wszystkie wierszew które są DataRow a następnie dodaj je kmendami insert lub add
                                 razem++;
-                            if ((rt == 2) | (fff == wierszeZ.Count - 1))//napotkano wiersz tytułowy
+                            if ((rt == 2) | (pozycja == wierszeZ.Count - 1))//napotkano wiersz tytułowy
                             {
                                 if (razem > 0)
                                 {
@@ -405,8 +405,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                         noweDane = protocolTable.DictionaryForTitleRowOnEnd(null);
                                     else
                                         noweDane = protocolTable.DictionaryForTitleRowOnBefore(insertEnd, null);
-                                    noweDane.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dataGridView.Rows[wierszeZ[fff]].Cells[protocolTable.SpecyficzneKolumny.ColumnTitleText].Value.ToString());
-                                    noweDane.Add(protocolTable.SpecyficzneKolumny.ColumnSymbol, dataGridView.Rows[wierszeZ[fff]].Cells[protocolTable.SpecyficzneKolumny.ColumnSymbol].Value.ToString());
+                                    noweDane.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dataGridView.Rows[wierszeZ[pozycja]].Cells[protocolTable.SpecyficzneKolumny.ColumnTitleText].Value.ToString());
+                                    noweDane.Add(protocolTable.SpecyficzneKolumny.ColumnSymbol, dataGridView.Rows[wierszeZ[pozycja]].Cells[protocolTable.SpecyficzneKolumny.ColumnSymbol].Value.ToString());
                                     protocolTable.InsertDataRow(null, noweDane, undoText);
                                     protocolTable.ReLoadRow();
                                     razem++;

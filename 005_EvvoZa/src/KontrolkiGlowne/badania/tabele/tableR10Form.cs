@@ -71,9 +71,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 dane.dane =TransformEsonelToOldFormat(dane.dane,protocolTable.TypProtokolu);//transform Esonel
             }
-            // telewizja //  grupy importu
-            var rytm = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
-            if (rytm?.Count > 0 && dane.dane.Count > 0)
+            // grupy importu
+            var powiazaniaKolumn = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
+            if (powiazaniaKolumn?.Count > 0 && dane.dane.Count > 0)
             {
                 dataGridView.SuspendLayout(); //wylaczamy grafike
                 this.Cursor = Cursors.WaitCursor;
@@ -113,27 +113,27 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         }
                         else
                         {
-                            // Each rytm entry maps a table column (Key) to one or more meter
+                            // Each powiazaniaKolumn entry maps a table column (Key) to one or more meter
                             // fields (Value, split on ';'); for TAB_Symbol all present fields are
                             // joined with "; ", for any other column the last present field wins.
-                            foreach (KeyValuePair<String, String> keyValue in rytm)
+                            foreach (KeyValuePair<String, String> keyValue in powiazaniaKolumn)
                             {
                                 String keyValue2;
                                  keyValue2 = null;
-                                    var uszy = keyValue.Value.Split(';');
-                                    for (int y = 0; y < uszy.Length; y++)
+                                    var kluczeMiernika = keyValue.Value.Split(';');
+                                    for (int y = 0; y < kluczeMiernika.Length; y++)
                                     {
-                                        if (dane.dane[e].ContainsKey(uszy[y]))
+                                        if (dane.dane[e].ContainsKey(kluczeMiernika[y]))
                                         {
                                             if (keyValue.Key == "TAB_Symbol")
                                             {
                                                 if (keyValue2 == null)
-                                                    keyValue2 = dane.dane[e][uszy[y]];
+                                                    keyValue2 = dane.dane[e][kluczeMiernika[y]];
                                                 else
-                                                    keyValue2 = keyValue2 + "; " + dane.dane[e][uszy[y]];
+                                                    keyValue2 = keyValue2 + "; " + dane.dane[e][kluczeMiernika[y]];
                                             }
                                             else
-                                                keyValue2 = dane.dane[e][uszy[y]];
+                                                keyValue2 = dane.dane[e][kluczeMiernika[y]];
                                         }
                                     }
                                 // A column is only touched when the meter supplied a non-empty
@@ -266,9 +266,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 dane.dane = TransformEsonelToOldFormat(dane.dane, protocolTable.TypProtokolu);//transform Esonel
             }
-            // telewizja //  grupy importu
-            var rytm = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
-            if (rytm?.Count > 0 && dane.dane.Count > 0)
+            // grupy importu
+            var powiazaniaKolumn = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
+            if (powiazaniaKolumn?.Count > 0 && dane.dane.Count > 0)
             {
                 dataGridView.SuspendLayout(); //wylaczamy grafike
                     this.Cursor = Cursors.WaitCursor;
@@ -305,23 +305,23 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         
                         else
                         {
-                            foreach (KeyValuePair<String, String> keyValue in rytm)
+                            foreach (KeyValuePair<String, String> keyValue in powiazaniaKolumn)
                             {
                                 String keyValue2 = null;
-                                    var uszy = keyValue.Value.Split(';');
-                                    for (int y = 0; y < uszy.Length; y++)
+                                    var kluczeMiernika = keyValue.Value.Split(';');
+                                    for (int y = 0; y < kluczeMiernika.Length; y++)
                                     {
-                                        if (dane.dane[e].ContainsKey(uszy[y]))
+                                        if (dane.dane[e].ContainsKey(kluczeMiernika[y]))
                                         {
                                             if (keyValue.Key == "TAB_Symbol")
                                             {
                                                 if (keyValue2 == null)
-                                                    keyValue2 = dane.dane[e][uszy[y]];
+                                                    keyValue2 = dane.dane[e][kluczeMiernika[y]];
                                                 else
-                                                    keyValue2 = keyValue2 + "; " + dane.dane[e][uszy[y]];
+                                                    keyValue2 = keyValue2 + "; " + dane.dane[e][kluczeMiernika[y]];
                                             }
                                             else
-                                                keyValue2 = dane.dane[e][uszy[y]];
+                                                keyValue2 = dane.dane[e][kluczeMiernika[y]];
                                         }
                                     }
                                 
@@ -439,9 +439,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 {
                     dane.dane = TransformEsonelToOldFormat(dane.dane, protocolTable.TypProtokolu);//transform Esonel
                 }
-                // telewizja //  grupy importu
-                var rytm = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
-                if (rytm?.Count > 0 && dane.dane.Count > 0)
+                // grupy importu
+                var powiazaniaKolumn = Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(protocolTable.TypProtokolu.ToString(), dane.miernik, "importFrom");
+                if (powiazaniaKolumn?.Count > 0 && dane.dane.Count > 0)
                 {
                     dataGridView.SuspendLayout(); //wylaczamy grafike
                     this.Cursor = Cursors.WaitCursor;
@@ -475,23 +475,23 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     {
 
                         bool paramDodany = false;
-                        foreach (KeyValuePair<String, String> keyValue in rytm)
+                        foreach (KeyValuePair<String, String> keyValue in powiazaniaKolumn)
                         {
                             String keyValue2 = null;
-                                var uszy = keyValue.Value.Split(';');
-                                for (int y = 0; y < uszy.Length; y++)
+                                var kluczeMiernika = keyValue.Value.Split(';');
+                                for (int y = 0; y < kluczeMiernika.Length; y++)
                                 {
-                                    if (dane.dane[e].ContainsKey(uszy[y]))
+                                    if (dane.dane[e].ContainsKey(kluczeMiernika[y]))
                                     {
                                         if (keyValue.Key == "TAB_Symbol")
                                         {
                                             if (keyValue2 == null)
-                                                keyValue2 = dane.dane[e][uszy[y]];
+                                                keyValue2 = dane.dane[e][kluczeMiernika[y]];
                                             else
-                                                keyValue2 = keyValue2 + "; " + dane.dane[e][uszy[y]];
+                                                keyValue2 = keyValue2 + "; " + dane.dane[e][kluczeMiernika[y]];
                                         }
                                         else
-                                            keyValue2 = dane.dane[e][uszy[y]];
+                                            keyValue2 = dane.dane[e][kluczeMiernika[y]];
                                     }
                                 }
                            

@@ -66,7 +66,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             // Temperature and humidity go back as raw strings, while the two resistances go back
             // as decimals in the base unit.
-            Dictionary<string, object> trrr = new Dictionary<string, object> {
+            Dictionary<string, object> wartosci = new Dictionary<string, object> {
                 { "TAB_Temp",textBoxTemp.Text},
                 { "TAB_Wetness",textBoxWilg.Text},
             };
@@ -75,12 +75,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // The unit text is appended so ParseToDefaultUnit can scale the number from the
             // column's prefix back to the base unit.
             if (BraroraUnit.ParseToDefaultUnit(textBoxRaMIN.Text + (labelRaMIN.Tag as ColumnSetup).getUnit, out temp))
-                trrr.Add("TAB_RaMIN", temp);
+                wartosci.Add("TAB_RaMIN", temp);
 
             if (BraroraUnit.ParseToDefaultUnit(textBoxRaMAX.Text + (labelRaMAX.Tag as ColumnSetup).getUnit, out temp))
-                trrr.Add("TAB_RaMAX", temp);
+                wartosci.Add("TAB_RaMAX", temp);
 
-            return trrr;
+            return wartosci;
         }
 
         internal override string GetValueAsString()
