@@ -91,7 +91,7 @@ namespace EvvoZa.Tests
             return protokol;
         }
 
-        // J1: the first start creates the program's databases in the data folder, the
+        // The first start creates the program's databases in the data folder, the
         // language ones under PL, and fills the dictionaries from Data\PL\dictionary.xml.
         [Fact]
         public void FirstStartCreatesTheProgramDatabases()
@@ -109,7 +109,7 @@ namespace EvvoZa.Tests
 
         private static string defaultSettingSQLiteFile => EvvoZa.DastawcyDanych.BazaDanych.defaultSettingSQLite.fileName;
 
-        // J16: each edit is an undo point; undoing takes them back one at a time, newest first.
+        // Each edit is an undo point; undoing takes them back one at a time, newest first.
         [Fact]
         public void UndoTakesTheEditsBackStepByStep()
         {

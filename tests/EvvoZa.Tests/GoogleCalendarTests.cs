@@ -32,7 +32,7 @@ namespace EvvoZa.Tests
             new GoogleEvent { Name = name, Date = date.ToString(), Location = "Kraków, ul. Długa 1", Description = "Protokol_12.pe6" };
 
         /// <summary>
-        /// J48 with the calendar: a Google Calendar task added in the schedule becomes an event with
+        /// With the calendar: a Google Calendar task added in the schedule becomes an event with
         /// its title, place and date and keeps the event's id; editing the task changes the event,
         /// deleting it removes the event; an event put on the calendar comes into the schedule once.
         /// </summary>

@@ -112,7 +112,7 @@ namespace EvvoZa.Tests
         }
 
         /// <summary>
-        /// J6/J9/J7 on Drive: "New" on Google Drive makes the protocol and puts it into the chosen
+        /// New, Save and Open on Drive: "New" on Google Drive makes the protocol and puts it into the chosen
         /// Drive folder; Save sends the edit over that Drive file; "Open" from Google Drive brings
         /// the edit back, and a save then goes over the same Drive file, whose copy the recent list
         /// opens.
@@ -182,7 +182,7 @@ namespace EvvoZa.Tests
         }
 
         /// <summary>
-        /// J15 on Drive: the backup of the program's data goes to Google Drive, and restoring takes
+        /// Backup on Drive: the backup of the program's data goes to Google Drive, and restoring takes
         /// it from there back over the data folder.
         /// </summary>
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace EvvoZa.Tests
 {
-    // Opening an old protocol (J8): a .pe5 file of Telbetor PE5 is converted by
+    // Opening an old protocol: a .pe5 file of Telbetor PE5 is converted by
     // PE5toPE6ConverterProtocol into a .pe6 beside it, which the main window then opens.
     public class MetersPE5ProtocolTests : IClassFixture<StartFixture>, IDisposable
     {

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace EvvoZa.Tests
 {
-    // Measurements from a meter (J33): the ribbon's "meter" button opens the reader window (the
+    // Measurements from a meter: the ribbon's "meter" button opens the reader window (the
     // Reader5 stand-in reads what the meter would send from a file); what is chosen there goes
     // through ClassDaneZMiernikaDostawca into the open table, and a meter's memory is built into
     // the protocol. Which meter keys land in which table columns is set by the shipped links

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace EvvoZa.Tests
 {
-    // Data from an electrical schematic (J34): the ribbon's "schematic" button opens
+    // Data from an electrical schematic: the ribbon's "schematic" button opens
     // frmImportFromSchematic; a schematic file (read by the Schematic2FilesImport stand-in: lines
     // "symbol;point;value") is loaded and the chosen elements go into the open table.
     public class MetersSchematicTests : IClassFixture<StartFixture>, IDisposable

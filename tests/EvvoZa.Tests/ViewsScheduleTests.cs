@@ -56,7 +56,7 @@ namespace EvvoZa.Tests
             }
         }
 
-        /// <summary>J49: the next-test date just typed in the definitions is the new task's date.</summary>
+        /// <summary>The next-test date just typed in the definitions is the new task's date.</summary>
         [Fact]
         public void NextTestDateTypedInTheDefinitionsIsTheTaskDate()
         {

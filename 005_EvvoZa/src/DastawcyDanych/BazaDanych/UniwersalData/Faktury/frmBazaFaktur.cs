@@ -3,7 +3,7 @@ using EvvoZa.KontrolkiGlowne.statystykiFaktury;
 namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Faktury
 {
     /// <summary>
-    /// The invoices window. The first commit holds no invoice records beyond the counts an invoice
+    /// The invoices window. The program keeps no invoice records beyond the counts an invoice
     /// is made from, so it shows those counts for the open protocol.
     /// </summary>
     public class frmBazaFaktur : frmStatystyki
