@@ -124,8 +124,7 @@ namespace Reader5
             bool can = any && (CzyMoznaWyslacDane?.Invoke() ?? false);
             buttonDodaj.Enabled = buttonWstaw.Enabled = buttonNadpisz.Enabled = buttonKopiujKomorki.Enabled = can;
             int l1 = -1, l3 = -1;
-            bool autoIso = false;
-            CzyMoznaWyslacDaneFazowe?.Invoke(out l1, out l3, out autoIso);
+            CzyMoznaWyslacDaneFazowe?.Invoke(out l1, out l3, out _);
             buttonFaza1.Enabled = buttonFaza2.Enabled = buttonFaza3.Enabled = any && l1 > 0;
             button3Fazy.Enabled = any && l3 > 0;
             buttonBuildProtocol.Enabled = protocol != null;

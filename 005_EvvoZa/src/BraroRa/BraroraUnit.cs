@@ -158,9 +158,7 @@ namespace EvvoZa
             // The panels glue a column's prefix and unit to the text, and a column without them
             // gives "NaN" ("230NaNV" is 230 V).
             text = text?.Replace(EnumPrefix.NaN.ToString(), "");
-            EnumUnit u;
-            EnumPrefix p;
-            if (TryParse(text, out value, out u, out p))
+            if (TryParse(text, out value, out _, out EnumPrefix p))
             {
                 value = ConvertFromTo(value, p, EnumPrefix.NaN);
                 return true;

@@ -278,8 +278,7 @@ namespace EvvoZa.KontrolkiGlowne
 				undoString = null;
 			}
 			else {
-				var s2 = new Schematic2Import.Import(file);
-				var img = s2.DiagramPreview;
+				var img = new Schematic2Import.Import(file).DiagramPreview;
 				AddNewImage(img, file);
 			}
 		}
@@ -566,8 +565,7 @@ namespace EvvoZa.KontrolkiGlowne
 					if (prevDt != currDt) {
 						Cursor = Cursors.WaitCursor;
 						if (MyKryptonMessageBox.Show(this, Program.Lang.ReadString(Name, "confirmReloadFileAfterEdit", "confirmReloadFileAfterEdit"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
-							var s2 = new Schematic2Import.Import(tempPath);
-							var img = s2.DiagramPreview;
+							var img = new Schematic2Import.Import(tempPath).DiagramPreview;
 							img = BraroRaTools.ResizeProportionalImage(img, new Size(ThumbnailWidth, ThumbnailHeight));
 							// The edited temp file is stored again under the attachment's existing
 							// name and description.

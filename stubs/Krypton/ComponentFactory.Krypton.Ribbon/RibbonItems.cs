@@ -140,7 +140,7 @@ namespace ComponentFactory.Krypton.Ribbon
         internal override Control BuildView(GroupItemSize size)
         {
             _viewSize = size;
-            ButtonBase b = _type == GroupButtonType.Check ? new CheckBox { Appearance = Appearance.Button, AutoCheck = false } : (ButtonBase)new Button();
+            ButtonBase b = _type == GroupButtonType.Check ? new CheckBox { Appearance = Appearance.Button, AutoCheck = false } : new Button();
             b.AutoSize = true; b.FlatStyle = FlatStyle.Flat; b.Margin = new Padding(1); b.Tag = this;
             b.FlatAppearance.BorderSize = 0;
             b.FlatAppearance.CheckedBackColor = SystemColors.GradientActiveCaption;

@@ -488,8 +488,7 @@ namespace BraroRa.Wydruki
 
         internal static float PrintStaticTable(List<DataGridViewColumn> kolumny, DataTable tabela, Dictionary<string, string[]> comboboxes, float x, float y, float width)
         {
-            int last;
-            return PrintStaticTable2(kolumny, tabela, comboboxes, x, y, width, -1f, 0, out last);
+            return PrintStaticTable2(kolumny, tabela, comboboxes, x, y, width, -1f, 0, out _);
         }
 
         /// <summary>

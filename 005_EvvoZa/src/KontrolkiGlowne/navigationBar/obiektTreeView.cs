@@ -143,7 +143,7 @@ namespace EvvoZa.KontrolkiGlowne.navigationBar
 
         private void treeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(e.Label) || !(e.Node.Tag is ProtocolClassTree.TreeObject obiekt))
+            if (string.IsNullOrWhiteSpace(e.Label) || !(e.Node.Tag is ProtocolClassTree.TreeObject))
             {
                 e.CancelEdit = true;
                 return;

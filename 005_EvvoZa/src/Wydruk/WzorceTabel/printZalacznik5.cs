@@ -22,8 +22,7 @@ namespace EvvoZa.Wydruk
 
         internal printZalacznik5(long idElement)
         {
-            ProtocolTableE protocol = new ProtocolTableE(idElement);
-            tabela = protocol.ReLoadRowDataSource();
+            tabela = new ProtocolTableE(idElement).ReLoadRowDataSource();
             SpecificColumnNameClass specyficzne = new SpecificColumnNameClass(TableAndElements.ZalacznikE);
             DodajKolumne("TAB_Name", 30);
             DodajKolumne("TAB_Description", 60);

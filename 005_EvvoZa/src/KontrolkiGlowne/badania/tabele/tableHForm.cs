@@ -37,8 +37,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // As in table2016Form: a tall header for the long captions, fonts rebuilt from fixed
             // base sizes times zoom so repeated calls do not compound.
             dataGridView.ColumnHeadersHeight = Convert.ToInt32(4 * BraroRaTools.ConvertToPixelY(4) * zoom);
-            ustawieniaStylu.CzcionkaNaglowka = new Font(ustawieniaStylu.CzcionkaNaglowka.FontFamily, (float)BraroRaTools.ConvertToPixelY(1.5), FontStyle.Regular);
-            ustawieniaStylu.CzcionkaPomiarow = new Font(ustawieniaStylu.CzcionkaPomiarow.FontFamily, (float)BraroRaTools.ConvertToPixelY(1.5), FontStyle.Regular);
+            ustawieniaStylu.CzcionkaNaglowka = new Font(ustawieniaStylu.CzcionkaNaglowka.FontFamily, BraroRaTools.ConvertToPixelY(1.5), FontStyle.Regular);
+            ustawieniaStylu.CzcionkaPomiarow = new Font(ustawieniaStylu.CzcionkaPomiarow.FontFamily, BraroRaTools.ConvertToPixelY(1.5), FontStyle.Regular);
             dataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             dataGridView.ColumnHeadersDefaultCellStyle.Font = new Font(ustawieniaStylu.CzcionkaNaglowka.Name, ustawieniaStylu.CzcionkaNaglowka.Size * zoom, ustawieniaStylu.CzcionkaNaglowka.Style);
             dataGridView.ColumnHeadersDefaultCellStyle.ForeColor = ustawieniaStylu.KolorNaglowkaText;
