@@ -183,7 +183,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                 {
                     new EventReminder() {Method = "email", Minutes = googleEvent.Reminders?.FirstOrDefault()?.Minutes},
                     new EventReminder() {Method = "popup", Minutes = 10},
-                }
+                }.Where(r => r.Minutes != null).ToArray()
             };
 
             return newEvent;
@@ -209,6 +209,9 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
         /// <param name="email">Email pro poslání notifikace</param>
         public void UploadEvent(GoogleEvent googleEvent, string email = "")
         {
+            if (CalendarService == null) 
+                return;
+
             // An address that fails validation is dropped, so the event is created without an
             // attendee and without notifications.
             email = Helpers.IsValidEmail(email) ? email : "";
