@@ -374,18 +374,18 @@ namespace BraroRa.Wydruki
                 FabricalStylInitialise();
                 return;
             }
-            // A missing font-style value defaults to 0, which is FontStyle.Regular. Only the style
+            // A missing font-style value keeps the current style of the font. Only the style
             // is taken from the settings; family and size stay as they are. A missing colour keeps
             // the current field value, because that value is passed as the default.
-            CzcionkaNaglowka = new Font(CzcionkaNaglowka, (FontStyle)Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableHeaderRowFontStyle.ToString(), 0));
+            CzcionkaNaglowka = new Font(CzcionkaNaglowka, (FontStyle)Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableHeaderRowFontStyle.ToString(), (int)CzcionkaNaglowka.Style));
             // Colours are stored as signed ARGB integers. For example, Color.Silver is 0xFFC0C0C0,
             // stored as -4144960.
             KolorNaglowkaText = Color.FromArgb(Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableHeaderRowTextColor.ToString(), KolorNaglowkaText.ToArgb()));
             KolorNagowkaTlo = Color.FromArgb(Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableHeaderRowBackgroundColor.ToString(), KolorNagowkaTlo.ToArgb()));
-            CzcionkaTytul = new Font(CzcionkaTytul, (FontStyle)Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTitleRowFontStyle.ToString(), 0));
+            CzcionkaTytul = new Font(CzcionkaTytul, (FontStyle)Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTitleRowFontStyle.ToString(), (int)CzcionkaTytul.Style));
             KolorTitleText = Color.FromArgb(Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTitleRowTextColor.ToString(), KolorTitleText.ToArgb()));
             KolorTitleTlo = Color.FromArgb(Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTitleRowBackgroundColor.ToString(), KolorTitleTlo.ToArgb()));
-            CzcionkaPomiarow = new Font(CzcionkaPomiarow, (FontStyle)Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTestRowOKFontStyle.ToString(), 0));
+            CzcionkaPomiarow = new Font(CzcionkaPomiarow, (FontStyle)Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTestRowOKFontStyle.ToString(), (int)CzcionkaPomiarow.Style));
             KolorPomiarowTextOK = Color.FromArgb(Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTestRowOKTextColor.ToString(), KolorPomiarowTextOK.ToArgb()));
             KolorPomiarowTloOK = Color.FromArgb(Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTestRowOKBackgroundColorColor.ToString(), KolorPomiarowTloOK.ToArgb()));
             KolorPomiarowTextOK = Color.FromArgb(Program.bazaDanych.userProgramSetting.GetIntValue(stylKeySettinName + TableStylElements.TestTableTestRowOKTextColor.ToString(), KolorPomiarowTextOK.ToArgb()));
