@@ -261,6 +261,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
 			{
 				selectedFuseChange(FuseType.NaN, null, null, 0m);
 			}
+			base.DestroyHandle();
 		}
 
 		private void buttonSpecAny1_Click(object sender, EventArgs e)
@@ -326,6 +327,10 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
 					return;
 				}
 				string newProducerName = frmEditFusesProducer.SetProducerNameWindowShow(FindForm(), dataGridViewProducer.Rows[currentCell].Cells["PRO_Name"].Value.ToString());
+				if (string.IsNullOrEmpty(newProducerName))
+				{
+					return;
+				}
 				int pROk_1_ID = Convert.ToInt32(dataGridViewProducer.Rows[currentCell].Cells["PROk_1_ID"].Value);
 				Program.bazaDanych.Bezpieczniki.updateProducer(pROk_1_ID, newProducerName);
 				textBoxProducer_TextChanged(null, null);
@@ -848,7 +853,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Fuses
 				{
 					if (dataGridViewChar.Rows[i].Cells["CHAk_1_ID"].FormattedValue.ToString() == value.ToString())
 					{
-						dataGridViewChar.CurrentCell = dataGridViewChar.Rows[i].Cells["CHAk_1_ID"];
+						dataGridViewChar.CurrentCell = dataGridViewChar.Rows[i].Cells["CHA_Name"];
 						break;
 					}
 				}
