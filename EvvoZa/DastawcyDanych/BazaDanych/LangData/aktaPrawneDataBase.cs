@@ -93,7 +93,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.LangData
                 {
                     // The connection must be released before the file is deleted below, otherwise
                     // File.Delete fails on a locked file.
-                    _connection.Dispose();
+                    _connection.Close();
 
 
                     SQLiteConnection.ClearAllPools();
@@ -125,6 +125,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.LangData
             {
                 Logger.WriteError("aktaPrawneDataBase.RestoreToFabrical: " + ex.Message, true);
             }
+            _connection?.Open();
         }
 
 
@@ -150,7 +151,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.LangData
 
             // Inserting the default Version row on an empty new file runs before any table exists.
             // AddSettings catches that failure and rolls back.
-            this.FillDefaultSetting();
+            if (this.GetSetting("Version") == null)
+                this.FillDefaultSetting();
 
             //czy baza jest aktualna
             if (this.isActual() == false)
