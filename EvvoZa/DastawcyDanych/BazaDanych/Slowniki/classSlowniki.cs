@@ -167,7 +167,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Slowniki
         }
 
         /// <summary>
-        /// Only Dictionary and Wornings are emptied, and KgTable keeps its rows. The call to
+        /// Dictionary, KgTable and Wornings are all emptied. The call to
         /// Defragmentacja at the end commits any transaction opened by the caller.
         /// </summary>
         private void ClearAll()
@@ -179,6 +179,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.Slowniki
             };
             sqlite_cmd.ExecuteNonQuery();
             sqlite_cmd.CommandText = "DELETE FROM `"+WorningsTableName+"`";
+            sqlite_cmd.ExecuteNonQuery();
+            sqlite_cmd.CommandText = "DELETE FROM `KgTable`";
             sqlite_cmd.ExecuteNonQuery();
 
             sqlite_cmd.Dispose();
