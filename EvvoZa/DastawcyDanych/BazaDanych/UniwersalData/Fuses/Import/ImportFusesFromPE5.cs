@@ -99,8 +99,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import
         }
         /// <summary>
         /// The progress maximum counts only Characteristic and Fuses rows, because the other tables
-        /// have no handler and do not move the bar. The counter i still grows on their rows,
-        /// though.
+        /// have no handler and do not move the bar. The counter i likewise grows only on rows
+        /// that have a handler.
         /// </summary>
         private void ImportFusesFromPE5ToPE6(ref SQLiteConnection sqliteConnection)
         {
@@ -126,7 +126,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses.Import
                             if (importProgressView.buttonPressed) { breakByUser = true; break; }
                             System.Action operation = GetOperationType(table);
                             operation?.Invoke();
-                            i++;
+                            if (operation != null) i++;
                         }
                     }
                 }
