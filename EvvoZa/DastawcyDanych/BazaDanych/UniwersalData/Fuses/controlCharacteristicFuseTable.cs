@@ -200,8 +200,8 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses
 
                 // SelectionChanged is detached while the data source and current cell are
                 // replaced, so that rebinding does not fire the handler once per intermediate row;
-                // it is attached again at the end of the try block, after the detail grid has been
-                // reloaded once by hand.
+                // it is attached again in the finally block, after the detail grid has been
+                // reloaded once by hand, so it also happens after an error.
                 dataGridViewCharacteristic.SelectionChanged -= dataGridViewCharacteristic_SelectionChanged;
                 dataGridViewCharacteristic.DataSource = Program.bazaDanych?.Bezpieczniki?.getCharacteristicList(typ);
                 // A non-negative id asks for that characteristic to be reselected after reloading;
@@ -234,13 +234,17 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses
                     }
                 }
                 LoadCharacteristicDetail(GetCurrentSelectedCharacteristicID(), FuseType.NaN);
-                dataGridViewCharacteristic.SelectionChanged += dataGridViewCharacteristic_SelectionChanged;
             }
             catch (Exception ex)
             {
-                // If anything above throws after the detach, the handler is not reattached, and
-                // later clicks in the list no longer refresh the buttons or the detail grid.
+                // If anything above throws, the error is logged and the handler is still
+                // reattached below, so later clicks keep refreshing the buttons and detail grid.
                 Logger.LogError("controlCharacteristicFuseTable.LoadCharacteristicList " + ex.Message + " + " + ex.StackTrace);
+            }
+            finally
+            {
+                dataGridViewCharacteristic.SelectionChanged -= dataGridViewCharacteristic_SelectionChanged;
+                dataGridViewCharacteristic.SelectionChanged += dataGridViewCharacteristic_SelectionChanged;
             }
         }
 
