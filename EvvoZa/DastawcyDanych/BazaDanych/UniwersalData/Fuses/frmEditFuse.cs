@@ -47,9 +47,9 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData.Fuses {
 
         private void frmEditFuse_Shown(object sender, EventArgs e) {
             Program.FixDisplay(this);
-            // OK starts disabled even when editing and is only re-enabled by the checks that run
-            // after the name changes or the characteristic list changes.
-            this.buttonOK.Enabled = false;
+            // OK starts from the same checks that run after the name changes or the
+            // characteristic list changes, so a loaded fuse can be saved as it is.
+            this.kryptonTextBox1_TextChanged(null, null);
             this.textBoxName.Select();
         }
 
