@@ -98,15 +98,11 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
         }
         private void AddColumnToTable(string tableName, string columnName)
         {
-            // The using block disposes the shared connection when the ALTER finishes, so after a
-            // column is added _connection is no longer open for the later calls on this instance.
-            using (_connection)
+            // The shared connection is already open and stays open after the ALTER finishes, so
+            // later calls on this instance can keep using _connection.
+            using (var command = new SQLiteCommand($@"alter table [{tableName}] add [{columnName}] TEXT", this._connection))
             {
-                this._connection.Open();
-                using (var command = new SQLiteCommand($@"alter table [{tableName}] add [{columnName}] TEXT", this._connection))
-                {
-                    command.ExecuteNonQuery();
-                }
+                command.ExecuteNonQuery();
             }
         }
         //--------- edytowanie bazy danych --------------
@@ -724,14 +720,9 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
         internal List<GoogleEventDto> GetAllGoogleEvent()
         {
             var previousMonth = DateTime.Today.AddMonths(-1);
-            // The month-back date is turned to text and read again with the fixed "dd.MM.yyyy
-            // HH:mm:ss" pattern, so this works only when the current culture writes dates in that
-            // form; any other form makes ParseExact throw.
-            previousMonth = DateTime.ParseExact(previousMonth.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             string dateFrom = previousMonth.ToString("yyyy-MM-dd");
 
             var nextMonth = DateTime.Today.AddMonths(1);
-            nextMonth = DateTime.ParseExact(nextMonth.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             string dateTo = nextMonth.ToString("yyyy-MM-dd");
 
             var events = new List<GoogleEventDto>();
@@ -747,9 +738,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
 
                 while (myReader.Read())
                 {
-                    // HAR_Date is read back with the same fixed pattern, so a stored date in
-                    // another form throws here, and this method has no catch.
-                    var date = DateTime.ParseExact(myReader["HAR_Date"].ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                    var date = Convert.ToDateTime(myReader["HAR_Date"]);
                     var adres = date.ToString("yyyy-MM-dd");
                     // An empty HAR_Adres becomes null rather than an empty string.
                     var fileLocation = myReader["HAR_Adres"].ToString().Length > 0 ? myReader["HAR_Adres"].ToString() : null;
