@@ -102,9 +102,9 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
             {               
                 sciezka = path;
                 isProgramLogo = false;
-                // Image.FromFile keeps the file open until the image is disposed, so the saved
-                // logo cannot be overwritten or deleted while this image lives.
-                return Image.FromFile(path);
+                // The file is read into memory, so the saved logo can be overwritten or deleted
+                // while this image lives.
+                return Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
             }
             sciezka = "";
             isProgramLogo = true;
