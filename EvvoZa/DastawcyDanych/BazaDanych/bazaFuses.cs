@@ -209,6 +209,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych
                     // The version is stored only after both imports have run, so a crash before
                     // this line repeats the import on the next start.
                     SetSetting("Version", _newFileVersion.ToString());
+                    _currentFileVersion = _newFileVersion;
                     Defragmentacja();
                 }
             }
@@ -1430,7 +1431,7 @@ namespace EvvoZa.DastawcyDanych.BazaDanych
         }
 
         /// <summary>
-        /// Deletes the characteristic row and its values in one transaction.
+        /// Deletes the characteristic row, its fuse links and its values in one transaction.
         /// </summary>
         internal bool DeleteCharacteristic(long charID)
         {
@@ -1441,6 +1442,9 @@ namespace EvvoZa.DastawcyDanych.BazaDanych
                 cmd.CommandText = "DELETE FROM `" + tableCharacteristic + "` WHERE `CHAk_1_ID`=" + charID.ToString();
                 try
                 {
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = "DELETE FROM `" + tableMergeFuseCharacteristic + "` WHERE `CHA_ID`=@CHA_ID";
+                    cmd.Parameters.Add("@CHA_ID", DbType.Int64).Value = charID;
                     cmd.ExecuteNonQuery();
                     if (ClearCharacteristicValue(charID))
                     {
