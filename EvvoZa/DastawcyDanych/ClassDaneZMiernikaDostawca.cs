@@ -585,11 +585,9 @@ namespace EvvoZa.DastawcyDanych
                                     {
                                         defaultDataValue.Add(wiersz.Key, wartoscZrudlowa);
                                     }
-                                    // A row is added only when some value did not parse as a
-                                    // number on the first try. A row made only of plain numeric
-                                    // values sets no flag and is not added.
-                                    dodanoNowyWiersz = true;
                                 }
+                                // Any non-empty linked value marks the row to be added.
+                                dodanoNowyWiersz = true;
                             }
                         }
 
@@ -834,8 +832,7 @@ namespace EvvoZa.DastawcyDanych
                                     }
                                 }
                                 // Any non-empty linked value marks the row to be added. This is
-                                // wider than in the open-table path, where only values that failed
-                                // the first parse set the flag.
+                                // the same as in the open-table path.
                                 dodanoNowyWiersz = true;
                             }
                         }
@@ -900,10 +897,10 @@ namespace EvvoZa.DastawcyDanych
                 if (dane.ContainsKey("RisoTwoWire2500_R_LN.formattedWithUnit"))
                 {
                     // For example pair "L1_PE" gives the key
-                    // "RisoTwoWire2500_R_L1PE.formattedWithUnit". When the pair is "LN", the key
-                    // already exists and Add throws.
+                    // "RisoTwoWire2500_R_L1PE.formattedWithUnit". When the key already exists,
+                    // its value is replaced.
                     string newKey = "RisoTwoWire2500_R_" + wirePair.Replace("_", null) + ".formattedWithUnit";
-                    dane.Add(newKey, dane["RisoTwoWire2500_R_LN.formattedWithUnit"]);
+                    dane[newKey] = dane["RisoTwoWire2500_R_LN.formattedWithUnit"];
                 }
             }
         }
@@ -1482,7 +1479,7 @@ namespace EvvoZa.DastawcyDanych
                                 }
                                 if (wiersz.Key == "TAB_Pom")
                                 {
-                                    if (meterName == "ESONEL")
+                                    if (meterName == "ESONEL" || wartosciZrudlowe.Length < 4)
                                     {
                                         for (int n = 0; n < wartosciZrudlowe.Length; n++)
                                         {
@@ -1497,8 +1494,7 @@ namespace EvvoZa.DastawcyDanych
                                     {
                                         // Non-ESONEL meters: the row's first function name is
                                         // compared with the first four link keys to pick the
-                                        // measuring point's label. A link list shorter than four
-                                        // throws here.
+                                        // measuring point's label.
                                         Dictionary<string, string> possibleMeasurePoint = new Dictionary<string, string>();
                                         possibleMeasurePoint.Add(wartosciZrudlowe[0], "L-N");
                                         possibleMeasurePoint.Add(wartosciZrudlowe[1], "L-PE");
@@ -1532,15 +1528,15 @@ namespace EvvoZa.DastawcyDanych
                                         defaultDataValue.Add("TAB_Score", wartoscZrudlowa);
                                         // Each limit or rate column is written only when it holds
                                         // more than line breaks.
-                                        if (limitMin.Replace("\n", null).Length > 0)
+                                        if (limitMin.ToString().Replace("\n", null).Length > 0)
                                         {
                                             defaultDataValue.Add("TAB_LimitMin", limitMin.ToString());
                                         }
-                                        if (limitMax.Replace("\n", null).Length > 0)
+                                        if (limitMax.ToString().Replace("\n", null).Length > 0)
                                         {
                                             defaultDataValue.Add("TAB_LimitMax", limitMax.ToString());
                                         }
-                                        if (rate.Replace("\n", null).Length > 0)
+                                        if (rate.ToString().Replace("\n", null).Length > 0)
                                         {
                                             defaultDataValue.Add("TAB_Rate", rate.ToString());
                                         }
