@@ -43,12 +43,18 @@ namespace EvvoZa.DastawcyDanych.Export
                 return "DefaultClient";
             }
 
-            // Only backslash, slash and double quote are removed; other characters that Windows
-            // forbids in file names are kept.
+            // Backslash, slash, double quote, colon, asterisk, question mark, pipe and angle
+            // brackets are removed, since Windows forbids them in file names.
             List<string> list = new List<string>();
             list.Add(@"\");
             list.Add(@"/");
             list.Add(@"""");
+            list.Add(":");
+            list.Add("*");
+            list.Add("?");
+            list.Add("|");
+            list.Add("<");
+            list.Add(">");
 
             string newName = Klient.Name;
             foreach (var item in list)
