@@ -350,7 +350,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
                                     case "ZALACZNIK_6_Table1":
                                         insN.CommandText += "@SET_Value1,@SET_Value2,@SET_Value3,@SET_Value4)";
 
-                                        if (tabela.Rows[i]["COL_Lp"].ToString().Length > 256) tabela.Rows[i]["COL_Lp"] = (i + 1).ToString().Substring(0, 256);
+                                        if (tabela.Rows[i]["COL_Lp"].ToString().Length > 256) tabela.Rows[i]["COL_Lp"] = tabela.Rows[i]["COL_Lp"].ToString().Substring(0, 256);
                                         insN.Parameters.Add("@SET_Value1", DbType.String, tabela.Rows[i]["COL_Lp"].ToString().Length);
                                         insN.Parameters["@SET_Value1"].Value = tabela.Rows[i]["COL_Lp"].ToString();
                                         if (tabela.Rows[i]["COL_Name"].ToString().Length > 256) tabela.Rows[i]["COL_Name"] = tabela.Rows[i]["COL_Name"].ToString().Substring(0, 256);
