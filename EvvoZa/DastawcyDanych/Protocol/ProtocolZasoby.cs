@@ -998,7 +998,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
                                 obraz.Save(path + name, ImageFormat.Jpeg);
 
                             obraz?.Dispose();
-                            newFile = path + name;
+                            newFile = (string.Equals(ext, ".png", StringComparison.OrdinalIgnoreCase) || string.Equals(ext, ".jpg", StringComparison.OrdinalIgnoreCase)) ? path + name : null;
                         }
 
                     }
@@ -1173,9 +1173,10 @@ namespace EvvoZa.DastawcyDanych.Protocol
                 //poniżej zapis obrazu jpg do pliku odczyt / zapis temp
                 using (MemoryStream ms = new MemoryStream((byte[])obj))
                 {
-                    // The stream is disposed when this method returns, yet the returned Image came
-                    // from FromStream on it.
-                    return Image.FromStream(ms);
+                    // The returned image is a copy, so it does not depend on the stream disposed
+                    // when this method returns.
+                    using (var obraz = Image.FromStream(ms))
+                        return new Bitmap(obraz);
                 }
             }
             else
@@ -1266,11 +1267,12 @@ namespace EvvoZa.DastawcyDanych.Protocol
                                         }
                                         else if (EvvoZa.Helpers.Helper.IsValidImage(array))
                                         {
-                                            // No copy is made here, and the stream is disposed at
+                                            // A copy is made here, because the stream is disposed at
                                             // the end of the using block; Image.FromStream
                                             // generally needs its stream kept open for the image's
                                             // lifetime.
-                                            zalacznik.value = Image.FromStream(ms);
+                                            using (var obraz = Image.FromStream(ms))
+                                                zalacznik.value = new Bitmap(obraz);
                                             zalacznik.typ = optionsEnum.Image;
                                         }
 
