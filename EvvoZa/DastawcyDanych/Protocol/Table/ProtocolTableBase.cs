@@ -1205,7 +1205,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 if (!String.IsNullOrEmpty(sybol))
                 {
                     sybol = TryGenerateNextSymbol(sybol);
-                    temp.Add(SpecyficzneKolumny.ColumnSymbol, sybol);
+                    temp[SpecyficzneKolumny.ColumnSymbol] = sybol;
                 }
 
                 listaSłownikowDanych.Add(temp);
@@ -1287,7 +1287,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 if (!String.IsNullOrEmpty(sybol))
                 {
                     sybol = TryGenerateNextSymbol(sybol);
-                    temp.Add(SpecyficzneKolumny.ColumnSymbol, sybol);
+                    temp[SpecyficzneKolumny.ColumnSymbol] = sybol;
                 }
 
                 listaSłownikowDanych.Add(temp);
@@ -2341,9 +2341,10 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
         {
             for (int i = 0; i < groupFuseField.Count; i++)
             {
-                // Each group entry is a list of column names, each ending in ";". The ";" keeps a
-                // name from matching a longer name that starts the same way.
-                if (groupFuseField[i].Contains(columnName + ";"))
+                // Each group entry is a list of column names separated by ";", and one more ";"
+                // is appended so the last name matches too. The ";" keeps a name from matching a
+                // longer name that starts the same way.
+                if ((groupFuseField[i] + ";").Contains(columnName + ";"))
                 {
                     return i;
                 }
@@ -2620,7 +2621,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 dana["TAB_TableTyp"] = (int)typ;
                 dana["TAB_InfoTyp"] = 6;
                 dana["TAB_Name"] = Program.interfaceLang.ReadString("frmStatystyki", "evaluateObiects", "evaluateObiects");
-                dana["TAB_1"] = liczba;
+                dana["TAB_1"] = liczbaWierszy;
                 tabela.Rows.Add(dana);
             }
 
