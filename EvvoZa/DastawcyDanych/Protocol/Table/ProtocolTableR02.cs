@@ -138,7 +138,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             // stored Ra is left as it is. For each input, a value in dane (the edit) takes
             // precedence over the stored row. A rowIndex of -1 has no stored row, so only dane is
             // used.
-            if (dane.ContainsKey("TAB_FuseIa") || dane.ContainsKey("TAB_Uo") || dane.ContainsKey("TAB_Ko"))
+            if (dane.ContainsKey("TAB_FuseIa") || dane.ContainsKey("TAB_Uo") || dane.ContainsKey("TAB_Ko") || dane.ContainsKey("TAB_Ul") || dane.ContainsKey("TAB_FuseSetup"))
             {
                 decimal value;
 
@@ -438,9 +438,10 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             if (groupFuseField[0].Contains(column.columnName + ";"))
             {
                 object taObj = ValueNeed(rowIndex, "TAB_Ta");
-                if (taObj == null)
+                decimal taValue;
+                if (taObj == null || !decimal.TryParse(taObj.ToString(), out taValue))
                     return bazaFuses.taValueEnum.taValue_NaN;
-                taForFuse = (bazaFuses.taValueEnum)Convert.ToInt32(taObj);
+                taForFuse = (bazaFuses.taValueEnum)Convert.ToInt32(BraroraUnit.ConvertFromTo(taValue, EnumPrefix.NaN, EnumPrefix.m));
             }
 
             return taForFuse;
@@ -522,7 +523,6 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 else
                     fuse.ta = newTa;
 
-                fuse.RecalculateIa();
                 try
                 {
                     long setup;
@@ -532,6 +532,9 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 catch (Exception)
                 {
                 }
+                if (string.IsNullOrEmpty(fuse.Name) && string.IsNullOrEmpty(fuse.Characteristic))
+                    fuse.Typ = FuseType.NaN;
+                fuse.RecalculateIa();
             }
             return fuse;
         }
