@@ -355,7 +355,8 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                         // A value starting with ">" means the instrument stopped timing before
                         // tripping, so only a strictly longer limit than the shown value passes;
                         // equality fails here but passes in the plain comparison below.
-                        if ((dane.ContainsKey("TAB_trcd") && dane["TAB_trcd"].ToString().StartsWith(">")) || (dane.ContainsKey("TAB_trcd") && dane["TAB_trcd"].ToString().StartsWith(">")))
+                        if ((dane.ContainsKey("TAB_trcd") && dane["TAB_trcd"].ToString().StartsWith(">")) || (dane.ContainsKey("TAB_trcd") && dane["TAB_trcd"].ToString().StartsWith(">"))
+                            || (!dane.ContainsKey("TAB_trcd") && rowIndex > -1 && ValueNeed(rowIndex, "TAB_trcd").ToString().StartsWith(">")))
                         {
                             if ((decimal)dTa > (decimal)dTrcd)
                             {
@@ -381,7 +382,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                     // Any failed check (2) fails the row even if others passed; a pass (1) needs
                     // at least one passed check and no failure, and 0 means nothing could be
                     // rated.
-                    if (wynIa == 2 || wynUdb == 2 || wynta == 2)
+                    if (wynIa == 2 || wynUdb == 2 || wynta == 2 || wynContinueTest == 2)
                     {
                         result = 2;
                     }
