@@ -157,6 +157,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                     }
                     else continue;
 
+                    if (Rn == null) continue;
                     // The first reading under the minimum decides the row, so the readings after
                     // it are not looked at.
                     if ((decimal)testValue < (decimal)Rn)
