@@ -269,10 +269,9 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                         {
                             string value = rowValue.ToString().Trim();
 
-                            // Stored text is stripped only when it starts with '>'. Stored text
-                            // starting with '<' goes straight to TryParse, which fails, and that
-                            // reading is skipped.
-                            if (value.StartsWith(">"))
+                            // Stored text starting with '>' or '<' has the bound prefix stripped
+                            // before parsing, as for edited values.
+                            if (value.StartsWith(">") || value.StartsWith("<"))
                             {
                                 if (!decimal.TryParse(value.TrimStart(new Char[] { '>', '<' }), out tryResult)) // problem with convert to number
                                     continue;
