@@ -67,9 +67,8 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
         {
             object TAB_K20 = null;
             object TAB_l = null;
-            // Rsx is recomputed only when Rs, K20 or the grade is in the edit; a change to TAB_l
-            // alone does not trigger it.
-            if (dane.ContainsKey("TAB_Rs") || dane.ContainsKey("TAB_K20") || dane.ContainsKey(SpecyficzneKolumny.ColumnOcena))
+            // Rsx is recomputed only when Rs, K20, the length or the grade is in the edit.
+            if (dane.ContainsKey("TAB_Rs") || dane.ContainsKey("TAB_K20") || dane.ContainsKey("TAB_l") || dane.ContainsKey(SpecyficzneKolumny.ColumnOcena))
             {
                 if (dane.ContainsKey(SpecyficzneKolumny.ColumnOcena))
                 {
