@@ -236,7 +236,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
         {
             base.SetGroupField();
             // The group is one string of column names joined by ';'. Membership tests use name +
-            // ";", so TAB_FuseSetup, which has no trailing ';', does not match those tests.
+            // ";" against the group string with a ';' appended, so TAB_FuseSetup also matches.
             groupFuseField.Add("TAB_FuseName;TAB_FuseType;TAB_FuseIn;TAB_FuseSetup");
         }
         internal override taValueEnum GetTaForFuseGroup(ColumnSetup column, int rowIndex)
@@ -246,7 +246,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             taValueEnum newTa = taValueEnum.taValue_NaN;
 
             //is FuseName
-            if (groupFuseField[0].Contains(column.columnName + ";"))
+            if ((groupFuseField[0] + ";").Contains(column.columnName + ";"))
             {
                 object valTa = ValueNeed(rowIndex, "TAB_Ta");
                 if (valTa == null)
@@ -275,7 +275,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 dane = new Dictionary<string, object>();
 
             // Returns false and leaves dane untouched for columns outside the device group.
-            if (groupFuseField[0].Contains(columnName + ";"))
+            if ((groupFuseField[0] + ";").Contains(columnName + ";"))
             {
                 dane.Remove("TAB_FuseName");
                 dane.Add("TAB_FuseName", bezpiecznik.Name);
