@@ -267,13 +267,13 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
         /// </summary>
         private void CalculateFuse(int rowIndex, Dictionary<string, object> dane)
         {
-            // The key "TAB_Ta" here differs in case from the "TAB_ta" column written by
+            // The key "TAB_ta" here matches the "TAB_ta" column written by
             // InsertFuseIntoField. Dictionary lookups are case-sensitive.
-            if (dane.ContainsKey("TAB_Ta") && !dane.ContainsKey("TAB_FuseIdn"))
+            if (dane.ContainsKey("TAB_ta") && !dane.ContainsKey("TAB_FuseIdn"))
             {
                 //stare protokoły mają wpisaną tylko wartość TA dla kompatybilności wstecz wyliczona krotnośc trzeba się odwołać bezpośrednio do bazy Fuse
                 taValueEnum ta = taValueEnum.taValue_NaN;
-                if (decimal.TryParse(dane["TAB_Ta"].ToString(), out decimal outValue))
+                if (decimal.TryParse(dane["TAB_ta"].ToString(), out decimal outValue))
                 {
                     outValue = BraroraUnit.ConvertFromTo(outValue, EnumPrefix.NaN, EnumPrefix.m);
                     if (Enum.IsDefined(typeof(taValueEnum), Convert.ToInt32(outValue)))
@@ -347,8 +347,11 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 {
                     return result;
                 }
-                // A stored ta that is not numeric makes Convert.ToInt32 throw here.
-                result = (taValueEnum)Convert.ToInt32(valueTA);
+                // A stored ta that is not numeric leaves the result as taValue_NaN.
+                if (decimal.TryParse(valueTA.ToString(), out decimal outValue))
+                {
+                    result = (taValueEnum)(int)BraroraUnit.ConvertFromTo(outValue, EnumPrefix.NaN, EnumPrefix.m);
+                }
             }
             return result;
         }
