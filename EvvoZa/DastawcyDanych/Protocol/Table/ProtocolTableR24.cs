@@ -170,12 +170,12 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
         /// <summary>
         /// конвертирование строки в decimal
         /// </summary>
-        private decimal ConvertStringToDecimal(string value)
+        private object ConvertStringToDecimal(string value)
         {
-            // A failed parse yields 0 rather than null, so an empty or non-numeric field still
-            // grades: an empty limit gives 0 and any reading of 0 or more passes.
-            decimal.TryParse(value, out decimal decimalValue);
-            return decimalValue;
+            // A failed parse yields null, so an empty or non-numeric field leaves the row ungraded.
+            if (decimal.TryParse(value, out decimal decimalValue))
+                return decimalValue;
+            return null;
         }
     }
 }
