@@ -136,25 +136,12 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                     }
                 }
 
-                // A value in the update takes precedence. If its text is not a number, the stored
-                // value is used instead, and if that also fails the limit itself is used.
+                // A value in the update takes precedence. If its text is not a number, the side
+                // is left null, which excludes it from the rating.
                 if (dane.ContainsKey("TAB_RisPVPLUS"))
                 {
                     if (decimal.TryParse(dane["TAB_RisPVPLUS"].ToString().TrimStart(charsToTrim), out temp))
                         RisPvPlus = temp;
-                    else
-                    {
-                        if (rowIndex > -1)
-                        {
-                            object risPVPLUS = ValueNeed(rowIndex, "TAB_RisPVPLUS");
-                            if (decimal.TryParse(risPVPLUS.ToString().TrimStart(charsToTrim), out temp))
-                                RisPvPlus = temp;
-                            else
-                                RisPvPlus = Rapv;
-                        }
-                        else
-                            RisPvPlus = Rapv;
-                    }
                 }
                 else
                 {
@@ -165,25 +152,12 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                         RisPvPlus = temp;
                 }
 
-                // Same fallback order as the plus side: the update, then the stored value, then
-                // the limit.
+                // Same handling as the plus side: the update, and a value that is not a number
+                // leaves the side null.
                 if (dane.ContainsKey("TAB_RisPVMINUS"))
                 {
                     if (decimal.TryParse(dane["TAB_RisPVMINUS"].ToString().TrimStart(charsToTrim), out temp))
                         RisPvMinus = temp;
-                    else
-                    {
-                        if (rowIndex > -1)
-                        {
-                            object risPVMINUS = ValueNeed(rowIndex, "TAB_RisPVMINUS");
-                            if (decimal.TryParse(risPVMINUS.ToString().TrimStart(charsToTrim), out temp))
-                                RisPvMinus = temp;
-                            else
-                                RisPvMinus = Rapv;
-                        }
-                        else
-                            RisPvMinus = Rapv;
-                    }
 
                 }
                 else
