@@ -330,8 +330,8 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 // Fill "Second value"
                 data.TryGetValue(secondaryType, out val);
                 data.Add(colType2Rcd, val);
-                limitMinValue = data.FirstOrDefault(x => { return x.Key.ToUpperInvariant() == (secondaryType + "_MIN"); }).Value;
-                limitMaxValue = data.FirstOrDefault(x => { return x.Key.ToUpperInvariant() == (secondaryType + "_MAX"); }).Value;
+                limitMinValue = data.FirstOrDefault(x => { return x.Key.ToUpperInvariant() == (secondaryType + "_MIN").ToUpperInvariant(); }).Value;
+                limitMaxValue = data.FirstOrDefault(x => { return x.Key.ToUpperInvariant() == (secondaryType + "_MAX").ToUpperInvariant(); }).Value;
                 if (!String.IsNullOrEmpty(limitMinValue))
                 {
                     data.Add(colType2Rcd + "_MIN", limitMinValue);
@@ -685,7 +685,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                     if (val == null)
                     {
                         fuseDelayVal = FuseDeley.None;
-                        dane.Add("TAB_Type", FuseDeleyDescription[FuseDeley.None]);
+                        dane["TAB_Type"] = FuseDeleyDescription[FuseDeley.None];
                     }
                     else if (!System.Enum.TryParse(val as string, out fuseDelayVal))
                     {
@@ -962,10 +962,10 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                         case WaveShapeType.PulseDCPlus:
                         case WaveShapeType.PulseDCMinus:
                             // Example: Idn 0.03 gives 0.0105..0.042. The ×2 upper bound applies
-                            // only when Idn equals exactly 10.
+                            // only to a 10 mA device (Idn 0.01).
                             valueOfMeasureDefaultMin = Idn * 0.35;
 
-                            if (Idn == 10)
+                            if (Idn == 0.01)
                             {
                                 valueOfMeasureDefaultMax = Idn * 2;
                             }
@@ -1110,7 +1110,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 dane = new Dictionary<string, object>();
             }
 
-            if (groupFuseField[0].Contains(columnName + ";"))
+            if ((groupFuseField[0] + ";").Contains(columnName + ";"))
             {
                 // Remove then Add overwrites existing keys without the duplicate-key exception.
                 dane.Remove(TableDataProcessingColumnCaptions.TAB_FuseName.ToString());
