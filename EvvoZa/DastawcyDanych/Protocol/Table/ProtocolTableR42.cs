@@ -118,8 +118,9 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             {
                 if (data.TryGetValue("TAB_Evaluate", out val))
                 {
-                    // An empty TAB_Evaluate string would throw an IndexOutOfRangeException here.
-                    evaluete = val.ToString()[0];
+                    // An empty TAB_Evaluate string leaves the result at '0'.
+                    string evalText = val.ToString();
+                    if (evalText.Length > 0) { evaluete = evalText[0]; }
                 }
             }
             data.Remove(SpecyficzneKolumny.ColumnOcena);
