@@ -77,6 +77,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
         internal bool CommitAll()
         {
             SQLiteCommand cmd = null;
+            bool ret = true;
             try
             {
                 cmd = new SQLiteCommand();
@@ -90,16 +91,17 @@ namespace EvvoZa.DastawcyDanych.Protocol
             }
             catch (Exception e)
             {
-                // A failing COMMIT with no savepoints open is not logged; the method returns true
-                // either way.
+                // A failing COMMIT with no savepoints open is not logged and still returns true;
+                // with savepoints open it returns false.
                 if (savePoints?.Count > 0)
                 {
                     Logger.WriteError("UndoEngine.CommitAll:" + e.Message, true);
+                    ret = false;
                 }
             }
             cmd?.Dispose();
 
-            return true;
+            return ret;
         }
 
         public bool Undo(int index)
