@@ -348,9 +348,13 @@ namespace EvvoZa.DastawcyDanych.Protocol
         public List<LinkedTableStructure> getAllLinkedStructure(string id)
         {
             List<LinkedTableStructure> result = new List<LinkedTableStructure>();
-            // The first entry can be null when the link is unknown; findCircuitTable would then
-            // throw on result[0].
-            result.Add(this.getLinkedStructure(id));
+            // An unknown link gives an empty list.
+            LinkedTableStructure first = this.getLinkedStructure(id);
+            if (first == null)
+            {
+                return result;
+            }
+            result.Add(first);
             String circuitTable = this.findCircuitTable(result[0]);
             if(string.IsNullOrEmpty(circuitTable))
             {
