@@ -18,6 +18,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
     class protocolOptions
     {
         private classProtokol owner;
+        private bool migrationFailed;
 
         /// <summary>
         /// SET_Key is UNIQUE, so INSERT OR REPLACE on an existing key drops the old row and writes
@@ -220,8 +221,9 @@ namespace EvvoZa.DastawcyDanych.Protocol
                 // conversion runs before SetColumns, so it sees columns before their renames.
                 using (DataTable ustawieniaProgramu = Program.bazaDanych.defaultProtocolSetting.GetAllDefaultSetting())
                 {
-                    // The step methods catch and log their own errors, so Commit runs even after a
-                    // step has failed part way.
+                    // The step methods catch and log their own errors and mark the upgrade as
+                    // failed; a failed upgrade is rolled back instead of committed.
+                    migrationFailed = false;
                     using (SQLiteTransaction sqlTrans = owner.Conneciton.BeginTransaction())
                     {
                         if (ownerversion < 19)
@@ -252,13 +254,23 @@ namespace EvvoZa.DastawcyDanych.Protocol
                         // Every program default is written over the file's value for the same key.
                         // Keys that are only in the file are kept.
                         UpdateSettingsTable(ustawieniaProgramu);
-                        sqlTrans.Commit();
+                        if (migrationFailed)
+                        {
+                            sqlTrans.Rollback();
+                        }
+                        else
+                        {
+                            sqlTrans.Commit();
+                        }
                     }
                 }
 
                 // The new version is written only after the commit. If the process is interrupted
                 // before this line, the next open runs the whole upgrade again.
-                SetValue("VersionSettin", Program.bazaDanych.defaultProtocolSetting.VersionSettin.ToString());
+                if (!migrationFailed)
+                {
+                    SetValue("VersionSettin", Program.bazaDanych.defaultProtocolSetting.VersionSettin.ToString());
+                }
                 owner.isModified = true;
             }
 
@@ -392,7 +404,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
 
             // The match is on the start of the text, so a longer hint beginning this way is
             // replaced completely by the shorter text.
-            if (GetValue("TableR23.TAB_Evaluate.hint").StartsWith("Ocena pomiaru:\npozytywna, gdy Ra<=Riso oraz Uo>=Un"))
+            if (GetValue("TableR23.TAB_Evaluate.hint", "").StartsWith("Ocena pomiaru:\npozytywna, gdy Ra<=Riso oraz Uo>=Un"))
             {
                 SetValue("TableR23.TAB_Evaluate.hint", "Ocena pomiaru:\npozytywna, gdy Ra<=Riso oraz Uo<=Un");
             }
@@ -526,12 +538,8 @@ namespace EvvoZa.DastawcyDanych.Protocol
                     RenameOrAddColumn("TableR32", "TAB_RisPVMINUS");
                     if (isColumnExist("TableR32", "TAB_RisoPV"))
                     {
-                        cmd.CommandText = "SELECT COUNT(*) FROM TableR32";
-                        int count = System.Convert.ToInt32(owner.ExecuteScalar(cmd));
-                        // Assumes TABk_1_ID runs from 1 to the row count with no gaps. If an ID is
-                        // missing, ExecuteScalar returns null, ToString throws, and the catch
-                        // below ends the rest of this migration.
-                        for (int i = 1; i < count + 1; i++)
+                        // Visits every existing TABk_1_ID, whatever gaps the IDs have.
+                        foreach (long i in GetRowIds("TableR32"))
                         {
                             cmd.CommandText = "SELECT TAB_RisoPV FROM TableR32 WHERE TABk_1_ID = " + i;
                             string rezystancja = owner.ExecuteScalar(cmd).ToString();
@@ -563,6 +571,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
             catch (Exception ex)
             {
                 Logger.WriteError("protocolOptions.SetColumn() error: " + ex.Message, true);
+                migrationFailed = true;
             }
             finally
             {
@@ -622,6 +631,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
             catch (Exception ex)
             {
                 Logger.WriteError("protocolOptions.ConvertOldUnits() error: " + ex.Message, true);
+                migrationFailed = true;
             }
             finally
             {
@@ -629,17 +639,18 @@ namespace EvvoZa.DastawcyDanych.Protocol
             }
         }
         /// <summary>
-        /// Uses the same 1..row count loop over TABk_1_ID as SetColumns, so it reaches only rows
-        /// whose IDs fall in that range.
+        /// Visits every row by its TABk_1_ID, as SetColumns does. A table without that column is
+        /// skipped.
         /// </summary>
         private void ConvertMajorityMinority(string table, string columnName)
         {
+            if (!isColumnExist(table, "TABk_1_ID"))
+            {
+                return;
+            }
             using (SQLiteCommand cmd = new SQLiteCommand())
             {
-                cmd.CommandText = "SELECT COUNT(*) FROM " + table;
-                int count = System.Convert.ToInt32(owner.ExecuteScalar(cmd));
-
-                for (int i = 1; i < count + 1; i++)
+                foreach (long i in GetRowIds(table))
                 {
                     cmd.CommandText = string.Format("SELECT {0} FROM {1} WHERE TABk_1_ID = {2}", columnName, table, i);
 
@@ -743,6 +754,23 @@ namespace EvvoZa.DastawcyDanych.Protocol
             }
         }
 
+        private List<long> GetRowIds(string table)
+        {
+            List<long> ids = new List<long>();
+            using (SQLiteCommand cmd = new SQLiteCommand())
+            {
+                cmd.CommandText = "SELECT TABk_1_ID FROM " + table + " WHERE TABk_1_ID IS NOT NULL";
+                using (SQLiteDataReader reader = owner.ExecuteDataReader(cmd))
+                {
+                    while (reader.Read())
+                    {
+                        ids.Add(System.Convert.ToInt64(reader.GetValue(0)));
+                    }
+                }
+            }
+            return ids;
+        }
+
         /// <summary>
         /// Writes every default row over the file's value. The status bar is updated about once
         /// every 101 rows. The finally block disposes cmd a second time, after the using block has
@@ -777,6 +805,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
                 catch (Exception ex)
                 {
                     Logger.WriteError("protocolOptions.UpdateSettingsTable() error: " + ex.Message, true);
+                    migrationFailed = true;
                 }
                 finally
                 {
