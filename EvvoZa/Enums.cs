@@ -17,9 +17,9 @@ public enum EnumPrefix
 
     m = -3,
 
-    n = -6,
+    n = -9,
 
-    μ = -9,
+    μ = -6,
 
     p = -12
 }
