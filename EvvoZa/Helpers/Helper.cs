@@ -163,12 +163,9 @@ namespace EvvoZa.Helpers
             if (byteArray == null)
                 return null;
 
-            // Image.FromStream expects its stream to stay open for the image's lifetime, yet this
-            // stream is disposed on return.
-            using (var ms = new MemoryStream(byteArray))
-            {
-                return System.Drawing.Image.FromStream(ms);
-            };
+            // Image.FromStream expects its stream to stay open for the image's lifetime, so this
+            // stream is left open.
+            return System.Drawing.Image.FromStream(new MemoryStream(byteArray));
         }
         /// <summary>
         /// Metoda do sortowania natualnego
