@@ -15,11 +15,11 @@ namespace EvvoZa.KontrolkiGlowne.NextTestDateManager
         public void SetNextTestDate(int year, KryptonTextBox control,string data)
         {
             _dateTest = DateTime.Now;
-            string[] dataDsplit = data.Split('\n');
+            string[] dataDsplit = data.TrimEnd().Split('\n');
             if (dataDsplit.Length > 0)
             {
-                // Only the last line is parsed; a trailing newline leaves an empty last entry, so
-                // parsing fails and today's date is used.
+                // Only the last line is parsed; trailing newlines are trimmed before splitting, so
+                // the last recorded date is used.
                 if (DateTime.TryParse(dataDsplit[dataDsplit.Length - 1], out DateTime parsed))
                 {
                     _dateTest = parsed;
