@@ -56,7 +56,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele.TableManager
         {
             // AND binds tighter than OR, so each name test is paired with its own visibility
             // check. When all three columns are visible at once the switch is disabled.
-            var count = Program.protokol.TableAndProtocolElements.LoadColumnsOptions(tableAndElements)
+            var count = Program.protokol.TableAndProtocolElements.LoadColumnsOptions(_tableAndElements)
                 .Where(x => x.visible &&
                 x.columnName == "TAB_Rs" ||
                 x.visible && x.columnName == "TAB_Ra" ||
