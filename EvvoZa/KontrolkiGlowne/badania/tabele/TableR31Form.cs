@@ -409,6 +409,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                         string temp = ">" + wartoscOut.ToString();
                                         kolumny[i].Add(pair.Key, temp);
                                     }
+                                    else if (wartosc.StartsWith("<"))
+                                    {
+                                        string temp = "<" + wartoscOut.ToString();
+                                        kolumny[i].Add(pair.Key, temp);
+                                    }
                                     else
                                     {
                                         kolumny[i].Add(pair.Key, wartoscOut);
@@ -593,7 +598,18 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     //Sprawdzenie czy kolumna jest jednostką domyślną
                                     if (BraroraUnit.ParseToDefaultUnit(wartosc, out decimal wartoscOut))
                                     {
-                                        pomiaryNaKoniec[i - pomiaryDoKoncaObecnego.Count].Add(pair.Key, wartoscOut);
+                                        if (wartosc.StartsWith(">"))
+                                        {
+                                            pomiaryNaKoniec[i - pomiaryDoKoncaObecnego.Count].Add(pair.Key, ">" + wartoscOut.ToString());
+                                        }
+                                        else if (wartosc.StartsWith("<"))
+                                        {
+                                            pomiaryNaKoniec[i - pomiaryDoKoncaObecnego.Count].Add(pair.Key, "<" + wartoscOut.ToString());
+                                        }
+                                        else
+                                        {
+                                            pomiaryNaKoniec[i - pomiaryDoKoncaObecnego.Count].Add(pair.Key, wartoscOut);
+                                        }
                                     }
                                     else
                                     {
