@@ -103,9 +103,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             else
             {
                 string ras = objRa as string;
-                // A null or non-string cell falls back to the current text box; text that does not
-                // parse gives zero.
-                ra = decimal.TryParse(ras ?? textBoxRa.Text, out decimal t) ? t : decimal.Zero;
+                // A null or non-string cell falls back to the current text box, whose text is in the
+                // column's prefix; text that does not parse gives zero.
+                if (ras == null && decimal.TryParse(textBoxRa.Text, out decimal tb))
+                    ra = BraroraUnit.ConvertFromTo(tb, ((ColumnSetup)labelRa.Tag).prefix, EnumPrefix.NaN);
+                else
+                    ra = decimal.TryParse(ras ?? textBoxRa.Text, out decimal t) ? t : decimal.Zero;
             }
             // Unlike PrepareLabelParameter, this conversion also rounds with the column's round
             // setting.
@@ -119,7 +122,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             else
             {
                 string iso = objRa as string;
-                uiso = decimal.TryParse(iso ?? textBoxUiso.Text, out decimal tu) ? tu : decimal.Zero;
+                if (iso == null && decimal.TryParse(textBoxUiso.Text, out decimal tbu))
+                    uiso = BraroraUnit.ConvertFromTo(tbu, ((ColumnSetup)labelUiso.Tag).prefix, EnumPrefix.NaN);
+                else
+                    uiso = decimal.TryParse(iso ?? textBoxUiso.Text, out decimal tu) ? tu : decimal.Zero;
             }
             textBoxUiso.Text = BraroraUnit.ConvertFromTo(uiso, EnumPrefix.NaN,
                 ((ColumnSetup)labelUiso.Tag).prefix, ((ColumnSetup)labelUiso.Tag).round).ToString();
