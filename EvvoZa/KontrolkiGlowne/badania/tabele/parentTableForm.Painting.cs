@@ -327,10 +327,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
         private int CalculateRowHeight(int rowIndex)
         {
-            // Only a value that is already a rowType enum is measured. Anything else gets the
+            // Only a row type stored as a long is measured. Anything else gets the
             // template height.
             var typeData = protocolTable.ValueNeed(rowIndex, protocolTable.SpecyficzneKolumny.ColumnNameRowTyp);
-            if (typeData is ProtocolTableBase.rowType)
+            if (typeData is long)
             {
                 return CalculateRowHeight(rowIndex, (ProtocolTableBase.rowType) typeData);
             }
