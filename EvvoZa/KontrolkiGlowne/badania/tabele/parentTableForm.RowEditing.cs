@@ -684,6 +684,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             int firstRow = int.MaxValue;
             int lastRow = 0;
+            HashSet<int> selectedIndexes = new HashSet<int>();
             List<ProtocolClassTableAndElements.paraIdTypWiersza> result = new List<ProtocolClassTableAndElements.paraIdTypWiersza>();
             if (dataGridView.SelectionMode == DataGridViewSelectionMode.CellSelect)
             {
@@ -696,6 +697,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                 foreach (DataGridViewCell selectedCell in dataGridView.SelectedCells)
                 {
+                    selectedIndexes.Add(selectedCell.RowIndex);
                     firstRow = System.Math.Min(selectedCell.RowIndex, firstRow);
                     lastRow = System.Math.Max(selectedCell.RowIndex, lastRow);
                 }
@@ -704,16 +706,21 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 foreach (DataGridViewRow selectedRow in dataGridView.SelectedRows)
                 {
+                    selectedIndexes.Add(selectedRow.Index);
                     firstRow = System.Math.Min(selectedRow.Index, firstRow);
                     lastRow = System.Math.Max(selectedRow.Index, lastRow);
                 }
             }
-            // Every row between the first and last selected row is included, even unselected ones
-            // inside a gap. Example: selecting rows 2 and 5 yields rows 2, 3, 4 and 5. If nothing
-            // is selected, firstRow stays int.MaxValue and the loop never runs, so the result is
-            // empty.
+            // Only selected rows between the first and last selected row are included; unselected
+            // ones inside a gap are skipped. Example: selecting rows 2 and 5 yields rows 2 and 5.
+            // If nothing is selected, firstRow stays int.MaxValue and the loop never runs, so the
+            // result is empty.
             for (int i = firstRow; i < lastRow + 1; i++)
             {
+                if (!selectedIndexes.Contains(i))
+                {
+                    continue;
+                }
                 DataGridViewRow dataGridViewRow = dataGridView.Rows[i];
                 object idValue = dataGridViewRow.Cells[protocolTable.SpecyficzneKolumny.ColumnNameTABk_1_ID].Value;
                 object rowTypeValue = dataGridViewRow.Cells[protocolTable.SpecyficzneKolumny.ColumnNameRowTyp].Value;
