@@ -289,8 +289,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 }
                 else
                 {
-                    // With neither method selected this returns with layout still suspended and
-                    // the wait cursor still shown.
+                    dataGridView.ResumeLayout();
+                    this.Cursor = Cursors.Default;
                     return;
                 }
 
@@ -317,6 +317,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
             List<string> columnToFill = new List<string>();
             columnToFill.Add(dataGridView.Columns[dataGridView.CurrentCell.ColumnIndex].DataPropertyName);
+            int startRow = dataGridView.CurrentCell.RowIndex;
             // The first point always goes into the current row; only the current column is filled,
             // honouring fillOnlyEmpty.
             protocolTable.UpdateDataRow(dataGridView.CurrentCell.RowIndex, emptyProtocolRows[0], callback.fillOnlyEmpty, columnToFill, null);
@@ -359,7 +360,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 dataGridView.Rows.Add(ile);
             }
             dataGridView.endEditOnPressEnter = true;
-            RecalculateRowHeight(dataGridView.CurrentCell.RowIndex, callback.count);
+            RecalculateRowHeight(startRow, callback.count);
             // Restores the position from before the operation, since the rebuild resets the
             // current cell.
             dataGridView.CurrentCell = dataGridView.Rows[oldPOS.Y].Cells[oldPOS.X];
@@ -549,6 +550,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 SzukajKolejnejKomurkiDoEdycji();
                 dataGridView.ResumeLayout();
                 dataGridView.Refresh();
+            }
+            else
+            {
+                dataGridView.ResumeLayout();
             }
         }
 
