@@ -363,6 +363,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 								newRows[i].Add("TAB_Shape", vShape.ToString());
 								newRows[i].Add("TAB_PomType", vPomType.ToString());
 								newRows[i].Add("TAB_Score", wartosc);
+								valueFound = true;
 								vShape.Clear();
 								vPomType.Clear();
 							}
@@ -613,8 +614,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 						if (powiazana.Key == "TAB_Pom")
 						{
 							// ESONEL picks the function column straight from the first key
-							// present. Other meters need at least four keys, or the lookup throws.
-							if (dane.miernik == "ESONEL")
+							// present. Other meters with fewer than four keys do the same.
+							if (dane.miernik == "ESONEL" || possibleKeys.Length < 4)
 							{
 								for (int a = 0; a < possibleKeys.Length; a++)
 									if (dane.dane[i].TryGetValue(possibleKeys[a], out var val))
@@ -646,6 +647,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 							newRows[i].Add("TAB_Shape", vShape.ToString());
 							newRows[i].Add("TAB_PomType", vPomType.ToString());
 							newRows[i].Add("TAB_Score", wartosc);
+							valueFound = true;
 							vShape.Clear();
 							vPomType.Clear();
 						}
