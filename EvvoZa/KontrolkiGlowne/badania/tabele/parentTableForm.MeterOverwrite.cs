@@ -76,6 +76,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         StringBuilder stringBuilder = new StringBuilder();
                         StringBuilder stringBuilder2 = new StringBuilder();
                         StringBuilder wynikJakoTekst;
+                        Dictionary<string, object> docelowy = (transformDataToEnd != null && i >= transformData.Count) ? transformDataToEnd[i - transformData.Count] : transformData[i];
                         foreach (KeyValuePair<string, string> wart in metryTablicy)
                         {
                             string value = null;
@@ -126,16 +127,17 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             // meter value.
                             if (wart.Key == "TAB_Pom")
                             {
-                                if (dane.miernik == "ESONEL")
+                                if (dane.miernik == "ESONEL" || kluczePomiarow.Length < 4)
                                 {
-                                    // Esonel readings carry the loop name directly, so the first
-                                    // key present in the reading is used.
+                                    // Esonel readings carry the loop name directly, and a profile
+                                    // with fewer than four keys cannot be mapped by position, so
+                                    // the first key present in the reading is used.
                                     for (int z = 0; z < kluczePomiarow.Length; z++)
                                     {
                                         string buf;
                                         if (dane.dane[i].TryGetValue(kluczePomiarow[z], out buf))
                                         {
-                                            transformData[i].Add(wart.Key, buf);
+                                            docelowy.Add(wart.Key, buf);
                                             break;
                                         }
                                     }
@@ -144,10 +146,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 {
                                     //tylko dla mierników innych niż esonel trzeba mapować funkcje na nazwy krótkie pomiarowe
                                     Dictionary<string, string> funToName = new Dictionary<string, string>();
-                                    // The profile entry for TAB_Pom must list at least four keys,
-                                    // in the order L-N, L-PE, L-PE (RCD), L-L. With fewer keys an
-                                    // index is out of range, and the exception is caught and
-                                    // logged below.
+                                    // The profile entry for TAB_Pom lists at least four keys here,
+                                    // in the order L-N, L-PE, L-PE (RCD), L-L.
                                     funToName.Add(kluczePomiarow[0], "L-N");
                                     funToName.Add(kluczePomiarow[1], "L-PE");
                                     funToName.Add(kluczePomiarow[2], "L-PE (RCD)");
@@ -159,7 +159,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     {
                                         if (funCon.Key.Equals(value))
                                         {
-                                            transformData[i].Add(wart.Key, funCon.Value);
+                                            docelowy.Add(wart.Key, funCon.Value);
 
                                             break;
                                         }
@@ -168,9 +168,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             }
                             else if (!string.IsNullOrEmpty(stringBuilder.ToString()) && !string.IsNullOrEmpty(stringBuilder2.ToString()))
                             {
-                                transformData[i].Add("TAB_Shape", stringBuilder.ToString());
-                                transformData[i].Add("TAB_PomType", stringBuilder2.ToString());
-                                transformData[i].Add("TAB_Score", value);
+                                docelowy.Add("TAB_Shape", stringBuilder.ToString());
+                                docelowy.Add("TAB_PomType", stringBuilder2.ToString());
+                                docelowy.Add("TAB_Score", value);
+                                czyWystepowalySkojarzone = true;
                                 stringBuilder.Clear();
                                 stringBuilder2.Clear();
                             }
@@ -195,14 +196,13 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     }
                                     else
                                     {
-                                        // In this branch the whole value, sign included, goes to
-                                        // ParseToDefaultUnit. In the branch for existing rows the
-                                        // sign is cut off first with Substring(1). If parsing
-                                        // fails, a signed value is not written at all.
+                                        // As for existing rows, the sign is cut off before
+                                        // parsing. If parsing fails, a signed value is not
+                                        // written at all.
                                         value = value.Trim();
                                         if (value.StartsWith(">"))
                                         {
-                                            if (BraroraUnit.ParseToDefaultUnit(value, out nr))
+                                            if (BraroraUnit.ParseToDefaultUnit(value.Substring(1), out nr))
                                             {
                                                 value = ">" + nr.ToString();
                                                 transformDataToEnd[i - transformData.Count].Add(wart.Key, value);
@@ -210,7 +210,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                         }
                                         else if (value.StartsWith("<"))
                                         {
-                                            if (BraroraUnit.ParseToDefaultUnit(value, out nr))
+                                            if (BraroraUnit.ParseToDefaultUnit(value.Substring(1), out nr))
                                             {
                                                 value = "<" + nr.ToString();
                                                 transformDataToEnd[i - transformData.Count].Add(wart.Key, value);
@@ -412,7 +412,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         {
                             // Removing row i here is why the loop runs from the end. The later
                             // mapping of i to appended rows compares against the reduced count.
-                            transformData.RemoveAt(i);
+                            if (transformDataToEnd != null && i >= transformData.Count)
+                            {
+                                transformDataToEnd.RemoveAt(i - transformData.Count);
+                            }
+                            else
+                            {
+                                transformData.RemoveAt(i);
+                            }
                         }
                     }
                     // If every reading was dropped, the grid is not reloaded. The row heights
@@ -739,9 +746,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     transformData[i].Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dane.dane[i][EventArgDaneZSS.EnumValueType.Punkt]);
                 }
 
-                // Unlike appending, there is no check that valueToColumn is set. The column lookup
+                // As when appending, a value is written only when valueToColumn is set. The column lookup
                 // needs it to name an existing grid column.
-                if (dane.dane[i].ContainsKey(EventArgDaneZSS.EnumValueType.Value))
+                if (!string.IsNullOrEmpty(dane.valueToColumn) && dane.dane[i].ContainsKey(EventArgDaneZSS.EnumValueType.Value))
                 {
                     if (transformData[i].ContainsKey(dane.valueToColumn))
                     {
@@ -815,7 +822,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         metryki.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText);
                     }
 
-                    if (dane.dane[i].ContainsKey(EventArgDaneZSS.EnumValueType.Value))
+                    if (!string.IsNullOrEmpty(dane.valueToColumn) && dane.dane[i].ContainsKey(EventArgDaneZSS.EnumValueType.Value))
                     {
                         if (transformData[i].ContainsKey(dane.valueToColumn))
                         {
