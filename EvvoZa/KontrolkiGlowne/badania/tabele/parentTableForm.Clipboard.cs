@@ -360,13 +360,13 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     {
                                         for (int kstarej = 0; kstarej < dane.tabela.Columns.Count; kstarej++)
                                         {
-                                            if (dataGridView.Columns.Contains(dane.tabela.Columns[kstarej].ColumnName) && !(dane.tabela.Columns[kstarej].ExtendedProperties["readonly"].ToString() == Boolean.TrueString))
+                                            if (dataGridView.Columns.Contains(dane.tabela.Columns[kstarej].ColumnName) && !(Convert.ToString(dane.tabela.Columns[kstarej].ExtendedProperties["readonly"]) == Boolean.TrueString))
                                             {
                                                 if (newRows[kNowej].ContainsKey(dane.tabela.Columns[kstarej].ColumnName))
                                                 {
                                                     newRows[kNowej].Remove(dane.tabela.Columns[kstarej].ColumnName);
                                                 }
-                                                newRows[kNowej].Add(dane.tabela.Columns[kstarej].ColumnName, dane.tabela.Rows[kNowej][kstarej]);
+                                                newRows[kNowej].Add(dane.tabela.Columns[kstarej].ColumnName, dane.tabela.Rows[rowsOffset + kNowej][kstarej]);
                                             }
                                         }
                                         nwr++;
@@ -668,7 +668,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                 // Once the target position is past the grid's end, the rest of the paste is
                 // appended.
-                if (dataGridView.Rows.Count == 0 || startCell >= dataGridView.Rows.Count)
+                if (dataGridView.Rows.Count == 0 || startCell < 0 || startCell >= dataGridView.Rows.Count)
                 {
                     pastAsNewRow = true;
                     pastOnEnd = true;
@@ -689,7 +689,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     {
                         shouldAddNewRow = true;                     
                         titleRowReached = true;
-                        rowsCount++;
+                        if (rowsCount == 0)
+                        {
+                            pastAsNewRow = true;
+                        }
                     }
                     //ostatni wiersz?
                     else if (startCell + rowsCount >= dataGridView.Rows.Count - 1)
@@ -852,6 +855,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 }
 
             }//while (w < dane.tabela.Rows.Count)
+            if (dataGridView.CurrentRow == null)
+            {
+                dataGridView.Refresh();
+                return;
+            }
             startCell = dataGridView.CurrentRow.Index + 1;
             if (startCell >= dataGridView.Rows.Count)
             {
