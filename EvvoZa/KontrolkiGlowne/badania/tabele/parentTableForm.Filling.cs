@@ -16,7 +16,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             try
             {
                 string undoText = Program.interfaceLang.ReadString("Undo", "PastFromClipboard", "PastFromClipboard");
-                if (pastAsNewRow | pastOnEnd) //jeden ALT+V
+                if (pastAsNewRow | pastOnEnd | dataGridView.CurrentCell == null) //jeden ALT+V
                 {
                     // With an empty grid or no current cell, there is no position to insert
                     // before. The paste is then forced to append at the end.
@@ -34,7 +34,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     //dostosuj dane do kolumny
                     for (int addRow = 0; addRow < noweParaDane.Count; addRow++)
                     {
-                        int kol = dataGridView.CurrentCell.ColumnIndex;
+                        int kol = dataGridView.CurrentCell != null ? dataGridView.CurrentCell.ColumnIndex : 0;
+                        if (dataGridView.CurrentCell == null)
+                            while ((kol < dataGridView.Columns.Count) && ((dataGridView.Columns[kol].Visible == false) | (((ColumnSetup)dataGridView.Columns[kol].Tag).canEdit == false)))
+                                kol++;
                         for (int wartosc = 0; wartosc < dane[addRow].Length; wartosc++)
                         {
                             // Any generated default for the target column is removed first, so the
