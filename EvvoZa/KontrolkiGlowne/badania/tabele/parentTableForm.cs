@@ -433,6 +433,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
                     e.Graphics.DrawImage(img, e.CellBounds.X, naglowekY + 1);
                     rect = new Rectangle(e.CellBounds.X, e.CellBounds.Y + naglowekY + 1, e.CellBounds.Width, img.Height);
                     rectHeight = img.Height;
+                    img.Dispose();
                 } else {
                     // Sums the widths of the visible columns in the span. When the loop reaches
                     // this column, width holds only the columns to its left, so cellX is the left
