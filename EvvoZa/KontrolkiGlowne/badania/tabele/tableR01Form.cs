@@ -130,15 +130,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         FlowLayoutPanel _flowLayoutPanel = new FlowLayoutPanel();
 
         /// <summary>
-        /// Every edit that parses is pushed straight into UoValue. Unparsable text only tints the
-        /// box until the field is left.
+        /// Every edit that parses is converted from the column's prefix and pushed into UoValue.
+        /// Unparsable text only tints the box until the field is left.
         /// </summary>
         private void textBoxUo_TextChanged(object sender, EventArgs e)
         {
             decimal val;
             if (decimal.TryParse(this.textBoxUo.Text, out val))
             {
-                ((ProtocolTableR01)this.protocolTable).UoValue = val;
+                ((ProtocolTableR01)this.protocolTable).UoValue = BraroraUnit.ConvertFromTo(val, ((DastawcyDanych.Protocol.ColumnSetup)this.labelUo.Tag).prefix, EnumPrefix.NaN);
                 this.textBoxUo.StateCommon.Back.Color1 = Program.kryptonManager.GlobalPalette.GetBackColor1(PaletteBackStyle.InputControlStandalone, PaletteState.Normal);
             }
 
