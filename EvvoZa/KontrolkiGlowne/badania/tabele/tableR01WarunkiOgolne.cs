@@ -81,7 +81,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 labelKo.Tag = kolekcjaKolumns["TAB_Ko"].Clone();
                 labelKo.Text = Program.interfaceLang.ReadString(GetType().Name, labelKo.Name, labelKo.Name);
                 decimal domyslneKo = Program.bazaDanych.userProgramSetting.GetConstansValue(tabela, userProgramSettingClass.ConstansValue.Ko, 1m);
-                textBoxKo.Text = BraroraUnit.ConvertFromTo(domyslneKo, EnumPrefix.NaN, ((ColumnSetup)labelUl.Tag).prefix).ToString();
+                textBoxKo.Text = BraroraUnit.ConvertFromTo(domyslneKo, EnumPrefix.NaN, ((ColumnSetup)labelKo.Tag).prefix).ToString();
             }
             if (kolekcjaKolumns.ContainsKey("TAB_Ta"))
             {
