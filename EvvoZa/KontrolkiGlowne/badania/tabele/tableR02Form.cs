@@ -79,7 +79,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         FlowLayoutPanel _flowLayoutPanel = new FlowLayoutPanel();
 
         /// <summary>
-        /// Every edit that parses is pushed straight into UoValue. Text that does not parse leaves
+        /// Every edit that parses is converted from the column's prefix and pushed into UoValue. Text that does not parse leaves
         /// the last good value and only tints the box.
         /// </summary>
         private void textBoxUo_TextChanged(object sender, EventArgs e)
@@ -87,7 +87,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal val;
             if (decimal.TryParse(this.textBoxUo.Text, out val))
             {
-                ((ProtocolTableR02)this.protocolTable).UoValue = val;
+                ((ProtocolTableR02)this.protocolTable).UoValue = BraroraUnit.ConvertFromTo(val, ((DastawcyDanych.Protocol.ColumnSetup)this.labelUo.Tag).prefix, EnumPrefix.NaN);
                 this.textBoxUo.StateCommon.Back.Color1 = Program.kryptonManager.GlobalPalette.GetBackColor1(PaletteBackStyle.InputControlStandalone, PaletteState.Normal);
             }
 
