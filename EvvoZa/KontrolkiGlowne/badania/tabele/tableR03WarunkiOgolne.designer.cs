@@ -123,7 +123,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             textBoxta.Name = "textBoxta";
             textBoxta.Size = new System.Drawing.Size(88, 21);
             textBoxta.TabIndex = 5;
-            textBoxta.VisibleChanged += textBoxta_SelectedValueChanged;
+            textBoxta.SelectedValueChanged += textBoxta_SelectedValueChanged;
             // 
             // labelUl
             // 
