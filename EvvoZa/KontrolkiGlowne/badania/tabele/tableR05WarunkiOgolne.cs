@@ -97,8 +97,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         }
         internal override void SetValue(DataGridViewRow wiersz)
         {
-            // A cell may hold a decimal or a string; anything else, or an unparsable string, falls
-            // back to the current box text and then to 0.
+            // A cell may hold a decimal or a string; anything else falls back to the current box
+            // text, read in the box's prefix (ta in ms). What does not parse gives 0.
             object objectValue = wiersz.Cells["TAB_Ul"].Value;
             decimal x;
             if (objectValue is decimal)
@@ -106,7 +106,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             else
             {
                 string s = objectValue as string;
-                x = Decimal.TryParse(s != null ? s : this.textBoxUl.Text, out decimal d) ? d : 0;
+                if (s != null)
+                    x = Decimal.TryParse(s, out decimal d) ? d : 0;
+                else
+                    BraroraUnit.ParseToDefaultUnit(this.textBoxUl.Text + ((ColumnSetup)labelUl.Tag).getUnit, out x);
             }
             textBoxUl.Text = BraroraUnit.ConvertFromTo(x, EnumPrefix.NaN, ((ColumnSetup)labelUl.Tag).prefix, ((ColumnSetup)labelUl.Tag).round).ToString();
             // Errors from reading or converting the time cell are swallowed, so the box keeps its
@@ -114,7 +117,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             try
             {
                 objectValue = wiersz.Cells["TAB_Ta"].Value;
-                decimal y = objectValue is decimal ? (decimal)objectValue : Decimal.TryParse(objectValue as string != null ? objectValue as string : this.textBoxta.Text, out decimal d) ? d : 0;
+                decimal y = objectValue is decimal ? (decimal)objectValue : objectValue as string != null ? (Decimal.TryParse(objectValue as string, out decimal d) ? d : 0) : (Decimal.TryParse(this.textBoxta.Text, out decimal dBox) ? dBox / 1000 : 0);
                 // The row holds seconds; converting to milli with the column's decimal places
                 // gives the milliseconds shown, e.g. 0.4 gives 400.
                 y = BraroraUnit.ConvertFromTo(y, EnumPrefix.NaN, EnumPrefix.m, ((ColumnSetup)labelta.Tag).decimalPlace);
@@ -279,6 +282,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             this.textBoxta.Name = "textBoxta";
             this.textBoxta.Size = new System.Drawing.Size(88, 23);
             this.textBoxta.TabIndex = 17;
+            this.textBoxta.KeyPress += new KeyPressEventHandler(this.textBoxUn_KeyPress);
             // 
             // tableR05WarunkiOgolne
             // 
