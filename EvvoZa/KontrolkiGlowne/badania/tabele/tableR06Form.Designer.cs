@@ -161,7 +161,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 else
                                 {
                                     wartosc = wartosc.Trim();
-                                    if (BraroraUnit.ParseToDefaultUnit(wartosc.Substring(1), out result))
+                                    if (wartosc.Length > 0 && BraroraUnit.ParseToDefaultUnit(wartosc.Substring(1), out result))
                                     {
                                         if (wartosc.StartsWith(">"))
                                             wartosc = ">" + result.ToString();
@@ -295,7 +295,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 {
                                     wartosc = wartosc.Trim();
                                     //next try - może co mają < lub >
-                                    if (BraroraUnit.ParseToDefaultUnit(wartosc.Substring(1), out result))
+                                    if (wartosc.Length > 0 && BraroraUnit.ParseToDefaultUnit(wartosc.Substring(1), out result))
                                     {
                                         if (wartosc.StartsWith(">"))
                                             wartosc = ">" + result.ToString();
@@ -439,7 +439,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     {
                                         wartosc = wartosc.Trim();
                                         //next try - może co mają < lub >
-                                        if (BraroraUnit.ParseToDefaultUnit(wartosc.Substring(1), out result))
+                                        if (wartosc.Length > 0 && BraroraUnit.ParseToDefaultUnit(wartosc.Substring(1), out result))
                                         {
                                             if (wartosc.StartsWith(">"))
                                                 wartosc = ">" + result.ToString();
@@ -475,7 +475,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     {
                                         wartosc = wartosc.Trim();
                                         //next try - może co mają < lub >
-                                        if (BraroraUnit.ParseToDefaultUnit(wartosc.Substring(1), out result))
+                                        if (wartosc.Length > 0 && BraroraUnit.ParseToDefaultUnit(wartosc.Substring(1), out result))
                                         {
                                             if (wartosc.StartsWith(">"))
                                                 wartosc = ">" + result.ToString();
