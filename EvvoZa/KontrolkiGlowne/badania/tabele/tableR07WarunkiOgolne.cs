@@ -88,11 +88,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         {
             object objectValue = wiersz.Cells["TAB_Ra"].Value;
             // A decimal cell is used directly; a string cell is parsed, and a null or other cell
-            // value falls back to the box text, then to 0.
-            decimal x = objectValue is decimal ? (decimal)objectValue : Decimal.TryParse(objectValue as string != null ? objectValue as string : this.textBoxRa.Text, out decimal d) ? d : 0;
+            // value falls back to the box text, read in the column's prefix, then to 0.
+            decimal x = objectValue is decimal ? (decimal)objectValue : objectValue as string != null ? (Decimal.TryParse(objectValue as string, out decimal d) ? d : 0) : (Decimal.TryParse(this.textBoxRa.Text, out decimal dBox) ? BraroraUnit.ConvertFromTo(dBox, ((ColumnSetup)labelRa.Tag).prefix, EnumPrefix.NaN) : 0);
             this.textBoxRa.Text = BraroraUnit.ConvertFromTo(x, EnumPrefix.NaN, ((ColumnSetup)labelRa.Tag).prefix, ((ColumnSetup)labelRa.Tag).round).ToString();
             objectValue = wiersz.Cells["TAB_Uiso"].Value;
-            decimal y = objectValue is decimal ? (decimal)objectValue : Decimal.TryParse(objectValue as string != null ? objectValue as string : this.textBoxUiso.Text, out decimal d1) ? d1 : 0;
+            decimal y = objectValue is decimal ? (decimal)objectValue : objectValue as string != null ? (Decimal.TryParse(objectValue as string, out decimal d1) ? d1 : 0) : (Decimal.TryParse(this.textBoxUiso.Text, out decimal d1Box) ? BraroraUnit.ConvertFromTo(d1Box, ((ColumnSetup)labelUiso.Tag).prefix, EnumPrefix.NaN) : 0);
             // Values are rounded with the column's round setting while being converted into the
             // display prefix.
             this.textBoxUiso.Text = BraroraUnit.ConvertFromTo(y, EnumPrefix.NaN, ((ColumnSetup)labelUiso.Tag).prefix, ((ColumnSetup)labelUiso.Tag).round).ToString();
