@@ -601,7 +601,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
             // A delta that fails to parse is rejected only while the delta controls are enabled.
             // When they are disabled, the delta is forced to 0 below, so no spread is applied.
-            if (!Decimal.TryParse(this.textBoxOffset.Text, out this.fillFazaDeltaValue) && !this.comboBoxUnitOffset.Enabled)
+            if (!Decimal.TryParse(this.textBoxOffset.Text, out this.fillFazaDeltaValue) && this.comboBoxUnitOffset.Enabled)
             {
                 return false;
             }
