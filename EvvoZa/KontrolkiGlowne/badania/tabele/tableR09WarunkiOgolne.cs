@@ -122,9 +122,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // the base unit.
             if (BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup) labelRa.Tag).getUnit, out Ra))
                 list.Add("TAB_Ra", Ra);
-            // Unlike Ra, Uiso goes back as raw text in the displayed prefix, not converted to the
-            // base unit.
-            list.Add("TAB_Uiso", textBoxUiso.Text);
+            decimal Uiso;
+            // Like Ra, Uiso is parsed with the column unit and goes back in the base unit.
+            if (BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup) labelUiso.Tag).getUnit, out Uiso))
+                list.Add("TAB_Uiso", Uiso);
             return list;
         }
 
@@ -159,8 +160,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 Ra = (decimal) cellRa;
             }
-            else if(Decimal.TryParse(cellRa as string ?? textBoxRa.Text, out parsedRa)) Ra = parsedRa;
-            else Ra = 0.0M;
+            else if(cellRa is string textRa) Ra = Decimal.TryParse(textRa, out parsedRa) ? parsedRa : 0.0M;
+            else BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup) labelRa.Tag).getUnit, out Ra);
             // Ra arrives in the base unit (prefix NaN) and is shown in the column's prefix,
             // rounded to the column's round setting; SaveUserValue converts back the other way.
             textBoxRa.Text = BraroraUnit.ConvertFromTo(Ra, EnumPrefix.NaN, ((ColumnSetup) labelRa.Tag).prefix, ((ColumnSetup)labelRa.Tag).round).ToString();
@@ -171,8 +172,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 Uiso = (decimal) cellUiso;
             }
-            else if(Decimal.TryParse(cellUiso as string ?? textBoxUiso.Text, out parsedUiso)) Uiso = parsedUiso;
-            else Uiso = 0.0M;
+            else if(cellUiso is string textUiso) Uiso = Decimal.TryParse(textUiso, out parsedUiso) ? parsedUiso : 0.0M;
+            else BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup) labelUiso.Tag).getUnit, out Uiso);
             textBoxUiso.Text = BraroraUnit.ConvertFromTo(Uiso, EnumPrefix.NaN,
                 ((ColumnSetup) labelUiso.Tag).prefix, ((ColumnSetup)labelUiso.Tag).round).ToString();
             // Loading a row counts as an edit, so the accept button is enabled.
