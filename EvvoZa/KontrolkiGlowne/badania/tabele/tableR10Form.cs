@@ -537,12 +537,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 var uchwytyGrup = protocolTable.grupyFuse[numeruGrupy].Split(';');
                                                 if (keyValue.Key == "TAB_FuseCharacteristic")
                                                 {
-                                                    victoria[e].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                    victoria[e - antena.Count].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
                                                 }
-                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(victoria[e]["TAB_Fuse"].ToString(), victoria[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(victoria[e - antena.Count]["TAB_Fuse"].ToString(), victoria[e - antena.Count][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
                                                 {
-                                                    var keyValue3 = victoria[e][keyValue.Key].ToString();
-                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(victoria[e]["TAB_Fuse"].ToString(), victoria[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, keyValue3);
+                                                    var keyValue3 = victoria[e - antena.Count][keyValue.Key].ToString();
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(victoria[e - antena.Count]["TAB_Fuse"].ToString(), victoria[e - antena.Count]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, keyValue3);
                                                 }
                                             }
                                         }
@@ -608,10 +608,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             SB_startInfo.Append("ע");
                         if (SB_startInfo.Length > 0)
                         {
-                            antena[e].Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
+                            (e >= antena.Count ? victoria[e - antena.Count] : antena[e]).Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
                         }
                         if (paramDodany == false)
-                            antena.RemoveAt(e);
+                        {
+                            if (e >= antena.Count)
+                                victoria.RemoveAt(e - antena.Count);
+                            else
+                                antena.RemoveAt(e);
+                        }
                     }
 
 
@@ -654,7 +659,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         
         /// <summary>
         /// Builds one marker per selected row, named from TAB_1 and taking its location text from
-        /// TAB_Symbol; a null cell value throws on ToString().
+        /// TAB_Symbol; a null cell value gives an empty string.
         /// </summary>
         private void Button_Maps_Click(object sender, EventArgs e)
         {
@@ -668,8 +673,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 if (dataGridView.Rows[i].Selected)
                 {
                     GPS gps = new GPS();
-                    gps.MarkerName = dataGridView["TAB_1", i].Value.ToString();
-                    gps.DataGPS = this.dataGridView["TAB_Symbol", i].Value.ToString();
+                    gps.MarkerName = Convert.ToString(dataGridView["TAB_1", i].Value);
+                    gps.DataGPS = Convert.ToString(this.dataGridView["TAB_Symbol", i].Value);
                     gpsList.Add(gps);
                 }
             }
