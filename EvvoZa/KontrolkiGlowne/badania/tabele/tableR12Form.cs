@@ -150,10 +150,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         /// </summary>
         internal override void SetValue(DataGridViewRow wiersz)
         {
-            decimal wart3 = wiersz.Cells["TAB_Roa"].Value is decimal ? (decimal)wiersz.Cells["TAB_Roa"].Value : decimal.TryParse((wiersz.Cells["TAB_Roa"].Value as string) ?? textBoxRoa.Text, out var resultRoa) ? resultRoa : 0m;
-            decimal wart = wiersz.Cells["TAB_Rpoa"].Value is decimal ? (decimal)wiersz.Cells["TAB_Rpoa"].Value : decimal.TryParse((wiersz.Cells["TAB_Rpoa"].Value as string) ?? textBoxRpoa.Text, out var resultRpoa) ? resultRpoa : 0m;
-            decimal wart2 = wiersz.Cells["TAB_Rra"].Value is decimal ? (decimal)wiersz.Cells["TAB_Rra"].Value : decimal.TryParse((wiersz.Cells["TAB_Rra"].Value as string) ?? textBoxRra.Text, out var resultRra) ? resultRra : 0m;
-            decimal wart4 = wiersz.Cells["TAB_Rpea"].Value is decimal ? (decimal)wiersz.Cells["TAB_Rpea"].Value : decimal.TryParse((wiersz.Cells["TAB_Rpea"].Value as string) ?? textBoxRpea.Text, out var resultRpea) ? resultRpea : 0m;
+            decimal wart3 = wiersz.Cells["TAB_Roa"].Value is decimal ? (decimal)wiersz.Cells["TAB_Roa"].Value : (wiersz.Cells["TAB_Roa"].Value as string) != null ? (decimal.TryParse((string)wiersz.Cells["TAB_Roa"].Value, out var resultRoa) ? resultRoa : 0m) : ZTekstuPola(textBoxRoa.Text, (DastawcyDanych.Protocol.ColumnSetup)labelRoa.Tag);
+            decimal wart = wiersz.Cells["TAB_Rpoa"].Value is decimal ? (decimal)wiersz.Cells["TAB_Rpoa"].Value : (wiersz.Cells["TAB_Rpoa"].Value as string) != null ? (decimal.TryParse((string)wiersz.Cells["TAB_Rpoa"].Value, out var resultRpoa) ? resultRpoa : 0m) : ZTekstuPola(textBoxRpoa.Text, (DastawcyDanych.Protocol.ColumnSetup)labelRpoa.Tag);
+            decimal wart2 = wiersz.Cells["TAB_Rra"].Value is decimal ? (decimal)wiersz.Cells["TAB_Rra"].Value : (wiersz.Cells["TAB_Rra"].Value as string) != null ? (decimal.TryParse((string)wiersz.Cells["TAB_Rra"].Value, out var resultRra) ? resultRra : 0m) : ZTekstuPola(textBoxRra.Text, (DastawcyDanych.Protocol.ColumnSetup)labelRra.Tag);
+            decimal wart4 = wiersz.Cells["TAB_Rpea"].Value is decimal ? (decimal)wiersz.Cells["TAB_Rpea"].Value : (wiersz.Cells["TAB_Rpea"].Value as string) != null ? (decimal.TryParse((string)wiersz.Cells["TAB_Rpea"].Value, out var resultRpea) ? resultRpea : 0m) : ZTekstuPola(textBoxRpea.Text, (DastawcyDanych.Protocol.ColumnSetup)labelRpea.Tag);
 
             // Unlike PrepareLabelParameter, this conversion also applies the column's rounding.
             textBoxRoa.Text = BraroraUnit.ConvertFromTo(wart3,
@@ -182,6 +182,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // Loading a row counts as a change, so the values can be confirmed straight away.
             if (acceptButton != null) acceptButton.Enabled = true;
 
+        }
+
+        /// <summary>
+        /// Box text is in the column's prefix, so it is converted back to no prefix.
+        /// </summary>
+        private static decimal ZTekstuPola(string tekst, DastawcyDanych.Protocol.ColumnSetup kolumna)
+        {
+            return decimal.TryParse(tekst, out var wynik) ? BraroraUnit.ConvertFromTo(wynik, kolumna.prefix, EnumPrefix.NaN) : 0m;
         }
 
         /// <summary>
