@@ -73,9 +73,13 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             else
             {
                 string valueString = value1 as string;
-                // A cell that is neither decimal nor string re-parses the text already in the box;
-                // if that fails too, the value becomes 0.
-                value = Decimal.TryParse(valueString != null ? valueString : this.textBoxRa.Text, out decimal valueD) ? valueD : 0m;
+                // A cell that is neither decimal nor string re-reads the text already in the box
+                // with its prefixed unit, so it is reduced to the base unit; what does not parse
+                // becomes 0.
+                if (valueString != null)
+                    value = Decimal.TryParse(valueString, out decimal valueD) ? valueD : 0m;
+                else
+                    BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((ColumnSetup)(this.labelRa.Tag)).getUnit, out value);
             }
 
             // The stored value is in the base unit and is shown in the column's prefix, rounded to
