@@ -104,8 +104,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             object val = wiersz.Cells["TAB_RaMIN"].Value;
             if (val is decimal rn) {
                 d = rn;
+            } else if (val is string sn) {
+                decimal.TryParse(sn, out d);
             } else {
-                decimal.TryParse((val as string) ?? textBoxRaMIN.Text, out d);
+                BraroraUnit.ParseToDefaultUnit(textBoxRaMIN.Text + (labelRaMIN.Tag as ColumnSetup).getUnit, out d);
             }
             // Temperature and humidity are copied as text, with no prefix conversion. A null cell
             // here throws.
@@ -118,8 +120,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 val = wiersz.Cells["TAB_RaMAX"].Value;
                 if (val is decimal rm) {
                     d = rm;
+                } else if (val is string sm) {
+                    decimal.TryParse(sm, out d);
                 } else {
-                    decimal.TryParse((val as string) ?? textBoxRaMAX.Text, out d);
+                    BraroraUnit.ParseToDefaultUnit(textBoxRaMAX.Text + (labelRaMAX.Tag as ColumnSetup).getUnit, out d);
                 }
                 textBoxRaMAX.Text = BraroraUnit.ConvertFromTo(d, EnumPrefix.NaN, (labelRaMAX.Tag as ColumnSetup).prefix, (labelRaMAX.Tag as ColumnSetup).round).ToString();
             } catch (System.Exception) { }
