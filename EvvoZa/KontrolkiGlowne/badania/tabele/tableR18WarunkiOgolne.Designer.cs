@@ -117,6 +117,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             this.textBoxUiso.Name = "textBoxUiso";
             this.textBoxUiso.Size = new System.Drawing.Size(88, 23);
             this.textBoxUiso.TabIndex = 16;
+            this.textBoxUiso.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxUn_KeyPress);
             // 
             // tableR18WarunkiOgolne
             // 

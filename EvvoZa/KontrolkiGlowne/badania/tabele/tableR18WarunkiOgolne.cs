@@ -187,7 +187,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         }
 
         /// <summary>
-        /// The designer wires this only to textBoxRa's KeyPress.
+        /// The designer wires this to the KeyPress of textBoxRa and textBoxUiso.
         /// </summary>
         private void textBoxUn_KeyPress(object sender, KeyPressEventArgs e)
         { 
