@@ -144,7 +144,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 // A null or non-string cell falls back to parsing the current box text.
                 string rxString = temp_Rx as string;               
                 // Unparsable Ra text falls back to the saved user default.
-                ra = decimal.TryParse(rxString?? textBoxRa.Text, out decimal rx) ? rx : Program.bazaDanych.userProgramSetting.GetConstansValue(
+                ra = decimal.TryParse(rxString?? textBoxRa.Text, out decimal rx) ? (rxString == null ? BraroraUnit.ConvertFromTo(rx, ((ColumnSetup)labelRa.Tag).prefix, EnumPrefix.NaN) : rx) : Program.bazaDanych.userProgramSetting.GetConstansValue(
                     TableAndElements.TableR18,
                     ConstansValue.Ra,
                     1000000);
@@ -166,7 +166,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 string rxString = temp_Rx as string;
                 // Unparsable Uiso text falls back to 0, not to the saved default.
-                uiso= decimal.TryParse(rxString ?? textBoxUiso.Text, out decimal rx) ? rx : 0;
+                uiso= decimal.TryParse(rxString ?? textBoxUiso.Text, out decimal rx) ? (rxString == null ? BraroraUnit.ConvertFromTo(rx, ((ColumnSetup)labelUiso.Tag).prefix, EnumPrefix.NaN) : rx) : 0;
 
             }
             textBoxUiso.Text = BraroraUnit.ConvertFromTo(uiso,
