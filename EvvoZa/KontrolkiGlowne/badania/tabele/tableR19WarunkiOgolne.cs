@@ -78,7 +78,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 string lValueStr = lval as string;
                 decimal lValueDec;
-                lValueUn = decimal.TryParse(lValueStr != null ? lValueStr : this.textBoxRa.Text, out lValueDec) == true ? lValueDec : decimal.Zero;
+                if (lValueStr != null)
+                {
+                    lValueUn = decimal.TryParse(lValueStr, out lValueDec) == true ? lValueDec : decimal.Zero;
+                }
+                else
+                {
+                    // The text box holds the value in the column's prefix, so it is parsed back to the default unit.
+                    BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((ColumnSetup)this.labelRa.Tag).getUnit, out lValueUn);
+                }
             }
 
             this.textBoxRa.Text = BraroraUnit.ConvertFromTo(lValueUn, EnumPrefix.NaN, ((ColumnSetup)this.labelRa.Tag).prefix, ((ColumnSetup)this.labelRa.Tag).round).ToString();
