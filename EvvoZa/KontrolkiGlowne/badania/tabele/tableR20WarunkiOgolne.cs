@@ -98,6 +98,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 string lValueStr = lval as string;
                 decimal lValueDec;
                 lValueRa = decimal.TryParse(lValueStr != null ? lValueStr : this.textBoxRa.Text, out lValueDec) == true ? lValueDec : decimal.Zero;
+                if (lValueStr == null) lValueRa = BraroraUnit.ConvertFromTo(lValueRa, ((ColumnSetup)this.labelRa.Tag).prefix, EnumPrefix.NaN);
             }
             
             this.textBoxRa.Text = BraroraUnit.ConvertFromTo(lValueRa, EnumPrefix.NaN, ((ColumnSetup)this.labelRa.Tag).prefix, ((ColumnSetup)this.labelRa.Tag).round).ToString();
@@ -115,6 +116,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 string lValueStr = lval as string;
                 decimal lValueDec;
                 lValueUiso = decimal.TryParse(lValueStr != null ? lValueStr : this.textBoxUiso.Text, out lValueDec) == true ? lValueDec : decimal.Zero;
+                if (lValueStr == null) lValueUiso = BraroraUnit.ConvertFromTo(lValueUiso, ((ColumnSetup)this.labelUiso.Tag).prefix, EnumPrefix.NaN);
             }
 
             this.textBoxUiso.Text = BraroraUnit.ConvertFromTo(lValueUiso, EnumPrefix.NaN, ((ColumnSetup)this.labelUiso.Tag).prefix, ((ColumnSetup)this.labelUiso.Tag).round).ToString();
