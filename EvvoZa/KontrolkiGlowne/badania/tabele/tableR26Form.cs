@@ -285,7 +285,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     dataGridView.Rows.Add(listaDanychTabeli.Count);
                     // Moves the cursor to the last appended row in the same column and leaves only
                     // that row selected.
-                    dataGridView.CurrentCell = dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[dataGridView.CurrentCell.ColumnIndex];
+                    dataGridView.CurrentCell = dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[dataGridView.CurrentCell?.ColumnIndex ?? dataGridView.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
                     dataGridView.ClearSelection();
                     dataGridView.CurrentRow.Selected = true;
                 }
@@ -448,7 +448,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     protocolTable.InsertDataRow(null, listaDanychTabeli, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
                     protocolTable.ReLoadRow();
 
-                    if (dataGridView.Rows.Count == 0)
+                    if (dataGridView.Rows.Count == 0 || dataGridView.CurrentCell == null)
                     {
                         dataGridView.Rows.Add(listaDanychTabeli.Count);
                         dataGridView.CurrentCell = dataGridView.FirstDisplayedCell;
@@ -739,8 +739,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 if (dataGridView.Rows[i].Selected)
                 {
                     GPS gPSdana = new GPS();
-                    gPSdana.MarkerName = dataGridView["TAB_1", i].Value.ToString();
-                    gPSdana.DataGPS = dataGridView["TAB_Symbol", i].Value.ToString();
+                    gPSdana.MarkerName = dataGridView["TAB_1", i].Value?.ToString();
+                    gPSdana.DataGPS = dataGridView["TAB_Symbol", i].Value?.ToString();
 
                     if((!string.IsNullOrEmpty(gPSdana.MarkerName))&& (!string.IsNullOrEmpty(gPSdana.DataGPS)))
                         GPSlist.Add(gPSdana);
