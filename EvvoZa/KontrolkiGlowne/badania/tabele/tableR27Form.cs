@@ -316,7 +316,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                     dataGridView.Rows.Add(undoData.Count);
                     // Moves the current cell to the last added row while keeping the same column.
-                    dataGridView.CurrentCell = dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[dataGridView.CurrentCell.ColumnIndex];
+                    dataGridView.CurrentCell = dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[dataGridView.CurrentCell?.ColumnIndex ?? dataGridView.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
                     dataGridView.ClearSelection();
                     dataGridView.CurrentRow.Selected = true;
                 }
@@ -511,9 +511,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     this.protocolTable.InsertDataRow(null, undoData, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
                     this.protocolTable.ReLoadRow();
 
-                    // An empty grid has no current row to insert before, so the rows are added and
-                    // the first displayed cell becomes current.
-                    if (dataGridView.Rows.Count == 0)
+                    // An empty grid, or one with no current cell, has no current row to insert
+                    // before, so the rows are added and the first displayed cell becomes current.
+                    if (dataGridView.Rows.Count == 0 || dataGridView.CurrentCell == null)
                     {
                         dataGridView.Rows.Add(undoData.Count);
                         dataGridView.CurrentCell = dataGridView.FirstDisplayedCell;
@@ -616,7 +616,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     }
 
                                     // In this path a value that parses as a plain number is stored
-                                    // as its original text rather than as the converted decimal.
+                                    // as the converted decimal.
                                     if (BraroraUnit.ParseToDefaultUnit(daneImportu, out tempvalue))
                                     {
                                         if (daneImportu.StartsWith(">"))
@@ -631,7 +631,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                         }
                                         else
                                         {
-                                            undoOnEndData[j - undoData.Count].Add(variable.Key, daneImportu);
+                                            undoOnEndData[j - undoData.Count].Add(variable.Key, tempvalue);
                                         }
 
                                     }
@@ -701,7 +701,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                         }
                                         else
                                         {
-                                            undoData[j].Add(variable.Key, daneImportu);
+                                            undoData[j].Add(variable.Key, tempvalue);
                                         }
 
                                     }
@@ -855,8 +855,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 if (dataGridView.Rows[i].Selected)
                 {
                     GPS temp = new GPS();
-                    temp.MarkerName = dataGridView["TAB_1", i].Value.ToString();
-                    temp.DataGPS = dataGridView["TAB_Symbol", i].Value.ToString();
+                    temp.MarkerName = dataGridView["TAB_1", i].Value?.ToString();
+                    temp.DataGPS = dataGridView["TAB_Symbol", i].Value?.ToString();
                     gps.Add(temp);
                 }
             }
