@@ -621,7 +621,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             }
             if (
                 !decimal.TryParse(textBoxOffset.Text, out fillFazaDeltaValue)
-                && !comboBoxUnitOffset.Enabled
+                && comboBoxUnitOffset.Enabled
             )
             {
                 return false;
@@ -977,8 +977,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         }
 
         /// <summary>
-        /// Interleaves instead: L1, L2, L3 repeated for the quantity. Any exception is swallowed,
-        /// and the grid restore is then skipped.
+        /// Interleaves instead: L1, L2, L3 repeated for the quantity. Any exception is logged,
+        /// and the grid is restored in every case.
         /// </summary>
         private void button3Fx1_Click(object sender, EventArgs e)
         {
@@ -991,18 +991,26 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     out var autoSizeRows,
                     out var headersSizes
                 );
-                // Each FillFaza call is given a count of 1 explicitly, so the quantity is applied
-                // only by this loop.
-                for (int i = 0; i < Convert.ToInt32(numericUpDownIlosc.Value); i++)
+                try
                 {
-                    FillFaza(buttonF1, 1, 1);
-                    FillFaza(buttonF2, 2, 1);
-                    FillFaza(buttonF3, 3, 1);
+                    // Each FillFaza call is given a count of 1 explicitly, so the quantity is applied
+                    // only by this loop.
+                    for (int i = 0; i < Convert.ToInt32(numericUpDownIlosc.Value); i++)
+                    {
+                        FillFaza(buttonF1, 1, 1);
+                        FillFaza(buttonF2, 2, 1);
+                        FillFaza(buttonF3, 3, 1);
+                    }
                 }
-                RestoreDataGridViewFromBulkInsert(autoSizeColumns, autoSizeRows, headersSizes);
+                finally
+                {
+                    RestoreDataGridViewFromBulkInsert(autoSizeColumns, autoSizeRows, headersSizes);
+                }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                Logger.WriteError("tableR29Form.button3Fx1_Click:\n" + ex.Message, true);
+            }
         }
 
         private void button3F_Click(object sender, EventArgs e)
