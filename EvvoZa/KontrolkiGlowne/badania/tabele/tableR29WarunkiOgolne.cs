@@ -59,11 +59,13 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
             decimal Ra, Uiso;
             object columnValue = wiersz.Cells["TAB_Ra"].Value;
             if (columnValue is decimal) Ra = (decimal)columnValue;
-            else Ra = decimal.TryParse(columnValue as string ?? textBoxRa.Text, out decimal outValue) ? outValue : 0;
+            else if (columnValue is string) Ra = decimal.TryParse((string)columnValue, out decimal outValue) ? outValue : 0;
+            else Ra = decimal.TryParse(textBoxRa.Text, out decimal textValue) ? BraroraUnit.ConvertFromTo(textValue, ((ColumnSetup)labelRa.Tag).prefix, EnumPrefix.NaN) : 0;
             textBoxRa.Text = BraroraUnit.ConvertFromTo(Ra, EnumPrefix.NaN, ((ColumnSetup)labelRa.Tag).prefix, ((ColumnSetup)labelRa.Tag).round).ToString();
             columnValue = wiersz.Cells["TAB_Uiso"].Value;
             if (columnValue is decimal) Uiso = (decimal)columnValue;
-            else Uiso = decimal.TryParse(columnValue as string ?? textBoxUiso.Text, out decimal outValue) ? outValue : 0;
+            else if (columnValue is string) Uiso = decimal.TryParse((string)columnValue, out decimal outValue) ? outValue : 0;
+            else Uiso = decimal.TryParse(textBoxUiso.Text, out decimal textValue) ? BraroraUnit.ConvertFromTo(textValue, ((ColumnSetup)labelUiso.Tag).prefix, EnumPrefix.NaN) : 0;
             textBoxUiso.Text = BraroraUnit.ConvertFromTo(Uiso, EnumPrefix.NaN, ((ColumnSetup)labelUiso.Tag).prefix, ((ColumnSetup)labelUiso.Tag).round).ToString();
             // A loaded row counts as editable input, so it can be confirmed straight away.
             if (acceptButton != null) acceptButton.Enabled = true;
@@ -82,14 +84,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele {
         protected override void SaveUserValue() {
             // Text that does not parse is skipped, so the previously stored value stays.
             if (decimal.TryParse(textBoxRa.Text, out decimal value)) {
-                // Stored in the base unit, converted with the grid column's prefix rather than the
-                // label's copy, so the stored value can be converted back to the column's prefix
+                // Stored in the base unit, converted with the label's copy of the prefix that was
+                // used to fill the text box, so the stored value converts back the same way
                 // when the panel is next filled.
-                value = BraroraUnit.ConvertFromTo(value, ((ColumnSetup)owner.dataGridView.Columns["TAB_Ra"].Tag).prefix, EnumPrefix.NaN);//w pamieci zawsze zapisuje sie w pierwotnej jednostce
+                value = BraroraUnit.ConvertFromTo(value, ((ColumnSetup)labelRa.Tag).prefix, EnumPrefix.NaN);//w pamieci zawsze zapisuje sie w pierwotnej jednostce
                 Program.bazaDanych.userProgramSetting.SetConstansValue(TableAndElements.TableR29, userProgramSettingClass.ConstansValue.Ra, value);
             }
             if (decimal.TryParse(textBoxUiso.Text, out value)) {
-                value = BraroraUnit.ConvertFromTo(value, ((ColumnSetup)owner.dataGridView.Columns["TAB_Uiso"].Tag).prefix, EnumPrefix.NaN);//w pamieci zawsze zapisuje sie w pierwotnej jednostce
+                value = BraroraUnit.ConvertFromTo(value, ((ColumnSetup)labelUiso.Tag).prefix, EnumPrefix.NaN);//w pamieci zawsze zapisuje sie w pierwotnej jednostce
                 Program.bazaDanych.userProgramSetting.SetConstansValue(TableAndElements.TableR29, userProgramSettingClass.ConstansValue.Uiso, value);
             }
         }
