@@ -290,9 +290,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         // Only the grid row count is added here; the cell contents come from the
                         // table reloaded by ReLoadRow.
                         dataGridView.Rows.Add(daneProceduryDoDodania.Count);
-                        // Puts the cursor on the last new row and keeps the current column. This
-                        // assumes CurrentCell is not null.
-                        dataGridView.CurrentCell = dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[dataGridView.CurrentCell.ColumnIndex];
+                        // Puts the cursor on the last new row and keeps the current column, or
+                        // takes the first visible one when there is no current cell.
+                        dataGridView.CurrentCell = dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[dataGridView.CurrentCell?.ColumnIndex ?? dataGridView.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
 
                         dataGridView.ClearSelection();
                         dataGridView.CurrentRow.Selected = true;
@@ -387,12 +387,16 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 decimal wartosc;
                                 if (BraroraUnit.ParseToDefaultUnit(os, out wartosc))
                                 {
-                                    // Unlike the append path, this path keeps only a '>' prefix as
-                                    // text. A value that parses and starts with '<' is stored as a
-                                    // plain decimal, without the sign.
+                                    // As in the append path, a '>' or '<' prefix is kept and the
+                                    // value is stored as text.
                                     if (os.StartsWith(">"))
                                     {
                                         string tekstWartosci = ">" + wartosc.ToString();
+                                        daneProceduryDoDodania[i].Add(item.Key, tekstWartosci);
+                                    }
+                                    else if (os.StartsWith("<"))
+                                    {
+                                        string tekstWartosci = "<" + wartosc.ToString();
                                         daneProceduryDoDodania[i].Add(item.Key, tekstWartosci);
                                     }
                                     else
@@ -477,7 +481,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         //Przeładowuję nowe wiersze, klient dostaje je z bazy danych
                         int newRerowCount = protocolTable.ReLoadRow();
 
-                        if (dataGridView.Rows.Count == 0)
+                        if (dataGridView.Rows.Count == 0 || dataGridView.CurrentCell == null)
                         {
                             dataGridView.Rows.Add(daneProceduryDoDodania.Count);
                             dataGridView.CurrentCell = dataGridView.FirstDisplayedCell;
