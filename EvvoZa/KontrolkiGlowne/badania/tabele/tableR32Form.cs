@@ -440,7 +440,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 }
             }
 
-            if ((!decimal.TryParse(textBoxOffset.Text, out fillFazaDeltaValue)) && (!comboBoxUnitOffset.Enabled))
+            if ((!decimal.TryParse(textBoxOffset.Text, out fillFazaDeltaValue)) && (comboBoxUnitOffset.Enabled))
                 return false;
 
             // Index 0 of the value combo is the "Auto" entry, so it maps to null (use the column
@@ -1010,7 +1010,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 }
                                 if (pair.Key == "TAB_Pom")
                                 {
-                                    if (dane.miernik == "ESONEL")
+                                    if (dane.miernik == "ESONEL" || poleDanych.Length < 4)
                                     {
                                         // w miernikach Esonel zakładam, że tylko jedna z poniższych wartości jest poprawna
                                         for (int h = 0; h < poleDanych.Length; h++)
@@ -1026,7 +1026,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     else
                                     {
                                         Dictionary<string, string> _equationShema = new Dictionary<string, string>();
-                                        // The TAB_Pom mapping must list at least four field names,
+                                        // The TAB_Pom mapping lists at least four field names here,
                                         // in the order L-N, L-PE, L-PE (RCD), L-L. The meter's
                                         // function name, with ';' removed, is matched against
                                         // them.
@@ -1050,6 +1050,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     list[i].Add("TAB_Score", wartosc);
                                     pin.Clear();
                                     pin1.Clear();
+                                    hasData = true;
                                 }
                                 else if (!string.IsNullOrEmpty(wartosc))
                                 {
@@ -1264,7 +1265,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             }
                             if (pair.Key == "TAB_Pom")
                             {
-                                if (dane.miernik == "ESONEL")
+                                if (dane.miernik == "ESONEL" || poleDanych.Length < 4)
                                 {
                                     // w miernikach Esonel zakładam, że tylko jedna z poniższych wartości jest poprawna
                                     for (int h = 0; h < poleDanych.Length; h++)
@@ -1300,6 +1301,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 list[i].Add("TAB_Score", wartosc);
                                 pin.Clear();
                                 pin1.Clear();
+                                hasData = true;
                             }
                             else if (!string.IsNullOrEmpty(wartosc))
                             {
@@ -1374,7 +1376,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 {
                     protocolTable.InsertDataRow(null, list, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
                     int row = protocolTable.ReLoadRow();
-                    if (dataGridView.Rows.Count == 0)
+                    if (dataGridView.Rows.Count == 0 || dataGridView.CurrentCell == null)
                     {
                         dataGridView.Rows.Clear();
                         dataGridView.Rows.Add(row);
@@ -1434,7 +1436,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     {
                         list1 = protocolTable.GenerateDefaultDataToNewRowOnEnd(addCount, GetWarunkiOgolne());
                     }
-                    for (int i = dane.dane.Count - 1; i > -1; i--)
+                    for (int i = list.Count - 1; i > -1; i--)
                     {
                         bool hasData = false;
                         StringBuilder shape = new StringBuilder();
@@ -1504,7 +1506,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             }
                             if (pair.Key == "TAB_Pom")
                             {
-                                if (dane.miernik == "ESONEL")
+                                if (dane.miernik == "ESONEL" || poleDanych.Length < 4)
                                 {
                                     // w miernikach Esonel zakładam, że tylko jedna z poniższych wartości jest poprawna
                                     for (int h = 0; h < poleDanych.Length; h++)
@@ -1540,6 +1542,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 list[i].Add("TAB_Score", wartosc);
                                 shape.Clear();
                                 pomType.Clear();
+                                hasData = true;
                             }
                             else if (!string.IsNullOrEmpty(wartosc))
                             {
