@@ -339,10 +339,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                                 if (wartosc.Key == "TAB_Pom")
                                 {
-                                    if (dane.miernik == "ESONEL")
+                                    if (dane.miernik == "ESONEL" || pola.Length < 4)
                                     {
                                         // Data from ESONEL names the circuit in the row itself,
-                                        // and the first candidate field present is used.
+                                        // and the first candidate field present is used. So does
+                                        // a mapping with fewer than four fields.
                                         for (int i = 0; i < pola.Length; i++)
                                         {
                                             if (dana[j].TryGetValue(pola[i], out string warT))
@@ -356,8 +357,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     {
                                         // For other instruments the circuit comes from the
                                         // selected test function. It is matched to a label by its
-                                        // position in the mapping, so the mapping needs at least
-                                        // four fields.
+                                        // position in the mapping's first four fields.
                                         Dictionary<string, string> data = new Dictionary<string, string>
                                         {
                                             { pola[0], "L-N"},
@@ -397,6 +397,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     idnMinValue.Clear();
                                     idnMaxValue.Clear();
                                     RateValue.Clear();
+                                    dodaj = true;
 
                                 }
                                 else if (!string.IsNullOrEmpty(value))
@@ -619,9 +620,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         }
 
         /// <summary>
-        /// Inserts the produced rows before the current row. In a grid that already has rows, the
-        /// same number of blank rows is inserted at the current index, and the current cell is
-        /// moved back up onto the first inserted row in the same column.
+        /// Inserts the produced rows before the current row. In a grid that already has rows and a
+        /// current cell, the same number of blank rows is inserted at the current index, and the
+        /// current cell is moved back up onto the first inserted row in the same column.
         /// </summary>
         protected override void WstawPomiarZMiernika(EventArgDaneZmiernika dane)
         {
@@ -636,7 +637,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     protocolTable.InsertDataRow(null, wyniki, undoString);
 
                     int idTabeliPomiarParam = protocolTable.ReLoadRow();
-                    if (dataGridView.Rows.Count == 0)
+                    if (dataGridView.Rows.Count == 0 || dataGridView.CurrentCell == null)
                     {
                         dataGridView.Rows.Clear();
 
