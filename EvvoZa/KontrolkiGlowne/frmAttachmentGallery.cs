@@ -72,6 +72,11 @@ namespace EvvoZa.KontrolkiGlowne
 			this.additionPanelList.SuspendLayout();
 			this.additionPanelList.Controls.Clear();
 			GC.Collect();
+			if (this._isModified && gallery != null) {
+				for (var i = 0; i < gallery.Count; i++) {
+					Program.protokol.Zasoby.UpdateElement(gallery[i].id, "ZAS_Order", gallery[i].order.ToString(), null);
+				}
+			}
 			gallery = Program.protokol.Zasoby.GetZalacznikiForObiekt(_objectID, true, true);
 			for (int i = 0; i < gallery.Count; i++) {
 				switch (gallery[i].typ) {
@@ -483,7 +488,7 @@ namespace EvvoZa.KontrolkiGlowne
 				var targetIndex = index - 1;
 				var tmp = gallery[index];
 				// The item and its button are moved to the same position, and the new order is
-				// written back only when the form closes.
+				// written back when the gallery is reloaded or the form closes.
 				gallery.RemoveAt(index);
 				gallery.Insert(targetIndex, tmp);
 				additionPanelList.Controls.SetChildIndex(btn, targetIndex);
