@@ -284,7 +284,7 @@ namespace EvvoZa.KontrolkiGlowne.navigationBar
 
             string ProtocolFile = Program.protokol.FileName;
             // jeżeli obiekt nie ma własnej daty następnego badania, używamy daty kolejnych pomiarów z protokołu
-            string strData = obiekt.nextDataTest;
+            string strData = obiekt?.nextDataTest;
             if (string.IsNullOrEmpty(strData))
             {
                 // brak vartości w obiekcie
@@ -333,7 +333,7 @@ namespace EvvoZa.KontrolkiGlowne.navigationBar
             this.Update();
             // The caption is rebuilt from the language resource rather than appended to. Repeated
             // gallery visits therefore show one current count instead of piling up counts.
-            buttonGallery.Values.Text = Program.interfaceLang.ReadString(this.Name, "buttonGallery", "buttonGallery") + "\n(" + Program.protokol.Zasoby.ZalacznikiCount(obiekt.TREk_1_ID).ToString() + ")"; ;
+            buttonGallery.Values.Text = Program.interfaceLang.ReadString(this.Name, "buttonGallery", "buttonGallery") + "\n(" + Program.protokol.Zasoby.ZalacznikiCount(_TREk_1_ID).ToString() + ")"; ;
         }
 
 
@@ -383,7 +383,7 @@ namespace EvvoZa.KontrolkiGlowne.navigationBar
             // Only the last date of the measurement period is checked. For "2023-01-10 -
             // 2023-01-12" that is "2023-01-12". The year-ahead items are enabled only when that
             // date parses.
-            string[] strDataPomiarow = Program.protokol.mainInformationData.DataPomiarow.Replace(" - ", "\n").Split('\n');
+            string[] strDataPomiarow = Program.protokol.mainInformationData.DataPomiarow.Replace(" - ", "\n").TrimEnd().Split('\n');
             if (strDataPomiarow.Length > 0 && DateTime.TryParse(strDataPomiarow[strDataPomiarow.Length - 1], out DateTime temp))
             {
                 // udalo mi się prawidłowo odczytać ostanią z daty badań
@@ -455,7 +455,7 @@ namespace EvvoZa.KontrolkiGlowne.navigationBar
 
         private void nextTextOn5Year_Click(object sender, EventArgs e)
         {
-            _nextTestDate.SetNextTestDate(6, textBoxNextTestDate, _data);
+            _nextTestDate.SetNextTestDate(5, textBoxNextTestDate, _data);
         }
 
         private void nextTestDateAsParent_Click(object sender, EventArgs e)
