@@ -63,6 +63,8 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 					((global::ComponentFactory.Krypton.Toolkit.KryptonTextBox)kontrolka).Text = this.dane[kontrolka.Name];
 					return;
 				}
+				((global::ComponentFactory.Krypton.Toolkit.KryptonTextBox)kontrolka).Text = "";
+				kontrolka.Tag = null;
 			}
 			else
 			{
@@ -75,6 +77,8 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 						((global::ComponentFactory.Krypton.Toolkit.KryptonCheckBox)kontrolka).Checked = (this.dane[kontrolka.Name] == bool.TrueString);
 						return;
 					}
+					((global::ComponentFactory.Krypton.Toolkit.KryptonCheckBox)kontrolka).Checked = false;
+					kontrolka.Tag = null;
 				}
 				else
 				{
