@@ -169,7 +169,7 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki {
                 this.ConfigureColumnInComoBox(dataGridView);
                 KonfiguracjaKolumnTextBox(dataGridView);
             }
-            if (checkBox1.Checked) {
+            if ((number == 1 ? checkBox1 : (number == 2 ? checkBox2 : checkBox3)).Checked) {
                 dataGridView.Enabled = true;
                 // wczytaj dane do tablicy
                 dataGridView.DataSource = Program.protokol.Zalaczniki.LoadAttachmentDataTable(this.TypZalacznika, this.GetTreeID, tableContentName);
@@ -500,8 +500,10 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki {
                     sf.Trimming = StringTrimming.None;
                     sf.FormatFlags = StringFormatFlags.NoWrap; // nie zawijaj w komorce
 
+                    e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
                     e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
                     e.Graphics.DrawString(BraroRaTools.ToRomaValueString(e.RowIndex + 1), ((KryptonDataGridView)sender).DefaultCellStyle.Font, new SolidBrush(((KryptonDataGridView)sender).DefaultCellStyle.ForeColor), e.CellBounds, sf);
+                    e.Handled = true;
                 }
             }
         }
