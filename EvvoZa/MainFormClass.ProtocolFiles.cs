@@ -189,6 +189,8 @@ namespace EvvoZa
             catch (Exception ex)
             {
                 Logger.WriteError("CreateNew: " + ex.Message, true);
+                this.ResumePaint();
+                Cursor = Cursors.Default;
             }
             return ret;
         }
@@ -443,17 +445,21 @@ namespace EvvoZa
                                     {
                                         Cursor = Cursors.Default;
                                         Program.protokol.Dispose();
+                                        Program.protokol = null;
                                         GC.Collect();
                                         this.ResumePaint();
                                         EnableControls();
+                                        ShowStatusBarText("");
                                         return false;
                                     }
                                     MyKryptonMessageBox.Show(Program.mainForm, Program.interfaceLang.ReadString("Other", "ErrorInOpenNewProtocol", "ErrorInOpenNewProtocol"), System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                                     Cursor = Cursors.Default;
                                     Program.protokol.Dispose();
+                                    Program.protokol = null;
                                     GC.Collect();
                                     this.ResumePaint();
                                     EnableControls();
+                                    ShowStatusBarText("");
                                     return false;
                                 }
                             }
@@ -544,6 +550,7 @@ namespace EvvoZa
                     }
                     if (dialogResult == DialogResult.Cancel)
                     {
+                        InitialiseAutoSave();
                         return false;
                     }
                 }
