@@ -540,9 +540,8 @@ namespace EvvoZa
 
         private void autoSymbolCheckBox_Click(object sender, EventArgs e)
         {
-            // Routes the click to the shared handler, which reads the state from the autoSymbol
-            // menu item rather than from this box.
-            itemCheckButtonAutoSymbolEnable_Click(null, null);
+            // Stores the state of this box in the AutoSymbol setting.
+            bazaDanych.userProgramSetting.AutoSymbol = autoSymbolCheckBox.Checked;
         }
 
         private void itemCheckButtonAutoSymbolEnable_Click(object sender, EventArgs e)
