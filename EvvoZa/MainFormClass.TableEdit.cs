@@ -374,21 +374,27 @@ namespace EvvoZa
         #endregion
 
         /// <summary>
-        /// Adds a title row at the end of the table. These three title handlers have no check that
-        /// a protocol is open.
+        /// Adds a title row at the end of the table. These three title handlers return without
+        /// doing anything when no protocol is open.
         /// </summary>
         private void buttonAddTitleOnEnd_Click(object sender, EventArgs e)
         {
+            if (formaZTabela == null) { return; }//Brak protokołu. Stop
+
             formaZTabela.AddNewTitleRowInEndTable();
         }
 
         private void buttonAddTitleBefore_Click(object sender, EventArgs e)
         {
+            if (formaZTabela == null) { return; }//Brak protokołu. Stop
+
             formaZTabela.AddNewTitleRowBeforeCurrentRow();
         }
 
         private void buttonAddTitleAfter_Click(object sender, EventArgs e)
         {
+            if (formaZTabela == null) { return; }//Brak protokołu. Stop
+
             formaZTabela.AddNewTitleRowAfterCurrentRow();
         }
         #region Schowek
