@@ -379,7 +379,7 @@ namespace EvvoZa
         private void buttonPrinStructureOnMPI530_Click(object sender, EventArgs e)
         {
             // строим клиенты
-            Klient structure = Program.protokol.GetklientStructure(ReaderSettings.MeterModel.MPI540);
+            Klient structure = Program.protokol.GetklientStructure(ReaderSettings.MeterModel.MPI530);
             classTreeMapPrinter.Print(this, structure, Program.protokol.GetAllTestPoinfOfObiect, Program.Lang.WczytajJezyk(), Program.kryptonManager);
         }
 
