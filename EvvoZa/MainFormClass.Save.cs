@@ -22,7 +22,7 @@ namespace EvvoZa
             try
             {
                 // The save runs only when the protocol is modified and the user answers Yes; any
-                // failure is only logged, so the user gets no message.
+                // failure is logged and shown to the user.
                 if (Program.protokol.isModified &&
                     MyKryptonMessageBox.Show(Program.mainForm,
                         Program.interfaceLang.ReadString(Name, "confirmSaveChangeInProtocol", "confirmSaveChangeInProtocol").Replace("%1%", Path.GetFileName(Program.protokol.FileName)),
@@ -38,6 +38,8 @@ namespace EvvoZa
             catch (Exception ex)
             {
                 Logger.LogError(@"MainFormClass buttonSave_Click " + ex.Message);
+                MyKryptonMessageBox.Show(Program.mainForm, Program.Lang.ReadString("Other", "SaveError", "SaveError") + ex.Message, Application.ProductName,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
     }
