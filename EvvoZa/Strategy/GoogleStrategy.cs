@@ -33,22 +33,30 @@ namespace EvvoZa.Strategy
         }
 
         /// <summary>
-        /// async void: exceptions from the drive calls are not returned to the caller. Restores the
-        /// first listed file whose name ends in ".pe6db", from the path it was downloaded to.
+        /// async void: errors from the drive calls are logged here, not returned to the caller.
+        /// Restores the first listed file whose name ends in ".pe6db", from the path it was
+        /// downloaded to.
         /// </summary>
         public async void RestoreBackup()
         {
-            GoogleDriveManager googleDriveManager = await GoogleDriveManager.CreateGoogleDriveManager(false);
-            var backups = await googleDriveManager.GetFilesAndFoldersFromMyDrive("pe6db");
-            var backup = backups.Find(x => x.Name.EndsWith(".pe6db"));
-            if (backup != null)
+            try
             {
-                string path = await googleDriveManager.DownloadFile(new GoogleDriveFile() { Id = backup.Id });
-                RestoreBackup(path);
+                GoogleDriveManager googleDriveManager = await GoogleDriveManager.CreateGoogleDriveManager(false);
+                var backups = await googleDriveManager.GetFilesAndFoldersFromMyDrive("pe6db");
+                var backup = backups.Find(x => x.Name.EndsWith(".pe6db"));
+                if (backup != null)
+                {
+                    string path = await googleDriveManager.DownloadFile(new GoogleDriveFile() { Id = backup.Id });
+                    RestoreBackup(path);
+                }
+                else
+                {
+                    MyKryptonMessageBox.Show(Program.interfaceLang.ReadString("Other", "FileBackupNotExist", "FileBackupNotExist"), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                }
             }
-            else
+            catch (Exception e)
             {
-                MyKryptonMessageBox.Show(Program.interfaceLang.ReadString("Other", "FileBackupNotExist", "FileBackupNotExist"), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                Logger.LogError(e.Message);
             }
         }
 
