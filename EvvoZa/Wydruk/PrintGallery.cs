@@ -56,6 +56,7 @@ namespace EvvoZa.Wydruk
                 attachments = null;
             }
             currentIndex = -1;
+            filePath = string.Empty;
         }
         
         /// <summary>
@@ -205,6 +206,7 @@ namespace EvvoZa.Wydruk
             {
                 Logger.WriteError(e);
                 Logger.LogInfo(Path.GetDirectoryName(Application.ExecutablePath));
+                filePath = string.Empty;
             }
             return false;
         }
