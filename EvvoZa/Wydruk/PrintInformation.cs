@@ -336,9 +336,12 @@ namespace EvvoZa.Wydruk
 
                 #region orzeczenie
                 // Fewer than 100 px remaining means the verdict starts on a new page. divideState
-                // is already -1 or 0 at this point, so the header blocks are not repeated.
+                // is set to -1 when the verdict has not started, so the header blocks are not repeated.
                 if (PrintInstruction.obszarZadruku.Bottom - (PrintInstruction.CursorY + 10) < 100)
                 {
+                    if (string.IsNullOrEmpty(orzeczenie))
+                        divideState = -1;
+                    PrintInstruction.CursorY = 0;
                     end = false;
                     return;
                 }
