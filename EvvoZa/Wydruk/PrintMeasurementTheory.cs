@@ -69,8 +69,7 @@ namespace EvvoZa.Wydruk
             if (!listaTabelTeoria.Contains(tabela))
             {
                 // Table 2016 uses its own theory if present; otherwise the R01, R07 and R05 sheets
-                // stand in for it, each only if it exists. These may duplicate entries already
-                // queued, since Contains is checked only for Table2016 itself.
+                // stand in for it, each only if it exists and is not already queued.
                 if (tabela == TableAndElements.Table2016)
                 {
                     if (Program.protokol.Zasoby.HasTeoriaPomiarowaFor(TableAndElements.Table2016))
@@ -78,18 +77,18 @@ namespace EvvoZa.Wydruk
                         listaTabelTeoria.Add(TableAndElements.Table2016);
                         return;
                     }
-                    if (Program.protokol.Zasoby.HasTeoriaPomiarowaFor(TableAndElements.TableR01))
+                    if (Program.protokol.Zasoby.HasTeoriaPomiarowaFor(TableAndElements.TableR01) && !listaTabelTeoria.Contains(TableAndElements.TableR01))
                     {
                         listaTabelTeoria.Add(TableAndElements.TableR01);
 
                     }    //R7
-                    if (Program.protokol.Zasoby.HasTeoriaPomiarowaFor(TableAndElements.TableR07))
+                    if (Program.protokol.Zasoby.HasTeoriaPomiarowaFor(TableAndElements.TableR07) && !listaTabelTeoria.Contains(TableAndElements.TableR07))
                     {
                         listaTabelTeoria.Add(TableAndElements.TableR07);
                     }
 
                     //R5
-                    if (Program.protokol.Zasoby.HasTeoriaPomiarowaFor(TableAndElements.TableR05))
+                    if (Program.protokol.Zasoby.HasTeoriaPomiarowaFor(TableAndElements.TableR05) && !listaTabelTeoria.Contains(TableAndElements.TableR05))
                     {
                         listaTabelTeoria.Add(TableAndElements.TableR05);
                     }
@@ -104,13 +103,17 @@ namespace EvvoZa.Wydruk
 
         /// <summary>
         /// Must run before each printout; lists and indexes are static and would otherwise carry
-        /// over between reports. pageCount, kolumny and kolumnyIndex are not reset here.
+        /// over between reports.
         /// </summary>
         internal static void PrepareTeoriaPomiarowa()
         {
             currentLegendaIndex = 0;
             currentListaTeoriiIndex = 0;
             mainHeaderLegendPrint = false;
+            pageCount = -1;
+            pathToPdf = null;
+            kolumny = null;
+            kolumnyIndex = 0;
             listaTabelTeoria.Clear();
             listaTabelLegenda.Clear();
         }
