@@ -56,7 +56,7 @@ namespace EvvoZa.Wydruk
                     {
                         etap = 1;
                     }
-                    else if (etap < 3 && _pomieszczenie.hasZalacznikiFromZasoby)
+                    else if (etap < 3 && _pomieszczenie.hasZalacznikiFromZasoby && ((PE5ParametryDrukuClass)PrintInstruction.parametry).protokoly.printZalacznikiZZasobow)
                     {
                         etap = 2;
                     }
