@@ -74,6 +74,7 @@ namespace EvvoZa.Wydruk
 
             // With pageDivider above 1, several sheets of the table are stacked on one physical
             // page; each pass prints the title, the header and as many rows as fit.
+            bool kolejnaKartka = false;
             do
             {
                 PrintInstruction.PrintTextParameter pt = new PrintInstruction.PrintTextParameter();
@@ -83,6 +84,17 @@ namespace EvvoZa.Wydruk
                 pt.color = ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header1.fontColor;
                 pt.text = Program.interfaceLang.ReadString("Print", "schedules", "schedules");
                 BorderTyp typ = BorderTyp.Normal;
+                if (kolejnaKartka)
+                {
+                    // A further sheet starts only when its title and header fit on this page.
+                    float wysokoscNaglowka = 0;
+                    PrintFullHeader(false, ref wysokoscNaglowka);
+                    if (PrintInstruction.CursorY + PrintInstruction.PrintTextHeight(PrintInstruction.obszarZadruku.X, pt, typ) + 10 + wysokoscNaglowka >= PrintInstruction.obszarZadruku.Bottom)
+                    {
+                        end = false;
+                        break;
+                    }
+                }
                 PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, pt, typ, ((PE5ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor, 0);
                 PrintInstruction.CursorY += 10;
 
@@ -110,6 +122,7 @@ namespace EvvoZa.Wydruk
 
                 // Only a divider of exactly 2 adds a gap between stacked sheets.
                 if (xPg == 2) PrintInstruction.CursorY += 10;
+                kolejnaKartka = true;
             } while (true);
         }
 
@@ -208,7 +221,7 @@ namespace EvvoZa.Wydruk
                                 if (paint)
                                 {
                                     // Czy napis mieści się w całości
-                                    if (pomierzonyTekst.Height < wymaganaWysokosc) pomierzonyTekst.Height = wymaganaWysokosc;
+                                    if (pomierzonyTekst.Height < wymaganaWysokosc - Y) pomierzonyTekst.Height = wymaganaWysokosc - Y;
                                     if (pomierzonyTekst.Width < listaKolumn[n].width) pomierzonyTekst.Width = listaKolumn[n].width;
 
                                     PrintInstruction.PrintTextParameter _pt = new PrintInstruction.PrintTextParameter();
@@ -294,6 +307,7 @@ namespace EvvoZa.Wydruk
                                     }
 
                                     SizeF pomierzonyTekst = PrintInstruction.kartka.Graphics.MeasureString(tekst2, styleTabeli.CzcionkaNaglowka, sumaSzerokosc, sf);
+                                    float szerokoscPomiaru = pomierzonyTekst.Width;
 
                                     if (paint)
                                     {
@@ -313,7 +327,7 @@ namespace EvvoZa.Wydruk
                                     }
                                     // For the rotated cell the measured width becomes the vertical
                                     // size, because the text is turned 90 degrees.
-                                    Y += pomierzonyTekst.Width;
+                                    Y += szerokoscPomiaru;
                                     for (int x = 0; x <= szerokoscKolumn2; x++)
                                     {
                                         if (wysokosci.Count <= n + x)
@@ -387,8 +401,8 @@ namespace EvvoZa.Wydruk
                 // clipped to the space left instead of being carried over forever.
                 if (rowOnPage == 0)
                 {   //Wydruk dłuższego tekstu niż wysokość strony i nie ma elementów na stronie
-                    wymaganaWysokosc = PrintInstruction.obszarZadruku.Height - PrintInstruction.CursorY;
-                    // If the cursor is already past the height of the print area, nothing is drawn
+                    wymaganaWysokosc = PrintInstruction.obszarZadruku.Bottom - PrintInstruction.CursorY;
+                    // If the cursor is already past the bottom of the print area, nothing is drawn
                     // and the page ends.
                     if (wymaganaWysokosc < 0) return false;
                     PrintTestRow(currentRow, true, ref wymaganaWysokosc);
