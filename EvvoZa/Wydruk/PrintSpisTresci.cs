@@ -152,7 +152,7 @@ namespace EvvoZa.Wydruk
         private static bool PrintPozycjeSpisu()
         {
             classSpisTresciElement e = findElementBySlad();
-            if (e == null) return true;
+            if ((e == null) || (sladRekurencji.Count == 0)) return true;
 
             PrintInstruction.PrintTextParameter pt = new PrintInstruction.PrintTextParameter();
             pt.text = PrintInstruction.printLang.ReadString("Print", "Index", "Index");
@@ -267,7 +267,7 @@ namespace EvvoZa.Wydruk
                 currentZalacznik = 0;
             }
 
-            if (currentZalacznik >= attachment.Rows.Count) return true;
+            if ((currentZalacznik < 0) || (currentZalacznik >= attachment.Rows.Count)) return true;
 
             // Needs at least 50 units for the title and one entry; otherwise the whole section
             // moves to the next page. The title repeats on every page that continues the list.
@@ -360,6 +360,15 @@ namespace EvvoZa.Wydruk
                 DrzewoSpisuTresci.Dispose();
                 DrzewoSpisuTresci = null;
             }
+
+            if (attachment != null)
+            {
+                attachment.Clear();
+                attachment.Dispose();
+                attachment = null;
+            }
+
+            currentZalacznik = -1;
         }
 
         #endregion
