@@ -211,7 +211,7 @@ namespace EvvoZa.Wydruk
                             // The word that did not fit starts the next line. Once more than 9
                             // breaks exist, the remaining words are dropped.
                             linieF += "\n" + text2;
-                            dlugoscAktualnejLini = 0;
+                            dlugoscAktualnejLini = dlugoscTekstu;
                             nextPrintDate++;
                             if (nextPrintDate > 9)
                             {
@@ -414,7 +414,7 @@ namespace EvvoZa.Wydruk
                         else
                         {
                             linieF += "\n" + text2;
-                            dlugoscAktualnejLini = 0;
+                            dlugoscAktualnejLini = dlugoscTekstu;
                             nextPrintDate++;
                             if (nextPrintDate > 9)
                             {
