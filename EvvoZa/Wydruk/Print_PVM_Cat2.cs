@@ -213,8 +213,9 @@ namespace EvvoZa.Wydruk
                 PrintInstruction.BorderTyp.Empty);
 
             textToPrint.text = Program.Lang.ReadString(this.sectionLang, "labelSafetyClass", "labelSafetyClass");
-            // Only classes 1 to 3 set a text here. Any other value leaves valueToPrint.text as it
-            // was before the switch.
+            // Only classes 1 to 3 set a text here. Any other value leaves valueToPrint.text
+            // empty.
+            valueToPrint.text = string.Empty;
             switch (measurementData.SafetyClass)
             {
                 case 1:
@@ -590,8 +591,9 @@ namespace EvvoZa.Wydruk
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.Convert.FromBase64String(this.attachmentUICurvel.Rows[i]["Image"] as string)))
                 {
                     System.Drawing.Bitmap bitmap = (Bitmap)System.Drawing.Image.FromStream(ms);
+                    image = new Bitmap(bitmap);
+                    bitmap.Dispose();
                     ms.Close();
-                    image = bitmap;
                 }
 
                 string description = attachmentUICurvel.Rows[i]["Description"] as string;
@@ -613,7 +615,7 @@ namespace EvvoZa.Wydruk
 
                 // The fit test runs before anything is drawn. On failure the image and caption are
                 // both left for the next call, and element still points at this row.
-                if (PrintInstruction.obszarZadruku.Height -
+                if (PrintInstruction.obszarZadruku.Bottom -
                     PrintInstruction.CursorY -
                     sizePrinting.Height -
                     attachmentsDesctiptionHeight < 0)
@@ -679,8 +681,9 @@ namespace EvvoZa.Wydruk
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.Convert.FromBase64String(this.attachments.Rows[i]["Image"] as string)))
                 {
                     System.Drawing.Bitmap bitmap = (Bitmap)System.Drawing.Image.FromStream(ms);
+                    image = new Bitmap(bitmap);
+                    bitmap.Dispose();
                     ms.Close();
-                    image = bitmap;
                 }
 
                 string description = attachments.Rows[i]["Description"] as string;
@@ -698,7 +701,7 @@ namespace EvvoZa.Wydruk
 
                 // Same check as for the curve images: one third of the print height plus the
                 // caption must fit, otherwise the row waits for the next call.
-                if (PrintInstruction.obszarZadruku.Height -
+                if (PrintInstruction.obszarZadruku.Bottom -
                     PrintInstruction.CursorY -
                     sizePrinting.Height -
                     attachmentsDesctiptionHeight < 0)
