@@ -66,7 +66,7 @@ namespace EvvoZa.Wydruk.WzorceTabel {
             propTextValue.text = Program.protokol.TableAndProtocolElements.LoadData(TableAndElements.Table2016, this._TREk_1_ID, "kryptonTextGroup1_4");
             tempCursorY = PrintInstruction.PrintLabelAndText(tempCursorX, tempCursorY, propTextLabel, propTextValue, columnWidth, BorderTyp.Empty, -1f, false);
             propTextLabel.text = Program.interfaceLang.ReadString("table2016PanelGorny", "labelGroup1_5", "labelGroup1_5");
-            string strTemp = Program.protokol.TableAndProtocolElements.LoadData(TableAndElements.Table2016, this._TREk_1_ID, "kryptonTextGroup1_1");
+            string strTemp = Program.protokol.TableAndProtocolElements.LoadData(TableAndElements.Table2016, this._TREk_1_ID, "kryptonCheckGroup1_5");
             // Only the exact text "True" prints a tick. Anything else, including an empty or
             // missing value, prints a cross.
             if (strTemp == bool.TrueString) {
