@@ -439,6 +439,9 @@ namespace EvvoZa.Wydruk.WzorceTabel
             }
 
 
+            if (col > 1)
+                PrintInstruction.CursorY += heightText;
+
             // Short 10-unit ticks at both edges of the print area join the header block to the
             // number row.
             PrintInstruction.PrintLineH(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY - heightText - 10, 10, PrintInstruction.BorderTyp.Normal);
