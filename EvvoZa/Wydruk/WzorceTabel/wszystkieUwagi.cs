@@ -212,9 +212,9 @@ namespace EvvoZa.Wydruk.WzorceTabel
                     trescDluga = tabelaUwag.Rows[currentRow][i].ToString();
                     text.text = trescDluga;
                     // The cut length comes from one measurement of the whole available height, so
-                    // every visible column is cut at the same ilePosm characters. Substring throws
-                    // if a cell is shorter than ilePosm.
-                    text.text = trescDluga.Substring(0, ilePosm); //na siłę
+                    // every visible column is cut at the same ilePosm characters. A cell shorter
+                    // than ilePosm is printed whole.
+                    text.text = trescDluga.Substring(0, Math.Min(ilePosm, trescDluga.Length)); //na siłę
                     text.width_pix = widthCol;
                     // Only column index 6 loses its printed part. The other cells print the same
                     // prefix again on every page until column 6 runs out, and the method's return
@@ -225,7 +225,7 @@ namespace EvvoZa.Wydruk.WzorceTabel
                         // The printed characters are removed from the shared DataTable itself.
                         // Once a long note has been split, its text stays shortened until Clear
                         // disposes the table and the constructor loads it again.
-                        tabelaUwag.Rows[currentRow][i] = newText.Remove(0, ilePosm);
+                        tabelaUwag.Rows[currentRow][i] = newText.Remove(0, Math.Min(ilePosm, newText.Length));
                     }
                     PrintLabel(tmpX, CursorY, text, BorderTyp.Soft, wymaganaWysokosc, styleTabeli.KolorPomiarowTloOK);
                     tmpX += widthCol;
@@ -300,7 +300,7 @@ namespace EvvoZa.Wydruk.WzorceTabel
                                 // still on this row, so the next page goes on with the rest of the
                                 // same note. Once the note is finished, the loop moves to the next
                                 // row on the same page.
-                                if (VeryLongNote(currentRow, ref wymaganaWysokosc)) trescDluga = string.Empty;
+                                if (VeryLongNote(currentRow, ref wymaganaWysokosc)) { trescDluga = string.Empty; CursorY += wymaganaWysokosc; }
                                 else return false;
                             }
                             else return false;
@@ -317,11 +317,11 @@ namespace EvvoZa.Wydruk.WzorceTabel
         private bool PrintRowsForOneTable(TableAndElements tabela, Pomieszczenie pomieszczenie)
         {
             //wykonuj od wskazanego elementu...
-            string numerTabeli = "-1";
+            string numerTabeli = startRow > 0 ? tabelaUwag.Rows[startRow].ItemArray[1].ToString() : "-1";
+            bool wPomieszczeniu = startRow > 0;
 
-            // startRow is shared with the full print and with every filtered print. Reset should
-            // be called between separate prints, or the loop starts where the previous one
-            // stopped.
+            // A finished filtered print sets startRow back to 0, so a non-zero startRow is a note
+            // of the wanted table carried over to a new page.
             for (int currentRow = startRow; currentRow < tabelaUwag.Rows.Count; currentRow++)
             {
                 startRow = currentRow; //jesli brak miejsca na strone aktualny kawalek zostanie zapamietany i w nastepnym przposie wydrukowana mozliwa jego cz
@@ -329,10 +329,12 @@ namespace EvvoZa.Wydruk.WzorceTabel
                 string uwaName = tabelaUwag.Rows[currentRow]["UWA_Name"].ToString();
 
                 // Reaching a main title ("0") of another room ends the section of the wanted room.
-                if (uwaName != pomieszczenie.path && rowTyp == "0") break;
+                if (uwaName == pomieszczenie.path && rowTyp == "0") wPomieszczeniu = true;
+                if (uwaName != pomieszczenie.path && rowTyp == "0") { if (wPomieszczeniu) break; }
+                else if (!wPomieszczeniu) continue;
                 else if (uwaName == table) numerTabeli = tabelaUwag.Rows[currentRow].ItemArray[1].ToString(); // wychwyc numer tabeli.
                 else if ((numerTabeli != tabelaUwag.Rows[currentRow].ItemArray[1].ToString()) && (numerTabeli != "-1")) break;
-                else
+                else if (numerTabeli != "-1")
                 { // wydrukuj zawartośc wkazanej tabeli.
                     float wymaganaWysokosc = 0.0f;
 
@@ -350,13 +352,14 @@ namespace EvvoZa.Wydruk.WzorceTabel
                     }
                 }
             }
+            startRow = 0;
             return true;
         }
 
         private bool PrintRowsForOneTable(TableAndElements tabela)
         {
             //wykonuj od wskazanego elementu...
-            string numerTabeli = "-1";
+            string numerTabeli = startRow > 0 ? tabelaUwag.Rows[startRow].ItemArray[1].ToString() : "-1";
 
             for (int currentRow = startRow; currentRow < tabelaUwag.Rows.Count; currentRow++)
             {
@@ -366,7 +369,7 @@ namespace EvvoZa.Wydruk.WzorceTabel
 
                 if (uwaName == table) numerTabeli = tabelaUwag.Rows[currentRow].ItemArray[1].ToString(); // wychwyc numer tabeli.
                 else if ((numerTabeli != tabelaUwag.Rows[currentRow].ItemArray[1].ToString()) && (numerTabeli != "-1")) break;
-                else
+                else if (numerTabeli != "-1")
                 { // wydrukuj zawartośc wkazanej tabeli.
                     float wymaganaWysokosc = 0.0f;
 
@@ -404,6 +407,7 @@ namespace EvvoZa.Wydruk.WzorceTabel
                     }
                 }
             }
+            startRow = 0;
             return true;
         }
 
