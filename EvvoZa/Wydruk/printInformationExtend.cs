@@ -63,13 +63,17 @@ namespace EvvoZa.Wydruk
         private static string opisinstalacjitext = null;
 
         /// <summary>
-        /// Must be called before a new printout. It does not clear the pending text of the
-        /// description, remarks, limitations or non-compliance. Text left from an earlier run would
-        /// print first.
+        /// Must be called before a new printout. It also clears the pending text of the
+        /// description, remarks, limitations and non-compliance, so no text left from an earlier
+        /// run is printed.
         /// </summary>
         internal static void ResetPrintInformationExtend()
         {
             etap = 0;
+            uwagiDoOrzeczenia = null;
+            nonComplianceWithCurrentStandards = null;
+            limitationsDuringMeasurements = null;
+            opisinstalacjitext = null;
             tabelaPomiarowcy = null;
             tabelaPomiarowcy_StartIndex = -1;
         }
@@ -371,9 +375,13 @@ namespace EvvoZa.Wydruk
                             return;
                         }
                     }
+                    else
+                    {
+                        uwagiDoOrzeczenia = null;
+                    }
 
-                    // If remarks are turned off, the field is null unless text is left over from
-                    // before, and then the step moves on.
+                    // If remarks are turned off, any text left over from before is dropped, and
+                    // then the step moves on.
                     if (uwagiDoOrzeczenia == null)
                     {
                         etap = 5;
@@ -423,6 +431,10 @@ namespace EvvoZa.Wydruk
                             end = false;
                             return;
                         }
+                    }
+                    else
+                    {
+                        limitationsDuringMeasurements = null;
                     }
 
                     if (limitationsDuringMeasurements == null)
@@ -477,6 +489,10 @@ namespace EvvoZa.Wydruk
                             end = false;
                             return;
                         }
+                    }
+                    else
+                    {
+                        nonComplianceWithCurrentStandards = null;
                     }
                     // The step only moves on once no text is left.
                     if (nonComplianceWithCurrentStandards == null)
