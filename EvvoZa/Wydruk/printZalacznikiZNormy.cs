@@ -502,7 +502,12 @@ namespace EvvoZa.Wydruk
 				// resumed call it prints, shortened if needed, instead of deferring again.
 				if (zal1Etap == 5 || zal1Etap == 6)
 				{
+					bool pierwszaProba = zal1Etap == 5;
 					PrintDescriptionForAttachment(title, "ControlZalacznik1", dane);
+					if (pierwszaProba && zal1Etap == 6)
+					{
+						return false;
+					}
 				}
 			}
 			// The annex is complete, so the shared stage counter goes back to 0 for the next
@@ -578,7 +583,7 @@ namespace EvvoZa.Wydruk
 			tekst.text = PrintInstruction.printLang.ReadString("ControlZalacznik2", "label_1_1_2", "label_1_1_2");
 			start2 = PrintInstruction.PrintCheckBox(limitX, start2, tekst, GetBool(dane, "label_1_1_2"), col1_width);
 			tekst.text = PrintInstruction.printLang.ReadString("ControlZalacznik2", "label_1_1_3", "label_1_1_3");
-			PrintInstruction.PrintCheckBox(limitX, start2, tekst, GetBool(dane, "label_1_1_3"), col1_width);
+			start2 = PrintInstruction.PrintCheckBox(limitX, start2, tekst, GetBool(dane, "label_1_1_3"), col1_width);
 			// The header height starts from column 1. Each later header cell is given this height
 			// as its minimum so that the cells line up, and it grows when a cell is taller.
 			float max = start2 - oldLimitY;
@@ -1436,7 +1441,12 @@ namespace EvvoZa.Wydruk
 				}
 				if (zal1Etap == 5 || zal1Etap == 6)
 				{
+					bool pierwszaProba = zal1Etap == 5;
 					PrintDescriptionForAttachment(title, "ControlZalacznik7", dane);
+					if (pierwszaProba && zal1Etap == 6)
+					{
+						return false;
+					}
 				}
 			}
 			zal1Etap = 0;
