@@ -316,7 +316,7 @@ namespace EvvoZa
             // why noAccountInfo is read at the top of the method, before it is needed in the catch
             // block.
             Program.interfaceLang = null;
-            if (pictureBox1?.Image != null)
+            if (pictureBoxLogo?.Image != null)
             {
                 pictureBoxLogo.Image.Dispose();
                 pictureBoxLogo.Image = null;
@@ -393,7 +393,7 @@ namespace EvvoZa
                 folder = Application.CommonAppDataPath;
             }
             Program.interfaceLang = null;
-            if (pictureBox1.Image != null)
+            if (pictureBoxLogo.Image != null)
             {
                 pictureBoxLogo.Image.Dispose();
                 pictureBoxLogo.Image = null;
@@ -833,7 +833,7 @@ namespace EvvoZa
             this.buttonTestRowOKTextColor.SelectedColor = userStyle.KolorPomiarowTextOK;
             this.buttonTestRowOKBackgroundColor.SelectedColor = userStyle.KolorPomiarowTloOK;
             this.buttonTestRowNOKTextColor.SelectedColor = userStyle.KolorPomiarowTextNOK;
-            this.buttonTestRowNOKBackgroundColor.SelectedColor = userStyle.KolorPomiarowTloOK;
+            this.buttonTestRowNOKBackgroundColor.SelectedColor = userStyle.KolorPomiarowTloNOK;
             this.buttonTestRowWorningTextColor.SelectedColor = userStyle.KolorPomiarowTextWorning;
             this.buttonTestRowWorningBackgroundColor.SelectedColor = userStyle.KolorPomiarowTloWorning;
 
