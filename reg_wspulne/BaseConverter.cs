@@ -41,7 +41,7 @@ namespace reg_wspulne
                 if (Char.IsNumber(aktchar))
                     cVal = Convert.ToUInt64((ulong.Parse(aktchar.ToString())));
                 else
-                    cVal = Convert.ToUInt64(aktchar) - 55; // character ("A"=0x41) répresents 10 :  0x41-55=10
+                    cVal = Convert.ToUInt64(Char.ToUpperInvariant(aktchar)) - 55; // character ("A"=0x41) répresents 10 :  0x41-55=10
                 // Digit weight is start_base^len taken through double Math.Pow; for example "1F"
                 // in base 16 is 1*16 + 15 = 31.
                 result = result + cVal * Convert.ToUInt64(Math.Pow(nVal, len));
