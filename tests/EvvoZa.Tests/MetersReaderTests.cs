@@ -144,7 +144,10 @@ namespace EvvoZa.Tests
                     { ""MIE_Function"": ""RCONT"", ""Rcont_R.formattedWithUnit"": ""0,12Ω"", ""MIE_TREE_ID"": ""10"", ""MIE_MEASURE_ID"": ""2"" },
                     { ""MIE_Function"": ""RCDIa"", ""RCDIa_Ia.formattedWithUnit"": ""21,0mA"", ""MIE_TREE_ID"": ""10"", ""MIE_MEASURE_ID"": ""3"" },
                     { ""MIE_Function"": ""RCDta"", ""RCDta_ta.formattedWithUnit"": ""18ms"", ""MIE_TREE_ID"": ""10"", ""MIE_MEASURE_ID"": ""3"" } ] },
-                { ""oldID"": ""11"", ""oldParentID"": ""10"", ""No"": 1, ""name"": ""Blat"", ""tests"": [] } ] } }");
+                { ""oldID"": ""11"", ""oldParentID"": ""10"", ""No"": 1, ""name"": ""Blat"", ""tests"": [] },
+                { ""oldID"": ""12"", ""oldParentID"": ""0"", ""No"": 2, ""name"": ""Korytarz"", ""tests"": [
+                    { ""MIE_Description"": ""(" + (int)TableAndElements.TableR06 + @")"" },
+                    { ""MIE_Function"": ""RCONT"", ""Rcont_R.formattedWithUnit"": ""0,25Ω"" } ] } ] } }");
 
             // The program asks before it adds to an open protocol.
             ViewsTestProtocol.AnsweringYes(() => Press(reader, "buttonBuildProtocol"));
@@ -159,6 +162,9 @@ namespace EvvoZa.Tests
             ProtocolTableBase r05 = Table(TableAndElements.TableR05, id);
             Assert.Equal(new[] { "0,021" }, Values(r05, "TAB_Ia"));
             Assert.Equal(new[] { "0,018" }, Values(r05, "TAB_trcd"));
+            // A plain number under a node's "(table)" line goes into that table.
+            TreeNode korytarz = Program.protokol.ObiectTree.GetNodsChildFor(0).Single(n => ((ProtocolClassTree.TreeObject)n.Tag).name == "Korytarz");
+            Assert.Equal(new[] { "0,25" }, Values(Table(TableAndElements.TableR06, int.Parse(korytarz.Name)), "TAB_Rs"));
         }
 
         [Fact]

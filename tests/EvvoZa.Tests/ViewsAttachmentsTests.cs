@@ -137,6 +137,23 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
+        public void Attachment6KeepsARowWithALongNumberCutTo256()
+        {
+            using (new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                using (ControlZalacznik6 z = (ControlZalacznik6)Open(ZalcznikiType.Zalacznik6, id))
+                {
+                    ((DataTable)z.dataGridViewTable1.DataSource).Rows.Add(null, new string('1', 300), "Cable", "0", "1");
+                    z.SaveData(false);
+                }
+                DataRow zapisany = Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Zalacznik6, id, "ZALACZNIK_6_Table1").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new string('1', 256), zapisany["COL_Lp"]);
+                Assert.Equal("Cable", zapisany["COL_Name"]);
+            }
+        }
+
+        [Fact]
         public void Attachments7And8AreSeparateRecordsWithTheEvaluationIndex()
         {
             using (new ViewsTestProtocol(fixture))

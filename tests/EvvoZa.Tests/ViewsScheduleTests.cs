@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -53,6 +54,26 @@ namespace EvvoZa.Tests
                     Assert.True(harmonogram.DeleteTask(id, false));
                 }
                 Assert.False(p.Harmonogram.GetTask(id, out _, out _, out _, out _, out _, out _, out _));
+            }
+        }
+
+        /// <summary>A schedule of an older version, without the Google event column, opens and takes tasks.</summary>
+        [Fact]
+        public void ScheduleWithoutTheEventColumnOpensAndTakesTasks()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "evvo-har-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            MetersImportTests.MakeDatabase(folder + "Harmonogram.db5",
+                "CREATE TABLE `Harmonogram` (HARk_1_ID INTEGER PRIMARY KEY, HAR_Typ TEXT, HAR_Date DATE, HAR_User TEXT, HAR_Adres TEXT, HAR_Description TEXT, HAR_Comments TEXT, HAR_Path TEXT)");
+            HarmonogramBase harmonogram = new HarmonogramBase(folder);
+            try
+            {
+                Assert.True(harmonogram.AddTask(HarmonogramBase.TaskTyp.Other, DateTime.Today, "", "", "Przegląd", "", ""));
+                Assert.True(harmonogram.LocaliseTask(HarmonogramBase.TaskTyp.Other, DateTime.Today, "", "", "Przegląd", "", "") > -1);
+            }
+            finally
+            {
+                harmonogram.Dispose();
+                Directory.Delete(folder, true);
             }
         }
 
