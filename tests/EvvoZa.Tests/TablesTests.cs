@@ -450,6 +450,35 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
+        public void FailedContinuityTestFailsTheRcdRow()
+        {
+            ProtocolTableBase r05 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR05, TreeID);
+            // The rating reads the continuity test only when its column is shown, as the program's defaults give it.
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, r05);
+            string ocena = r05.SpecyficzneKolumny.ColumnOcena;
+            // The touch voltage is within its limit, but the continuity test failed.
+            var dane = new Dictionary<string, object> { { "TAB_Ud", 10m }, { "TAB_Ul", 50m }, { "TAB_ContinueTest", "4" } };
+            r05.CalculateField(-1, dane);
+            Assert.Equal("2", dane[ocena]);
+        }
+
+        [Fact]
+        public void InsulationRowsWithoutReadingsOrLimitAreNotAssessed()
+        {
+            // PV insulation: both readings cleared, only the required resistance given.
+            ProtocolTableBase r32 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR32, TreeID);
+            var dane = new Dictionary<string, object> { { "TAB_RaPV", 1m }, { "TAB_RisPVPLUS", "" }, { "TAB_RisPVMINUS", "" } };
+            r32.CalculateField(-1, dane);
+            Assert.Equal("", dane[r32.SpecyficzneKolumny.ColumnOcena]);
+
+            // Insulation: a reading but no required resistance.
+            ProtocolTableBase r24 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR24, TreeID);
+            dane = new Dictionary<string, object> { { "TAB_Riso", 500m }, { "TAB_Ra", "" } };
+            r24.CalculateField(-1, dane);
+            Assert.Equal("0", dane[r24.SpecyficzneKolumny.ColumnOcena].ToString());
+        }
+
+        [Fact]
         public void ManualVerdictIsNotOverwrittenByTheAssessment()
         {
             ProtocolTableBase r22 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR22, TreeID);
