@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using EvvoZa.DastawcyDanych.Protocol;
+using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.KontrolkiGlowne;
 using EvvoZa.Pomocnicze;
 using GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum;
@@ -42,6 +43,9 @@ namespace EvvoZa.Tests
                 "CREATE TABLE `SettingShortTable`(SETk_1_ID INTEGER PRIMARY KEY,SET_Key TEXT,SET_Value1 TEXT,SET_Value2 TEXT,SET_Value3 TEXT,SET_Value4 TEXT,SET_Value5 TEXT,SET_Value6 TEXT,SET_Value7 TEXT,SET_Value8 TEXT,SET_Value9 TEXT)",
                 "CREATE TABLE `Settings`(SETk_1_ID INTEGER PRIMARY KEY,SET_Key TEXT UNIQUE,SET_Value TEXT)",
                 "CREATE TABLE `ZASOBY`(ZASk_1_ID INTEGER PRIMARY KEY,ZAS_Key TEXT,ZAS_Name TEXT,ZAS_Description TEXT,ZAS_Options TEXT,ZAS_Value BLOB,ZAS_ValueMini BLOB,ZAS_Order)",
+                // PV insulation of the old layout: one reading and the side it was taken on; row 1 was deleted.
+                "CREATE TABLE `TableR32`(TABk_1_ID INTEGER PRIMARY KEY,TAB_TreID INTEGER,TAB_RowTyp INTEGER,TAB_Index INTEGER,TAB_RisoPV TEXT,TAB_Ris TEXT)",
+                "INSERT INTO `TableR32` VALUES (2, 1, 1, 1, '50', 'PLUS'), (3, 1, 1, 2, '0.5', 'MINUS')",
             };
             MetersImportTests.MakeDatabase(pe5, sql);
             byte[] old = File.ReadAllBytes(pe5);
@@ -56,6 +60,11 @@ namespace EvvoZa.Tests
             Assert.Equal(old, File.ReadAllBytes(pe5));
             Assert.Equal(Path.GetFullPath(pe6), Path.GetFullPath(Program.protokol.FileName));
             Assert.Single(Program.protokol.ObiectTree.GetNodsChildFor(0), n => ((ProtocolClassTree.TreeObject)n.Tag).name == "Rozdzielnia");
+            // Each reading is moved to the column of its side.
+            ProtocolTableBase r32 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR32, 1);
+            Assert.Equal(2, r32.ReLoadRow());
+            Assert.Equal("50", r32.ValueNeed(0, "TAB_RisPVPLUS").ToString());
+            Assert.Equal("0.5", r32.ValueNeed(1, "TAB_RisPVMINUS").ToString());
         }
     }
 }
