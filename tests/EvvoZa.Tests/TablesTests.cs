@@ -214,6 +214,13 @@ namespace EvvoZa.Tests
             ViewsTestProtocol.Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton>(form, "buttonUndo").PerformClick();
             Assert.Equal(new[] { "A", "B", "C" }, Names(tabela));
             Assert.Equal(3, tabela.dataGridView.Rows.Count);
+
+            // Rows selected apart: the row between them stays.
+            Select(tabela, 0);
+            tabela.dataGridView.Rows[2].Cells[tabela.dataGridView.CurrentCell.ColumnIndex].Selected = true;
+            tabela.DeleteRows();
+            Assert.Equal(new[] { "B" }, Names(tabela));
+            Assert.Equal(1, tabela.dataGridView.Rows.Count);
         }
 
         [Fact]
@@ -239,7 +246,7 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void CutRemovesTheRowsItCopies()
+        public void RowsCutOrCopiedArePastedWhereTheyArePut()
         {
             tableR05Form tabela = Open(TableAndElements.TableR05, id => new tableR05Form(id));
             tabela.AddNewDataRowInEndTable(2);
@@ -252,6 +259,21 @@ namespace EvvoZa.Tests
             Assert.Equal(new[] { "B" }, Names(tabela));
             tabela.Past(2);
             Assert.Equal(new[] { "B", "A" }, Names(tabela));
+
+            // Both rows copied and written over from row A: B lands on A, the title below is kept
+            // and A goes in before it.
+            Select(tabela, 0);
+            tabela.dataGridView.ClearSelection();
+            tabela.dataGridView.Rows[0].Selected = true;
+            tabela.dataGridView.Rows[1].Selected = true;
+            tabela.Copy();
+            WithDialog<frmEditTitleRow>(d => { Find(d, "comboBoxTitle").Text = "Kuchnia"; d.DialogResult = DialogResult.OK; },
+                () => tabela.AddNewTitleRowInEndTable());
+            tabela.AddNewDataRowInEndTable(1);
+            Select(tabela, 1);
+            tabela.Past(3);
+            Assert.Equal(new[] { "B", "B", "A", "Kuchnia", "" }, Names(tabela).Select(n => n ?? "").ToArray());
+            Assert.Equal(ProtocolTableBase.rowType.TitleRow, tabela.protocolTable.GetRowType(3));
         }
 
         [Fact]
