@@ -118,6 +118,27 @@ namespace EvvoZa.Tests
             Assert.False(warunki.GetValue().ContainsKey("TAB_Ra"));
         }
 
+        // A row with empty general-condition cells leaves the panel's values as they are, in the
+        // column's prefix.
+        [Fact]
+        public void RowWithoutConditionsKeepsTheInsulationLimit()
+        {
+            Program.protokol.ustawienia.SetValue("TableR25.TAB_Ra.prefix", "M");
+            ProtocolTableBase r25 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR25, 1);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, r25);
+            warunkiOgolne warunki = ProtocolTableBase.CreateProtocolTableWarunki(TableAndElements.TableR25);
+            warunki.PrepareLabelParameter(r25.columnOptions);
+            decimal limit = (decimal)warunki.GetValue()["TAB_Ra"];
+            using (DataGridView siatka = new DataGridView())
+            {
+                siatka.Columns.Add("TAB_Ra", "Ra");
+                siatka.Columns.Add("TAB_Uiso", "Uiso");
+                siatka.Rows.Add();
+                warunki.SetValue(siatka.Rows[0]);
+            }
+            Assert.Equal(limit, (decimal)warunki.GetValue()["TAB_Ra"]);
+        }
+
         // Enter on a cell that is not being edited leaves that cell current (the table takes the key in KeyDown), so the
         // editor the key then opens, the fuse picker on Ia, is the one of the clicked row, not of the row below.
         [Fact]
