@@ -90,7 +90,8 @@ namespace EvvoZa.Tests
             { ""MIE_Function"": ""RCONT"", ""Rcont_R.formattedWithUnit"": ""0,20Ω"" },
             { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,45Ω"" },
             { ""MIE_Function"": ""RCDIa"", ""RCDIa_Ia.formattedWithUnit"": ""21,0mA"", ""RCDIa_Ub.formattedWithUnit"": ""1,2V"" },
-            { ""MIE_Function"": ""RCDta"", ""RCDta_ta.formattedWithUnit"": ""18ms"" } ] }";
+            { ""MIE_Function"": ""RCDta"", ""RCDta_ta.formattedWithUnit"": ""18ms"" },
+            { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,50Ω"" } ] }";
 
         [Fact]
         public void MeasurementsAreAddedInsertedAndWrittenOverInTheOpenTable()
@@ -118,6 +119,12 @@ namespace EvvoZa.Tests
             Press(reader, "buttonDodaj");
             Assert.Equal(new[] { "0,45" }, Values(r01.protocolTable, "TAB_Zs"));
             Assert.Equal(new[] { "L-PE" }, Values(r01.protocolTable, "TAB_Pom"));
+            // Written over from the last row: the reading with no row left goes in at the end.
+            r01.dataGridView.CurrentCell = r01.dataGridView.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Choose(reader, 3, 6);
+            Press(reader, "buttonNadpisz");
+            Assert.Equal(new[] { "0,45", "0,50" }, Values(r01.protocolTable, "TAB_Zs"));
+            Assert.Equal(new[] { "L-PE", "L-PE" }, Values(r01.protocolTable, "TAB_Pom"));
 
             tableR05Form r05 = OpenTable(id => new tableR05Form(id));
             Choose(reader, 4, 5);
