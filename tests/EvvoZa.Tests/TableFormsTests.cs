@@ -139,6 +139,41 @@ namespace EvvoZa.Tests
             Assert.Equal(limit, (decimal)warunki.GetValue()["TAB_Ra"]);
         }
 
+        // A row that holds no conditions (a title row, a row pasted in) leaves the panel showing its
+        // own, in the prefix of their column, so they still grade the reading.
+        [Fact]
+        public void RowWithoutConditionsKeepsThoseOfThePanel()
+        {
+            ProtocolTableBase r17 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR17, 1);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, r17);
+            warunkiOgolne warunki = ProtocolTableBase.CreateProtocolTableWarunki(TableAndElements.TableR17);
+            warunki.PrepareLabelParameter(r17.columnOptions);
+            DataGridView siatka = new DataGridView();
+            foreach (string kolumna in tableR17WarunkiOgolne.warunkiOgolneNazwy())
+                siatka.Columns.Add(kolumna, kolumna);
+            siatka.Rows.Add(DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value);
+            warunki.SetValue(siatka.Rows[0]);
+            Dictionary<string, object> limity = warunki.GetValue();
+            // No limits saved by the user: 0,5 MΩ to 1 MΩ.
+            Assert.Equal(500000m, (decimal)limity["TAB_RaMIN"]);
+            Assert.Equal(1000000m, (decimal)limity["TAB_RaMAX"]);
+            var dane = new Dictionary<string, object>(limity) { { "TAB_Rs", "700000" } };
+            r17.CalculateField(-1, dane);
+            Assert.Equal("1", dane[r17.SpecyficzneKolumny.ColumnOcena].ToString());
+
+            // R05 shows its trip time in ms and keeps it in s.
+            ProtocolTableBase r05 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR05, 1);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, r05);
+            warunki = ProtocolTableBase.CreateProtocolTableWarunki(TableAndElements.TableR05);
+            warunki.PrepareLabelParameter(r05.columnOptions);
+            siatka = new DataGridView();
+            siatka.Columns.Add("TAB_Ul", "TAB_Ul");
+            siatka.Columns.Add("TAB_Ta", "TAB_Ta");
+            siatka.Rows.Add(DBNull.Value, DBNull.Value);
+            warunki.SetValue(siatka.Rows[0]);
+            Assert.Equal(0.04m, (decimal)warunki.GetValue()["TAB_Ta"]);
+        }
+
         // Enter on a cell that is not being edited leaves that cell current (the table takes the key in KeyDown), so the
         // editor the key then opens, the fuse picker on Ia, is the one of the clicked row, not of the row below.
         [Fact]
