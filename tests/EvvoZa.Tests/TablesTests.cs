@@ -452,6 +452,17 @@ namespace EvvoZa.Tests
             Assert.Equal("2", Value(tabela, 0, tabela.protocolTable.SpecyficzneKolumny.ColumnOcena));
         }
 
+        // The test voltage is typed in the prefix of its column, and new rows take it in volts.
+        [Fact]
+        public void TestVoltageTypedInTheColumnsPrefixGoesToNewRowsInVolts()
+        {
+            Program.protokol.ustawienia.SetValue("TableR01.TAB_Uo.prefix", "k");
+            tableR01Form tabela = Open(TableAndElements.TableR01, id => new tableR01Form(id));
+            Find(tabela, "textBoxUo").Text = 0.4m.ToString();
+            tabela.AddNewDataRowInEndTable(1);
+            Assert.Equal(400m, decimal.Parse(Value(tabela, 0, "TAB_Uo")));
+        }
+
         [Fact]
         public void KeysStillReachTheTableAfterACellEditorFails()
         {
