@@ -134,6 +134,21 @@ namespace EvvoZa.Tests
             Assert.Equal(new[] { "", "0,018" }, Values(r05.protocolTable, "TAB_trcd"));
         }
 
+        // Written over from the last row, the measurements that do not fit go in new rows after it.
+        [Fact]
+        public void MeasurementsWrittenOverPastTheLastRowAreAddedAfterIt()
+        {
+            tableR10Form tabela = OpenTable(id => new tableR10Form(id));
+            tabela.AddNewDataRowInEndTable(1);
+            tabela.dataGridView.CurrentCell = tabela.dataGridView.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            ReaderForm reader = OpenReader(@"{ ""meter"": ""MPI540"", ""measurements"": [
+                { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""5,2Ω"" },
+                { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""7,5Ω"" } ] }");
+            Choose(reader, 0, 1);
+            Press(reader, "buttonNadpisz");
+            Assert.Equal(new[] { "5,2", "7,5" }, Values(tabela.protocolTable, "TAB_Rs"));
+        }
+
         private static ProtocolTableBase Table(TableAndElements typ, long id)
         {
             ProtocolTableBase tabela = ProtocolTableBase.CreateProtocolTable(typ, id);
