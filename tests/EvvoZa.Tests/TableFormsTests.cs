@@ -118,27 +118,6 @@ namespace EvvoZa.Tests
             Assert.False(warunki.GetValue().ContainsKey("TAB_Ra"));
         }
 
-        // A row with empty general-condition cells leaves the panel's values as they are, in the
-        // column's prefix.
-        [Fact]
-        public void RowWithoutConditionsKeepsTheInsulationLimit()
-        {
-            Program.protokol.ustawienia.SetValue("TableR25.TAB_Ra.prefix", "M");
-            ProtocolTableBase r25 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR25, 1);
-            Program.protokol.TableAndProtocolElements.LoadColumns(null, r25);
-            warunkiOgolne warunki = ProtocolTableBase.CreateProtocolTableWarunki(TableAndElements.TableR25);
-            warunki.PrepareLabelParameter(r25.columnOptions);
-            decimal limit = (decimal)warunki.GetValue()["TAB_Ra"];
-            using (DataGridView siatka = new DataGridView())
-            {
-                siatka.Columns.Add("TAB_Ra", "Ra");
-                siatka.Columns.Add("TAB_Uiso", "Uiso");
-                siatka.Rows.Add();
-                warunki.SetValue(siatka.Rows[0]);
-            }
-            Assert.Equal(limit, (decimal)warunki.GetValue()["TAB_Ra"]);
-        }
-
         // A row that holds no conditions (a title row, a row pasted in) leaves the panel showing its
         // own, in the prefix of their column, so they still grade the reading.
         [Fact]
@@ -172,6 +151,23 @@ namespace EvvoZa.Tests
             siatka.Rows.Add(DBNull.Value, DBNull.Value);
             warunki.SetValue(siatka.Rows[0]);
             Assert.Equal(0.04m, (decimal)warunki.GetValue()["TAB_Ta"]);
+
+            // The insulation panels of R25 and R29 with their Ra column shown in MΩ keep their limit.
+            foreach (TableAndElements tabela in new[] { TableAndElements.TableR25, TableAndElements.TableR29 })
+            {
+                ProtocolTableBase izolacja = ProtocolTableBase.CreateProtocolTable(tabela, 1);
+                Program.protokol.TableAndProtocolElements.LoadColumns(null, izolacja);
+                izolacja.columnOptions["TAB_Ra"].prefix = EnumPrefix.M;
+                warunki = ProtocolTableBase.CreateProtocolTableWarunki(tabela);
+                warunki.PrepareLabelParameter(izolacja.columnOptions);
+                decimal limit = (decimal)warunki.GetValue()["TAB_Ra"];
+                siatka = new DataGridView();
+                siatka.Columns.Add("TAB_Ra", "Ra");
+                siatka.Columns.Add("TAB_Uiso", "Uiso");
+                siatka.Rows.Add();
+                warunki.SetValue(siatka.Rows[0]);
+                Assert.Equal(limit, (decimal)warunki.GetValue()["TAB_Ra"]);
+            }
         }
 
         // Enter on a cell that is not being edited leaves that cell current (the table takes the key in KeyDown), so the
