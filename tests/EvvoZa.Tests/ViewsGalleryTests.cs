@@ -78,6 +78,43 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
+        public void MovedPictureKeepsItsPlaceWhenAnotherIsAdded()
+        {
+            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture))
+            {
+                int id = ((ProtocolClassTree.TreeObject)Program.protokol.ObiectTree.GetNodsChildFor(0)[0].Tag).TREk_1_ID;
+                MethodInfo dodaj = typeof(frmAttachmentGallery).GetMethod("AddNewImage", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null);
+                string[] pliki = new[] { "a", "b", "c" }.Select(n => Path.ChangeExtension(p.File, n + ".jpg")).ToArray();
+                foreach (string plik in pliki)
+                {
+                    using (Bitmap obraz = new Bitmap(400, 300))
+                        obraz.Save(plik, ImageFormat.Jpeg);
+                }
+
+                using (frmAttachmentGallery galeria = new frmAttachmentGallery(id))
+                {
+                    galeria.Show();
+                    dodaj.Invoke(galeria, new object[] { pliki[0] });
+                    dodaj.Invoke(galeria, new object[] { pliki[1] });
+                    galeria.Close();
+                }
+                using (frmAttachmentGallery galeria = new frmAttachmentGallery(id))
+                {
+                    galeria.Show();
+                    // The user picks the second picture and moves it back, then adds another one.
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(ViewsTestProtocol.Field<Control>(galeria, "additionPanelList").Controls[1], new object[] { System.EventArgs.Empty });
+                    ViewsTestProtocol.Field<KryptonButton>(galeria, "buttonMoveBack").PerformClick();
+                    dodaj.Invoke(galeria, new object[] { pliki[2] });
+                    typeof(frmAttachmentGallery).GetMethod("LoadGallery", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(galeria, null);
+                    galeria.Close();
+                }
+                var nazwy = Program.protokol.Zasoby.GetZalacznikiForObiekt(id, false, true).Select(z => z.name).ToList();
+                Assert.True(nazwy.IndexOf(pliki[1]) < nazwy.IndexOf(pliki[0]));
+            }
+        }
+
+        [Fact]
         public void AttachmentNameIsAddedAndKept()
         {
             using (ViewsTestProtocol p = new ViewsTestProtocol(fixture))
