@@ -343,5 +343,30 @@ namespace EvvoZa.Tests
                 Assert.Equal(3, siatka.RowCount);
             }
         }
+
+        [Fact]
+        public void Attachment1TableBIsKeptWhenTheViewIsReloadedWithTableAOff()
+        {
+            using (ViewsTestProtocol p = new ViewsTestProtocol(fixture))
+            {
+                int id = FirstObject();
+                using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Ogledziny, id)))
+                {
+                    p.Answer = DialogResult.Yes;
+                    // Table B on, table A off, one row typed in table B.
+                    ViewsTestProtocol.Field<CheckBox>(z, "checkBox2").Checked = true;
+                    ViewsTestProtocol.Field<CheckBox>(z, "checkBox1").Checked = false;
+                    DataTable tabela = (DataTable)ViewsTestProtocol.Field<DataGridView>(z, "dataGridView2").DataSource;
+                    DataRow wiersz = tabela.NewRow();
+                    wiersz["B_Name"] = "Rozdzielnica RG";
+                    tabela.Rows.Add(wiersz);
+                    z.SaveData(false);
+                    // The view shows the protocol again (as after an undo) and is saved.
+                    z.RefreshAfterUndo();
+                    z.SaveData(false);
+                }
+                Assert.Contains("Rozdzielnica RG", Program.protokol.Zalaczniki.LoadAttachmentDataTable(ZalcznikiType.Ogledziny, id, "Table_B").Rows.Cast<DataRow>().Select(r => r["B_Name"].ToString()));
+            }
+        }
     }
 }
