@@ -251,6 +251,31 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
+        public void Table2016PrintsTheMarkOfItsTickedBox()
+        {
+            long kuchnia = Program.protokol.ObiectTree.AddChild(0, "K", "Kuchnia", 1, "", null, "Dodaj obiekt");
+            ProtocolTableBase tabela = ProtocolTableBase.CreateProtocolTable(TableAndElements.Table2016, kuchnia);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, tabela);
+            tabela.ReLoadRow();
+            tabela.AddDataRowToEnd(tabela.GenerateDefaultDataToNewRowOnEnd(1, null), null);
+            frmPrintOptions.listaWybranychTabelDoDruku.Clear();
+            frmPrintOptions.listaWybranychTabelDoDruku.Add(TableAndElements.Table2016);
+            List<Bitmap> przed = Podglad(frmPrintOptions.UtworzParametry(new List<string>() { "tabelePomiarowe" }, frmPrintOptions.listaWybranychTabelDoDruku, -1, "").GenerateDocumentRenderer());
+
+            // The box of the table's top panel ticked and saved as the panel saves it.
+            using (table2016PanelGorny panel = new table2016PanelGorny())
+            {
+                panel.LoadData(kuchnia);
+                ((CheckBox)panel.Controls.Find("kryptonCheckGroup1_5", true)[0]).Checked = true;
+                panel.SaveData();
+            }
+            List<Bitmap> po = Podglad(frmPrintOptions.UtworzParametry(new List<string>() { "tabelePomiarowe" }, frmPrintOptions.listaWybranychTabelDoDruku, -1, "").GenerateDocumentRenderer());
+            // The cross printed for the unticked box gives way to a tick on the table's page.
+            Assert.Equal(przed.Count, po.Count);
+            Assert.True(Rozne(przed[0], po[0]));
+        }
+
+        [Fact]
         public void QuickTablePrintPreviewsOnlyTheOpenTableOfItsRoom()
         {
             long rozdzielnia = Protokol();
