@@ -237,7 +237,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         void SetNextTestDate(int year)
         {
             DateTime dateTimeNext = DateTime.Now;
-            string[] daty = Program.protokol.mainInformationData.DataPomiarow.Replace(" - ", "\n").Split('\n');
+            string[] daty = Program.protokol.mainInformationData.DataPomiarow.Replace(" - ", "\n").TrimEnd().Split('\n');
             if (daty.Length > 0)
             {
                 DateTime.TryParse(daty[daty.Length - 1], out dateTimeNext);
@@ -308,7 +308,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         private void kryptonContextMenu1_Opening(object sender, CancelEventArgs e)
         {
             DateTime temp;
-            string[] daty = Program.protokol.mainInformationData.DataPomiarow.Replace(" - ", "\n").Split('\n');
+            string[] daty = Program.protokol.mainInformationData.DataPomiarow.Replace(" - ", "\n").TrimEnd().Split('\n');
             // DataPomiarow may be a range, so only its last date is checked. The 1 to 5 year items
             // are enabled only when that date parses, because the offsets are counted from it.
             if (daty.Length > 0 && DateTime.TryParse(daty[daty.Length - 1],out temp))
