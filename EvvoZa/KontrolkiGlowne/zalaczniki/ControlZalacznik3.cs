@@ -50,16 +50,25 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
                     textbox.TextChanged -= edit_ValueChange;
                     textbox.TextChanged += edit_ValueChange;
                     // Control names are the dictionary keys. Renaming a control in the designer
-                    // detaches it from its saved value. A field with no saved entry keeps its
-                    // current value.
+                    // detaches it from its saved value. A field with no saved entry is cleared.
                     if (dane.ContainsKey(kontrolka.Name))
                         textbox.Text = dane[kontrolka.Name];
+                    else
+                    {
+                        textbox.Text = "";
+                        textbox.Tag = null;
+                    }
                     break;
                 case KryptonCheckBox checkbox:
                     checkbox.CheckedChanged -= edit_ValueChange;
                     checkbox.CheckedChanged += edit_ValueChange;
                     if (dane.ContainsKey(kontrolka.Name))
                         checkbox.Checked = dane[kontrolka.Name] == bool.TrueString;
+                    else
+                    {
+                        checkbox.Checked = false;
+                        checkbox.Tag = null;
+                    }
                     break;
                 default:
                     for (int a = 0; a < kontrolka.Controls.Count; a++)
