@@ -395,7 +395,7 @@ namespace EvvoZa
         private void buttonDefaultImageLogo_Click(object sender, EventArgs e)
         {
             labelImagePath.Text = "";
-            if (pictureBox1.Image != null && this.pictureBoxLogo.Image != null)
+            if (this.pictureBoxLogo.Image != null)
             {
                 pictureBoxLogo.Image.Dispose();
                 pictureBoxLogo.Image = null;
