@@ -35,7 +35,7 @@ namespace EvvoZa.Wydruk
                 float top_y = PrintInstruction.CursorY;
                 Rectangle rect = new Rectangle(Convert.ToInt32(PrintInstruction.obszarZadruku.X), Convert.ToInt32(top_y),
                                                 Convert.ToInt32(PrintInstruction.obszarZadruku.Width),
-                                                Convert.ToInt32(PrintInstruction.obszarZadruku.Height - top_y));
+                                                Convert.ToInt32(PrintInstruction.obszarZadruku.Bottom - top_y));
 
                 if (!string.IsNullOrEmpty(description))
                 {

@@ -346,7 +346,7 @@ namespace EvvoZa.Wydruk.WzorceTabel
                 }
                 else if (rowOnPage == 0)
                 {
-                    wymaganaWysokosc = PrintInstruction.obszarZadruku.Height - PrintInstruction.CursorY;
+                    wymaganaWysokosc = PrintInstruction.obszarZadruku.Bottom - PrintInstruction.CursorY;
                     // A negative remaining height means the cursor is already past the area, so
                     // the table stops here.
                     if (wymaganaWysokosc < 0)
