@@ -29,8 +29,13 @@ namespace EvvoZa.DastawcyDanych.Export
 
             using (var command = SQLiteConnection.CreateCommand())
             {
-                // IF NOT EXISTS leaves an earlier file's tables and rows in place, so on a reused
-                // file the root may not get id 1.
+                // An earlier file's tables are dropped first, so on a reused file the rows and
+                // id counters start empty and the root gets id 1.
+                ExecuteNonQuery(command, "DROP TABLE IF EXISTS `Measurement`");
+                ExecuteNonQuery(command, "DROP TABLE IF EXISTS `MeasurementValue`");
+                ExecuteNonQuery(command, "DROP TABLE IF EXISTS `Settings`");
+                ExecuteNonQuery(command, "DROP TABLE IF EXISTS `Tree`");
+                ExecuteNonQuery(command, "DROP TABLE IF EXISTS `TreeValue`");
                 ExecuteNonQuery(command, "CREATE TABLE IF NOT EXISTS  `Measurement`  (`idMeasurement` INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,  `idNode`\tINTEGER,  `typeMeasurement` TEXT,  `evaluate` TEXT,  `dateTime` DATETIME NOT NULL)");
                 ExecuteNonQuery(command, "CREATE TABLE IF NOT EXISTS `MeasurementValue`  (`idMeasurement` INTEGER NOT NULL,  `property` TEXT,  `value` TEXT)");
                 ExecuteNonQuery(command, "CREATE TABLE IF NOT EXISTS `Settings`  (`property` TEXT NOT NULL,  `value` TEXT)");
