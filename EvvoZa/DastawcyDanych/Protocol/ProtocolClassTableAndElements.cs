@@ -1827,6 +1827,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
             // closes its gap in the row order. This changes the caller's list.
             fieldToRecalculate.Add("TAB_Index");
             SQLiteCommand sqlite_cmd = new SQLiteCommand();
+            List<long> usunieteIndeksy = new List<long>();
             // usuwanie wierszy do tytółowych
             for (int i = listaDoUsuniecia.Count - 1; i >= 0; i--)
             {
@@ -1842,6 +1843,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
                     // kept in the remaining list entries are not changed here.
                     sqlite_cmd.CommandText = "UPDATE `" + typ.ToString() + "` SET `TAB_Index`=`TAB_Index`-1 WHERE ((TAB_TreID = " + TREk_1_ID.ToString() + ") AND (TAB_Index>= " + listaDoUsuniecia[i].index.ToString() + ") AND (`TAB_Index` IS NOT NULL))";
                     owner.ExecuteNonQuery(sqlite_cmd);
+                    usunieteIndeksy.Add(listaDoUsuniecia[i].index);
                     listaDoUsuniecia.RemoveAt(i);
                 }
             }
@@ -1871,16 +1873,17 @@ namespace EvvoZa.DastawcyDanych.Protocol
                     owner.Execute(sqlite_cmd, UndoString);
                     UndoString = null;
 
-                    string indexStart = temp[0].index.ToString();
+                    // The run's first index less the rows already deleted before it.
+                    string indexStart = (temp[0].index - usunieteIndeksy.Count(x => x < temp[0].index)).ToString();
                     for (int k = 0; k < fieldToRecalculate.Count; k++)
                     {
                         sqlite_cmd = new SQLiteCommand();
                         // Rows at or after the run's first index move up by the run length. For
-                        // example, deleting run {4, 5, 6} turns index 7 into 4. The shift uses the
-                        // indexes as they stood before any earlier run in this call was removed.
+                        // example, deleting run {4, 5, 6} turns index 7 into 4.
                         sqlite_cmd.CommandText = "UPDATE `" + typ.ToString() + "` SET `" + fieldToRecalculate[k] + "`=`" + fieldToRecalculate[k] + "`-" + temp.Count.ToString() + " WHERE ((`TAB_TreID` = " + TREk_1_ID.ToString() + ") AND (`TAB_Index`>= " + indexStart + ") AND (`" + fieldToRecalculate[k] + "` IS NOT NULL))";
                         owner.ExecuteNonQuery(sqlite_cmd);
                     }
+                    usunieteIndeksy.AddRange(temp.Select(x => x.index));
                     temp.Clear();
                 }
             }
