@@ -215,12 +215,17 @@ namespace EvvoZa.Tests
             Assert.Equal(new[] { "A", "B", "C" }, Names(tabela));
             Assert.Equal(3, tabela.dataGridView.Rows.Count);
 
-            // Rows selected apart: the row between them stays.
+            // Rows selected apart: the rows between them stay, and the rows left keep an unbroken order.
+            tabela.AddNewDataRowInEndTable(3);
+            SetNames(tabela, "A", "B", "C", "D", "E", "F");
             Select(tabela, 0);
-            tabela.dataGridView.Rows[2].Cells[tabela.dataGridView.CurrentCell.ColumnIndex].Selected = true;
+            foreach (int wiersz in new[] { 1, 3 })
+                tabela.dataGridView.Rows[wiersz].Cells[tabela.dataGridView.CurrentCell.ColumnIndex].Selected = true;
             tabela.DeleteRows();
-            Assert.Equal(new[] { "B" }, Names(tabela));
-            Assert.Equal(1, tabela.dataGridView.Rows.Count);
+            Assert.Equal(new[] { "C", "E", "F" }, Names(tabela));
+            Assert.Equal(3, tabela.dataGridView.Rows.Count);
+            long[] indeksy = Enumerable.Range(0, 3).Select(i => Convert.ToInt64(Value(tabela, i, "TAB_Index"))).ToArray();
+            Assert.Equal(new[] { indeksy[0], indeksy[0] + 1, indeksy[0] + 2 }, indeksy);
         }
 
         [Fact]
