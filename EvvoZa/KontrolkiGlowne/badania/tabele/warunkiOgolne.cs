@@ -150,9 +150,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         private protected string getValueStringToTextBox(DataGridViewRow wiersz, String valueName, KryptonTextBox textBox, ColumnSetup colSetup)
         {
             // Decimal cells are used as they are and string cells are parsed. Any other cell
-            // value, including null, falls back to the text box text. Text that does not parse
-            // gives 0. The number is then converted from no prefix to the column's prefix and
-            // rounding.
+            // value, including null, falls back to the text box text, which is in the column's
+            // prefix and is brought back to no prefix. Text that does not parse gives 0. The
+            // number is then converted from no prefix to the column's prefix and rounding.
             decimal num;
             object cc = wiersz.Cells[valueName].Value;
             if (cc is decimal) 
@@ -166,7 +166,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 decimal resultDec;
                 if (decimal.TryParse(ccStr == null ? textBox.Text : ccStr, out resultDec)) // textbox.Text bo może null wpadnie
                 {
-                    num = resultDec;
+                    num = ccStr == null ? BraroraUnit.ConvertFromTo(resultDec, colSetup.prefix, EnumPrefix.NaN) : resultDec;
                 }
                 else
                 {
@@ -178,7 +178,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
         private protected taValueEnum getValueStringToTa(DataGridViewRow wiersz, String valueName, KryptonComboBox textBox, ColumnSetup colSetup)
         {
-            // Reads the cell by the same rules as getValueStringToTextBox.
+            // Reads a decimal or string cell as getValueStringToTextBox does; any other cell falls
+            // back to the combo's text as it stands.
             decimal num;
             object cc = wiersz.Cells[valueName].Value;
             if (cc is decimal)
