@@ -166,9 +166,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 
                 textBoxUn.Text = getValueStringToTextBox(wiersz, "TAB_Un", textBoxUn, (ColumnSetup)labelUn.Tag);
-                textBoxUo.Text = getValueStringToTextBox(wiersz, "TAB_Uo", textBoxUn, (ColumnSetup)labelUo.Tag);
-                textBoxUl.Text = getValueStringToTextBox(wiersz, "TAB_Ul", textBoxUn, (ColumnSetup)labelUl.Tag);
-                textBoxKo.Text = getValueStringToTextBox(wiersz, "TAB_Ko", textBoxUn, (ColumnSetup)labelKo.Tag);
+                textBoxUo.Text = getValueStringToTextBox(wiersz, "TAB_Uo", textBoxUo, (ColumnSetup)labelUo.Tag);
+                textBoxUl.Text = getValueStringToTextBox(wiersz, "TAB_Ul", textBoxUl, (ColumnSetup)labelUl.Tag);
+                textBoxKo.Text = getValueStringToTextBox(wiersz, "TAB_Ko", textBoxKo, (ColumnSetup)labelKo.Tag);
                 textBoxta.SelectedValue = getValueStringToTa(wiersz, "TAB_Ta", textBoxta, (ColumnSetup)labelKo.Tag);
                 comboBoxTypScieci.Text = getStringValue(wiersz, "TAB_TypSieci");
                 if (acceptButton != null)
