@@ -118,17 +118,18 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
         /// <summary>
         /// Cells that are not decimal are parsed as strings. A null cell falls back to the current
-        /// box text, and an unparsable value becomes zero.
+        /// box text, read in its column's prefix (ta from its "ms" text), and an unparsable value
+        /// becomes zero.
         /// </summary>
         internal override void SetValue(DataGridViewRow wiersz)
         {
             decimal valUo, valUl, valta;
 
-            if (!(wiersz.Cells["TAB_Uo"].Value is decimal)) valUo = !decimal.TryParse((wiersz.Cells["TAB_Uo"].Value as string) ?? textBoxUo.Text, out decimal parsed_Uo) ? decimal.Zero : parsed_Uo; else valUo = (decimal)wiersz.Cells["TAB_Uo"].Value;
+            if (!(wiersz.Cells["TAB_Uo"].Value is decimal)) valUo = wiersz.Cells["TAB_Uo"].Value is string ? (!decimal.TryParse((string)wiersz.Cells["TAB_Uo"].Value, out decimal parsed_Uo) ? decimal.Zero : parsed_Uo) : (!decimal.TryParse(textBoxUo.Text, out decimal box_Uo) ? decimal.Zero : BraroraUnit.ConvertFromTo(box_Uo, ((ColumnSetup)labelUo.Tag).prefix, EnumPrefix.NaN)); else valUo = (decimal)wiersz.Cells["TAB_Uo"].Value;
 
-            if (!(wiersz.Cells["TAB_Ul"].Value is decimal)) valUl = !decimal.TryParse((wiersz.Cells["TAB_Ul"].Value as string) ?? textBoxUl.Text, out decimal parsed_Ul) ? decimal.Zero : parsed_Ul; else valUl = (decimal)wiersz.Cells["TAB_Ul"].Value;
+            if (!(wiersz.Cells["TAB_Ul"].Value is decimal)) valUl = wiersz.Cells["TAB_Ul"].Value is string ? (!decimal.TryParse((string)wiersz.Cells["TAB_Ul"].Value, out decimal parsed_Ul) ? decimal.Zero : parsed_Ul) : (!decimal.TryParse(textBoxUl.Text, out decimal box_Ul) ? decimal.Zero : BraroraUnit.ConvertFromTo(box_Ul, ((ColumnSetup)labelUl.Tag).prefix, EnumPrefix.NaN)); else valUl = (decimal)wiersz.Cells["TAB_Ul"].Value;
 
-            if (!(wiersz.Cells["TAB_Ta"].Value is decimal)) valta = !decimal.TryParse((wiersz.Cells["TAB_Ta"].Value as string) ?? textBoxta.Text, out decimal parsed_ta) ? decimal.Zero : parsed_ta; else valta = (decimal)wiersz.Cells["TAB_Ta"].Value;
+            if (!(wiersz.Cells["TAB_Ta"].Value is decimal)) valta = wiersz.Cells["TAB_Ta"].Value is string ? (!decimal.TryParse((string)wiersz.Cells["TAB_Ta"].Value, out decimal parsed_ta) ? decimal.Zero : parsed_ta) : (!BraroraUnit.ParseToDefaultUnit(textBoxta.Text, out decimal box_ta) ? decimal.Zero : box_ta); else valta = (decimal)wiersz.Cells["TAB_Ta"].Value;
 
             textBoxUo.Text = BraroraUnit.ConvertFromTo(valUo, EnumPrefix.NaN, ((ColumnSetup)labelUo.Tag).prefix, ((ColumnSetup)labelUo.Tag).round).ToString();
             textBoxUl.Text = BraroraUnit.ConvertFromTo(valUl, EnumPrefix.NaN, ((ColumnSetup)labelUl.Tag).prefix, ((ColumnSetup)labelUl.Tag).round).ToString();
