@@ -86,9 +86,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             object value = wiersz.Cells["TAB_Ra"].Value;
             decimal result2;
             // A decimal cell is used as is. A string cell is parsed. Any other value, including
-            // null, falls back to the text already in the box. Text that cannot be parsed gives 0.
-            // The result is treated as main-unit and converted to the display prefix with the
-            // column's rounding.
+            // null, falls back to the text already in the box, which is in the display prefix and
+            // is brought back to the main unit. Text that cannot be parsed gives 0. The result is
+            // converted to the display prefix with the column's rounding.
             if (value is decimal)
             {
                 result2 = (decimal)value;
@@ -98,6 +98,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 string text = value as string;
                 result = decimal.TryParse(text == null ? textBoxRa.Text : text, out result2) ? result2 : 0m;
+                if (text == null) result = BraroraUnit.ConvertFromTo(result, ((ColumnSetup)(labelRa.Tag)).prefix, EnumPrefix.NaN);
             }
             textBoxRa.Text = BraroraUnit.ConvertFromTo(result, EnumPrefix.NaN, ((ColumnSetup)(labelRa.Tag)).prefix, ((ColumnSetup)(labelRa.Tag)).round).ToString();
             value = wiersz.Cells["TAB_Uiso"].Value;
@@ -111,6 +112,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 string text2 = value as string;
                 result2 = decimal.TryParse(text2 == null ? textBoxUiso.Text : text2, out result3) ? result3 : 0m;
+                if (text2 == null) result2 = BraroraUnit.ConvertFromTo(result2, ((ColumnSetup)(labelUiso.Tag)).prefix, EnumPrefix.NaN);
             }
             textBoxUiso.Text = BraroraUnit.ConvertFromTo(result2, EnumPrefix.NaN, ((ColumnSetup)(labelUiso.Tag)).prefix, ((ColumnSetup)(labelUiso.Tag)).round).ToString();
             // Loading a row counts as a pending change, so OK is enabled.
