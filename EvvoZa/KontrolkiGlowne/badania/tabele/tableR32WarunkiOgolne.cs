@@ -118,7 +118,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
         /// <summary>
         /// Loads the row's values into the text boxes. A cell that is neither decimal nor string
-        /// falls back to parsing the current text box.
+        /// falls back to parsing the current text box in its column's unit and prefix.
         /// </summary>
         internal override void SetValue(DataGridViewRow wiersz)
         {
@@ -129,8 +129,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             // and rounding for display.
             if (valueRa is decimal)
                 newRaTmp = (decimal)valueRa;
+            else if (valueRa is string)
+                decimal.TryParse((string)valueRa, out newRaTmp);
             else
-                decimal.TryParse((valueRa as string) ?? this.textBoxRa.Text, out newRaTmp);
+                BraroraUnit.ParseToDefaultUnit(this.textBoxRa.Text + ((ColumnSetup)this.labelRaPV.Tag).getUnit, out newRaTmp);
 
             this.textBoxRa.Text = BraroraUnit.ConvertFromTo(newRaTmp, EnumPrefix.NaN, ((ColumnSetup)this.labelRaPV.Tag).prefix, ((ColumnSetup)this.labelRaPV.Tag).round).ToString();
             #endregion
@@ -140,8 +142,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             valueRa = wiersz.Cells["TAB_Uiso"].Value;
             if (valueRa is decimal)
                 newRaTmp = (decimal)valueRa;
+            else if (valueRa is string)
+                decimal.TryParse((string)valueRa, out newRaTmp);
             else
-                decimal.TryParse((valueRa as string) ?? this.textBoxUiso.Text, out newRaTmp);
+                BraroraUnit.ParseToDefaultUnit(this.textBoxUiso.Text + ((ColumnSetup)this.labelUiso.Tag).getUnit, out newRaTmp);
 
             this.textBoxUiso.Text = BraroraUnit.ConvertFromTo(newRaTmp, EnumPrefix.NaN, ((ColumnSetup)this.labelUiso.Tag).prefix, ((ColumnSetup)this.labelUiso.Tag).round).ToString();
             #endregion
