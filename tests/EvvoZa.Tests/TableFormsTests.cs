@@ -152,8 +152,8 @@ namespace EvvoZa.Tests
             warunki.SetValue(siatka.Rows[0]);
             Assert.Equal(0.04m, (decimal)warunki.GetValue()["TAB_Ta"]);
 
-            // The insulation panels of R25 and R29 with their Ra column shown in MΩ keep their limit.
-            foreach (TableAndElements tabela in new[] { TableAndElements.TableR25, TableAndElements.TableR29 })
+            // The insulation panels of R24, R25 and R29 with their Ra column shown in MΩ keep their limit.
+            foreach (TableAndElements tabela in new[] { TableAndElements.TableR24, TableAndElements.TableR25, TableAndElements.TableR29 })
             {
                 ProtocolTableBase izolacja = ProtocolTableBase.CreateProtocolTable(tabela, 1);
                 Program.protokol.TableAndProtocolElements.LoadColumns(null, izolacja);
