@@ -179,7 +179,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
         private protected taValueEnum getValueStringToTa(DataGridViewRow wiersz, String valueName, KryptonComboBox textBox, ColumnSetup colSetup)
         {
             // Reads a decimal or string cell as getValueStringToTextBox does; any other cell falls
-            // back to the combo's text as it stands.
+            // back to the combo's text, which carries its unit ("400 ms") and is read in seconds.
             decimal num;
             object cc = wiersz.Cells[valueName].Value;
             if (cc is decimal)
@@ -191,7 +191,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             {
                 string ccStr = cc as string;
                 decimal resultDec;
-                if(decimal.TryParse(ccStr == null ? textBox.Text : ccStr,out resultDec)) // textbox.Text bo może null wpadnie
+                if(ccStr == null ? BraroraUnit.ParseToDefaultUnit(textBox.Text, out resultDec) : decimal.TryParse(ccStr,out resultDec)) // textbox.Text bo może null wpadnie
                 {
                     num = resultDec;
                 }
