@@ -152,6 +152,19 @@ namespace EvvoZa.Tests
             warunki.SetValue(siatka.Rows[0]);
             Assert.Equal(0.04m, (decimal)warunki.GetValue()["TAB_Ta"]);
 
+            // R01 keeps the trip time chosen in its list (shown in ms).
+            ProtocolTableBase r01 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR01, 1);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, r01);
+            warunki = ProtocolTableBase.CreateProtocolTableWarunki(TableAndElements.TableR01);
+            warunki.PrepareLabelParameter(r01.columnOptions);
+            decimal ta = (decimal)warunki.GetValue()["TAB_Ta"];
+            siatka = new DataGridView();
+            foreach (string kolumna in tableR01WarunkiOgolne.warunkiOgolneNazwy())
+                siatka.Columns.Add(kolumna, kolumna);
+            siatka.Rows.Add(DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value);
+            warunki.SetValue(siatka.Rows[0]);
+            Assert.Equal(ta, (decimal)warunki.GetValue()["TAB_Ta"]);
+
             // The insulation panels of R24, R25 and R29 with their Ra column shown in MΩ keep their limit.
             foreach (TableAndElements tabela in new[] { TableAndElements.TableR24, TableAndElements.TableR25, TableAndElements.TableR29 })
             {
