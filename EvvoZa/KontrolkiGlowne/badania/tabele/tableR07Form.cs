@@ -378,10 +378,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 }
             }
 
-            // A spread that does not parse only fails validation while the spread controls are
-            // disabled; when they are enabled fillFazaDeltaValue is left at 0 by TryParse and no
-            // spread is applied.
-            if (!decimal.TryParse(textBoxOffset.Text, out fillFazaDeltaValue) && !comboBoxUnitOffset.Enabled)
+            // A spread that does not parse fails validation only while the spread controls are
+            // enabled; when they are disabled the spread is set to 0 below.
+            if (!decimal.TryParse(textBoxOffset.Text, out fillFazaDeltaValue) && comboBoxUnitOffset.Enabled)
             {
                 return false;
             }
