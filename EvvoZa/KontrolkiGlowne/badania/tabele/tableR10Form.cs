@@ -78,19 +78,19 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 dataGridView.SuspendLayout(); //wylaczamy grafike
                 this.Cursor = Cursors.WaitCursor;
                 String undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
-                List<Dictionary<string, object>> antena = protocolTable.GenerateDefaultDataToNewRowOnEnd(dane.dane.Count, GetWarunkiOgolne());
+                List<Dictionary<string, object>> newRows = protocolTable.GenerateDefaultDataToNewRowOnEnd(dane.dane.Count, GetWarunkiOgolne());
                 StringBuilder SB_startInfo;
                
                     // The loop runs from the last row to the first so that RemoveAt(e) on a row
                     // with no imported values does not shift the indices of rows still to be
-                    // visited; antena and dane.dane share indices only because antena was
+                    // visited; newRows and dane.dane share indices only because newRows was
                     // generated with dane.dane.Count rows.
-                    for (int e = antena.Count - 1; e > -1; e--) //notuj dane.dane to punkty pomiarowe z miernika
+                    for (int e = newRows.Count - 1; e > -1; e--) //notuj dane.dane to punkty pomiarowe z miernika
                     {
                         bool paramDodany = false;
                         if (dane.dane[e].ContainsKey("EvvoZa_TitleRow"))
                         {
-                            var tvSet = antena[e];
+                            var tvSet = newRows[e];
                             if (tvSet.ContainsKey("TAB_RowTyp"))
                             {
                                 tvSet["TAB_RowTyp"] = (long)DastawcyDanych.Protocol.Table.ProtocolTable.RowTyp.titulRow;
@@ -99,15 +99,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             {
                                 tvSet.Add("TAB_RowTyp", (long)DastawcyDanych.Protocol.Table.ProtocolTable.RowTyp.titulRow);
                             }
-                            tvSet[protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index] = antena[e][protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index];
+                            tvSet[protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index] = newRows[e][protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index];
                             tvSet.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dane.dane[e]["EvvoZa_Text"]);
-                            antena[e] = tvSet;
+                            newRows[e] = tvSet;
                             //reset licznika
-                            for (int i = e + 1; i < antena.Count; i++)
+                            for (int i = e + 1; i < newRows.Count; i++)
                             {
-                                if (antena[i].ContainsKey(protocolTable.SpecyficzneKolumny.ColumnNo))
+                                if (newRows[i].ContainsKey(protocolTable.SpecyficzneKolumny.ColumnNo))
                                 {
-                                    antena[i][protocolTable.SpecyficzneKolumny.ColumnNo] = (long)antena[i][protocolTable.SpecyficzneKolumny.ColumnNo] - 1;
+                                    newRows[i][protocolTable.SpecyficzneKolumny.ColumnNo] = (long)newRows[i][protocolTable.SpecyficzneKolumny.ColumnNo] - 1;
                                 }
                             }
                         }
@@ -145,9 +145,9 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     //odszukujemy bezpiecznik z katalogu o podanym przetezeniu
 
                                     //przypisujemy bezpieczniki do pomiarow jest w funkcji UaktualnijDaneWiers//
-                                    if (antena[e].ContainsKey(keyValue.Key))
+                                    if (newRows[e].ContainsKey(keyValue.Key))
                                     {
-                                        antena[e].Remove(keyValue.Key);
+                                        newRows[e].Remove(keyValue.Key);
                                     }
 
                                     // A value that parses to the base unit is stored as a decimal;
@@ -159,7 +159,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                             keyValue2 = ">" + wartoscLiczbowa.ToString();
                                         else if (keyValue2.StartsWith("<"))
                                             keyValue2 = "<" + wartoscLiczbowa.ToString();
-                                        antena[e].Add(keyValue.Key, wartoscLiczbowa);
+                                        newRows[e].Add(keyValue.Key, wartoscLiczbowa);
                                     }
                                     else
                                     {
@@ -183,7 +183,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                         // Fuse registration only happens on this non-numeric
                                         // branch; a column whose value parses as a number is never
                                         // checked against the fuse catalogue.
-                                        antena[e].Add(keyValue.Key, keyValue2);
+                                        newRows[e].Add(keyValue.Key, keyValue2);
                                         //Add z bazy bezpiecznikow któe wyciagam z importu o ile istnieje.
                                         if (protocolTable.grupyFuse.Count > 0)
                                         {
@@ -197,16 +197,16 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 // either key is already in the row.
                                                 if (keyValue.Key == "TAB_FuseType")
                                                 {
-                                                    antena[e].Add("TAB_FuseName", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
-                                                    antena[e].Add("TAB_FuseSetup", (long)Program.BazaDanychSQLite.FuseSqlConfig.Integration.Individual);
+                                                    newRows[e].Add("TAB_FuseName", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                    newRows[e].Add("TAB_FuseSetup", (long)Program.BazaDanychSQLite.FuseSqlConfig.Integration.Individual);
                                                 }
                                                 // The catalogue is checked first so the same fuse
                                                 // name and value are added only once; the lookup
                                                 // reads TAB_FuseName and TAB_FuseProducer from the
                                                 // row and throws KeyNotFoundException if the row
                                                 // lacks them.
-                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(antena[e]["TAB_FuseName"].ToString(), antena[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
-                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(antena[e]["TAB_FuseName"].ToString(), antena[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, antena[e][keyValue.Key].ToString());
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(newRows[e]["TAB_FuseName"].ToString(), newRows[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(newRows[e]["TAB_FuseName"].ToString(), newRows[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, newRows[e][keyValue.Key].ToString());
                                             }
                                         }
 
@@ -227,23 +227,23 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 SB_startInfo.Append("ע");
                             if (SB_startInfo.Length > 0)
                             {
-                                antena[e].Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
+                                newRows[e].Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
                             }
                             // A measurement point that filled no mapped column is dropped instead
                             // of being added as an empty row.
                             if (paramDodany == false)
-                                antena.RemoveAt(e);
+                                newRows.RemoveAt(e);
                         }
 
                     }
 
                 // All rows are written to the table in one call with one undo text, then the grid
                 // gets the same number of rows and the last one becomes current and selected.
-                if (antena.Count > 0)
+                if (newRows.Count > 0)
                 {
-                    protocolTable.AddDataRowToEnd(antena, undoText);
+                    protocolTable.AddDataRowToEnd(newRows, undoText);
                     protocolTable.ReLoadRow();
-                    dataGridView.Rows.Add(antena.Count);
+                    dataGridView.Rows.Add(newRows.Count);
                     dataGridView.CurrentCell = dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[dataGridView.CurrentCell.ColumnIndex];//ustawiamy element !
                     dataGridView.ClearSelection();
                     dataGridView.CurrentRow.Selected = true;
@@ -273,15 +273,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                 dataGridView.SuspendLayout(); //wylaczamy grafike
                     this.Cursor = Cursors.WaitCursor;
 
-                List<Dictionary<string, object>> antena;
+                List<Dictionary<string, object>> newRows;
                 if (dataGridView.CurrentCell == null || dataGridView.Rows.Count == 0)
-                    antena = protocolTable.GenerateDefaultDataToNewRowOnEnd(dane.dane.Count ,GetWarunkiOgolne());
+                    newRows = protocolTable.GenerateDefaultDataToNewRowOnEnd(dane.dane.Count ,GetWarunkiOgolne());
                 else
-                    antena = protocolTable.GenerateDefaultDataToNewDataRowBefore(dataGridView.CurrentRow.Index,dane.dane.Count, GetWarunkiOgolne());
+                    newRows = protocolTable.GenerateDefaultDataToNewDataRowBefore(dataGridView.CurrentRow.Index,dane.dane.Count, GetWarunkiOgolne());
 
                 StringBuilder SB_startInfo;
                
-                    for (int e = antena.Count - 1; e > -1; e--) //notuj dane.dane to punkty pomiarowe z miernika
+                    for (int e = newRows.Count - 1; e > -1; e--) //notuj dane.dane to punkty pomiarowe z miernika
                     {
                         bool paramDodany = false;
                         if (dane.dane[e].ContainsKey("EvvoZa_TitleRow"))
@@ -290,15 +290,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             // the index of the generated row is kept, so no other default values
                             // carry over.
                             var tvSet = protocolTable.DictionaryForTitleRowOnEnd(null);
-                            tvSet[protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index] = antena[e][protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index];
+                            tvSet[protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index] = newRows[e][protocolTable.SpecyficzneKolumny.ColumnNameTAB_Index];
                             tvSet.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dane.dane[e]["EvvoZa_Text"]);
-                            antena[e] = tvSet;
+                            newRows[e] = tvSet;
                             //reset licznika
-                            for (int i = e + 1; i < antena.Count; i++)
+                            for (int i = e + 1; i < newRows.Count; i++)
                             {
-                                if (antena[i].ContainsKey(protocolTable.SpecyficzneKolumny.ColumnNo))
+                                if (newRows[i].ContainsKey(protocolTable.SpecyficzneKolumny.ColumnNo))
                                 {
-                                    antena[i][protocolTable.SpecyficzneKolumny.ColumnNo] = (long)antena[i][protocolTable.SpecyficzneKolumny.ColumnNo] - 1;
+                                    newRows[i][protocolTable.SpecyficzneKolumny.ColumnNo] = (long)newRows[i][protocolTable.SpecyficzneKolumny.ColumnNo] - 1;
                                 }
                             }
                         }
@@ -333,14 +333,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                     //parsujemy do jednostek systemowych
                                     //odszukujemy bezpiecznik z katalogu o podanym przetezeniu
                                     //przypisujemy bezpieczniki do pomiarow jest w funkcji UaktualnijDaneWiers//
-                                    if (antena[e].ContainsKey(keyValue.Key))
+                                    if (newRows[e].ContainsKey(keyValue.Key))
                                     {
-                                        antena[e].Remove(keyValue.Key);
+                                        newRows[e].Remove(keyValue.Key);
                                     }
 
                                     if (BraroraUnit.ParseToDefaultUnit(keyValue2, out decimal wartoscLiczbowa))
                                     {
-                                        antena[e].Add(keyValue.Key, wartoscLiczbowa);
+                                        newRows[e].Add(keyValue.Key, wartoscLiczbowa);
                                     }
                                     else
                                     {
@@ -358,7 +358,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 keyValue2 = "<" + wartoscLiczbowa2.ToString();
                                         }
 
-                                        antena[e].Add(keyValue.Key, keyValue2);
+                                        newRows[e].Add(keyValue.Key, keyValue2);
                                         //Add z bazy bezpiecznikow któe wyciagam z importu o ile istnieje.
                                         if (protocolTable.grupyFuse.Count > 0)
                                         {
@@ -368,11 +368,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 var uchwytyGrup = protocolTable.grupyFuse[numeruGrupy].Split(';');
                                                 if (keyValue.Key == "TAB_FuseType")
                                                 {
-                                                    antena[e].Add("TAB_FuseName", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
-                                                    antena[e].Add("TAB_FuseSetup", (long)Program.BazaDanychSQLite.FuseSqlConfig.Integration.Individual);
+                                                    newRows[e].Add("TAB_FuseName", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                    newRows[e].Add("TAB_FuseSetup", (long)Program.BazaDanychSQLite.FuseSqlConfig.Integration.Individual);
                                                 }
-                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(antena[e]["TAB_FuseName"].ToString(), antena[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
-                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(antena[e]["TAB_FuseName"].ToString(), antena[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, antena[e][keyValue.Key].ToString());
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(newRows[e]["TAB_FuseName"].ToString(), newRows[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(newRows[e]["TAB_FuseName"].ToString(), newRows[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, newRows[e][keyValue.Key].ToString());
                                             }
                                         }
                                     }
@@ -393,29 +393,29 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 SB_startInfo.Append("ע");
                             if (SB_startInfo.Length > 0)
                             {
-                                antena[e].Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
+                                newRows[e].Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
                             }
                             if (paramDodany == false)
-                                antena.RemoveAt(e);
+                                newRows.RemoveAt(e);
                         }
                     }
-                if (antena.Count > 0)
+                if (newRows.Count > 0)
                 {
                     // After inserting N rows before the current one, the current row index moves
-                    // down by N, so subtracting antena.Count points back at the first inserted
+                    // down by N, so subtracting newRows.Count points back at the first inserted
                     // row; with the cursor on row 5 and 3 rows inserted, the current index becomes
                     // 8 and the cell goes to row 5.
-                    protocolTable.InsertDataRow(null, antena, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%",dane.dane.Count.ToString()));
+                    protocolTable.InsertDataRow(null, newRows, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%",dane.dane.Count.ToString()));
                     protocolTable.ReLoadRow();
                     if (dataGridView.Rows.Count == 0)
                     {
-                        dataGridView.Rows.Add(antena.Count);
+                        dataGridView.Rows.Add(newRows.Count);
                         dataGridView.CurrentCell = dataGridView.FirstDisplayedCell;//ustawiamy element !
                     }
                     else
                     {
-                        dataGridView.Rows.Insert(dataGridView.CurrentRow.Index, antena.Count);
-                        dataGridView.CurrentCell = dataGridView.Rows[dataGridView.CurrentRow.Index - antena.Count].Cells[dataGridView.CurrentCell.ColumnIndex];//ustawiamy element !
+                        dataGridView.Rows.Insert(dataGridView.CurrentRow.Index, newRows.Count);
+                        dataGridView.CurrentCell = dataGridView.Rows[dataGridView.CurrentRow.Index - newRows.Count].Cells[dataGridView.CurrentCell.ColumnIndex];//ustawiamy element !
                     }
                     dataGridView.ClearSelection();
                     dataGridView.CurrentRow.Selected = true;
@@ -457,15 +457,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         liczbaKoniecznych = dane.dane.Count - count;
                     }
 
-                    // antena holds the rows to overwrite and victoria the rows to append; a point
-                    // with index e goes to antena[e] when e < antena.Count, otherwise to
-                    // victoria[e - antena.Count].
-                    List<Dictionary<string, object>> antena = protocolTable.GenerateDefaultDataToNewDataRowBefore(dataGridView.CurrentCell.RowIndex, count, GetWarunkiOgolne());
+                    // transformData holds the rows to overwrite and transformDataToEnd the rows to append; a point
+                    // with index e goes to transformData[e] when e < transformData.Count, otherwise to
+                    // transformDataToEnd[e - transformData.Count].
+                    List<Dictionary<string, object>> transformData = protocolTable.GenerateDefaultDataToNewDataRowBefore(dataGridView.CurrentCell.RowIndex, count, GetWarunkiOgolne());
                     //tabela nowych pomiarów na końcu
-                    List<Dictionary<string, object>> victoria = null;
+                    List<Dictionary<string, object>> transformDataToEnd = null;
                     if (liczbaKoniecznych > 0)
                     {
-                        victoria = protocolTable.GenerateDefaultDataToNewRowOnEnd(liczbaKoniecznych, GetWarunkiOgolne());
+                        transformDataToEnd = protocolTable.GenerateDefaultDataToNewRowOnEnd(liczbaKoniecznych, GetWarunkiOgolne());
                     }
 
                     StringBuilder SB_startInfo;
@@ -501,15 +501,15 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 //parsujemy do jednostek systemowych
                                 //odszukujemy bezpiecznik z katalogu o podanym przetezeniu
                                 //przypisujemy bezpieczniki do pomiarow jest w funkcji UaktualnijDaneWiers//
-                                if (e >= antena.Count)//dopisujemy na końcu
+                                if (e >= transformData.Count)//dopisujemy na końcu
                                 {
-                                    if (victoria[e - antena.Count].ContainsKey(keyValue.Key))
+                                    if (transformDataToEnd[e - transformData.Count].ContainsKey(keyValue.Key))
                                     {
-                                        victoria[e - antena.Count].Remove(keyValue.Key);
+                                        transformDataToEnd[e - transformData.Count].Remove(keyValue.Key);
                                     }
                                     if (BraroraUnit.ParseToDefaultUnit(keyValue2, out decimal wartoscLiczbowa))
                                     {
-                                        victoria[e - antena.Count].Add(keyValue.Key, wartoscLiczbowa);
+                                        transformDataToEnd[e - transformData.Count].Add(keyValue.Key, wartoscLiczbowa);
                                     }
                                     else
                                     {
@@ -527,7 +527,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 keyValue2 = "<" + wartoscLiczbowa2.ToString();
                                         }
 
-                                        victoria[e - antena.Count].Add(keyValue.Key, keyValue2);
+                                        transformDataToEnd[e - transformData.Count].Add(keyValue.Key, keyValue2);
                                         //Add z bazy bezpiecznikow któe wyciagam z importu o ile istnieje.
                                         if (protocolTable.grupyFuse.Count > 0)
                                         {
@@ -537,12 +537,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 var uchwytyGrup = protocolTable.grupyFuse[numeruGrupy].Split(';');
                                                 if (keyValue.Key == "TAB_FuseCharacteristic")
                                                 {
-                                                    victoria[e - antena.Count].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                    transformDataToEnd[e - transformData.Count].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
                                                 }
-                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(victoria[e - antena.Count]["TAB_Fuse"].ToString(), victoria[e - antena.Count][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(transformDataToEnd[e - transformData.Count]["TAB_Fuse"].ToString(), transformDataToEnd[e - transformData.Count][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
                                                 {
-                                                    var keyValue3 = victoria[e - antena.Count][keyValue.Key].ToString();
-                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(victoria[e - antena.Count]["TAB_Fuse"].ToString(), victoria[e - antena.Count]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, keyValue3);
+                                                    var keyValue3 = transformDataToEnd[e - transformData.Count][keyValue.Key].ToString();
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(transformDataToEnd[e - transformData.Count]["TAB_Fuse"].ToString(), transformDataToEnd[e - transformData.Count]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, keyValue3);
                                                 }
                                             }
                                         }
@@ -550,14 +550,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 }
                                 else
                                 {
-                                    if (antena[e].ContainsKey(keyValue.Key))
+                                    if (transformData[e].ContainsKey(keyValue.Key))
                                     {
-                                        antena[e].Remove(keyValue.Key);
+                                        transformData[e].Remove(keyValue.Key);
                                     }
 
                                     if (BraroraUnit.ParseToDefaultUnit(keyValue2, out decimal wartoscLiczbowa))
                                     {
-                                        antena[e].Add(keyValue.Key, wartoscLiczbowa);
+                                        transformData[e].Add(keyValue.Key, wartoscLiczbowa);
                                     }
                                     else
                                     {
@@ -575,7 +575,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                                 keyValue2 = "<" + wartoscLiczbowa2.ToString();
                                         }
 
-                                        antena[e].Add(keyValue.Key, keyValue2);
+                                        transformData[e].Add(keyValue.Key, keyValue2);
                                         //Add z bazy bezpiecznikow któe wyciagam z importu o ile istnieje.
                                         if (protocolTable.grupyFuse.Count > 0)
                                         {
@@ -584,10 +584,10 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                             {
                                                 var uchwytyGrup = protocolTable.grupyFuse[numeruGrupy].Split(';'); if (keyValue.Key == "TAB_FuseCharacteristic")
                                                 {
-                                                    antena[e].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
+                                                    transformData[e].Add("TAB_Fuse", Program.Lang.ReadString("frmFuses", "defaultFuseName", "Fuse"));
                                                 }
-                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(antena[e]["TAB_Fuse"].ToString(), antena[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
-                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(antena[e]["TAB_Fuse"].ToString(), antena[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, antena[e][keyValue.Key].ToString());
+                                                if (!Program.bazaDanych.Bezpieczniki.checkFuseExist(transformData[e]["TAB_Fuse"].ToString(), transformData[e][keyValue.Key].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy))
+                                                    Program.bazaDanych.Bezpieczniki.AddFuseAndCharacteristic(transformData[e]["TAB_Fuse"].ToString(), transformData[e]["TAB_FuseProducer"].ToString(), DastawcyDanych.BazaDanych.FuseType.Przetezeniowy, transformData[e][keyValue.Key].ToString());
                                             }
                                         }
                                     }
@@ -608,27 +608,27 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             SB_startInfo.Append("ע");
                         if (SB_startInfo.Length > 0)
                         {
-                            (e >= antena.Count ? victoria[e - antena.Count] : antena[e]).Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
+                            (e >= transformData.Count ? transformDataToEnd[e - transformData.Count] : transformData[e]).Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo, SB_startInfo.ToString());
                         }
                         if (paramDodany == false)
                         {
-                            if (e >= antena.Count)
-                                victoria.RemoveAt(e - antena.Count);
+                            if (e >= transformData.Count)
+                                transformDataToEnd.RemoveAt(e - transformData.Count);
                             else
-                                antena.RemoveAt(e);
+                                transformData.RemoveAt(e);
                         }
                     }
 
 
                     // UpdateDataRow skips the row-info column, so overwritten rows keep their
                     // earlier meter source text.
-                    if (antena.Count > 0)
+                    if (transformData.Count > 0)
                     {
                         var listaOmijanychKolumn = new List<string>();
                         listaOmijanychKolumn.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);//ptywanie danych z miernika
-                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, antena, false, listaOmijanychKolumn ,Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
-                        if (victoria != null)
-                            protocolTable.AddDataRowToEnd(victoria, null);
+                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, transformData, false, listaOmijanychKolumn ,Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
+                        if (transformDataToEnd != null)
+                            protocolTable.AddDataRowToEnd(transformDataToEnd, null);
 
                         // ReLoadRow returns the table's new row count; the grid only grows by the
                         // difference, since overwritten rows already exist.
