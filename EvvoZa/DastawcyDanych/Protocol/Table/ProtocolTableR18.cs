@@ -235,8 +235,8 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
         protected override void SetGroupField()
         {
             base.SetGroupField();
-            // The group is one string of column names joined by ';'. Membership tests use name +
-            // ";" against the group string with a ';' appended, so TAB_FuseSetup also matches.
+            // The group is one string of column names joined by ';'. Membership is tested with
+            // GetFuseGroupNumber, which also finds the last name, TAB_FuseSetup.
             groupFuseField.Add("TAB_FuseName;TAB_FuseType;TAB_FuseIn;TAB_FuseSetup");
         }
         internal override taValueEnum GetTaForFuseGroup(ColumnSetup column, int rowIndex)
@@ -246,7 +246,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
             taValueEnum newTa = taValueEnum.taValue_NaN;
 
             //is FuseName
-            if ((groupFuseField[0] + ";").Contains(column.columnName + ";"))
+            if (GetFuseGroupNumber(column.columnName) == 0)
             {
                 object valTa = ValueNeed(rowIndex, "TAB_Ta");
                 if (valTa == null)
@@ -275,7 +275,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 dane = new Dictionary<string, object>();
 
             // Returns false and leaves dane untouched for columns outside the device group.
-            if ((groupFuseField[0] + ";").Contains(columnName + ";"))
+            if (GetFuseGroupNumber(columnName) == 0)
             {
                 dane.Remove("TAB_FuseName");
                 dane.Add("TAB_FuseName", bezpiecznik.Name);

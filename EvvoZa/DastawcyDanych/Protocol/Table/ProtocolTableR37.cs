@@ -1110,7 +1110,7 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table
                 dane = new Dictionary<string, object>();
             }
 
-            if ((groupFuseField[0] + ";").Contains(columnName + ";"))
+            if (GetFuseGroupNumber(columnName) == 0)
             {
                 // Remove then Add overwrites existing keys without the duplicate-key exception.
                 dane.Remove(TableDataProcessingColumnCaptions.TAB_FuseName.ToString());
