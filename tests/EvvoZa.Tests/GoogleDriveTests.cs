@@ -101,6 +101,14 @@ namespace EvvoZa.Tests
             Assert.Single(inFolder);
             Assert.Equal(firstId, inFolder[0].Id);
             Assert.Equal("second", File.ReadAllText(await manager.DownloadFile(inFolder[0])));
+
+            // An upload that fails without throwing, here to a server that doesn't answer, reports
+            // its own error.
+            string server = GoogleConstants.ServerBaseUri;
+            GoogleConstants.ServerBaseUri = "http://127.0.0.1:" + GoogleLocalServer.GoogleLocalServer.FreePort() + "/";
+            var offline = await GoogleDriveManager.CreateGoogleDriveManager();
+            GoogleConstants.ServerBaseUri = server;
+            await Assert.ThrowsAsync<System.Net.Http.HttpRequestException>(() => offline.UploadFileToSelectedFolder(folder.Id, fx.LocalFile(Unique("new"), "new")));
         }
     }
 }

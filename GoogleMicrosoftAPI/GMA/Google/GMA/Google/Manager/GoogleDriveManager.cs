@@ -228,7 +228,9 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                         {
                             requestCreate = DriveService.Files.Create(fileMetadata, stream, fileMetadata.MimeType);
                             requestCreate.Fields = "id, webViewLink";
-                            requestCreate.Upload();
+                            // A failed upload returns its error instead of throwing it.
+                            var progress = requestCreate.Upload();
+                            if (progress.Status == UploadStatus.Failed) throw progress.Exception;
                         }
                         else
                         {
