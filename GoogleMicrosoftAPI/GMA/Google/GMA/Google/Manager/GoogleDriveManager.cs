@@ -235,7 +235,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                         else
                         {
                             // An existing file goes through UploadFileById, which reopens the path
-                            // and matches by name again across the whole drive.
+                            // and updates the drive file with that id.
                             await UploadFileById(path, file.Id);
                         }
                     }
