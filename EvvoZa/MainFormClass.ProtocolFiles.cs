@@ -551,6 +551,7 @@ namespace EvvoZa
                     if (dialogResult == DialogResult.Cancel)
                     {
                         InitialiseAutoSave();
+                        ObiectTree_ChangeCurrentTREk_1_ID(Program.protokol.ObiectTree.CurrentObject);
                         return false;
                     }
                 }

@@ -235,6 +235,8 @@ namespace EvvoZa.Tests
         public void ExitAnsweredCancelKeepsTheWindowAndTheProtocol()
         {
             CreateEdited("kept");
+            Program.protokol.ObiectTree.CurrentTREk_1_ID = "1";
+            Application.DoEvents();
 
             protokol.Answer = DialogResult.Cancel;
             form.Close();
@@ -242,6 +244,8 @@ namespace EvvoZa.Tests
 
             Assert.False(form.IsDisposed);
             Assert.NotNull(Program.protokol);
+            // The object's view, closed before the question, is shown again.
+            Assert.IsType<KontrolkiGlowne.badania.mainObiectBadania>(form.kontrolkaChild.oknoDziecka);
         }
 
         [Fact]
