@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
 using EvvoZa.DastawcyDanych;
+using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
 using EvvoZa.DastawcyDanych.Protocol;
 using EvvoZa.DastawcyDanych.Protocol.Table;
 using EvvoZa.Pomocnicze;
@@ -105,6 +107,26 @@ namespace EvvoZa.Tests
                 Assert.True(File.Exists(Path.Combine(_data.DataFolder, "PL", file)), "PL/" + file);
             }
             Assert.Equal(new[] { "6" }, Program.bazaDanych.slowniki.DajSlownik("Version"));
+
+            // A database of version 4 whose update fails (its NIP column is there already) keeps its owners
+            // when a newer template stands beside the program.
+            string exe = Program.katalogEXE, stary = Path.Combine(_data.DataFolder, "stary" + Guid.NewGuid().ToString("N").Substring(0, 6)) + Path.DirectorySeparatorChar;
+            try
+            {
+                Program.katalogEXE = stary;
+                Directory.CreateDirectory(stary + "Data");
+                Directory.CreateDirectory(stary + "wzor");
+                using (var wzor = new classUniwersalDataBase(stary + "wzor")) { }
+                using (var baza = new classUniwersalDataBase(stary))
+                    baza.DodajWlasciciel("Firma", "", "", "", "", "", "", "", "", "");
+                using (var c = new SQLiteConnection("Data Source=\"" + stary + classUniwersalDataBase.fileName + "\""))
+                    new SQLiteCommand("UPDATE `Config` SET `CON_Value`='4' WHERE `CON_Key`='Version'", c.OpenAndReturn()).ExecuteNonQuery();
+                SQLiteConnection.ClearAllPools();
+                File.Copy(Path.Combine(stary + "wzor", classUniwersalDataBase.fileName), stary + @"Data\" + classUniwersalDataBase.fileName);
+                using (var baza = new classUniwersalDataBase(stary))
+                    Assert.Equal(1, baza.DajFirmy("").Rows.Count);
+            }
+            finally { Program.katalogEXE = exe; }
         }
 
         private static string defaultSettingSQLiteFile => EvvoZa.DastawcyDanych.BazaDanych.defaultSettingSQLite.fileName;

@@ -325,17 +325,17 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
                     com.CommandText = "UPDATE `Config` SET `CON_Value` = " + programFilesFileVersion.ToString() + " WHERE `CON_Key`='Version';";
                     com.ExecuteNonQuery();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
-                    //zamykamy bazę
+                    Logger.WriteError("classUniwersalDataBase.UpateIfNeed:" + ex.Message, true);
+                    //zamykamy bazę: closing rolls the unfinished step back; the file keeps its data
+                    //and its version, so the next start tries the step again
                     _connection.Close();
                     SQLiteConnection.ClearAllPools();
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    File.Copy(plikWorcowy, _PlikBazyDanych, true);
                     _connection.Open();
-                    programFilesFileVersion = 4;
+                    return;
                 }
             }
 
@@ -355,17 +355,17 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
                     com.CommandText = "UPDATE `Config` SET `CON_Value` = " + programFilesFileVersion.ToString() + " WHERE `CON_Key`='Version';";
                     com.ExecuteNonQuery();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
-                    //zamykamy bazę
+                    Logger.WriteError("classUniwersalDataBase.UpateIfNeed:" + ex.Message, true);
+                    //zamykamy bazę: closing rolls the unfinished step back; the file keeps its data
+                    //and its version, so the next start tries the step again
                     _connection.Close();
                     SQLiteConnection.ClearAllPools();
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    File.Copy(plikWorcowy, _PlikBazyDanych, true);
                     _connection.Open();
-                    programFilesFileVersion = 5;
+                    return;
                 }
             }
 
