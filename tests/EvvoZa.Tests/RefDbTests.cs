@@ -120,6 +120,12 @@ namespace EvvoZa.Tests
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.IsType<byte[]>(r.Cells["MIE_CalibrationDocument"].Value));
                 grid.DrawToBitmap(new System.Drawing.Bitmap(grid.Width, grid.Height), grid.ClientRectangle);
             }
+            // Clearing the search box shows all meters in the columns the window had.
+            DataGridView siatka = (DataGridView)Find(frm, "dataGridView1");
+            int kolumny = siatka.Columns.Count;
+            Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTextBox>(frm, "textBox1").Text = "SN123";
+            Field<ButtonSpecAny>(frm, "buttonClearFiltr").PerformClick();
+            Assert.Equal(kolumny, siatka.Columns.Count);
 
             WithDialog<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.Yes, () => Call(frm, "ribbonButtonUsunOsobe_Click"));
             Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "MPI-540", "SN123") <= 0);

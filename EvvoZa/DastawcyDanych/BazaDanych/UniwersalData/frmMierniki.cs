@@ -229,14 +229,16 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
         }
 
         /// <summary>
-        /// Adds one text column per table column, using the "MIERNIKI" settings: visibility
-        /// defaults to hidden and width to unset (-1).
+        /// Adds one text column per table column the grid does not have yet, using the "MIERNIKI"
+        /// settings: visibility defaults to hidden and width to unset (-1).
         /// </summary>
         private void WczytajKolumny()
         {
             DataTable dtKolumny = (DataTable)dataGridView1.DataSource;
             for (int i = 0; i < dtKolumny.Columns.Count; i++)
             {
+                if (dataGridView1.Columns.Contains(dtKolumny.Columns[i].ColumnName))
+                    continue;
                 bool visible = (Program.bazaDanych.defaultSetting.ReadSubSectionStringExactValue("MIERNIKI", "kolumny", dtKolumny.Columns[i].ColumnName, "visible", "False") == "True");
                 int width;
                 int.TryParse(Program.bazaDanych.defaultSetting.ReadSubSectionStringExactValue("MIERNIKI", "kolumny", dtKolumny.Columns[i].ColumnName, "width", "-1"), out width);
