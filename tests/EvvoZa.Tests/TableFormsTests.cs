@@ -116,6 +116,13 @@ namespace EvvoZa.Tests
             // A box left empty gives no limit, rather than a limit of 0 Ω.
             warunki.Controls.Find("textBoxRa", true)[0].Text = "";
             Assert.False(warunki.GetValue().ContainsKey("TAB_Ra"));
+            // Nor does the insulation limit of R25.
+            ProtocolTableBase r25 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR25, 1);
+            Program.protokol.TableAndProtocolElements.LoadColumns(null, r25);
+            warunki = ProtocolTableBase.CreateProtocolTableWarunki(TableAndElements.TableR25);
+            warunki.PrepareLabelParameter(r25.columnOptions);
+            warunki.Controls.Find("textBoxRa", true)[0].Text = "";
+            Assert.False(warunki.GetValue().ContainsKey("TAB_Ra"));
         }
 
         // A row that holds no conditions (a title row, a row pasted in) leaves the panel showing its

@@ -73,8 +73,8 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
             decimal f;
             // The text box holds a number in the column's unit, so the unit is appended before
             // parsing back to the default unit.
-            BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out f);
-            retD.Add("TAB_Ra", f);
+            if (BraroraUnit.ParseToDefaultUnit(textBoxRa.Text + ((ColumnSetup)labelRa.Tag).getUnit, out f))
+                retD.Add("TAB_Ra", f);
             if (BraroraUnit.ParseToDefaultUnit(textBoxUiso.Text + ((ColumnSetup)labelUiso.Tag).getUnit, out f))
                 retD.Add("TAB_Uiso", f);
             return retD;
