@@ -97,6 +97,8 @@ namespace EvvoZa.Tests
                 Assert.True(siatka.Focused);
                 typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
                 Assert.Equal(1, siatka.RowCount);
+                // The new row is a data row, so it can be evaluated at once.
+                Assert.True(ViewsTestProtocol.Field<Control>(z, "buttonOK").Enabled);
                 siatka.CurrentCell = siatka["TAB_Name", 0];
                 // A letter as the message loop hands it to the grid: the handler begins the edit and sends the letter
                 // again (SendKeys), so the editor it opens takes none itself.
@@ -111,6 +113,7 @@ namespace EvvoZa.Tests
                 Assert.Equal(0, new ProtocolTableE(FirstObject()).ReLoadRow());
                 // The emptied list is as a fresh one: its buttons are off, and Down adds the first row again.
                 Assert.False(ViewsTestProtocol.Field<Control>(z, "buttonAdd").Enabled);
+                Assert.False(ViewsTestProtocol.Field<Control>(z, "buttonOK").Enabled);
                 typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
                 Assert.Equal(1, siatka.RowCount);
             }

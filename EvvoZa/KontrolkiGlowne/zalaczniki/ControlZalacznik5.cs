@@ -491,6 +491,9 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 				this.buttonAdd.Enabled = false;
 				this.buttonEdit.Enabled = false;
 				this.buttonDelete.Enabled = false;
+				this.buttonOK.Enabled = false;
+				this.buttonNoOK.Enabled = false;
+				this.buttonNeutral.Enabled = false;
 				return;
 			}
 			this.buttonAdd.Enabled = true;
@@ -518,12 +521,10 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 				this.dataGridView.ClearSelection();
 				this.dataGridView.SelectionMode = DataGridViewSelectionMode.CellSelect;
 				this.dataGridView.SelectionChanged += this.dataGridView_SelectionChanged;
-				// The evaluation buttons are turned back on only when the mode was FullRowSelect,
-				// which means a move from a title row to a data row.
-				this.buttonOK.Enabled = true;
-				this.buttonNoOK.Enabled = true;
-				this.buttonNeutral.Enabled = true;
 			}
+			this.buttonOK.Enabled = true;
+			this.buttonNoOK.Enabled = true;
+			this.buttonNeutral.Enabled = true;
 		}
 
 		private void dataGridView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
