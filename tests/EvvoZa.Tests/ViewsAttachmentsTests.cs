@@ -51,6 +51,15 @@ namespace EvvoZa.Tests
                     Assert.True(widok.TryOpenElement(element), typ.ToString());
                     Assert.IsAssignableFrom<ControlZalacznik>(widok.CurrentOpenElement());
                 }
+                // A failed open from the gallery leaves the view able to show the gallery again, and a filled
+                // attachment opens from the gallery by its place there.
+                new ProtocolTableK(FirstObject()).AddDataRowToEnd(new Dictionary<string, object> { { "TAB_Name", "Earthing" } }, null);
+                widok.LoadBadaniaControl();
+                Assert.False((bool)typeof(mainObiectBadania).GetMethod("TryOpenTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(widok, new object[] { TableAndElements.MainInfo }));
+                widok.LoadBadaniaControl();
+                Assert.False(Assert.IsType<obiectBadaniaControl>(widok.CurrentOpenElement()).IsDisposed);
+                Assert.True(widok.TryOpenElement(widok.badanieZrobione.GetIndexOfTyp(TableAndElements.ZalacznikK)));
+                Assert.IsType<ControlZalacznik9>(widok.CurrentOpenElement());
             }
         }
 

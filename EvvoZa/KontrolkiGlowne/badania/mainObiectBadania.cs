@@ -19,7 +19,7 @@ namespace EvvoZa.KontrolkiGlowne.badania
 
         /// <summary>
         /// The child currently shown below the breadcrumb. This is either the gallery or an opened
-        /// table or attachment.
+        /// table or attachment, or null once it is closed and no other has opened.
         /// </summary>
         childUserControl okno;
         internal ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupGallery galeriaRibbona
@@ -254,6 +254,7 @@ namespace EvvoZa.KontrolkiGlowne.badania
                     tableLayoutPanel1.Controls[i].Dispose();
                 }
             }
+            okno = null;
         }
         #endregion
         #region wyświetlanie badań i zwązanych z nim okien
@@ -407,6 +408,7 @@ namespace EvvoZa.KontrolkiGlowne.badania
                 case TableAndElements.ZalacznikH:
                 case TableAndElements.ZalacznikI:
                 case TableAndElements.ZalacznikJ:
+                case TableAndElements.ZalacznikK:
                 case TableAndElements.PVM_Cat2:
                     ret = TryOpenZalacznik(ProtocolClassTableAndElements.ConvertToZalacznikTyp(typ));
                     break;
