@@ -143,10 +143,20 @@ namespace EvvoZa.Tests
             tabela.dataGridView.CurrentCell = tabela.dataGridView.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             ReaderForm reader = OpenReader(@"{ ""meter"": ""MPI540"", ""measurements"": [
                 { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""5,2Ω"" },
-                { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""7,5Ω"" } ] }");
+                { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""7,5Ω"" },
+                { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,45Ω"" },
+                { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""9,1Ω"" } ] }");
             Choose(reader, 0, 1);
             Press(reader, "buttonNadpisz");
             Assert.Equal(new[] { "5,2", "7,5" }, Values(tabela.protocolTable, "TAB_Rs"));
+            // The reading for the last row has no column in R10: the one after it is still added,
+            // as an undo step of its own.
+            tabela.dataGridView.CurrentCell = tabela.dataGridView.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            int kroki = Program.protokol.UNDOList.Count;
+            Choose(reader, 2, 3);
+            Press(reader, "buttonNadpisz");
+            Assert.Equal(new[] { "5,2", "7,5", "9,1" }, Values(tabela.protocolTable, "TAB_Rs"));
+            Assert.Equal(kroki + 1, Program.protokol.UNDOList.Count);
         }
 
         private static ProtocolTableBase Table(TableAndElements typ, long id)

@@ -742,16 +742,17 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             else pomiaryDoKoncaObecnego.RemoveAt(i);
                         }
                     }
-                    if ((pomiaryDoKoncaObecnego.Count) > 0)
+                    if ((pomiaryDoKoncaObecnego.Count) > 0 || pomiaryNaKoniec?.Count > 0)
                     {
                         // The row-info column is passed as the column that repeats across
                         // measurements when the current rows are updated.
                         List<string> powtarzająceSieWPomiarach = new List<string>();
                         powtarzająceSieWPomiarach.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);
-                        // The undo step is named once for the update; the appended rows pass a
-                        // null undo text.
-                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, pomiaryDoKoncaObecnego, false, powtarzająceSieWPomiarach, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
-                        if (pomiaryNaKoniec != null) protocolTable.AddDataRowToEnd(pomiaryNaKoniec, null);
+                        // The undo step is named once for the import; the appended rows carry it
+                        // only when no row was overwritten.
+                        string undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
+                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, pomiaryDoKoncaObecnego, false, powtarzająceSieWPomiarach, undoText);
+                        if (pomiaryNaKoniec != null) protocolTable.AddDataRowToEnd(pomiaryNaKoniec, pomiaryDoKoncaObecnego.Count > 0 ? null : undoText);
                         // ReLoadRow returns the table's row count; the grid only grows to match it
                         // and is never shrunk.
                         int count = protocolTable.ReLoadRow();

@@ -424,7 +424,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                     }
                     // If every reading was dropped, the grid is not reloaded. The row heights
                     // below are still recalculated.
-                    if (transformData.Count > 0)
+                    if (transformData.Count > 0 || transformDataToEnd?.Count > 0)
                     {
                         //ładujemy zmiany w dataGridview
                         List<string> metryki = new List<string>();
@@ -433,11 +433,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         metryki.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);
                         // %1% in the undo caption is replaced with the number of readings, so one
                         // undo step names the whole import.
-                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, transformData, false, metryki, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
+                        string undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
+                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, transformData, false, metryki, undoText);
                         if (transformDataToEnd != null)
                         {
                             //jednocześnie muszımy zmienić dane w tabeli powiązaniowej
-                            protocolTable.AddDataRowToEnd(transformDataToEnd, null);
+                            protocolTable.AddDataRowToEnd(transformDataToEnd, transformData.Count > 0 ? null : undoText);
                         }
                         // The view is rebuilt from the protocol table. ReLoadRow returns the row
                         // count used to refill the grid.

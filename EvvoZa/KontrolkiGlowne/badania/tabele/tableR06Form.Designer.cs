@@ -531,16 +531,17 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         }
                     }
                     //nadpisanie wybranych wierszy
-                    if (dataToReplace.Count > 0)
+                    if (dataToReplace.Count > 0 || dataToInsertAtEnd?.Count > 0)
                     {
                         //wstawianie danych
                         List<string> kolumnyDoIgnorowania = new List<string>();
                         kolumnyDoIgnorowania.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);
-                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, dataToReplace, false, kolumnyDoIgnorowania, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
+                        string undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
+                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, dataToReplace, false, kolumnyDoIgnorowania, undoText);
                         //wstawienia wierszy na koniecw
                         if (dataToInsertAtEnd != null)
                         {
-                            protocolTable.AddDataRowToEnd(dataToInsertAtEnd, null);
+                            protocolTable.AddDataRowToEnd(dataToInsertAtEnd, dataToReplace.Count > 0 ? null : undoText);
                         }
                         //przeładowanie tabeli
                         int lastDataIndex = protocolTable.ReLoadRow();

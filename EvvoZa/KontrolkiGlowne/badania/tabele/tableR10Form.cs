@@ -622,13 +622,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                     // UpdateDataRow skips the row-info column, so overwritten rows keep their
                     // earlier meter source text.
-                    if (transformData.Count > 0)
+                    if (transformData.Count > 0 || transformDataToEnd?.Count > 0)
                     {
                         var listaOmijanychKolumn = new List<string>();
                         listaOmijanychKolumn.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);//ptywanie danych z miernika
-                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, transformData, false, listaOmijanychKolumn ,Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
+                        string undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
+                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, transformData, false, listaOmijanychKolumn ,undoText);
                         if (transformDataToEnd != null)
-                            protocolTable.AddDataRowToEnd(transformDataToEnd, null);
+                            protocolTable.AddDataRowToEnd(transformDataToEnd, transformData.Count > 0 ? null : undoText);
 
                         // ReLoadRow returns the table's new row count; the grid only grows by the
                         // difference, since overwritten rows already exist.

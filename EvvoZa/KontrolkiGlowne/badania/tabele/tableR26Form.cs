@@ -679,17 +679,18 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         }
                     }
 
-                    if (listaDanychTabeli.Count != 0)
+                    if (listaDanychTabeli.Count != 0 || listaDanychTabeli1?.Count > 0)
                     {
-                        // The overwrite gets one undo entry, while the appended overflow is added
-                        // with no undo text.
+                        // The import gets one undo entry; the appended overflow carries its text
+                        // only when no row was overwritten.
                         List<string> columns = new List<string>();
                         columns.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);
-                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, listaDanychTabeli, false, columns, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
+                        string undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
+                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, listaDanychTabeli, false, columns, undoText);
 
                         if (listaDanychTabeli1 != null)
                         {
-                            protocolTable.AddDataRowToEnd(listaDanychTabeli1, null);
+                            protocolTable.AddDataRowToEnd(listaDanychTabeli1, listaDanychTabeli.Count > 0 ? null : undoText);
                         }
 
                         // ReLoadRow returns the model's row count, and the grid only grows here to

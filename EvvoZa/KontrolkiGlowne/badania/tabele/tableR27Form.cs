@@ -796,18 +796,19 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         }
                     }
 
-                    if (undoData.Count > 0)
+                    if (undoData.Count > 0 || undoOnEndData?.Count > 0)
                     {
                         // Row info is passed as an excluded column to the update of the
                         // overwritten rows.
                         List<String> excludeColumn = new List<string>();
                         excludeColumn.Add(this.protocolTable.SpecyficzneKolumny.ColumnRowInfo);
-                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, undoData, false, excludeColumn, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
+                        string undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
+                        protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, undoData, false, excludeColumn, undoText);
 
                         if (undoOnEndData != null)
                         {
-                            // Appended rows get no undo label of their own.
-                            protocolTable.AddDataRowToEnd(undoOnEndData, null);
+                            // Appended rows get the undo label only when no row was overwritten.
+                            protocolTable.AddDataRowToEnd(undoOnEndData, undoData.Count > 0 ? null : undoText);
                         }
                         // The reload returns the table's row count; the grid only grows when
                         // appended rows made the table longer than it.

@@ -717,17 +717,17 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             }
                         }
 
-                        // Nothing is written when every overwrite-range row was dropped, even if
-                        // some appended rows still hold data.
-                        if (daneProceduryDoDodaniaBeforeRow.Count > 0)
+                        // Nothing is written when every reading was dropped.
+                        if (daneProceduryDoDodaniaBeforeRow.Count > 0 || daneProceduryDoDodaniaNewRow?.Count > 0)
                         {
                             List<string> columnsInfo = new List<string>();
                             columnsInfo.Add(protocolTable.SpecyficzneKolumny.ColumnRowInfo);
                             // ColumnRowInfo is passed as the list of info columns for the update.
-                            protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, daneProceduryDoDodaniaBeforeRow, false, columnsInfo, Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString()));
+                            string undoText = Program.interfaceLang.ReadString("Undo", "AddDataFormMeter", "AddDataFormMeter").Replace("%1%", dane.dane.Count.ToString());
+                            protocolTable.UpdateDataRow(dataGridView.CurrentRow.Index, daneProceduryDoDodaniaBeforeRow, false, columnsInfo, undoText);
                             if (daneProceduryDoDodaniaNewRow != null)
                             {
-                                protocolTable.AddDataRowToEnd(daneProceduryDoDodaniaNewRow, null);
+                                protocolTable.AddDataRowToEnd(daneProceduryDoDodaniaNewRow, daneProceduryDoDodaniaBeforeRow.Count > 0 ? null : undoText);
                             }
                             int newRerowCount = protocolTable.ReLoadRow();
                             // The grid only grows here to match the reloaded row count; it never
