@@ -1645,7 +1645,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             list.RemoveAt(i);
                         }
                     }
-                    if (list.Count > 0)
+                    if (list.Count > 0 || readAsAdd)
                     {
                         List<string> clearColumns = new List<string>();
                         // The row info column is cleared on overwritten rows before new values are
@@ -1661,7 +1661,7 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                             for (int i = 0; i < count; i++)
                             {
                                 dane1.dane.RemoveAt(0);
-                                if (dane1.dane.Count == count - list.Count)
+                                if (dane1.dane.Count == count - readCount)
                                     break;
                             }
 
