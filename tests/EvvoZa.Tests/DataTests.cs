@@ -197,6 +197,8 @@ namespace EvvoZa.Tests
         {
             long obiekt = NewProtocol();
             AddRows(TableAndElements.TableR10, obiekt, 2, "Dodaj");
+            // A picture attached without a description: a blob beside nulls.
+            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new System.Drawing.Bitmap(4, 4), "foto", null, null));
             Program.protokol.Save(FileLocationType.None);
             Program.protokol.Close(false);
             Program.protokol = null;
@@ -211,6 +213,20 @@ namespace EvvoZa.Tests
             Assert.Equal(classProtokol.OpenResult.OK, new classProtokol(repaired).CheckIntegrity());
             Program.protokol = Reopen(repaired);
             Assert.Equal(2, ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR10, obiekt).ReLoadRow());
+            Assert.IsType<System.Drawing.Bitmap>(Assert.Single(Program.protokol.Zasoby.GetZalacznikiForObiekt(obiekt, false)).value);
+            Assert.Equal(StorageTypes(_file), StorageTypes(repaired));
+        }
+
+        /// <summary>The storage types of the stored files' values, row by row.</summary>
+        private static string StorageTypes(string file)
+        {
+            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=\"" + file + "\";Version=3;"))
+            using (var cmd = c.CreateCommand())
+            {
+                c.Open();
+                cmd.CommandText = "SELECT group_concat(typeof(ZAS_Value) || typeof(ZAS_Description) || typeof(ZAS_ValueMini)) FROM `ZASOBY`";
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
         }
 
         /// <summary>

@@ -954,10 +954,9 @@ namespace EvvoZa.DastawcyDanych.Protocol
 								sQLiteCommand.Parameters.Clear();
 								for (int n = 0; n < dataTable3.Columns.Count; n++)
 								{
-									// Every value is bound as text. Columns declared with a
-									// numeric type convert it back where possible, and an empty
-									// string is stored for a null value.
-									sQLiteCommand.Parameters.Add("@" + dataTable3.Columns[n].ColumnName, DbType.String).Value = dataTable3.Rows[m][n].ToString();
+									// Every value is bound as it was read, so blobs stay blobs
+									// and nulls stay null.
+									sQLiteCommand.Parameters.AddWithValue("@" + dataTable3.Columns[n].ColumnName, dataTable3.Rows[m][n]);
 								}
 								sQLiteCommand.Connection = sQLiteConnection;
 								if (sQLiteCommand.ExecuteNonQuery() != 1)
