@@ -455,6 +455,13 @@ namespace EvvoZa.Tests
             tabela.protocolTable.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_Uo", 230m }, { "TAB_Ko", 1m }, { "TAB_Zs", 3m } }, false, null, null);
             Assert.Equal(2.875m, decimal.Parse(Value(tabela, 0, "TAB_Za")));
             Assert.Equal("2", Value(tabela, 0, tabela.protocolTable.SpecyficzneKolumny.ColumnOcena));
+
+            // R03 keeps the time in seconds too, and reads the 0.4 s back as the picked time.
+            tableR03Form r03 = Open(TableAndElements.TableR03, id => new tableR03Form(id));
+            r03.AddNewDataRowInEndTable(1);
+            r03.protocolTable.InsertFuseIntoField("TAB_FuseName", tabela.protocolTable.GetFuseFromGroup("TAB_FuseName", 0), 0);
+            Assert.Equal(bazaFuses.taValueEnum.taValue_400, r03.protocolTable.GetFuseFromGroup("TAB_FuseName", 0).ta);
+            Assert.Equal(bazaFuses.taValueEnum.taValue_400, r03.protocolTable.GetTaForFuseGroup(r03.protocolTable.columnOptions["TAB_FuseName"], 0));
         }
 
         // The test voltage is typed in the prefix of its column, and new rows take it in volts.

@@ -379,8 +379,9 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table {
             if (groupFuseField[0].Contains(column.columnName + ";"))
             {
                 object bufor = ValueNeed(rowIndex, "TAB_Ta");// bezpiecznik.ta
-                if (bufor == null) return taValueEnum.taValue_NaN;
-                taValue = (taValueEnum)Convert.ToInt32(bufor);
+                decimal ta;
+                if (bufor == null || !decimal.TryParse(bufor.ToString(), out ta)) return taValueEnum.taValue_NaN;
+                taValue = (taValueEnum)Convert.ToInt32(BraroraUnit.ConvertFromTo(ta, EnumPrefix.NaN, EnumPrefix.m));
             }
 
             return taValue;
@@ -451,8 +452,8 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table {
                 // nie wyszukuję tu bezpiecznika bezpośrednio ale z zespołu miarodajnego
                 // robię tak bo os może sterować tym wyszukiwaniem ta
                 if (newTa == taValueEnum.taValue_NaN) {
-                    int bufor;
-                    if (int.TryParse(ValueNeed(rowIndex, "TAB_Ta").ToString(), out bufor))
+                    decimal bufor;
+                    if (decimal.TryParse(ValueNeed(rowIndex, "TAB_Ta").ToString(), out bufor))
                         bezpiecznik.ta = (taValueEnum)(int)BraroraUnit.ConvertFromTo(bufor, EnumPrefix.NaN, EnumPrefix.m);
                     else
                         bezpiecznik.ta = taValueEnum.taValue_NaN;
