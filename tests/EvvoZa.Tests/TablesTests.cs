@@ -248,6 +248,15 @@ namespace EvvoZa.Tests
             Assert.Equal(new[] { "A", "B" }, Names(cel));
             // R03 grades the row by its own rule: without Ra and Rs it cannot be assessed.
             Assert.Equal("0", Value(cel, 0, cel.protocolTable.SpecyficzneKolumny.ColumnOcena));
+
+            // A row made in another element and put in before row A here moves this table's rows down.
+            ProtocolTableBase inny = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR03, Program.protokol.ObiectTree.AddChild(0, "B2", "Budynek 2", 1, "", null, null));
+            inny.ReLoadRow();
+            List<Dictionary<string, object>> wiersz = inny.GenerateDefaultDataToNewRowOnEnd(1, null);
+            wiersz[0]["TAB_Index"] = Convert.ToInt64(Value(cel, 0, "TAB_Index"));
+            cel.protocolTable.InsertDataRowAsCopy(null, wiersz, null);
+            cel.protocolTable.ReLoadRow();
+            Assert.Equal(3, Enumerable.Range(0, 3).Select(i => Value(cel, i, "TAB_Index")).Distinct().Count());
         }
 
         [Fact]

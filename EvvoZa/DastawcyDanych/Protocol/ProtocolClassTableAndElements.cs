@@ -1628,13 +1628,13 @@ namespace EvvoZa.DastawcyDanych.Protocol
         {
             if (!string.IsNullOrEmpty(undoText)) { owner.UNDOSetNewPoint(undoText); }
             string index = dane[0]["TAB_Index"].ToString();
-            string TreID = dane[0]["TAB_TreID"].ToString();
+            string TreID = TREk_1_ID.ToString();
             SQLiteCommand sqlite_cmd;
             sqlite_cmd = new SQLiteCommand();
             // Every row of this tree element at or after the insertion index is shifted down by
             // the number of inserted rows, so the new rows can take indexes index..index+Count-1
-            // without duplicates. The first dictionary must carry TAB_Index and TAB_TreID; an
-            // empty list throws before anything is written. For example, inserting 3 rows at index
+            // without duplicates. The first dictionary must carry TAB_Index; an empty list
+            // throws before anything is written. For example, inserting 3 rows at index
             // 5 moves old rows 5, 6 and 7 to 8, 9 and 10.
             sqlite_cmd.CommandText = "UPDATE `" + typ.ToString() + "` SET `TAB_Index`=`TAB_Index`+" + dane.Count.ToString() + " WHERE ((TAB_TreID = " + TreID + ") AND (TAB_Index>= " + index + "))";
             owner.ExecuteNonQuery(sqlite_cmd);
