@@ -50,9 +50,12 @@ namespace EvvoZa.Tests
                     dialog.InitialDirectory = Path.GetDirectoryName(png);
                     using (Timer wybor = new Timer { Interval = 100 })
                     {
+                        // Mono's dialog makes thumbnails of the folder's pictures on a thread of its own and
+                        // hangs when Open comes before they are done: the user clicks a second after it shows.
+                        int widoczny = 0;
                         wybor.Tick += (s, e) =>
                         {
-                            if (!ViewsTestProtocol.Field<Form>(dialog, "form").Visible) return;
+                            if (!ViewsTestProtocol.Field<Form>(dialog, "form").Visible || ++widoczny < 10) return;
                             wybor.Stop();
                             ViewsTestProtocol.Field<ComboBox>(dialog, "fileNameComboBox").Text = png;
                             ViewsTestProtocol.Field<Button>(dialog, "openSaveButton").PerformClick();
