@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
 using EvvoZa.DastawcyDanych;
@@ -119,9 +118,7 @@ namespace EvvoZa.Tests
                 using (var wzor = new classUniwersalDataBase(stary + "wzor")) { }
                 using (var baza = new classUniwersalDataBase(stary))
                     baza.DodajWlasciciel("Firma", "", "", "", "", "", "", "", "", "");
-                using (var c = new SQLiteConnection("Data Source=\"" + stary + classUniwersalDataBase.fileName + "\""))
-                    new SQLiteCommand("UPDATE `Config` SET `CON_Value`='4' WHERE `CON_Key`='Version'", c.OpenAndReturn()).ExecuteNonQuery();
-                SQLiteConnection.ClearAllPools();
+                MetersImportTests.MakeDatabase(stary + classUniwersalDataBase.fileName, "UPDATE `Config` SET `CON_Value`='4' WHERE `CON_Key`='Version'");
                 File.Copy(Path.Combine(stary + "wzor", classUniwersalDataBase.fileName), stary + @"Data\" + classUniwersalDataBase.fileName);
                 using (var baza = new classUniwersalDataBase(stary))
                     Assert.Equal(1, baza.DajFirmy("").Rows.Count);
