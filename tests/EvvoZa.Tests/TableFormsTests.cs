@@ -123,6 +123,31 @@ namespace EvvoZa.Tests
             warunki.PrepareLabelParameter(r25.columnOptions);
             warunki.Controls.Find("textBoxRa", true)[0].Text = "";
             Assert.False(warunki.GetValue().ContainsKey("TAB_Ra"));
+            // Text that is no number, typed into a box of R05, R20, R22 or R25, gives no value for
+            // that column either, rather than 0; the other boxes still give theirs.
+            var pola = new List<Tuple<TableAndElements, string, string, string>>
+            {
+                Tuple.Create(TableAndElements.TableR05, "textBoxUl", "TAB_Ul", "TAB_Ta"),
+                Tuple.Create(TableAndElements.TableR05, "textBoxta", "TAB_Ta", "TAB_Ul"),
+                Tuple.Create(TableAndElements.TableR20, "textBoxRa", "TAB_Ra", "TAB_Uiso"),
+                Tuple.Create(TableAndElements.TableR20, "textBoxUiso", "TAB_Uiso", "TAB_Ra"),
+                Tuple.Create(TableAndElements.TableR22, "textBoxUn", "TAB_Un", "TAB_Uo"),
+                Tuple.Create(TableAndElements.TableR22, "textBoxUo", "TAB_Uo", "TAB_Un"),
+                Tuple.Create(TableAndElements.TableR22, "textBoxUl", "TAB_Ul", "TAB_Un"),
+                Tuple.Create(TableAndElements.TableR22, "textBoxKo", "TAB_Ko", "TAB_Un"),
+                Tuple.Create(TableAndElements.TableR25, "textBoxUiso", "TAB_Uiso", "TAB_Ra"),
+            };
+            foreach (var pole in pola)
+            {
+                ProtocolTableBase tabela = ProtocolTableBase.CreateProtocolTable(pole.Item1, 1);
+                Program.protokol.TableAndProtocolElements.LoadColumns(null, tabela);
+                warunki = ProtocolTableBase.CreateProtocolTableWarunki(pole.Item1);
+                warunki.PrepareLabelParameter(tabela.columnOptions);
+                warunki.Controls.Find(pole.Item2, true)[0].Text = "abc";
+                Dictionary<string, object> wartosci = warunki.GetValue();
+                Assert.False(wartosci.ContainsKey(pole.Item3), pole.Item1 + " " + pole.Item3);
+                Assert.True(wartosci.ContainsKey(pole.Item4), pole.Item1 + " " + pole.Item4);
+            }
         }
 
         // A row that holds no conditions (a title row, a row pasted in) leaves the panel showing its
