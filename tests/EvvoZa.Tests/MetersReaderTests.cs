@@ -91,7 +91,8 @@ namespace EvvoZa.Tests
             { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,45Ω"" },
             { ""MIE_Function"": ""RCDIa"", ""RCDIa_Ia.formattedWithUnit"": ""21,0mA"", ""RCDIa_Ub.formattedWithUnit"": ""1,2V"" },
             { ""MIE_Function"": ""RCDta"", ""RCDta_ta.formattedWithUnit"": ""18ms"" },
-            { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,50Ω"" } ] }";
+            { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,50Ω"" },
+            { ""MIE_Function"": ""RCONT"", ""Rcont_R.formattedWithUnit"": ""0,30Ω"" } ] }";
 
         [Fact]
         public void MeasurementsAreAddedInsertedAndWrittenOverInTheOpenTable()
@@ -113,6 +114,12 @@ namespace EvvoZa.Tests
             Choose(reader, 1);
             Press(reader, "buttonNadpisz");
             Assert.Equal(new[] { "0,35", "0,20", "0,35" }, Values(tabela.protocolTable, "TAB_Rs"));
+            // A reading with no column in R06 leaves its row as it was; the one after it goes to
+            // the next row.
+            tabela.dataGridView.CurrentCell = tabela.dataGridView.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Choose(reader, 6, 7);
+            Press(reader, "buttonNadpisz");
+            Assert.Equal(new[] { "0,35", "0,30", "0,35" }, Values(tabela.protocolTable, "TAB_Rs"));
 
             tableR01Form r01 = OpenTable(id => new tableR01Form(id));
             Choose(reader, 3);
@@ -125,6 +132,12 @@ namespace EvvoZa.Tests
             Press(reader, "buttonNadpisz");
             Assert.Equal(new[] { "0,45", "0,50" }, Values(r01.protocolTable, "TAB_Zs"));
             Assert.Equal(new[] { "L-PE", "L-PE" }, Values(r01.protocolTable, "TAB_Pom"));
+            // The continuity reading has no column in R01: its row is kept and the loop impedance
+            // after it is written on the next row.
+            r01.dataGridView.CurrentCell = r01.dataGridView.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Choose(reader, 2, 3);
+            Press(reader, "buttonNadpisz");
+            Assert.Equal(new[] { "0,45", "0,45" }, Values(r01.protocolTable, "TAB_Zs"));
 
             tableR05Form r05 = OpenTable(id => new tableR05Form(id));
             Choose(reader, 4, 5);
@@ -145,7 +158,8 @@ namespace EvvoZa.Tests
                 { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""5,2Ω"" },
                 { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""7,5Ω"" },
                 { ""MIE_Function"": ""ZLPE"", ""Zlpe_Zs.formattedWithUnit"": ""0,45Ω"" },
-                { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""9,1Ω"" } ] }");
+                { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""9,1Ω"" },
+                { ""MIE_Function"": ""RE"", ""Re_Re.formattedWithUnit"": ""1,1Ω"" } ] }");
             Choose(reader, 0, 1);
             Press(reader, "buttonNadpisz");
             Assert.Equal(new[] { "5,2", "7,5" }, Values(tabela.protocolTable, "TAB_Rs"));
@@ -157,6 +171,12 @@ namespace EvvoZa.Tests
             Press(reader, "buttonNadpisz");
             Assert.Equal(new[] { "5,2", "7,5", "9,1" }, Values(tabela.protocolTable, "TAB_Rs"));
             Assert.Equal(kroki + 1, Program.protokol.UNDOList.Count);
+            // Written over from the first row, the reading with no column leaves the second row as
+            // it was and the reading after it goes to the third.
+            tabela.dataGridView.CurrentCell = tabela.dataGridView.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Choose(reader, 0, 2, 4);
+            Press(reader, "buttonNadpisz");
+            Assert.Equal(new[] { "5,2", "7,5", "1,1" }, Values(tabela.protocolTable, "TAB_Rs"));
         }
 
         private static ProtocolTableBase Table(TableAndElements typ, long id)

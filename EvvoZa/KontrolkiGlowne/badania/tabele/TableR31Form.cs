@@ -738,8 +738,11 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         }
                         if (!pomiarZdefiniowany)
                         {
+                            // A reading before other rows to overwrite keeps only its row type,
+                            // so its row is left as it was and the later readings keep their rows.
                             if (i >= pomiaryDoKoncaObecnego.Count) pomiaryNaKoniec.RemoveAt(i - pomiaryDoKoncaObecnego.Count);
-                            else pomiaryDoKoncaObecnego.RemoveAt(i);
+                            else if (i == pomiaryDoKoncaObecnego.Count - 1) pomiaryDoKoncaObecnego.RemoveAt(i);
+                            else pomiaryDoKoncaObecnego[i] = new Dictionary<string, object> { { protocolTable.SpecyficzneKolumny.ColumnNameRowTyp, pomiaryDoKoncaObecnego[i][protocolTable.SpecyficzneKolumny.ColumnNameRowTyp] } };
                         }
                     }
                     if ((pomiaryDoKoncaObecnego.Count) > 0 || pomiaryNaKoniec?.Count > 0)

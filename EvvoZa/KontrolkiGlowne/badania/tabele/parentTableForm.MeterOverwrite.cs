@@ -412,13 +412,19 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         {
                             // Removing row i here is why the loop runs from the end. The later
                             // mapping of i to appended rows compares against the reduced count.
+                            // A reading before other rows to overwrite keeps only its row type,
+                            // so its row is left as it was and the later readings keep their rows.
                             if (transformDataToEnd != null && i >= transformData.Count)
                             {
                                 transformDataToEnd.RemoveAt(i - transformData.Count);
                             }
-                            else
+                            else if (i == transformData.Count - 1)
                             {
                                 transformData.RemoveAt(i);
+                            }
+                            else
+                            {
+                                transformData[i] = new Dictionary<string, object> { { protocolTable.SpecyficzneKolumny.ColumnNameRowTyp, transformData[i][protocolTable.SpecyficzneKolumny.ColumnNameRowTyp] } };
                             }
                         }
                     }

@@ -524,10 +524,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                         if (!dodac)
                         {
+                            // A reading before other rows to overwrite keeps only its row type,
+                            // so its row is left as it was and the later readings keep their rows.
                             if (i >= dataToReplace.Count)
                                 dataToInsertAtEnd.RemoveAt(i - dataToReplace.Count);
-                            else
+                            else if (i == dataToReplace.Count - 1)
                                 dataToReplace.RemoveAt(i);
+                            else
+                                dataToReplace[i] = new Dictionary<string, object> { { protocolTable.SpecyficzneKolumny.ColumnNameRowTyp, dataToReplace[i][protocolTable.SpecyficzneKolumny.ColumnNameRowTyp] } };
                         }
                     }
                     //nadpisanie wybranych wierszy

@@ -612,10 +612,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                         }
                         if (paramDodany == false)
                         {
+                            // A point before other rows to overwrite keeps only its row type, so
+                            // its row is left as it was and the later points keep their rows.
                             if (e >= transformData.Count)
                                 transformDataToEnd.RemoveAt(e - transformData.Count);
-                            else
+                            else if (e == transformData.Count - 1)
                                 transformData.RemoveAt(e);
+                            else
+                                transformData[e] = new Dictionary<string, object> { { protocolTable.SpecyficzneKolumny.ColumnNameRowTyp, transformData[e][protocolTable.SpecyficzneKolumny.ColumnNameRowTyp] } };
                         }
                     }
 

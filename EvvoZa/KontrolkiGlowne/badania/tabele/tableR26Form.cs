@@ -671,10 +671,14 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                         if (setClear == false)
                         {
+                            // A reading before other rows to overwrite keeps only its row type,
+                            // so its row is left as it was and the later readings keep their rows.
                             if (ii >= listaDanychTabeli.Count)
                                 listaDanychTabeli1.RemoveAt(ii - listaDanychTabeli.Count);
-                            else
+                            else if (ii == listaDanychTabeli.Count - 1)
                                 listaDanychTabeli.RemoveAt(ii);
+                            else
+                                listaDanychTabeli[ii] = new Dictionary<string, object> { { protocolTable.SpecyficzneKolumny.ColumnNameRowTyp, listaDanychTabeli[ii][protocolTable.SpecyficzneKolumny.ColumnNameRowTyp] } };
                             continue;
                         }
                     }

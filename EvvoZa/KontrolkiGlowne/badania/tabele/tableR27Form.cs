@@ -785,13 +785,19 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                         if (!czyDaneOk)
                         {
+                            // A reading before other rows to overwrite keeps only its row type,
+                            // so its row is left as it was and the later readings keep their rows.
                             if (j >= undoData.Count)
                             {
                                 undoOnEndData.RemoveAt(j - undoData.Count);
                             }
-                            else
+                            else if (j == undoData.Count - 1)
                             {
                                 undoData.RemoveAt(j);
+                            }
+                            else
+                            {
+                                undoData[j] = new Dictionary<String, object> { { this.protocolTable.SpecyficzneKolumny.ColumnNameRowTyp, undoData[j][this.protocolTable.SpecyficzneKolumny.ColumnNameRowTyp] } };
                             }
                         }
                     }

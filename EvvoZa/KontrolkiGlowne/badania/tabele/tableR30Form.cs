@@ -707,13 +707,19 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
                                 continue;
                             }
 
+                            // A reading before other rows to overwrite keeps only its row type,
+                            // so its row is left as it was and the later readings keep their rows.
                             if (i >= daneProceduryDoDodaniaBeforeRow.Count)
                             {
                                 daneProceduryDoDodaniaNewRow.RemoveAt(i - daneProceduryDoDodaniaBeforeRow.Count);
                             }
-                            else
+                            else if (i == daneProceduryDoDodaniaBeforeRow.Count - 1)
                             {
                                 daneProceduryDoDodaniaBeforeRow.RemoveAt(i);
+                            }
+                            else
+                            {
+                                daneProceduryDoDodaniaBeforeRow[i] = new Dictionary<string, object> { { protocolTable.SpecyficzneKolumny.ColumnNameRowTyp, daneProceduryDoDodaniaBeforeRow[i][protocolTable.SpecyficzneKolumny.ColumnNameRowTyp] } };
                             }
                         }
 

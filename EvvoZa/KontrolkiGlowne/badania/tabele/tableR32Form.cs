@@ -1642,7 +1642,12 @@ namespace EvvoZa.KontrolkiGlowne.badania.tabele
 
                         if (!hasData)
                         {
-                            list.RemoveAt(i);
+                            // A reading before other rows to overwrite keeps only its row type,
+                            // so its row is left as it was and the later readings keep their rows.
+                            if (i == list.Count - 1)
+                                list.RemoveAt(i);
+                            else
+                                list[i] = new Dictionary<string, object> { { protocolTable.SpecyficzneKolumny.ColumnNameRowTyp, list[i][protocolTable.SpecyficzneKolumny.ColumnNameRowTyp] } };
                         }
                     }
                     if (list.Count > 0 || readAsAdd)
