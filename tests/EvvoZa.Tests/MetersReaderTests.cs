@@ -147,6 +147,35 @@ namespace EvvoZa.Tests
             Assert.Equal(new[] { "", "0,018" }, Values(r05.protocolTable, "TAB_trcd"));
         }
 
+        // A meter whose loop-function column lists fewer than four keys takes the first key present.
+        [Fact]
+        public void MeasurementsAreInsertedWithALoopMappingOfFewerThanFourKeys()
+        {
+            Napisy powiazania = Program.bazaDanych.powiazania;
+            var xml = new System.Xml.XmlDocument();
+            xml.LoadXml(@"<Settings><TableR01><MPI540>
+                <TAB_Zs importFrom=""Zlpe_Zs.formattedWithUnit"" />
+                <TAB_Pom importFrom=""MIE_Function"" />
+                </MPI540></TableR01></Settings>");
+            Program.bazaDanych.powiazania = new Napisy(xml);
+            try
+            {
+                tableR01Form r01 = OpenTable(id => new tableR01Form(id));
+                ReaderForm reader = OpenReader(Pomiary);
+                Choose(reader, 3);
+                Press(reader, "buttonDodaj");
+                r01.dataGridView.CurrentCell = r01.dataGridView.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Choose(reader, 6);
+                Press(reader, "buttonWstaw");
+                Assert.Equal(new[] { "0,50", "0,45" }, Values(r01.protocolTable, "TAB_Zs"));
+                Assert.Equal(new[] { "ZLPE", "ZLPE" }, Values(r01.protocolTable, "TAB_Pom"));
+            }
+            finally
+            {
+                Program.bazaDanych.powiazania = powiazania;
+            }
+        }
+
         // Written over from the last row, the measurements that do not fit go in new rows after it.
         [Fact]
         public void MeasurementsWrittenOverPastTheLastRowAreAddedAfterIt()
