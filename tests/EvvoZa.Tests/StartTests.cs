@@ -190,6 +190,18 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
+        public void TitleRowButtonsDoNothingWithoutATableOpen()
+        {
+            Assert.True(form.CreateNew(NewFile(), FileLocationType.None));
+
+            Click(form, "buttonAddTitleOnEnd_Click");
+            Click(form, "buttonAddTitleBefore_Click");
+            Click(form, "buttonAddTitleAfter_Click");
+
+            Assert.Null(form.FormaZTabela);
+        }
+
+        [Fact]
         public void SaveWithoutRegistrationLeavesTheFileUnchanged()
         {
             string file = CreateEdited("not saved");
