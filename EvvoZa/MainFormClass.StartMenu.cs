@@ -175,8 +175,7 @@ namespace EvvoZa
         /// <param name="e"></param>
         void autoSymbolFillButton_Click(object sender, EventArgs e)
         {
-            // Unlike the other handlers there is no null check, so this relies on a table form
-            // being open when the button is enabled.
+            if (formaZTabela == null) return;
             formaZTabela.AutoSymbolRename();
         }
 

@@ -190,13 +190,14 @@ namespace EvvoZa.Tests
         }
 
         [Fact]
-        public void TitleRowButtonsDoNothingWithoutATableOpen()
+        public void TableButtonsDoNothingWithoutATableOpen()
         {
             Assert.True(form.CreateNew(NewFile(), FileLocationType.None));
 
             Click(form, "buttonAddTitleOnEnd_Click");
             Click(form, "buttonAddTitleBefore_Click");
             Click(form, "buttonAddTitleAfter_Click");
+            Click(form, "autoSymbolFillButton_Click");
 
             Assert.Null(form.FormaZTabela);
         }
