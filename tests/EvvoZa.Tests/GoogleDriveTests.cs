@@ -81,6 +81,13 @@ namespace EvvoZa.Tests
 
             Assert.Equal("saved over", File.ReadAllText(await manager.DownloadFile(new GoogleDriveFile { Id = folderFileId })));
             Assert.Equal("in root", File.ReadAllText(await manager.DownloadFile(new GoogleDriveFile { Id = rootId })));
+
+            // A save over that fails, here to a server that doesn't answer, reports its error.
+            string server = GoogleConstants.ServerBaseUri;
+            GoogleConstants.ServerBaseUri = "http://127.0.0.1:" + GoogleLocalServer.GoogleLocalServer.FreePort() + "/";
+            var offline = await GoogleDriveManager.CreateGoogleDriveManager();
+            GoogleConstants.ServerBaseUri = server;
+            await Assert.ThrowsAsync<System.Net.Http.HttpRequestException>(() => offline.UploadFileById(fx.LocalFile(name, "not saved"), folderFileId));
         }
 
         /// <summary>

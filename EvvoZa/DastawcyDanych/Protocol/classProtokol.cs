@@ -750,8 +750,15 @@ namespace EvvoZa.DastawcyDanych.Protocol
 							File.Copy(path, plik, overwrite: true);
 						}
 						// The remote upload runs even when the replace failed and the old file was
-						// put back.
-						Program.mainForm.SaveOnRemote(Program.fileLocationType);
+						// put back. A failed upload is shown, and the close goes on.
+						try
+						{
+							Program.mainForm.SaveOnRemote(Program.fileLocationType);
+						}
+						catch (Exception ex5)
+						{
+							Logger.ShowErrorWindow(Program.Lang.ReadString("Other", "SaveError", "SaveError") + ex5.Message);
+						}
 						if (File.Exists(path))
 						{
 							File.Delete(path);

@@ -117,8 +117,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
         /// <param name="path"></param>
         public void UploadGoogleDriveFile(GoogleDriveFile file, string path)
         {
-            // Failures are logged and swallowed, so callers cannot tell whether the upload
-            // succeeded.
+            // Failures are logged and thrown on to the caller.
             try
             {
                 if (file == null || DriveService == null)
@@ -141,14 +140,17 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                         var requestModify = DriveService.Files.Update(fileMetadata, file.Id,stream,
                             fileMetadata.MimeType);
                         requestModify.Fields = "id";
-                        requestModify.Upload();
+                        // A failed upload returns its error instead of throwing it.
+                        var progress = requestModify.Upload();
+                        if (progress.Status == UploadStatus.Failed) throw progress.Exception;
                     }
                     else
                     {
                         fileMetadata.CreatedTime = file.CreatedTime;
                         requestUpload = DriveService.Files.Create(fileMetadata, stream, fileMetadata.MimeType);
                         requestUpload.Fields = "id";
-                        requestUpload.Upload();
+                        var progress = requestUpload.Upload();
+                        if (progress.Status == UploadStatus.Failed) throw progress.Exception;
                     }
                 }
 
@@ -164,6 +166,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
             catch (Exception ex)
             {
                 Logger.LogError(ex);
+                throw;
             }
         }
 
