@@ -199,8 +199,15 @@ namespace GoogleLocalServer
                 }
             }
             var fields = Fields(ctx.Request.QueryString["fields"], out var inner);
-            var list = new JArray(files.Select(f => Filter(f, inner)));
+            // Pages as Drive does: pageSize (default 100) files from pageToken, and nextPageToken
+            // (when asked for) while more remain.
+            var all = files.ToList();
+            int size = int.TryParse(ctx.Request.QueryString["pageSize"], out int s) && s > 0 ? s : 100;
+            int start = int.TryParse(ctx.Request.QueryString["pageToken"], out int t) ? t : 0;
+            var list = new JArray(all.Skip(start).Take(size).Select(f => Filter(f, inner)));
             var result = new JObject { ["kind"] = "drive#fileList", ["files"] = list };
+            if (start + size < all.Count && (fields == null || fields.Contains("nextPageToken")))
+                result["nextPageToken"] = (start + size).ToString(CultureInfo.InvariantCulture);
             Json(ctx, 200, result);
         }
 

@@ -91,6 +91,27 @@ namespace EvvoZa.Tests
         }
 
         /// <summary>
+        /// On a drive with more files than one list page, uploading to My Drive replaces the file
+        /// of that name, and the lists of files, of My Drive and of folders hold all of them.
+        /// </summary>
+        [Fact]
+        public async Task UploadToMyDriveReplacesAFileOfTheSameNamePastTheFirstPage()
+        {
+            string name = Unique("paged");
+            var manager = await GoogleDriveManager.CreateGoogleDriveManager();
+            for (int i = 0; i <= 100; i++)
+                await manager.CreateFolder(i + " " + name, "root");
+
+            await manager.UploadFileToMainCatalogue(fx.LocalFile(name, "first"));
+            await manager.UploadFileToMainCatalogue(fx.LocalFile(name, "second"));
+
+            var file = Assert.Single(await manager.GetAllFiles(), x => x.Name == name);
+            Assert.Equal("second", File.ReadAllText(await manager.DownloadFile(file)));
+            Assert.Single(await manager.GetFilesAndFoldersFromMyDrive("pe6"), x => x.Name == name);
+            Assert.Equal(101, (await manager.GetFolders()).Count(x => x.Name.EndsWith(" " + name)));
+        }
+
+        /// <summary>
         /// Uploading a file whose name is already in the chosen folder replaces that file.
         /// </summary>
         [Fact]

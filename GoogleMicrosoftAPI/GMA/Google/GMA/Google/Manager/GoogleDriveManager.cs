@@ -267,9 +267,8 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
             {
                 return new List<GoogleDriveFile>();
             }
-            // Only the first page of results is read; nextPageToken is requested but never
-            // followed, so large drives return a partial list.
-            IList<File> driveFiles = new List<File>();
+            // Every page of results is read, following nextPageToken to the last one.
+            List<File> driveFiles = new List<File>();
             try
             {
                 var listRequest = DriveService.Files.List();
@@ -278,7 +277,12 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                     listRequest.Fields =
                     "nextPageToken, files(createdTime, id, name, size, version, trashed, parents, lastModifyingUser, fileExtension, webViewLink)";
                     listRequest.Q = "trashed = false";
-                    driveFiles = (await listRequest.ExecuteAsync()).Files;
+                    do
+                    {
+                        var page = await listRequest.ExecuteAsync();
+                        driveFiles.AddRange(page.Files ?? new List<File>());
+                        listRequest.PageToken = page.NextPageToken;
+                    } while (listRequest.PageToken != null);
                 }
 
                 if (driveFiles != null && driveFiles.Any())
@@ -338,9 +342,15 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                 // searched.
                 listRequest.Q = "'root' in parents and trashed = false";
                 listRequest.Fields =
-                "files(createdTime, id, name, size, version, trashed, parents, lastModifyingUser, fileExtension, webViewLink, mimeType)";
+                "nextPageToken, files(createdTime, id, name, size, version, trashed, parents, lastModifyingUser, fileExtension, webViewLink, mimeType)";
 
-                var files = (await listRequest.ExecuteAsync()).Files;
+                var files = new List<File>();
+                do
+                {
+                    var page = await listRequest.ExecuteAsync();
+                    files.AddRange(page.Files ?? new List<File>());
+                    listRequest.PageToken = page.NextPageToken;
+                } while (listRequest.PageToken != null);
                 // Here folders are recognised by MIME type, unlike GetAllFiles, which uses a
                 // missing extension.
                 return files?.Where(x => x.FileExtension == fileExtension || x.MimeType == "application/vnd.google-apps.folder")
@@ -383,9 +393,16 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
             request.Q = "mimeType = 'application/vnd.google-apps.folder'";
             request.Fields = "nextPageToken, files(id, name, parents, mimeType)";
 
-            // Folders without a parent are dropped. Trashed folders are not filtered out, and only
-            // the first page is read.
-            var folders = (await request.ExecuteAsync()).Files.Where(y => y.Parents?[0] != null)
+            // Folders without a parent are dropped. Trashed folders are not filtered out. Every page
+            // is read.
+            var files = new List<File>();
+            do
+            {
+                var page = await request.ExecuteAsync();
+                files.AddRange(page.Files ?? new List<File>());
+                request.PageToken = page.NextPageToken;
+            } while (request.PageToken != null);
+            var folders = files.Where(y => y.Parents?[0] != null)
                 .Select(x => new GoogleDriveFile
                 {
                     Id = x.Id,
