@@ -27,8 +27,8 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
     {
         /// <summary>
         /// Static, so every instance shares it, and the constructor that takes a name overwrites it
-        /// for all managers. FileExtension below is read from it only once, on first static access,
-        /// so a later name does not change the extension.
+        /// for all managers. FileExtension below is read from it on each access, so it follows the
+        /// last name given.
         /// </summary>
         private static ApplicationName _applicationName = ApplicationName.EvvoZa;
         public GoogleDriveManager SetGoogleAuthenticationOff(bool turnOff = false)
@@ -46,7 +46,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
         /// One authentication object is shared by all managers in the process.
         /// </summary>
         public static GoogleDriveAuthentication DriveAuthentication { get; } = new GoogleDriveAuthentication();
-        public static string FileExtension { get; } = GoogleMicrosoftApiDictionary.GetExtensionForProtocolFile(_applicationName);
+        public static string FileExtension => GoogleMicrosoftApiDictionary.GetExtensionForProtocolFile(_applicationName);
 
         private GoogleDriveManager()
         {
