@@ -126,6 +126,15 @@ namespace EvvoZa.Tests
             Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTextBox>(frm, "textBox1").Text = "SN123";
             Field<ButtonSpecAny>(frm, "buttonClearFiltr").PerformClick();
             Assert.Equal(kolumny, siatka.Columns.Count);
+            // A meter with a PDF certificate, found by the search box, shows its own preview.
+            byte[] pdf = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 120 160]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n");
+            WithDialog<frmDodajMiernik>(d => { d.producent = "Testo"; d.nazwa = "T-1"; d.SN = "SN-PDF"; d.swiadectwo = pdf; d.DialogResult = DialogResult.OK; },
+                () => Call(frm, "ribbonButtonDodajMiernik_Click"));
+            Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTextBox>(frm, "textBox1").Text = "SN-PDF";
+            Assert.Equal(1, siatka.Rows.Count);
+            Assert.NotNull(Field<List<System.Drawing.Image>>(frm, "cacheImages")[0]);
+            Program.bazaDanych.Zasoby.UsunMiernik(Program.bazaDanych.Zasoby.LocaliseMeterID("Testo", "T-1", "SN-PDF").ToString());
+            Field<ButtonSpecAny>(frm, "buttonClearFiltr").PerformClick();
 
             WithDialog<MyKryptonMessageBox>(b => b.DialogResult = DialogResult.Yes, () => Call(frm, "ribbonButtonUsunOsobe_Click"));
             Assert.True(Program.bazaDanych.Zasoby.LocaliseMeterID("Sonel", "MPI-540", "SN123") <= 0);

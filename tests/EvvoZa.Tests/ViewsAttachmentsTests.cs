@@ -58,6 +58,10 @@ namespace EvvoZa.Tests
                 Assert.False((bool)typeof(mainObiectBadania).GetMethod("TryOpenTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(widok, new object[] { TableAndElements.MainInfo }));
                 widok.LoadBadaniaControl();
                 Assert.False(Assert.IsType<obiectBadaniaControl>(widok.CurrentOpenElement()).IsDisposed);
+                // A measurement or an analysis, by type or by its place in the list, opens nothing and leaves later opens working.
+                Assert.False(widok.TryOpenElement(TableAndElements.Analiza));
+                widok.badanieZrobione.listaBadan.Add(new mainObiectBadania.Badanie { typ = TableAndElements.Pomiar });
+                Assert.False(widok.TryOpenElement(widok.badanieZrobione.listaBadan.Count - 1));
                 Assert.True(widok.TryOpenElement(widok.badanieZrobione.GetIndexOfTyp(TableAndElements.ZalacznikK)));
                 Assert.IsType<ControlZalacznik9>(widok.CurrentOpenElement());
             }
@@ -125,6 +129,34 @@ namespace EvvoZa.Tests
                 Assert.False(ViewsTestProtocol.Field<Control>(z, "buttonOK").Enabled);
                 typeof(Control).GetMethod("OnKeyDown", chronione).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Down) });
                 Assert.Equal(1, siatka.RowCount);
+                // Undoing that add empties the list again, and the view refreshed after the undo shows it empty.
+                Assert.True(Program.protokol.UNDORollbackTo(Program.protokol.UNDOList.Count - 1));
+                z.RefreshAfterUndo();
+                Assert.Equal(0, siatka.RowCount);
+            }
+        }
+
+        [Fact]
+        public void Attachment5SavedAsDefaultLoadsBackWithItsTitleRows()
+        {
+            using (new ViewsTestProtocol(fixture))
+            using (ControlZalacznik z = ViewsTestProtocol.Shown(Open(ZalcznikiType.Zalacznik5, FirstObject())))
+            {
+                ProtocolTableE tabela = new ProtocolTableE(FirstObject());
+                tabela.AddDataRowToEnd(new Dictionary<string, object> { { "TAB_Name", "Enclosure" } }, null);
+                ((ControlZalacznik5)z).RefreshTableData();
+                typeof(ControlZalacznik5).GetMethod("AddTitleRowOnEnd", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(z, new object[] { "Switchboard RG-1" });
+                ((ControlZalacznik5)z).RefreshTableData();
+                Assert.Equal(2, tabela.ReLoadRow());
+                try
+                {
+                    ViewsTestProtocol.Click(z, "buttonSaveAsDefault_Click");
+                    ViewsTestProtocol.Click(z, "buttonLoadDeffault_Click");
+                    Assert.Equal(2, tabela.ReLoadRow());
+                    Assert.Equal(ProtocolTableBase.rowType.TitleRow, tabela.GetRowType(1));
+                    Assert.Equal("Switchboard RG-1", tabela.ValueNeed(1, tabela.SpecyficzneKolumny.ColumnTitleText));
+                }
+                finally { Program.bazaDanych.slowniki.UsunSlownik("ControlZalacznik5.DefaultSetting.DataTable1"); }
             }
         }
 

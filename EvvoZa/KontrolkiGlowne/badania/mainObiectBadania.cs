@@ -397,7 +397,7 @@ namespace EvvoZa.KontrolkiGlowne.badania
             {
                 case TableAndElements.Pomiar:
                 case TableAndElements.Analiza:
-                    return false;
+                    break;
                 case TableAndElements.ZalacznikA:
                 case TableAndElements.ZalacznikB:
                 case TableAndElements.ZalacznikC:
@@ -431,7 +431,7 @@ namespace EvvoZa.KontrolkiGlowne.badania
             {
                 case TableAndElements.Pomiar:
                 case TableAndElements.Analiza:
-                    return false;
+                    break;
                 case TableAndElements.ZalacznikA:
                 case TableAndElements.ZalacznikB:
                 case TableAndElements.ZalacznikC:

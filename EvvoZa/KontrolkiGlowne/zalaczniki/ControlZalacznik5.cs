@@ -1033,9 +1033,9 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 			{
 				if (this.protocol.GetRowType(i) == ProtocolTableBase.rowType.TitleRow)
 				{
-					// A title entry is saved with only three fields, so the loader, which needs
-					// exactly six, skips it.
-					list.Add("0|1|" + this.protocol.ValueNeed(i, this.protocol.SpecyficzneKolumny.ColumnTitleText));
+					// A title entry is saved with six fields, as the loader needs; only its text
+					// is filled.
+					list.Add("0|1|" + this.protocol.ValueNeed(i, this.protocol.SpecyficzneKolumny.ColumnTitleText) + "|||");
 				}
 				else
 				{
@@ -1075,7 +1075,7 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 			this.Refresh();
 			this.dataGridView.SuspendLayout();
 			// The position saved before the refresh is clamped to the new size. If the grid has no
-			// rows, the index becomes -1 and the Rows access throws.
+			// rows, no cell is made current.
 			if (this.dataGridView.ColumnCount <= location.X)
 			{
 				location.X = this.dataGridView.ColumnCount - 1;
@@ -1084,7 +1084,10 @@ namespace EvvoZa.KontrolkiGlowne.zalaczniki
 			{
 				location.Y = this.dataGridView.RowCount - 1;
 			}
-			this.dataGridView.CurrentCell = this.dataGridView.Rows[location.Y].Cells[location.X];
+			if (this.dataGridView.RowCount > 0)
+			{
+				this.dataGridView.CurrentCell = this.dataGridView.Rows[location.Y].Cells[location.X];
+			}
 			this.dataGridView.ClearSelection();
 			this.dataGridView.ResumeLayout();
 		}

@@ -326,12 +326,13 @@ namespace EvvoZa.DastawcyDanych.BazaDanych.UniwersalData
         /// </summary>
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
-            // Every keystroke queries the data source again with the filter text and rebinds the
-            // grid. The current cell moves to the first displayed cell, or is cleared when no rows
-            // match.
+            // Every keystroke queries the data source again with the filter text, rebinds the
+            // grid and rebuilds the previews for its rows. The current cell moves to the first
+            // displayed cell, or is cleared when no rows match.
             dataGridView1.DataSource = Program.bazaDanych.Zasoby.DajMierniki(textBox1.Text);
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 DecideAboutCalibrationCertificateImage(i);
+            RecreatePreviews();
             setControlsFromSource();
             if (dataGridView1.Rows.Count > 0)
             {
