@@ -415,16 +415,13 @@ namespace EvvoZa.DastawcyDanych.Protocol
                         // zapisanie
                         if (!string.IsNullOrEmpty(opis))
                         {
-                            // Rows are matched by TAB_1 equal to their 1-based position in the
-                            // query result. This assumes TAB_1 numbers the test rows in that same
-                            // order.
-                            int q = dr + 1;
-                            sqlite_cmd.CommandText = "UPDATE `" + table.ToString() + "` SET `TAB_Old`=@TAB_Old WHERE `TAB_1`=@TAB_1";
+                            // The description goes back to the row it was read from, by its key.
+                            sqlite_cmd.CommandText = "UPDATE `" + table.ToString() + "` SET `TAB_Old`=@TAB_Old WHERE `TABk_1_ID`=@TABk_1_ID";
                             sqlite_cmd.Parameters.Clear();
                             sqlite_cmd.Parameters.Add("@TAB_Old", System.Data.DbType.String);
                             sqlite_cmd.Parameters["@TAB_Old"].Value = opis;
-                            sqlite_cmd.Parameters.Add("@TAB_1", System.Data.DbType.String);
-                            sqlite_cmd.Parameters["@TAB_1"].Value = q.ToString();
+                            sqlite_cmd.Parameters.Add("@TABk_1_ID", System.Data.DbType.Int64);
+                            sqlite_cmd.Parameters["@TABk_1_ID"].Value = Dane.Rows[dr]["TABk_1_ID"];
                             owner.ExecuteNonQuery(sqlite_cmd);
                             sqlite_cmd.Parameters.Clear();
                         }
