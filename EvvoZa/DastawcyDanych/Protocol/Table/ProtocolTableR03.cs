@@ -355,12 +355,12 @@ namespace EvvoZa.DastawcyDanych.Protocol.Table {
                 // reads from dane instead of from the stored row.
                 CalculateFuse(rowIndex, dane);
                 CalculateRa(rowIndex, dane);
+                // CalculateU runs before CalculateZa, so Za also uses the Uo derived from an
+                // edited TAB_U.
+                CalculateU(rowIndex, dane);
                 // Ra and Za must be ready before CalculateOcena, which compares the measured Rs
                 // and Zs against them.
                 CalculateZa(rowIndex, dane);
-                // CalculateU runs after CalculateZa, so Za always uses the Uo value as given in
-                // dane or stored in the row, never one derived from TAB_U here.
-                CalculateU(rowIndex, dane);
                 CalculateOcena(rowIndex, dane);
             } catch (Exception e) { Logger.WriteError("tableR02Form.CalculateField:" + e.Message, true); }
         }
