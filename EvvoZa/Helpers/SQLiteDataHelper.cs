@@ -50,7 +50,8 @@ namespace EvvoZa.Helpers
         }
         /// <summary>
         /// With contains true, returns tables whose name includes any entry of tableNameNoChange;
-        /// with false, returns all the others. Each value holds that table's column names.
+        /// with false, returns all the others. Each value holds that table's column definitions:
+        /// name, type, NOT NULL and PRIMARY KEY, as the table is created again with them.
         /// </summary>
         public Dictionary<string, List<string>> GetTableWithColumn(SQLiteConnection dbConnection, List<string> tableNameNoChange, bool contains)
         {
@@ -60,7 +61,7 @@ namespace EvvoZa.Helpers
                 bool checkNameList = tableNameNoChange.Any(s => tableName.Contains(s));
                 if (checkNameList == contains)
                 {
-                    List<string> columnName = dbConnection.GetSchema("Columns", new string[] { null, null, tableName, null }).AsEnumerable().Select(x => x[3].ToString()).ToList();
+                    List<string> columnName = dbConnection.GetSchema("Columns", new string[] { null, null, tableName, null }).AsEnumerable().Select(x => x[3].ToString() + " " + x["DATA_TYPE"] + (x["IS_NULLABLE"] is false ? " NOT NULL" : "") + (x["PRIMARY_KEY"] is true ? " PRIMARY KEY" : "")).ToList();
                     dictionary.Add(tableName, columnName);
                 }
             }
@@ -84,8 +85,10 @@ namespace EvvoZa.Helpers
             foreach (var item in dictionary)
             {
                 // A table that is neither a TableR table nor listed in the map gets null here, and
-                // GenerateColumnName would then fail when it enumerates that null.
-                columnToAdded = item.Key.StartsWith("TableR") ? columnNameToMustAddedToTableR_ : GetColumnNameToAdded(item.Key);
+                // Except would then fail on that null. Columns the table has already are not added
+                // again, and a table that has them all is left as it is.
+                columnToAdded = (item.Key.StartsWith("TableR") ? columnNameToMustAddedToTableR_ : GetColumnNameToAdded(item.Key)).Except(item.Value.Select(x => x.Trim().Split().First()), StringComparer.OrdinalIgnoreCase).ToList();
+                if (columnToAdded.Count == 0) continue;
                 commandText += $" ALTER TABLE {item.Key} RENAME TO Temp{item.Key};";
                 foreach (var temp in dictionary.Where(x => x.Key == item.Key).ToList())
                 {
