@@ -479,8 +479,8 @@ namespace EvvoZa.DastawcyDanych.Protocol
 					else
 					{
 						// Upgrades go one step at a time: 0 to 1 through the table update, then 1
-						// to 2. A version 0 file whose table update fails stays below 2 and is
-						// then marked as upgraded without running the step to 2.
+						// to 2. A version 0 file whose table update fails stays at 0 and its open
+						// fails with the update error, as when the step to 2 fails.
 						if (_fileVersion == 0 && TableAndProtocolElements.UpdateStructure(_fileVersion))
 						{
 							_fileVersion = 1;
@@ -488,7 +488,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
 						}
 						if (_fileVersion < 2)
 						{
-							bool flag2 = false;
+							bool flag2 = _fileVersion == 0;
 							if (_fileVersion == 1)
 							{
 								if (UpdateToProtocolVersion_2(_fileVersion))
