@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using EvvoZa.DastawcyDanych;
 using EvvoZa.DastawcyDanych.BazaDanych.UniwersalData;
@@ -185,6 +186,50 @@ namespace EvvoZa.Tests
             Assert.Equal(4L, next[1]["TAB_1"]);
             Assert.Equal((long)next[0]["TAB_Index"] + 1, (long)next[1]["TAB_Index"]);
             Assert.Equal(ProtocolTableBase.rowType.DataRow, table.GetRowType(1));
+        }
+
+        // A new version of a protocol clears the results and keeps each row's old ones in TAB_Old,
+        // also in a second object whose rows are numbered from 1 again.
+        [Fact]
+        public void NewVersionKeepsEachRowsOldResults()
+        {
+            long obiekt = NewProtocol();
+            long drugi = Program.protokol.ObiectTree.AddChild(0, "B2", "Budynek 2", 2, "", null, "Dodaj obiekt");
+            ProtocolTableBase a = AddRows(TableAndElements.TableR10, obiekt, 2, "Dodaj");
+            ProtocolTableBase b = AddRows(TableAndElements.TableR10, drugi, 2, "Dodaj");
+            a.ValuePush(0, "TAB_Rs", "1.5", "Edycja");
+            a.ValuePush(1, "TAB_Rs", "2.5", "Edycja");
+            b.ValuePush(0, "TAB_Rs", "3.5", "Edycja");
+            b.ValuePush(1, "TAB_Rs", "4.5", "Edycja");
+
+            Program.protokol.PrepareProtocolWithEmptyResults();
+
+            string[] old = new[] { a, b }.SelectMany(t => { t.ReLoadRow(); return new[] { t.ValueNeed(0, "TAB_Old").ToString(), t.ValueNeed(1, "TAB_Old").ToString() }; }).ToArray();
+            Assert.Equal(new[] { "1.5", "2.5", "3.5", "4.5" }, old.Select(o => System.Text.RegularExpressions.Regex.Match(o, @"\d\.5").Value));
+            Assert.Equal("", a.ValueNeed(0, "TAB_Rs").ToString());
+        }
+
+        // The upgrade of an older file adds the required columns to its tables and keeps their
+        // types and keys, so new rows still get their number; a second upgrade changes nothing.
+        [Fact]
+        public void UpgradeAddsTheRequiredColumnsAndKeepsTheKeys()
+        {
+            string file = Path.Combine(_data.DataFolder, "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pe6");
+            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=\"" + file + "\";Version=3;"))
+            using (var cmd = c.CreateCommand())
+            {
+                c.Open();
+                cmd.CommandText = "CREATE TABLE `TableR10`(TABk_1_ID INTEGER PRIMARY KEY,TAB_TreID INTEGER,TAB_1 INTEGER,TAB_Name TEXT); INSERT INTO `TableR10`(TAB_TreID,TAB_1,TAB_Name) VALUES (1,1,'A');";
+                cmd.ExecuteNonQuery();
+                var helper = new EvvoZa.Helpers.SQLiteDataHelper();
+                for (int i = 0; i < 2; i++)
+                    helper.ExecuteNonQuery(c, helper.GetTableWithColumn(c, new List<string> { "TableR" }, true));
+
+                cmd.CommandText = "INSERT INTO `TableR10`(TAB_TreID,TAB_1,TAB_Name) VALUES (1,2,'B'); SELECT group_concat(TABk_1_ID || TAB_Name) FROM `TableR10`;";
+                Assert.Equal("1A,2B", cmd.ExecuteScalar());
+                cmd.CommandText = "SELECT group_concat(name || ' ' || type || ' ' || pk) FROM pragma_table_info('TableR10')";
+                Assert.Equal("TABk_1_ID INTEGER 1,TAB_TreID INTEGER 0,TAB_1 INTEGER 0,TAB_Name TEXT 0,TAB_ElectricalBox_ID  0,TAB_LinkedTable_ID  0,TAB_LinkedPoint_ID  0,TAB_NameID  0", cmd.ExecuteScalar()?.ToString());
+            }
         }
 
         // A damaged file is found by CheckIntegrity, and IntegrityRepait rebuilds a copy that

@@ -433,6 +433,26 @@ namespace EvvoZa.Tests
             Assert.Equal("0", dane[ocena]);
         }
 
+        // R03: the loop limit Za follows the phase voltage, also when only the line voltage of a
+        // row is edited.
+        [Fact]
+        public void LoopLimitFollowsTheLineVoltageOfARow()
+        {
+            ProtocolTableBase r03 = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableR03, TreeID);
+            r03.ReLoadRow();
+            r03.AddDataRowToEnd(r03.GenerateDefaultDataToNewRowOnEnd(1, null), "Dodaj");
+            r03.ReLoadRow();
+            r03.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_FuseIa", 100m }, { "TAB_Uo", 230m }, { "TAB_PN", "✔" }, { "TAB_Ra", 10m }, { "TAB_Rs", 1m }, { "TAB_Zs", 1.152m } }, false, null, null);
+            r03.ReLoadRow();
+            Assert.Equal(1.15m, decimal.Parse(r03.ValueNeed(0, "TAB_Za").ToString()));
+            Assert.Equal("2", r03.ValueNeed(0, r03.SpecyficzneKolumny.ColumnOcena).ToString());
+
+            r03.UpdateDataRow(0, new Dictionary<string, object> { { "TAB_U", 400m } }, false, null, null);
+            r03.ReLoadRow();
+            Assert.Equal(1.1547m, Math.Round(decimal.Parse(r03.ValueNeed(0, "TAB_Za").ToString()), 4));
+            Assert.Equal("1", r03.ValueNeed(0, r03.SpecyficzneKolumny.ColumnOcena).ToString());
+        }
+
         [Fact]
         public void FusePickedForARowGivesItsTripCurrentAndTheLoopLimit()
         {
