@@ -197,15 +197,15 @@ namespace EvvoZa.Tests
             long drugi = Program.protokol.ObiectTree.AddChild(0, "B2", "Budynek 2", 2, "", null, "Dodaj obiekt");
             ProtocolTableBase a = AddRows(TableAndElements.TableR10, obiekt, 2, "Dodaj");
             ProtocolTableBase b = AddRows(TableAndElements.TableR10, drugi, 2, "Dodaj");
-            a.ValuePush(0, "TAB_Rs", "1.5", "Edycja");
-            a.ValuePush(1, "TAB_Rs", "2.5", "Edycja");
-            b.ValuePush(0, "TAB_Rs", "3.5", "Edycja");
-            b.ValuePush(1, "TAB_Rs", "4.5", "Edycja");
+            a.ValuePush(0, "TAB_Rs", 1.5m, "Edycja");
+            a.ValuePush(1, "TAB_Rs", 2.5m, "Edycja");
+            b.ValuePush(0, "TAB_Rs", 3.5m, "Edycja");
+            b.ValuePush(1, "TAB_Rs", 4.5m, "Edycja");
 
             Program.protokol.PrepareProtocolWithEmptyResults();
 
             string[] old = new[] { a, b }.SelectMany(t => { t.ReLoadRow(); return new[] { t.ValueNeed(0, "TAB_Old").ToString(), t.ValueNeed(1, "TAB_Old").ToString() }; }).ToArray();
-            Assert.Equal(new[] { "1.5", "2.5", "3.5", "4.5" }, old.Select(o => System.Text.RegularExpressions.Regex.Match(o, @"\d\.5").Value));
+            Assert.Equal(new[] { "1.5", "2.5", "3.5", "4.5" }, old.Select(o => System.Text.RegularExpressions.Regex.Match(o, @"\d[.,]5").Value.Replace(',', '.')));
             Assert.Equal("", a.ValueNeed(0, "TAB_Rs").ToString());
         }
 
