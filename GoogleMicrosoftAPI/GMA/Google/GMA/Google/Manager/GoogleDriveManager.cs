@@ -4,6 +4,7 @@ using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
 using Google.Apis.Drive.v3;
 using Google.Apis.Drive.v3.Data;
+using Google.Apis.Requests;
 using Google.Apis.Upload;
 using GoogleMicrosoftAPI.GMA.Dictionary;
 using GoogleMicrosoftAPI.GMA.Google.GMA.Google.Authentication;
@@ -14,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using ApplicationName = GoogleMicrosoftAPI.GMA.Utilities.GMA.Utilities.Enum.ApplicationName;
@@ -47,6 +49,11 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
         /// </summary>
         public static GoogleDriveAuthentication DriveAuthentication { get; } = new GoogleDriveAuthentication();
         public static string FileExtension => GoogleMicrosoftApiDictionary.GetExtensionForProtocolFile(_applicationName);
+        /// <summary>
+        /// Reads every page of a file list, following nextPageToken to the last one.
+        /// </summary>
+        private static readonly PageStreamer<File, FilesResource.ListRequest, FileList, string> AllPages =
+            new PageStreamer<File, FilesResource.ListRequest, FileList, string>((request, token) => request.PageToken = token, list => list.NextPageToken, list => list.Files);
 
         private GoogleDriveManager()
         {
@@ -268,7 +275,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                 return new List<GoogleDriveFile>();
             }
             // Every page of results is read, following nextPageToken to the last one.
-            List<File> driveFiles = new List<File>();
+            IList<File> driveFiles = new List<File>();
             try
             {
                 var listRequest = DriveService.Files.List();
@@ -277,12 +284,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                     listRequest.Fields =
                     "nextPageToken, files(createdTime, id, name, size, version, trashed, parents, lastModifyingUser, fileExtension, webViewLink)";
                     listRequest.Q = "trashed = false";
-                    do
-                    {
-                        var page = await listRequest.ExecuteAsync();
-                        driveFiles.AddRange(page.Files ?? new List<File>());
-                        listRequest.PageToken = page.NextPageToken;
-                    } while (listRequest.PageToken != null);
+                    driveFiles = await AllPages.FetchAllAsync(listRequest, CancellationToken.None);
                 }
 
                 if (driveFiles != null && driveFiles.Any())
@@ -344,13 +346,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                 listRequest.Fields =
                 "nextPageToken, files(createdTime, id, name, size, version, trashed, parents, lastModifyingUser, fileExtension, webViewLink, mimeType)";
 
-                var files = new List<File>();
-                do
-                {
-                    var page = await listRequest.ExecuteAsync();
-                    files.AddRange(page.Files ?? new List<File>());
-                    listRequest.PageToken = page.NextPageToken;
-                } while (listRequest.PageToken != null);
+                var files = await AllPages.FetchAllAsync(listRequest, CancellationToken.None);
                 // Here folders are recognised by MIME type, unlike GetAllFiles, which uses a
                 // missing extension.
                 return files?.Where(x => x.FileExtension == fileExtension || x.MimeType == "application/vnd.google-apps.folder")
@@ -395,14 +391,7 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
 
             // Folders without a parent are dropped. Trashed folders are not filtered out. Every page
             // is read.
-            var files = new List<File>();
-            do
-            {
-                var page = await request.ExecuteAsync();
-                files.AddRange(page.Files ?? new List<File>());
-                request.PageToken = page.NextPageToken;
-            } while (request.PageToken != null);
-            var folders = files.Where(y => y.Parents?[0] != null)
+            var folders = (await AllPages.FetchAllAsync(request, CancellationToken.None)).Where(y => y.Parents?[0] != null)
                 .Select(x => new GoogleDriveFile
                 {
                     Id = x.Id,
