@@ -230,6 +230,8 @@ namespace GoogleLocalServer
                 case "GET":
                     if (ctx.Request.QueryString["alt"] == "media")
                     {
+                        // As Drive: folders and Google Docs types have no binary content to download.
+                        if (((string)file["mimeType"] ?? "").StartsWith("application/vnd.google-apps.")) { Error(ctx, 403, "Only files with binary content can be downloaded."); return; }
                         byte[] data = File.Exists(DataPath(id)) ? File.ReadAllBytes(DataPath(id)) : new byte[0];
                         ctx.Response.StatusCode = 200;
                         ctx.Response.ContentType = (string)file["mimeType"] ?? "application/octet-stream";

@@ -88,6 +88,11 @@ namespace EvvoZa.Tests
             var offline = await GoogleDriveManager.CreateGoogleDriveManager();
             GoogleConstants.ServerBaseUri = server;
             await Assert.ThrowsAsync<System.Net.Http.HttpRequestException>(() => offline.UploadFileById(fx.LocalFile(name, "not saved"), folderFileId));
+
+            // A delete that fails reaches the awaiting caller; one that works removes the file.
+            await Assert.ThrowsAsync<Exception>(() => offline.DeleteFile(new GoogleDriveFile { Id = rootId }));
+            await manager.DeleteFile(new GoogleDriveFile { Id = rootId });
+            Assert.DoesNotContain(await manager.GetAllFiles(), x => x.Id == rootId);
         }
 
         /// <summary>
@@ -129,6 +134,13 @@ namespace EvvoZa.Tests
             Assert.Single(inFolder);
             Assert.Equal(firstId, inFolder[0].Id);
             Assert.Equal("second", File.ReadAllText(await manager.DownloadFile(inFolder[0])));
+
+            // A download the server refuses, here of the folder itself, gives no path, not an
+            // earlier copy of that name in the temp folder.
+            string stale = Path.Combine(Path.GetTempPath(), "Folder " + name);
+            File.WriteAllText(stale, "old");
+            Assert.Equal(string.Empty, await manager.DownloadFile(folder));
+            File.Delete(stale);
 
             // An upload that fails without throwing, here to a server that doesn't answer, reports
             // its own error.

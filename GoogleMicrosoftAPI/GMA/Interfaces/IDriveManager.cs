@@ -8,7 +8,7 @@ namespace GoogleMicrosoftAPI.GMA.Interfaces
     /// </summary>
     public interface IDriveManager<TModel>
     {
-        void DeleteFile(IAPIModel file);
+        Task DeleteFile(IAPIModel file);
         Task<TModel> CreateFolder(string folderName, string id);
     }
 }

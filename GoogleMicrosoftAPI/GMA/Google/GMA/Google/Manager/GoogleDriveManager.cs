@@ -460,10 +460,11 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                 if (progress.Status == global::Google.Apis.Download.DownloadStatus.Completed)
                     SaveStream(stream, filePath);
             };
-            request.Download(stream);
+            var download = request.DownloadWithStatus(stream);
             stream.Dispose();
 
-            return filePath;
+            // A failed download writes nothing, so an earlier copy of that name is not returned.
+            return download.Status == global::Google.Apis.Download.DownloadStatus.Completed ? filePath : string.Empty;
         }
 
         public void SaveStream(MemoryStream stream, string FilePath)
@@ -502,10 +503,9 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
 
 
         /// <summary>
-        /// async void: the wrapped exception cannot be awaited or caught by the caller and reaches
-        /// the synchronization context instead.
+        /// Errors reach the awaiting caller wrapped in an Exception.
         /// </summary>
-        public async void DeleteFile(IAPIModel file)
+        public async Task DeleteFile(IAPIModel file)
         {
             try
             {
