@@ -73,6 +73,9 @@ namespace EvvoZa.Tests
             using (new ViewsTestProtocol(fixture))
             {
                 int id = FirstObject();
+                // Other settings keys before it: one without a dot, and one of a table element whose name starts like an attachment's.
+                Program.protokol.SettingShortStringZapisz("NoDotKey", "x");
+                Program.protokol.SettingShortStringZapisz("TableAndElements.ZalacznikE.1.x", "x");
                 using (ControlZalacznik4 z = (ControlZalacznik4)Open(ZalcznikiType.Zalacznik4, id))
                 {
                     z.textBox1.Text = "Switchboard RG-1";
@@ -85,6 +88,7 @@ namespace EvvoZa.Tests
                 Assert.Equal("Switchboard RG-1", dane["textBox1"]);
                 Assert.Equal("2026-12-01", dane["dateTime2"]);
                 Assert.True(Program.protokol.Zalaczniki.CzyDodanoZalacznik(ZalcznikiType.Zalacznik4, id));
+                Assert.Contains(ZalcznikiType.Zalacznik4, Program.protokol.TableAndProtocolElements.GetAllZalaczniki());
                 using (ControlZalacznik4 z = (ControlZalacznik4)Open(ZalcznikiType.Zalacznik4, id))
                 {
                     Assert.Equal("yes", z.comboBox1a.Text);

@@ -699,9 +699,10 @@ namespace EvvoZa.DastawcyDanych.Protocol
                     for (int i = 0; i < tabela.Rows.Count; i++)
                     {
                         string value = tabela.Rows[i].ItemArray[0].ToString();
-                        // Keys are expected in "prefix.Name..." form. A key without a dot, or a
-                        // name that is not in the enum, throws, and the catch then returns
-                        // whatever was collected up to that point.
+                        // Keys are expected in "prefix.Name..." form. A key without a dot, or with a
+                        // name that is not in the enum (keys of other settings), is skipped.
+                        string[] czesci = value.Split('.');
+                        if (czesci.Length < 2 || !Enum.IsDefined(typeof(ZalcznikiType), czesci[1])) { continue; }
                         if (value.Split('.')[1].StartsWith("zalacznik", StringComparison.OrdinalIgnoreCase) == true && !odp.Contains((ZalcznikiType)Enum.Parse(typeof(ZalcznikiType), value.Split('.')[1]))) { odp.Add((ZalcznikiType)Enum.Parse(typeof(ZalcznikiType), value.Split('.')[1])); ; }
                         else if (value.Split('.')[1].StartsWith("ogledziny", StringComparison.OrdinalIgnoreCase) == true && !odp.Contains((ZalcznikiType)Enum.Parse(typeof(ZalcznikiType), value.Split('.')[1]))) { odp.Add((ZalcznikiType)Enum.Parse(typeof(ZalcznikiType), value.Split('.')[1])); ; }
                     }
