@@ -376,6 +376,20 @@ namespace EvvoZa.Tests
             Assert.Equal(miejsce, tabela.protocolTable.columnOptions[kolumna].index);
             Assert.Equal(pierwsze, tabela.protocolTable.columnOptions["TAB_1"].index);
             Assert.True(tabela.dataGridView.Columns["TAB_1"].DisplayIndex < tabela.dataGridView.Columns["TAB_TreID"].DisplayIndex);
+            // A combo column takes its items from a language section where only a later item has a description.
+            Napisy jezyk = Program.interfaceLang.langfile;
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            xml.Load(langSource.PathToLangXML("PL"));
+            xml.DocumentElement.InnerXml += "<ComboR05Opis><A value=\"tak\" /><B value=\"nie\" description=\"brak\" /></ComboR05Opis>";
+            Program.interfaceLang.langfile = new Napisy(xml);
+            Program.protokol.ustawienia.SetValue("TableR05.TAB_User1.typ", "ComboBox");
+            Program.protokol.ustawienia.SetValue("TableR05.TAB_User1.source", "ComboR05Opis");
+            try
+            {
+                using (tableR05Form combo = new tableR05Form(TreeID))
+                    Assert.Equal("brak", ((System.Data.DataTable)((DataGridViewComboBoxColumn)combo.dataGridView.Columns["TAB_User1"]).DataSource).Rows[1]["Description"]);
+            }
+            finally { Program.interfaceLang.langfile = jezyk; }
         }
 
         [Fact]

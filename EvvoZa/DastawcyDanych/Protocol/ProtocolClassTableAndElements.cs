@@ -984,8 +984,8 @@ namespace EvvoZa.DastawcyDanych.Protocol
         {
             if (!tabeleComboBox.ContainsKey(Name))
             {
-                // The columns are decided from item 0 alone: a Description column exists only when
-                // the first item has one.
+                // A Description column is added when item 0 has one, or at the first later item
+                // that has one (earlier rows keep it empty).
                 Dictionary<string, string> slownik = Program.interfaceLang.langfile.ReadeAllValues(Name, 0);
 
                 DataTable odp = new DataTable();
@@ -1008,6 +1008,7 @@ namespace EvvoZa.DastawcyDanych.Protocol
                         wiersz["Value"] = ss["value"];
                         if (ss.ContainsKey("description"))
                         {
+                            if (!odp.Columns.Contains("Description")) { odp.Columns.Add("Description"); }
                             wiersz["Description"] = ss["description"];
                         }
                         odp.Rows.Add(wiersz);
