@@ -557,6 +557,9 @@ namespace EvvoZa.DastawcyDanych.Protocol
 
 		private bool UpdateToProtocolVersion_2(int currentVersion)
 		{
+			// The TableR37 update begins its own transaction, which SQLite refuses while undo
+			// points made by the parts built in Open (AktyPrawne seeding an empty table) are open.
+			saveObject.CommitAll();
 			if (TableAndProtocolElements.TableExists(TableAndElements.TableR37) && !ProtocolTableR37.UpdateTo_2())
 			{
 				return false;
