@@ -46,6 +46,9 @@ namespace EvvoZa.Tests
                 // PV insulation of the old layout: one reading and the side it was taken on; row 1 was deleted.
                 "CREATE TABLE `TableR32`(TABk_1_ID INTEGER PRIMARY KEY,TAB_TreID INTEGER,TAB_RowTyp INTEGER,TAB_Index INTEGER,TAB_RisoPV TEXT,TAB_Ris TEXT)",
                 "INSERT INTO `TableR32` VALUES (2, 1, 1, 1, '50', 'PLUS'), (3, 1, 1, 2, '0.5', 'MINUS')",
+                // A loop of the old layout: its type is still the old '[s]' mark.
+                "CREATE TABLE `TableR37`(TABk_1_ID INTEGER PRIMARY KEY,TAB_TreID INTEGER,TAB_RowTyp INTEGER,TAB_Index INTEGER,TAB_Type TEXT)",
+                "INSERT INTO `TableR37` VALUES (1, 1, 1, 1, '[s]')",
             };
             MetersImportTests.MakeDatabase(pe5, sql);
             byte[] old = File.ReadAllBytes(pe5);
@@ -65,6 +68,10 @@ namespace EvvoZa.Tests
             Assert.Equal(2, r32.ReLoadRow());
             Assert.Equal("50", r32.ValueNeed(0, "TAB_RisPVPLUS").ToString());
             Assert.Equal("0.5", r32.ValueNeed(1, "TAB_RisPVMINUS").ToString());
+            // The type is mapped by the update to structure version 2.
+            System.Data.DataTable r37 = new System.Data.DataTable();
+            Assert.True(Program.protokol.Execute(new System.Data.SQLite.SQLiteCommand("SELECT TAB_Type FROM TableR37"), r37));
+            Assert.Equal("1", r37.Rows[0][0].ToString());
         }
     }
 }

@@ -258,9 +258,9 @@ namespace EvvoZa.DastawcyDanych.Protocol
 				}
 				if (_fileVersion == 0 && TableAndProtocolElements.UpdateStructure(_fileVersion))
 				{
-					// An imported file goes straight to version 2 here, while Open moves a version
-					// 0 file only to 1 and then runs the version 2 update.
-					_fileVersion = 2;
+					// An imported file goes to version 1 here, as Open moves a version 0 file, so the
+					// Open that follows runs the version 2 update of TableR37 and the tree.
+					_fileVersion = 1;
 					ustawienia.ProtocolVersionStructure = _fileVersion;
 				}
 			}
