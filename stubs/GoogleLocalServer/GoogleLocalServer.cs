@@ -19,6 +19,8 @@ namespace GoogleLocalServer
     public class GoogleLocalServer : IDisposable
     {
         private const string FolderMime = "application/vnd.google-apps.folder";
+        // My Drive's own id, as Drive has one; "root" is only an alias for it in requests.
+        private const string RootId = "0AMyDriveRootFolderUk9PVA";
         private readonly HttpListener listener = new HttpListener();
         private readonly string driveFolder;
         private readonly string calendarFolder;
@@ -135,8 +137,8 @@ namespace GoogleLocalServer
 
         private JObject LoadFile(string id)
         {
-            if (id == "root")
-                return new JObject { ["kind"] = "drive#file", ["id"] = "root", ["name"] = "My Drive", ["mimeType"] = FolderMime, ["trashed"] = false };
+            if (id == "root" || id == RootId)
+                return new JObject { ["kind"] = "drive#file", ["id"] = RootId, ["name"] = "My Drive", ["mimeType"] = FolderMime, ["trashed"] = false };
             return File.Exists(MetaPath(id)) ? ReadJson(File.ReadAllText(MetaPath(id))) : null;
         }
 
@@ -145,6 +147,8 @@ namespace GoogleLocalServer
             string id = (string)file["id"];
             string name = (string)file["name"] ?? "";
             file["kind"] = "drive#file";
+            if (file["parents"] is JArray parents)
+                file["parents"] = new JArray(parents.Select(x => (string)x == "root" ? RootId : (string)x));
             if ((string)file["mimeType"] != FolderMime && Path.GetExtension(name).Length > 1)
                 file["fileExtension"] = Path.GetExtension(name).Substring(1);
             else
@@ -161,7 +165,7 @@ namespace GoogleLocalServer
             var file = metadata ?? new JObject();
             file["id"] = Guid.NewGuid().ToString("N");
             if (file["parents"] == null || !file["parents"].Any())
-                file["parents"] = new JArray("root");
+                file["parents"] = new JArray(RootId);
             if (file["createdTime"] == null)
                 file["createdTime"] = Now();
             if (file["mimeType"] == null)
@@ -187,7 +191,7 @@ namespace GoogleLocalServer
                     string c = clause.Trim();
                     if ((m = Regex.Match(c, @"^'([^']*)'\s+in\s+parents$")).Success)
                     {
-                        string parent = m.Groups[1].Value;
+                        string parent = m.Groups[1].Value == "root" ? RootId : m.Groups[1].Value;
                         files = files.Where(f => f["parents"] is JArray p && p.Any(x => (string)x == parent));
                     }
                     else if ((m = Regex.Match(c, @"^(\w+)\s*(=|!=)\s*(?:'([^']*)'|(\w+))$")).Success)

@@ -113,6 +113,10 @@ namespace EvvoZa.Tests
             var file = Assert.Single(await manager.GetAllFiles(), x => x.Name == name);
             Assert.Equal("second", File.ReadAllText(await manager.DownloadFile(file)));
             Assert.Single(await manager.GetFilesAndFoldersFromMyDrive("pe6"), x => x.Name == name);
+            // My Drive chosen by its alias "root" lists that file, and an upload of that name replaces it.
+            Assert.Single(await manager.GetFilesAndFoldersByParentId("pe6", "root"), x => x.Name == name);
+            await manager.UploadFileToSelectedFolder("root", fx.LocalFile(name, "third"));
+            Assert.Equal(file.Id, Assert.Single(await manager.GetAllFiles(), x => x.Name == name).Id);
             Assert.Equal(101, (await manager.GetFolders()).Count(x => x.Name.EndsWith(" " + name)));
         }
 

@@ -317,6 +317,10 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
 
         public async Task<List<IAPIModel>> GetFilesAndFoldersByParentId(string fileExtension, string id)
         {
+            // Drive lists My Drive's own id in parents, never its alias "root". If that id can't be
+            // had, the list below comes back empty, as on any other error.
+            if (id == "root" && DriveService != null)
+                try { id = (await GetMyGoogleDrive(null)).Id; } catch (Exception e) { Logger.LogError(e); }
             var allFiles = await GetAllFiles();
             // Compares only the first parent; items with no parents never match.
             return allFiles.Where(x => ((x.FileExtension == null || x.FileExtension == fileExtension) &&
