@@ -198,6 +198,15 @@ namespace EvvoZa.Tests
             File.WriteAllText(marker, "changed later");
             new FileOperationManager().ExecuteOperationOnFile(FileLocationType.GoogleDrive, FileOperation.RestorFolder);
             Assert.True(WaitFor(() => File.ReadAllText(marker) == "backed up"));
+
+            // A second backup replaces the first on Drive, and a restore brings the newer one back.
+            File.WriteAllText(marker, "backed up again");
+            new FileOperationManager().ExecuteOperationOnFile(FileLocationType.GoogleDrive, FileOperation.CreateFolder);
+            Assert.True(WaitFor(() => Run(() => manager.GetFilesAndFoldersFromMyDrive("pe6db")).Sum(x => ((GoogleMicrosoftAPI.GMA.Model.GoogleDriveFile)x).Version) > 1));
+            Assert.Single(Run(() => manager.GetFilesAndFoldersFromMyDrive("pe6db")));
+            File.WriteAllText(marker, "changed later");
+            new FileOperationManager().ExecuteOperationOnFile(FileLocationType.GoogleDrive, FileOperation.RestorFolder);
+            Assert.True(WaitFor(() => File.ReadAllText(marker) == "backed up again"));
         }
     }
 }

@@ -103,9 +103,9 @@ namespace GoogleMicrosoftAPI.GMA.Google.GMA.Google.Manager
                 return;
             }
             var fileName = Path.GetFileName(path);
-             // Matches by file name only among files with the protocol extension and folders. A
+             // Matches by file name only among files with the uploaded file's extension and folders. A
              // match is replaced in place, and with duplicate names the first in list order wins.
-             var file = (await GetFilesAndFolders(FileExtension)).FirstOrDefault(x => x.Name == fileName) as GoogleDriveFile;
+             var file = (await GetFilesAndFolders(Path.GetExtension(path).TrimStart('.'))).FirstOrDefault(x => x.Name == fileName) as GoogleDriveFile;
              if (file != null) { file.CreatedTime = createdTime; }
              else
              { file = new GoogleDriveFile
